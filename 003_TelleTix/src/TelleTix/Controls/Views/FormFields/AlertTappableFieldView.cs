@@ -1,0 +1,30 @@
+using TelleTix.Controls.Views;
+using TelleTix.Extensions;
+using TelleTix.GuiHelper;
+using Xamarin.Forms;
+
+namespace TelleTix.Controls.Views.FormFields {
+    public class AlertTappableFieldView : FieldViewBase {
+        protected Label Text { get; set; }
+
+        public AlertTappableFieldView() {
+            Text = new Label { FontFamily = Styling.FontFamily };
+            Text.SetBinding(Label.HorizontalTextAlignmentProperty, nameof(TextAlignment));
+            // FormattedText is bound, so Value must supply a FormattedString, not plain text.
+            Text.SetBinding(Label.FormattedTextProperty, nameof(Value));
+            Text.SetBinding(Label.FontSizeProperty, nameof(TextSize));
+            Text.SetBinding(Label.TextColorProperty, nameof(TextColor));
+
+            var alertWrapper = new AlertHintWrapper(Text);
+            // Horizontal placement goes on the wrapper and text alignment on the label; the two
+            // are set independently.
+            alertWrapper.SetBinding(HorizontalOptionsProperty, nameof(HorizontalAlignment));
+
+            var tapRecognizer = new TapGestureRecognizer();
+            tapRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(TapCommand));
+            // The recognizer sits on the label, so only taps on the text itself run TapCommand.
+            Text!.GestureRecognizers.Add(tapRecognizer);
+            Children.Add(alertWrapper);
+        }
+    }
+}

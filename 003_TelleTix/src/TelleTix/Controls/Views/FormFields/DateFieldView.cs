@@ -1,0 +1,32 @@
+using App.Controls.FormFields;
+using App.Core.Controls;
+using TelleTix.GuiHelper;
+
+namespace TelleTix.Controls.Views.FormFields
+{
+    /// <summary>
+    /// Date field: a label, then the date input with an optional validation image, then the hint
+    /// and validation rows.
+    /// </summary>
+    public class DateFieldView : TelleTix.Controls.Views.FieldViewBase
+    {
+        public DateFieldView()
+        {
+            // Label
+            var label = CreateLabel();
+            label.SetBinding(Xamarin.Forms.Label.TextProperty, nameof(DateField.Label));
+            Children.Add(label);
+
+            // Input
+            var stackWithValidationImg = new HorizontalStack(CreateDateInput());
+            if (Styling.UseFieldValidationImage)
+            {
+                stackWithValidationImg.Add(CreateValidationImage(true));
+            }
+            
+            Children.Add(stackWithValidationImg);
+            Children.Add(CreateHint(false, true));
+            Children.Add(CreateValidation());
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using Android.Content;
+using Android.Graphics;
+using FFImageLoading.Svg.Platform;
+using TelleTix.Core.Context;
+using TelleTix.Core.Repository;
+using TelleTix.Extensions;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace TelleTix.Extensions
+{
+    /// <summary>
+    /// Stores Android typefaces by string key so they are reused instead of being loaded again.
+    /// </summary>
+    public interface ITypefaceCache
+    {
+        void StoreTypeface(string key, Typeface typeface);
+
+        void RemoveTypeface(string key);
+
+        Typeface RetrieveTypeface(string key);
+    }
+}

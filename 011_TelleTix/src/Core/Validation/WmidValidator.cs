@@ -1,0 +1,10 @@
+namespace TelleTix.Core.Validation
+{
+	using App.Core.Validation;
+
+	public class WmidValidator : RegexValidator
+	{
+		public WmidValidator(string error)
+			: base(@"^\d{12}$", error, true) { }
+	}
+}

@@ -1,0 +1,22 @@
+using System.Windows.Input;
+using App.Controls;
+using App.Helpers;
+using TelleTix.Controls.Models.DetailsFields;
+using TelleTix.Core.Api;
+using TelleTix.Core.Theming;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
+
+namespace TelleTix.Controls
+{
+    public class TelleTixImageButtonField : ImageButtonField
+    {
+        public TelleTixImageButtonField(ImageSource image, string text, ICommand c) : base(image, text, c)
+        {
+            BackgroundColor = GuiHelper.Colors.GetAppSpecific().FormSubmitButtonBackground;
+            BorderColor = GuiHelper.Colors.GetAppSpecific().FormSubmitButtonBackground;
+            TextColor = Color.White;
+            FontFamily = TelleTixFonts.FontFamilyBold;
+        }
+    }
+}

@@ -1,0 +1,81 @@
+namespace TelleTix.Controls.Views.FormFields
+{
+	using System.Windows.Input;
+
+	using App.Core.Controls;
+
+	using TelleTix.Controls.Models.FormFields;
+	using TelleTix.GuiHelper;
+
+	using Xamarin.Forms;
+
+	/// <summary>
+	/// Picture-code field: a tappable image that runs RefreshCommand, and a numeric entry of at
+	/// most five characters.
+	/// </summary>
+	public class InlineCaptchaView : FieldViewBase
+	{
+		public InlineCaptchaView()
+		{
+			var label = CreateLabel();
+			label.Text = Resx.SR.Captcha_InputNumberFromPicture;
+			this.Children.Add(label);
+
+			var img = new Image
+			{
+				Aspect = Aspect.AspectFit,
+				Margin = new Thickness(5, 0, 5, 5),
+				HeightRequest = 100
+			};
+
+			img.SetBinding(Image.SourceProperty, nameof(InlineImageCaptchaField.Image));
+
+			var tap = new TapGestureRecognizer();
+			tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(InlineImageCaptchaField.RefreshCommand));
+			img.GestureRecognizers.Add(tap);
+			this.Children.Add(img);
+
+			var entryBox = new MyEntry
+			{
+				Keyboard = Keyboard.Numeric,
+				HorizontalOptions = LayoutOptions.FillAndExpand,
+				BackgroundColor = Colors.InputBackgroundColor,
+				PlaceholderColor = Colors.PlaceholderColor,
+				TextColor = Colors.InputTextColor,
+				ClearButtonVisibility = ClearButtonVisibility.WhileEditing,
+				HeightRequest = Styling.FormInputHeight
+			};
+
+			entryBox.SetBinding(Entry.TextProperty, nameof(InlineImageCaptchaField.Value));
+			entryBox.SetBinding(IsEnabledProperty, nameof(InlineImageCaptchaField.Enabled));
+			// IsFocused is bound both ways so the model can move focus into the entry.
+			entryBox.SetBinding(IsFocusedProperty, nameof(InlineImageCaptchaField.IsFocused));
+			entryBox.Placeholder = Resx.SR.Captcha_Placeholder;
+			entryBox.MaxLength = 5;
+			entryBox.SetBinding(Entry.ReturnCommandProperty, nameof(CaptchaField.ReturnCommand));
+
+			// When IsFocused turns false this trigger leaves its active state, and
+			// EntryFocusTriggerAction runs as the exit action.
+			var exitTrigger = new DataTrigger(typeof(Entry))
+			{
+				Binding = new Binding(nameof(InlineImageCaptchaField.IsFocused)),
+				Value = false
+			};
+
+			exitTrigger.ExitActions.Add(new EntryFocusTriggerAction());
+
+			entryBox.Triggers.Add(exitTrigger);
+
+			var firstRowStack = new HorizontalStack(entryBox);
+
+			if (Styling.UseFieldValidationImage)
+			{
+				firstRowStack.Add(CreateValidationImage());
+			}
+
+			this.Children.Add(firstRowStack);
+
+			this.Children.Add(CreateValidation());
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using App;
+using IO.Swagger.Model;
+using System.Runtime.CompilerServices;
+using Xamarin.Forms;
+
+namespace TelleTix.Extensions
+{
+    public static partial class FormattedStringExtensions
+    {
+        /// <summary>
+        /// Passes the user's BL, TL and credit level on to the overload that builds the span.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.AggressiveInlining)]
+        public static Span GetCorrLevelsSpan(this TalvoTorWebModelsRegistrationRegistrationUser x, SpanStyle style, bool desc = false) => x.BL.GetCorrLevelsSpan(x.TL, x.GetCreditLevel(), style, desc);
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading.Tasks;
+using App.Core.Commands;
+using App.Presentation.Models;
+using App.Utils.Extensions;
+using DynamicData;
+using TelleTix.Cells;
+using TelleTix.Core;
+using TelleTix.Core.Dialogs;
+using TelleTix.Core.IO;
+using TelleTix.Core.Login;
+using TelleTix.Core.Mvvm;
+using TelleTix.Extensions;
+using TelleTix.Models.CertManagement.Import;
+using TelleTix.Pages;
+using TelleTix.Resx;
+using Xamarin.Forms;
+
+namespace TelleTix.ViewModels.CertManagement.Import;
+
+[RegisterViewAttribite(typeof(ListPage<TelleTixAvatarTwoRowTemplateSelector>))]
+public class List : ListViewModelBase<ListItem, ListModel>
+{
+    public List() : base(false, false)
+    {
+        Title = SR.Login_Certificate_Import_Title;
+    }
+
+    protected override void BindModel()
+    {
+        SetSourceItems(Model.Files.Connect().MyTransform(x => new ListItem(x, this)));
+        base.BindModel();
+    }
+}
+
+public class ListItem : DetailsListItemBase
+{
+    private readonly FileInfo _fi;
+
+    /// <summary>
+    /// Runs synchronously and always returns a completed task. Import errors become a toast instead
+    /// of an exception.
+    /// </summary>
+    protected override Task Navigate()
+    {
+        try
+        {
+            string? pass = null;
+
+            // Import runs only with a non-empty password. Otherwise nothing happens.
+            if (!string.IsNullOrEmpty(pass))
+            {
+                CertificateStorage.ImportCertificate(_fi.FullName, pass);
+                UserDialogsHelper.Toast(SR.Login_Certificate_Import_Success);
+            }
+        }
+        catch (Exception)
+        {
+            UserDialogsHelper.ToastError(SR.Login_Certificate_Import_Failed, 2000);
+        }
+        return Task.CompletedTask;
+    }
+
+    public ListItem(FileInfo fi, List vm)
+    {
+        _fi = fi;
+        var name = fi.Name;
+        Text = name;
+        // The creation time is shown in the user's current culture format.
+        Details = fi.CreationTime.ToString(CultureInfo.CurrentCulture);
+        AddContextAction(new MenuItem
+        {
+            Text = SR.Login_Certificate_Import_Remove,
+            IsDestructive = true,
+            Command = new Command(() =>
+            {
+                try
+                {
+                    // Deletes the file from disk, then refreshes the list. A failure such as a
+                    // missing file or no access shows an error toast instead.
+                    fi.Delete();
+                    vm.RefreshCommand?.Execute(null);
+                }
+                catch (Exception)
+                {
+                    UserDialogsHelper.ToastError(SR.Login_Certificate_Import_FailedToRemove, 2000);
+                }
+            })
+        });
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Reactive;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Api.Core;
+using DynamicData;
+using DynamicData.Binding;
+using Xamarin.Forms;
+using TelleTix.Core.Model;
+using TelleTix.ViewModels.Indx;
+using TelleTix.Pages;
+using TelleTix.Extensions;
+using TalvoTor.Api.Core.Indx;
+using TelleTix.Models;
+using TelleTix.Views.Indx;
+
+namespace TelleTix.ViewModels.Indx
+{
+    [RegisterViewAttribite(typeof(TelleTix.Views.Indx.Balance))]
+    public class Balance : ListViewModelBase<BalanceListItem, DependeniesModel>
+    {
+        private readonly QuaritroUserModel _user;
+
+        public Balance(QuaritroUserModel user) : base(true, false)
+        {
+            _user = user;
+            Title = Resx.SR.Indx_Balance_Title;
+            UseCached = true;
+
+            // Registers the balances source as a dependency of the list model, so loading follows
+            // it.
+            Model.AddDeps(user.Indx.Balances);
+
+            UpdateType = 101;
+
+            TopupCommand = new Command(async () => await Navigation.PushAsync<Topup.Index>(false).ConfigureAwait(false));
+        }
+
+        private FormattedString portfolioBalance;
+        public FormattedString PortfolioBalance { get => portfolioBalance; set => SetProperty(ref portfolioBalance, value); }
+
+        public ICommand TopupCommand { get; }
+
+        private FormattedString wmzBalance;
+        public FormattedString WmzBalance { get => wmzBalance; set => SetProperty(ref wmzBalance, value); }
+    
+        private bool _init;
+
+        /// <summary>
+        /// Only the first call loads; later refreshes are ignored because the bound balances stream
+        /// keeps items current.
+        /// </summary>
+        protected override async Task LoadData(ApiRequestMode mode)
+        {
+            if (!_init)
+            {
+                _init = true;
+
+                await base.LoadData(mode).ConfigureAwait(false);
+            }
+        }
+        protected override void BindModel()
+        {
+            SetSourceItems
+            (
+                _user.Indx.Balances.Connect(this)
+                    .MyTransform(p => new BalanceListItem(p, _user))
+                    .Sort(SortExpressionComparer<BalanceListItem>.Descending(x => x.Item.Count > 0).ThenByAscending(x => x.Item.Name), maximumElementsPerUpdate: 50)
+            );
+
+            base.BindModel();
+        }
+
+        private async void AlMyOffers_Tap()
+        {
+            await Navigation.PushAsync<Indx.MyOffers>(false).ConfigureAwait(false);
+        }
+
+        private async void AlTrans_Tap()
+        {
+            await Navigation.PushAsync<Indx.Transactions>((v, page) =>
+            {
+                // Zero is passed as the tool id here, unlike the per-item pages that pass a real
+                // instrument id.
+                v.ToolId = 0;
+            }, false).ConfigureAwait(false);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Api.Core;
+using App.Core.Model;
+using Rg.Plugins.Popup.Services;
+using TelleTix.Core.Model;
+using TelleTix.Pages;
+using TelleTix.Views;
+using TelleTix.Core.Mvvm;
+using TelleTix.Controls.Models.DetailsFields;
+using Xamarin.CommunityToolkit.Extensions;
+using Resx;
+using IO.Swagger.Model;
+
+namespace TelleTix.ViewModels.Market
+{    
+    /// <summary>
+    /// Shows one seller, loaded by SellerId, which must be set before LoadData runs.
+    /// </summary>
+    [RegisterViewAttribite(typeof(DetailsListPage<TelleTixDetailsListPageCellTemplateSelector>))]
+    public class SellerDetails : DetailsViewModelBase
+    {
+        private readonly QuaritroUserModel _user;
+        private TalvoTorWebModelsMarketSellerModel _item;
+        
+        public int SellerId { get; set; }
+
+        public SellerDetails(QuaritroUserModel user)
+        {
+            _user = user;
+
+            Title = SR.Market_SellerDetails_Title;
+        }
+
+        protected override async Task LoadData(ApiRequestMode mode)
+        {
+            var items = await _user.Market.Seller(SellerId, mode).ConfigureAwait(true);
+            // A null seller is raised as an ApiException, so it surfaces through the same error
+            // path as a failed request.
+            _item = items ?? throw new ApiException(new HttpRequestException(), "Item is empty");
+
+            // Not awaited, so base.LoadData may still be running when this method returns.
+            base.LoadData(mode);
+        }               
+    }
+}

@@ -1,0 +1,35 @@
+using Api.Core;
+using App.Utils.Extensions;
+using IO.Swagger.Model;
+using TelleTix.Controls.Models.FormFields;
+using TelleTix.Extensions;
+using TelleTix.GuiHelper;
+using TelleTix.Pages;
+using TelleTix.Views.Registration;
+using Xamarin.Forms;
+
+namespace TelleTix.ViewModels.Registration
+{
+    /// <summary>
+    /// Picker item that adds a formatted description string for a registered account ID.
+    /// </summary>
+    public class RegisteredUserPickerListItem : PickerListItem
+    {
+        FormattedString _wmidDescriptionFormatted;
+
+        public FormattedString WmidDescriptionFormatted
+        {
+            get => _wmidDescriptionFormatted;
+            set => SetProperty(ref _wmidDescriptionFormatted, value);
+        }
+    }
+
+    /// <summary>
+    /// Behaviour comes entirely from PickerPageModel; only the view mapping to the list page and
+    /// template selector is set here.
+    /// </summary>
+    [RegisterViewAttribite(typeof(ListPage<WmidSelectTemplateSelector>))]
+    public class WmidSelect : PickerPageModel
+    {
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using TelleTix.Pages;
+using IO.Swagger.Model;
+using TelleTix.ViewModels.MainTabs;
+using TalvoTor.Api.Core.Telepay;
+using DynamicData;
+using System.Reactive;
+using System.Threading.Tasks;
+using DynamicData.Binding;
+using TelleTix.Extensions;
+using TelleTix.Models.Telepay;
+using Xamarin.Forms;
+using TelleTix.Cells;
+using TelleTix.Droid.Views.Telepay;
+
+namespace TelleTix.ViewModels.Telepay
+{
+    [RegisterViewAttribite(typeof(ListPage<TelleTixAvatarThreeRowTemplateSelector>))]
+    public class History : PeriodListViewModelBase<HistoryListItem, HistoryModel>
+    {
+        public History()
+        {
+            UseCached = true;
+            Title = Resx.SR.Telepay_History_Title;
+            IsPullToRefreshEnabled = true;
+
+            // The default period starts three months before the moment the view model is created.
+            from = DateTime.Now.AddMonths(-3);
+        }
+
+        protected override void BindModel()
+        {
+            var d = Model.Payments.Connect().MyTransform(p =>
+            {
+                // When no contractor matches the payment, null is passed, and the details line
+                // reads contractor.Description without a null check.
+                return new HistoryListItem(p, Model.Contractors.FirstOrDefault(x => x.Id == p.Contractor));
+            }, false).Sort(SortExpressionComparer<HistoryListItem>.Descending(x => (IComparable)x.Item.Stamp), SortOptions.None,
+                null, null, 50);
+            SetSourceItems(d);
+
+            base.BindModel();
+        }
+
+        protected override void SetupModel()
+        {
+            // Local period bounds are converted to UTC before the model queries with them.
+            Model.From = From.ToUniversalTime();
+            Model.To = To.ToUniversalTime();
+        }
+    }
+
+    public class HistoryListItem : DetailsListItemBase
+    {
+        public long Id { get; set; }
+
+        public TalvoTorWebModelsTelepayPayment Item { get; set; }
+
+        public HistoryListItem(TalvoTorWebModelsTelepayPayment p, ShortContractor contractor)
+        {
+            Id = p.Id;
+            FormattedTextFunc = () =>
+            {
+                var span = new Span();
+                span.Text = p.Source.FormatNumber() + "\t";
+                span.FontSize = ThemeConstants.Small;
+                span.SetAppThemeColor(Span.TextColorProperty, Theme.MainText, Theme.MainTextForDark);
+
+                var span1 = new Span();
+                span1.Text = p.Amount.FormatCurrency(p.Currency);
+                // Negative amounts are red and all others, including zero, are green.
+                span1.TextColor = p.Amount < 0 ? Color.Red : Color.Green;
+                span1.FontSize = ThemeConstants.Small;
+                span1.FontAttributes = FontAttributes.Bold;
+
+                var ret = new FormattedString();
+                ret.Spans.Add(span);
+                ret.Spans.Add(span1);
+
+                return ret;
+            };
+
+            // Shows whichever of completion time and creation stamp is later, so a completed
+            // payment is dated by when it finished.
+            var d = p.Completed > p.Stamp ? p.Completed : p.Stamp;
+
+            DateText = d.LocalPrettify();
+            FormattedDetailsFunc = () =>
+            {
+                var span = new Span
+                {
+                    Text = contractor.Description
+                };
+                span.FontSize = ThemeConstants.Small;
+                span.SetAppThemeColor(Span.TextColorProperty, Theme.SecondaryText, Theme.SecondaryTextForDark);
+
+                var wallet = TagsHelper.GetWalletTag(p.WalletType);
+                var span1 = new Span { Text = wallet };
+                span1.FontSize = ThemeConstants.Small;
+                span1.SetAppResources(Span.TextColorProperty, TagsHelper.GetWalletTagColor(p.WalletType));
+                span1.FontAttributes = FontAttributes.Bold;
+
+                var x = new FormattedString();
+                x.Spans.Add(span);
+                x.Spans.Add(span1);
+
+                return x;
+            };
+
+            if (contractor?.Logo != null)
+            {
+                ImagePath = contractor.GetIcon();
+            }
+
+            Item = p;
+            StatusImage = p.GetStatusImage();
+
+            AddContextAction(new MenuItem
+            {
+                Text = Resx.SR.Telepay_History_Copy,
+                Command = NavigationHelper.CopyTelepayPayment,
+                CommandParameter = p,
+            });
+
+            // Contractor logos use the forever cache duration instead of being fetched again.
+            ImageCacheDuration = ForeverImageCacheDuration;
+        }
+
+        protected override Task Navigate()
+        {
+            return Navigation.PushAsync<TelleTix.ViewModels.Telepay.Payment>((v, page) =>
+            {
+                v.ContractorId = Item.Contractor;
+                v.Id = Id;
+            }, animated: false);
+        }
+
+        public override bool Equals(object obj)
+        {
+            // Two items are equal when their payment Ids match; anything that is not a
+            // HistoryListItem compares unequal.
+            return Id == (obj as HistoryListItem)?.Id;
+        }
+
+        public override int GetHashCode()
+        {
+            // Every item hashes to 0, so hashed lookups stay consistent with the Id-based Equals
+            // but fall back to comparing each item in turn.
+            return 0;
+        }
+    }
+}

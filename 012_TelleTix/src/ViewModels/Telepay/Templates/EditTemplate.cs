@@ -1,0 +1,186 @@
+using App.Core.Exceptions;
+using App.Core.Icon;
+using App.Core.Localization;
+using App.Core.Model;
+using App.Core.Validation;
+using IO.Swagger.Model;
+using Resx;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using TelleTix.Api.Telepay;
+using TelleTix.CommonDataModels.Services;
+using TelleTix.Controls.Models.FormFields;
+using TelleTix.Core.Mvvm;
+using TelleTix.Extensions;
+using TelleTix.Pages;
+using App.Utils;
+
+namespace TelleTix.ViewModels.Telepay.Templates
+{
+    /// <summary>
+    /// Form for editing an existing template. DataSource needs to provide both TemplateId and
+    /// ContractorId.
+    /// </summary>
+    [RegisterViewAttribite(typeof(FieldListFormPage))]
+    public class EditTemplate : FormViewModelBase
+    {
+        private readonly Core.Model.QuaritroUserModel _user;
+        public TemplateDataSource DataSource { get; set; }
+
+        private FormInputField<string> _amount;
+        private FormInputField<string> _account;
+        private InputField _name;
+        private PickerField _category;
+        private Dictionary<string, FormInputField<string>> _parameters;
+
+        public EditTemplate(Core.Model.QuaritroUserModel user)
+        {
+            UseCached = true;
+            _user = user;
+            Title = SR.Telepay_Edit_TitleTemplate;
+            SubmitButtonText = SR.Telepay_Edit_Save;
+
+            DisableForm();
+        }
+
+        protected override async Task LoadData(Api.Core.ApiRequestMode mode)
+        {
+            var ds = DataSource;
+
+            // In Cached mode only the cache is read. Every other mode is turned into Auto for both
+            // requests.
+            var contractorsTask = _user.Telepay.Contractors.GetContractor(ds.ContractorId, mode == Api.Core.ApiRequestMode.Cached ? mode : Api.Core.ApiRequestMode.Auto);
+            var categoriesTask = _user.Telepay.Categories.Load(mode == Api.Core.ApiRequestMode.Cached ? mode : Api.Core.ApiRequestMode.Auto);
+
+            await Task.WhenAll(contractorsTask, categoriesTask).ConfigureAwait(true);
+
+            var contractor = contractorsTask.Result;
+
+            var categories = _user.Telepay.Categories.ToList();
+
+            // If the contractor cannot be loaded, the page cannot be built, so initialisation
+            // fails.
+            if (contractor == null)
+            {
+                throw new ViewModelInitException(null);
+            }
+
+            // Fields are built only on the first load, so a refresh leaves the user's edits
+            // intact.
+            if (IsFormEmpty())
+            {
+                // Each field is inserted at index 0, which puts the field added last at the top.
+                // The contractor ends up at the bottom.
+                AddField(new ImageOneRowTextDisplayField
+                {
+                    Label = SR.Telepay_Edit_Contractor,
+                    Value = contractor.Name,
+                    Details = contractor.ServiceName,
+                    Source = contractor.GetIcon()
+                }, 0);
+
+                _name = new InputField
+                {
+                    Label = SR.Telepay_Edit_Name,
+                    Value = ds.Name
+                };
+                _name.SetValidator(
+                    new StringValidator(SR.Validation_IncorrectValue, 1, 255, true));
+
+                // If the saved category is no longer one the contractor offers, it falls back to
+                // the contractor's first category.
+                _category = new PickerField
+                {
+                    Label = SR.Telepay_Edit_Category,
+                    Title = SR.Telepay_Edit_SelectCategory,
+                    Value = (contractor.Categories.Any(x => x == ds.Category) ? ds.Category : contractor.Categories[0]).ToString(),
+                    Values = new ObservableCollection<PickerItem>(categories
+                        .Where(x => contractor.Categories.Contains(x.Id))
+                        .Select(x => new PickerItem
+                        {
+                            Text = x.Name,
+                            Value = x.Id.ToString()
+                        }))
+                };
+                // The picker is hidden when there is only one category, but SubmitAction still
+                // reads its value.
+                if (contractor.Categories.Count > 1)
+                {
+                    AddField(_category, 0);
+                }
+
+                AddField(_name, 0);
+
+                var controls = contractor.GetPage().GetControls();
+
+                _parameters = new Dictionary<string, FormInputField<string>>();
+                foreach (var control in controls)
+                {
+                    var fieldItem = contractor.GetParameterField(control, true, ds);
+
+                    // "amount" and "account" are sent as dedicated model fields. Every other
+                    // control is sent by name as a parameter, and a repeated name would make Add
+                    // throw.
+                    switch (control.Name)
+                    {
+                        case "amount":
+                        {
+                            _amount = fieldItem;
+                            break;
+                        }
+                        case "account":
+                        {
+                            _account = fieldItem;
+                            break;
+                        }
+                        default:
+                            _parameters.Add(control.Name, fieldItem);
+                            break;
+                    }
+
+                    AddField(fieldItem, 0);
+                }
+            }
+
+            EnableForm();
+        }
+
+        protected override async Task SubmitAction()
+        {
+            var model = new TalvoTorWebModelsTelepayEditTemplateModel
+            {
+                Account = _account.Value,
+                Name = _name.Value,
+                Category = int.Parse(_category.Value),                
+            };
+
+            if (_amount != null)
+            {
+                // An amount that cannot be parsed is sent as 0.
+                model.Amount = StringParser.ParseDecimal(_amount.Value, 0);
+            }
+
+            if (_parameters != null)
+            {
+                model.Parameters = new List<TalvoTorWebModelsTelepayPaymentParameterModel>();
+
+                foreach (var parameter in _parameters.Select(parameter =>
+                    new TalvoTorWebModelsTelepayPaymentParameterModel
+                    {
+                        Name = parameter.Key,
+                        Value = parameter.Value.Value
+                    }))
+                {
+                    model.Parameters.Add(parameter);
+                }
+            }
+
+            // After saving, the form is popped so the user returns to the previous page.
+            await _user.Templates.Edit(DataSource.TemplateId, model).ConfigureAwait(true);
+            await Navigation.RemoveAsync(this).ConfigureAwait(false);
+        }
+    }
+}

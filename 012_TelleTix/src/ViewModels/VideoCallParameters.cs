@@ -1,0 +1,34 @@
+using App.Core.Data;
+using TelleTix.Media;
+
+namespace TelleTix.ViewModels
+{
+	public enum VideoCallState
+	{
+		/// <summary>
+		/// Start new call.
+		/// </summary>
+		New,
+
+		/// <summary>
+		/// New incoming cal
+		/// </summary>
+		Calling,
+
+		Connected,
+
+		Ended,
+
+		Rejected
+	}
+
+	/// <summary>
+	/// Fit shows the whole frame; Fill covers the view.
+	/// </summary>
+	public enum ScalingTypes
+	{
+		Fit,
+
+		Fill
+	}
+}

@@ -1,0 +1,19 @@
+using TelleTix.Pages;
+using Xamarin.Forms;
+
+namespace TelleTix.Views.CaldeTor
+{
+    /// <summary>
+    /// Event groups list; cell templates come from GroupsTemplateSelector.
+    /// </summary>
+    public class Groups : ListPage<GroupsTemplateSelector>
+    {
+        /// <summary>
+        /// Passes straight to the base class, so its content is unchanged.
+        /// </summary>
+        protected override ListView CreateContent(bool ge)
+        {
+            return base.CreateContent(ge);
+        }
+    }
+}

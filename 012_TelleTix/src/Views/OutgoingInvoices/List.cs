@@ -1,0 +1,27 @@
+using App.Core.Converters;
+using TelleTix.Cells;
+using TelleTix.Core.Resx;
+using TelleTix.Pages;
+using TelleTix.ViewModels;
+using Xamarin.Forms;
+using XamForms.Controls;
+using static TelleTix.Pages.ListPageBase<TelleTix.Cells.TelleTixAvatarThreeRowTemplateSelector>;
+using IDataTemplate = TelleTix.Cells.TelleTixAvatarThreeRowTemplateSelector;
+
+namespace TelleTix.Views.OutgoingInvoices
+{
+    /// <summary>
+    /// Outgoing invoices: date range selector above the list, pager below, and the empty view last.
+    /// </summary>
+    public class List : ListPageBase<IDataTemplate>
+    {
+        public List() : base(45)
+        {
+            layout.Children.Add(new Controls.TelleTixDateRangeSelector());
+            // The range selector is added first, so it sits above the list and its pager.
+            layout.Children.Add(CreateList(ListViewRecycle, Dts));
+            layout.Children.Add(CreatePager());
+            layout.Children.Add(new EmptyView());
+        }
+    }
+}

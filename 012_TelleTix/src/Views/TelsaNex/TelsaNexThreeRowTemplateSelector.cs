@@ -1,0 +1,18 @@
+using App.Core.Controls;
+using Xamarin.Forms;
+using Resx;
+using TelleTix.Cells;
+using TelleTix.Controls;
+using TelleTix.Converters;
+using TelleTix.GuiHelper;
+using TelleTix.Helpers;
+using TelleTix.Pages;
+using static TelleTix.Cells.ListItemCellBase;
+
+namespace TelleTix.Views.TelsaNex
+{
+	/// <summary>
+	/// Builds every history row as a TelsaNexThreeRowCell.
+	/// </summary>
+	public class TelsaNexThreeRowTemplateSelector : TemplateSelector<TelsaNexThreeRowCell> { }
+}

@@ -1,0 +1,25 @@
+using System;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json;
+
+namespace Api.Portable.Core
+{
+	/// <summary>
+	/// Flags start at 4 and there is no zero member. For example, Captcha | Sms gives 12.
+	/// </summary>
+	[Flags]
+	public enum ConfirmationMethods
+	{
+		Captcha = 1 << 2,
+
+		Sms = 1 << 3,
+
+		EnumSimple = 1 << 4,
+
+		EnumTrans = 1 << 5,
+
+		Push = 1 << 6,
+
+		SubmitButton = 1 << 7
+	}
+}

@@ -1,0 +1,25 @@
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json;
+
+namespace Api.Portable.Core
+{
+	/// <summary>
+	/// Unknown is 0 and the default. The other values are explicit, 1 to 6.
+	/// </summary>
+	public enum KeeperTypes
+	{
+		Unknown = 0,
+
+		KeeperClassic = 1,
+
+		KeeperLight = 2,
+
+		KeeperMobile = 3,
+
+		KeeperMini = 4,
+
+		Capitaller = 5,
+
+		Embedded = 6
+	}
+}

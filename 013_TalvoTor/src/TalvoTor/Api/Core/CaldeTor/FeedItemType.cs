@@ -1,0 +1,14 @@
+namespace TalvoTor.Api.Core.CaldeTor
+{
+    /// <summary>
+    /// Values are implicit (0, 1, 2), so their order defines the numbers.
+    /// </summary>
+    public enum FeedItemType
+    {
+        SingleEvent,
+
+        GroupedEvent,
+        
+        Service
+    }
+}

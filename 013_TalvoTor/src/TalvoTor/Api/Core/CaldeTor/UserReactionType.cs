@@ -1,0 +1,10 @@
+namespace TalvoTor.Api.Core.CaldeTor
+{
+    /// <summary>
+    /// Only member is Any = 0, which is also the default value.
+    /// </summary>
+    public enum UserReactionType
+    {
+        Any = 0
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+
+namespace TalvoTor.Api.Core.PseudoPurses
+{
+    /// <summary>
+    /// Flags: each feature has its own bit, so a purse's set is their OR. For example,
+    /// Invoice|Rename = 0x41. New values must use unused single bits.
+    /// </summary>
+    [Flags]
+    public enum SupportedFeatures
+    {
+        Invoice = 0x1,
+
+        ProtectedTransactions = 0x2,
+
+        FindOwner = 0x4,
+
+        Telepay = 0x8,
+
+        PaymentLink = 0x10,
+
+        Create = 0x20,
+
+        Rename = 0x40,
+
+        DeletePurse = 0x80,
+
+        TimeProtection = 0x100,
+
+        CodeProtection = 0x200,
+
+        EmbeddedExchange = 0x400,
+
+        CalculateTransaction = 0x800,
+
+        WithdrawToCard = 0x1000,
+
+        ReplenishFromCard = 0x2000
+    }
+}
