@@ -39,6 +39,48 @@ namespace Resx {
             }
         }
         
+        public static string WmDebt_Loan_LoanName {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_LoanName", resourceCulture);
+            }
+        }
+        
+        public static string WmDebt_Loan_LoanStatus {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_LoanStatus", resourceCulture);
+            }
+        }
+        
+        public static string WmDebt_Loan_NextReturnAmount {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_NextReturnAmount", resourceCulture);
+            }
+        }
+        
+        public static string WmDebt_Loan_NextReturnDate {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_NextReturnDate", resourceCulture);
+            }
+        }
+        
+        public static string WmDebt_Loan_Period {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_Period", resourceCulture);
+            }
+        }
+        
+        public static string WmDebt_Loan_ReturnConditions {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_ReturnConditions", resourceCulture);
+            }
+        }
+        
+        public static string WmDebt_Loan_ReturnTermsPeriodicity {
+            get {
+                return ResourceManager.GetString("WmDebt_Loan_ReturnTermsPeriodicity", resourceCulture);
+            }
+        }
+        
         public static string WmDebt_LoanPayments_Title {
             get {
                 return ResourceManager.GetString("WmDebt_LoanPayments_Title", resourceCulture);
@@ -216,6 +258,18 @@ namespace Resx {
         public static string WmEscrow_Contract_Amount {
             get {
                 return ResourceManager.GetString("WmEscrow_Contract_Amount", resourceCulture);
+            }
+        }
+        
+        public static string WmEscrow_Contract_AmountTemplate {
+            get {
+                return ResourceManager.GetString("WmEscrow_Contract_AmountTemplate", resourceCulture);
+            }
+        }
+        
+        public static string WmEscrow_Contract_AmountTemplateWithCurrency {
+            get {
+                return ResourceManager.GetString("WmEscrow_Contract_AmountTemplateWithCurrency", resourceCulture);
             }
         }
         

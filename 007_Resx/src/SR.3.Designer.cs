@@ -938,9 +938,21 @@ namespace Resx {
             }
         }
         
+        public static string Market_GoodDetails_Screenshots {
+            get {
+                return ResourceManager.GetString("Market_GoodDetails_Screenshots", resourceCulture);
+            }
+        }
+        
         public static string Market_GoodDetails_SectionName {
             get {
                 return ResourceManager.GetString("Market_GoodDetails_SectionName", resourceCulture);
+            }
+        }
+        
+        public static string Market_GoodDetails_Seller {
+            get {
+                return ResourceManager.GetString("Market_GoodDetails_Seller", resourceCulture);
             }
         }
         

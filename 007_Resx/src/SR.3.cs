@@ -200,6 +200,11 @@ namespace Resx {
                 return ResourceManager.GetString("TelsaNex_OffersRoot_Title", resourceCulture);
             }
         }
+        public static string TelsaNex_Query_BalanceSuffix {
+            get {
+                return ResourceManager.GetString("TelsaNex_Query_BalanceSuffix", resourceCulture);
+            }
+        }
         public static string TelsaNex_QueryCounterQueries_Title {
             get {
                 return ResourceManager.GetString("TelsaNex_QueryCounterQueries_Title", resourceCulture);

@@ -338,6 +338,12 @@ namespace Resx
             }
         }
 
+        public static string Scannerit_Core_EntityName {
+            get {
+                return ResourceManager.GetString("Scannerit_Core_EntityName", resourceCulture);
+            }
+        }
+
         public static string Search_Placeholder {
             get {
                 return ResourceManager.GetString("Search_Placeholder", resourceCulture);
@@ -455,6 +461,12 @@ namespace Resx
         public static string SelfInfo_Title {
             get {
                 return ResourceManager.GetString("SelfInfo_Title", resourceCulture);
+            }
+        }
+
+        public static string Sender_DetailsTransactionsBtn {
+            get {
+                return ResourceManager.GetString("Sender_DetailsTransactionsBtn", resourceCulture);
             }
         }
 

@@ -191,6 +191,15 @@ namespace Resx {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Reject.
+        /// </summary>
+        public static string Transaction_Details_RejectBtn {
+            get {
+                return ResourceManager.GetString("Transaction_Details_RejectBtn", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Rest to return.
         /// </summary>
         public static string Transaction_Details_Rest {
@@ -205,6 +214,51 @@ namespace Resx {
         public static string Transaction_Details_Return {
             get {
                 return ResourceManager.GetString("Transaction_Details_Return", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show invoice.
+        /// </summary>
+        public static string Transaction_Details_ShowInvoiceBtn {
+            get {
+                return ResourceManager.GetString("Transaction_Details_ShowInvoiceBtn", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show payment.
+        /// </summary>
+        public static string Transaction_Details_ShowPaymentBtn {
+            get {
+                return ResourceManager.GetString("Transaction_Details_ShowPaymentBtn", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show loan payment.
+        /// </summary>
+        public static string Transaction_Details_ShowPaymentByCreditsBtn {
+            get {
+                return ResourceManager.GetString("Transaction_Details_ShowPaymentByCreditsBtn", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show service payment.
+        /// </summary>
+        public static string Transaction_Details_ShowPaymentByTelepayBtn {
+            get {
+                return ResourceManager.GetString("Transaction_Details_ShowPaymentByTelepayBtn", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show purse.
+        /// </summary>
+        public static string Transaction_Details_ShowPurseBtn {
+            get {
+                return ResourceManager.GetString("Transaction_Details_ShowPurseBtn", resourceCulture);
             }
         }
         
@@ -985,6 +1039,15 @@ namespace Resx {
         /// <summary>
         ///   Looks up a localized string similar to Amount.
         /// </summary>
+        public static string WmDebt_Amount {
+            get {
+                return ResourceManager.GetString("WmDebt_Amount", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Amount.
+        /// </summary>
         public static string WmDebt_CorrDebtLines_Amount {
             get {
                 return ResourceManager.GetString("WmDebt_CorrDebtLines_Amount", resourceCulture);
@@ -1141,6 +1204,15 @@ namespace Resx {
         public static string WmDebt_Credit_Details_RootTitle {
             get {
                 return ResourceManager.GetString("WmDebt_Credit_Details_RootTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Interest rate.
+        /// </summary>
+        public static string WmDebt_Credit_InterestRate {
+            get {
+                return ResourceManager.GetString("WmDebt_Credit_InterestRate", resourceCulture);
             }
         }
         

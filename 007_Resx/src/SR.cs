@@ -95,6 +95,12 @@ namespace Resx {
             }
         }
 
+    public static string Megaseller_Coupon_AccrualFormat {
+            get {
+                return ResourceManager.GetString("Megaseller_Coupon_AccrualFormat", resourceCulture);
+            }
+        }
+
     public static string Megaseller_Coupon_Activated {
             get {
                 return ResourceManager.GetString("Megaseller_Coupon_Activated", resourceCulture);
@@ -108,6 +114,12 @@ namespace Resx {
     public static string Megaseller_Coupon_ActivatedYes {
             get {
                 return ResourceManager.GetString("Megaseller_Coupon_ActivatedYes", resourceCulture);
+            }
+        }
+
+    public static string Megaseller_Coupon_NicknameFormat {
+            get {
+                return ResourceManager.GetString("Megaseller_Coupon_NicknameFormat", resourceCulture);
             }
         }
 
@@ -148,6 +160,12 @@ namespace Resx {
     public static string Megaseller_Filter_Category {
             get {
                 return ResourceManager.GetString("Megaseller_Filter_Category", resourceCulture);
+            }
+        }
+
+    public static string Megaseller_GoToPartner {
+            get {
+                return ResourceManager.GetString("Megaseller_GoToPartner", resourceCulture);
             }
         }
 

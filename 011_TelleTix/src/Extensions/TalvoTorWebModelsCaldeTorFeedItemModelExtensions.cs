@@ -3,7 +3,7 @@ using System.Linq;
 using Api.Portable.Core;
 using App.Utils.Extensions;
 using IO.Swagger.Model;
-using TelleTix.Resx;
+using Resx;
 
 namespace TelleTix.Extensions
 {

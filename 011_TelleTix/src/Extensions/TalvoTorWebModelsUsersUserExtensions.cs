@@ -1,6 +1,6 @@
 using Api.Portable.Core;
 using IO.Swagger.Model;
-using TelleTix.Resx;
+using Resx;
 
 namespace TelleTix.Extensions
 {

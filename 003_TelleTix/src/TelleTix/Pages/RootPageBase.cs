@@ -6,7 +6,7 @@ using TelleTix.Converters;
 using TelleTix.Core;
 using TelleTix.Core.Mvvm;
 using TelleTix.GuiHelper;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;

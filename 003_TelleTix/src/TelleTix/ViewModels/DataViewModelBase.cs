@@ -23,7 +23,7 @@ using TelleTix.Core.Logging;
 using TelleTix.Extensions.Forms;
 using TelleTix.Features.Dashboard;
 using TelleTix.Features.Deals.Convert;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.ViewModels;
 using TelleTix.ViewModels.Chats;
 using TelleTix.ViewModels.Menu;

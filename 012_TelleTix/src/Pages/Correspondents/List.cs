@@ -2,7 +2,7 @@ using CachedCollection;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 using TelleTix.Cells;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.Services;
 using TelleTix.Services.DB.Model;
 using TelleTix.Models;

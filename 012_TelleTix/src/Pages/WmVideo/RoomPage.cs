@@ -3,7 +3,7 @@ using App.Core.Theming;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Resources.Localization;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.Fonts;
 using App.Core.Controls;
 using TelleTix.Core;

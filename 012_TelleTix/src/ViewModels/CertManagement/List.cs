@@ -9,7 +9,7 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.Models.CertManagement;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.ViewModels.CertManagement.Import;
 using Xamarin.Forms;
 using System;

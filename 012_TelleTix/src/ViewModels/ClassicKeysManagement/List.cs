@@ -18,7 +18,7 @@ using TelleTix.Core.Security;
 using TelleTix.Extensions;
 using TelleTix.Models.ClassicKeysManagement;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.ClassicKeysManagement;

@@ -8,7 +8,7 @@ using TelleTix.Cells;
 using TelleTix.Extensions;
 using TelleTix.Models.CommonCorrespondents;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.CommonCorrespondents;

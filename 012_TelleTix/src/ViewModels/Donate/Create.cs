@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.Core.Ext;
 using TelleTix.Core.Model;
 using TelleTix.Core.ViewModels.ViewModelsParams;

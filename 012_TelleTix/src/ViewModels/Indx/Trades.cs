@@ -11,7 +11,7 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.Models.Indx;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

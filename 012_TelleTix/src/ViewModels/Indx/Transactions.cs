@@ -9,7 +9,7 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.Models.Indx;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.ViewModels.Transactions.Details;
 using TelleTix.Views;
 using Xamarin.Forms;

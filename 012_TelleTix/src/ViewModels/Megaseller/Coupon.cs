@@ -8,7 +8,7 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.ListItems;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using App.Core;
 using App.Core.Model;
 using App.Utils;

@@ -18,7 +18,7 @@ using TelleTix.Core.Messages;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using TelleTix.Views.Messages.Desktop;
 using System.Collections.Generic;
 

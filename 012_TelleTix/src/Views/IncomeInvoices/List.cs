@@ -1,6 +1,6 @@
 using App.Core.Converters;
 using TelleTix.Cells;
-using TelleTix.Core.Resx;
+using Resx;
 using TelleTix.Pages;
 using TelleTix.ViewModels;
 using Xamarin.Forms;

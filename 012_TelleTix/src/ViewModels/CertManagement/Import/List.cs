@@ -15,7 +15,7 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.Models.CertManagement.Import;
 using TelleTix.Pages;
-using TelleTix.Resx;
+using Resx;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.CertManagement.Import;

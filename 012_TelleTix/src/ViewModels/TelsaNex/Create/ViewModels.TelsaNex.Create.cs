@@ -22,7 +22,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 		public TrustConfirm(TelleTix.Core.Model.QuaritroUserModel user)
 		{
 			this._user = user;
-			this.Title = TelleTix.Resx.SR.TelsaNex_TrustConfirm_Title;
+			this.Title = Resx.SR.TelsaNex_TrustConfirm_Title;
 
 			// The form stays disabled until LoadData has built the answer field.
 			this.DisableForm();
@@ -51,12 +51,12 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 			// Counts of 5 and more use their own placeholder template, chosen by AnswerLength.
 			string hint =
 				string.Format(Details.AnswerLength >= 5
-					? TelleTix.Resx.SR.Confirmation_Sms_Answer_PlaceholderTemplate5AndMore
-					: TelleTix.Resx.SR.Confirmation_Sms_Answer_PlaceholderTemplate, Details.AnswerLength);
+					? Resx.SR.Confirmation_Sms_Answer_PlaceholderTemplate5AndMore
+					: Resx.SR.Confirmation_Sms_Answer_PlaceholderTemplate, Details.AnswerLength);
 
 			this._answer = new TelleTix.Controls.Models.FormFields.InputField
 			{
-				Label = TelleTix.Resx.SR.Confirmation_Sms_Answer,
+				Label = Resx.SR.Confirmation_Sms_Answer,
 				KeyboardType = Xamarin.Forms.Keyboard.Numeric,
 				MaxLength = Details.AnswerLength
 			};
@@ -65,7 +65,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 			// ^\d{4,6}$. The doubled braces emit literal braces in the interpolated string.
 			this._answer.SetValidator(new App.Core.Validation.RegexValidator(
 				$"^\\d{{{4},{Details.AnswerLength}}}$",
-				TelleTix.Resx.SR.Validation_IncorrectValue,
+				Resx.SR.Validation_IncorrectValue,
 				true));
 			this.AddField(this._answer, 0);
 			this._answer.Focus();
@@ -119,7 +119,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 	using TelleTix.Pages;
 	using TelleTix.ViewModels.Confirmation;
 	using TelleTix.ViewModels.TelsaNex;
-	using TelleTix.Resx;
+	using Resx;
 
 	[RegisterViewAttribite(typeof(FieldListFormPage))]
 	public class Confirm : ConfirmableFormViewModel
@@ -150,48 +150,48 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 			: base(user.Confirmation, model)
 		{
 			this._user = user;
-			this.Title = TelleTix.Resx.SR.TelsaNex_Create_Title;
+			this.Title = Resx.SR.TelsaNex_Create_Title;
 
 			this.AddField(new SectionHeaderField()
 			{
-				Label = TelleTix.Resx.SR.Transaction_Confirm_Details
+				Label = Resx.SR.Transaction_Confirm_Details
 			}, 0);
 
 			this._fromPurse = new OneRowTextDisplayField()
 			{
-				Label = TelleTix.Resx.SR.Exchange_Index_FromPurse,
+				Label = Resx.SR.Exchange_Index_FromPurse,
 			};
 			this.AddField(this._fromPurse, 0);
 
 			this._toPurse = new OneRowTextDisplayField()
 			{
-				Label = TelleTix.Resx.SR.Exchange_Index_ToPurse,
+				Label = Resx.SR.Exchange_Index_ToPurse,
 			};
 			this.AddField(this._toPurse, 0);
 
 			this._payAmount = new OneRowTextDisplayField
 			{
-				Label = TelleTix.Resx.SR.TelsaNex_Create_PayAmount,
+				Label = Resx.SR.TelsaNex_Create_PayAmount,
 				TextColor = GuiHelper.Colors.NegativeAmountColor,
 			};
 			this.AddField(this._payAmount, 0);
 
 			this._receiveAmount = new OneRowTextDisplayField()
 			{
-				Label = TelleTix.Resx.SR.TelsaNex_Create_ReceiveAmount,
+				Label = Resx.SR.TelsaNex_Create_ReceiveAmount,
 				TextColor = GuiHelper.Colors.PositiveAmountColor,
 			};
 			this.AddField(this._receiveAmount, 0);
 
 			this._directRate = new OneRowTextDisplayField()
 			{
-				Label = TelleTix.Resx.SR.TelsaNex_Create_DirectRate,
+				Label = Resx.SR.TelsaNex_Create_DirectRate,
 			};
 			this.AddField(this._directRate, 0);
 
 			this._reverseRate = new OneRowTextDisplayField()
 			{
-				Label = TelleTix.Resx.SR.TelsaNex_Create_ReverseRate,
+				Label = Resx.SR.TelsaNex_Create_ReverseRate,
 			};
 			this.AddField(this._reverseRate, 0);
 			this.AddField(this.Confirmation, 0);
@@ -233,7 +233,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
                 // A positive fee shows as "+label amount WMx". A zero or negative fee shows as
                 // "label 0".
                 this._payAmount.Hint = string.Format(comission > 0 ? "+{0} {1:F2} WM{2}" : "{0} 0",
-                                   TelleTix.Resx.SR.Transaction_Create_Comission, comission, details.FromPurse[0]);
+                                   Resx.SR.Transaction_Create_Comission, comission, details.FromPurse[0]);
 
                 this._receiveAmount.Value = string.Format("{0:F2} WM{1}", details.AmountToReceive, details.ToPurse[0]);
 
@@ -244,14 +244,14 @@ namespace TelleTix.ViewModels.TelsaNex.Create
                 decimal rate1 = details.Amount / details.AmountToReceive;
                 decimal rate2 = details.AmountToReceive / details.Amount;
 
-                this._directRate.Label = string.Format(TelleTix.Resx.SR.TelsaNex_Create_RateLabelFormat, details.FromPurse[0], details.ToPurse[0]);
+                this._directRate.Label = string.Format(Resx.SR.TelsaNex_Create_RateLabelFormat, details.FromPurse[0], details.ToPurse[0]);
                 this._directRate.Value = rate1.ToString(RateFormat);
-                this._reverseRate.Label = string.Format(TelleTix.Resx.SR.TelsaNex_Create_RateLabelFormat, details.ToPurse[0], details.FromPurse[0]);
+                this._reverseRate.Label = string.Format(Resx.SR.TelsaNex_Create_RateLabelFormat, details.ToPurse[0], details.FromPurse[0]);
                 this._reverseRate.Value = rate2.ToString(RateFormat);
             }
             else
             {
-                this._payAmount.Hint = TelleTix.Resx.SR.TelsaNex_Create_QuickOfferFeeHint;
+                this._payAmount.Hint = Resx.SR.TelsaNex_Create_QuickOfferFeeHint;
                 this._receiveAmount.Visible = false;
                 this._directRate.Visible = false;
                 this._reverseRate.Visible = false;
@@ -266,7 +266,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 			await this._user.TelsaNex.Complete(this.OperationId, this.ToolId).ConfigureAwait(true);
 
 			// Toast duration is 2000.
-			Dialogs.Toast(TelleTix.Resx.SR.TelsaNex_Create_Success, 2000);
+			Dialogs.Toast(Resx.SR.TelsaNex_Create_Success, 2000);
 			await Navigation.RemoveAsync(this, false).ConfigureAwait(false);
 		}
 	}
