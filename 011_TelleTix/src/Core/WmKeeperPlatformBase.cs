@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Api.Portable.Core;
 using App.Core.DevicePlatform;
 using App.Utils;
-using App.Utils.Operations;
 using IO.Swagger.Model;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Location;

@@ -14,7 +14,6 @@ using App.Utils;
 using App.Utils.Extensions;
 using App.Core.Extensions.VM;
 using Api.Core;
-using App.Utils.Utils;
 using TelleTix.Core.Dialogs;
 using App.Core.DevicePlatform;
 using TelleTix.Core.Validation.Rules;

@@ -25,7 +25,6 @@ using Xamarin.Forms;
 using IO.Swagger.Model;
 using Xamarin.Forms.Extensions;
 using TelleTix.Core.Settings;
-using App.Utils.Utils;
 using TelleTix.Extensions;
 using TelleTix.ViewModels.Pay;
 

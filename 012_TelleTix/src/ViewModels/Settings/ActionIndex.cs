@@ -1,6 +1,5 @@
 using App.Core.Settings;
 using App.Droid.Services;
-using App.Utils.IO;
 using Xamarin.Forms;
 using System.Threading.Tasks;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using App.Core;
 using App.Core.Model;
 using App.Core.Settings;
-using App.Utils.Model;
 using IO.Swagger.Model;
 using System;
 using System.Collections.Generic;

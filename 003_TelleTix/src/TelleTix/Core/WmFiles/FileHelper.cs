@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using App.Core.DevicePlatform;
-using App.Utils.EventsAndExceptions;
 using TelleTix.Core.Dialogs;
 using TelleTix.Core.Exceptions;
 using TelleTix.Core.Ioc;

@@ -38,7 +38,6 @@ using TelleTix.Utils.Controls;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;
 using Command = Xamarin.Forms.Command;
-using ConfigureAwaitProvider = App.Utils.ConfigureAwaitProvider;
 
 namespace TelleTix.ViewModels.Correspondents.Details;
 

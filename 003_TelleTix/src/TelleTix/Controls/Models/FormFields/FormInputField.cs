@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 using App.Core.Validation;
-using App.Utils.Interfaces;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Models.FormFields
