@@ -20,6 +20,7 @@ namespace CreditCardValidator {
         Visa,
         Humo,
         UzCard,
-        Unknown
+        Unknown,
+        None
     };
 }

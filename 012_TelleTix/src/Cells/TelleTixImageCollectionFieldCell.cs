@@ -5,7 +5,6 @@ using App.Models;
 using App.Services;
 using System;
 using System.Collections.Specialized;
-using TouchEffect.Forms;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Controls.Models;

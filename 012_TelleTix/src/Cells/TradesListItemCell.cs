@@ -3,7 +3,6 @@ using App.Core;
 using TelleTix.Core;
 using TelleTix.Dialogs;
 using App.Core.Networking;
-using TouchEffect.Forms;
 using TelleTix.Attributes;
 using TelleTix.Core.Theming;
 using Xamarin.Forms.Xaml;

@@ -3,6 +3,7 @@ using App.Core.Dialogs;
 using App.Droid.Gui;
 using System;
 using System.Linq;
+using Acr.UserDialogs;
 using Acr.UserDialogs.Builders;
 using Android.App;
 using Android.Content;

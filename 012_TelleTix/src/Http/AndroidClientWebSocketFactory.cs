@@ -1,8 +1,6 @@
 using System.Net;
 using System.Net.Http;
-using SocketIOClient.Transport.Engine;
-using SocketIOClient.Transport.Http;
-using SocketIOClient.Transport.WebSockets;
+using SocketIOClient.Transport;
 using TelleTix.Core.Push.SocketIo;
 
 namespace TelleTix.Http
@@ -11,7 +9,9 @@ namespace TelleTix.Http
     {
         public IClientWebSocket Create(CookieContainer cookie)
         {
-            return new SystemNetWebSocketsClientWebSocket(cookie);
+            // SocketIOClient 3.0.6 takes the Engine.IO version (4) and no cookies; SupportsWs is
+            // false, so the cookies ride on the polling handler.
+            return new SystemNetWebSocketsClientWebSocket(4);
         }
 
         public HttpClientHandler CreateHttpClient()
@@ -23,9 +23,9 @@ namespace TelleTix.Http
             return handlerClient;
         }
 
-        public IHttpClient CreateSocketHttpClient()
+        public HttpClient CreateSocketHttpClient()
         {
-            return new MyDefaultHttpClient();
+            return new HttpClient(CreateHttpClient());
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Plugin.Fingerprint;
 using Plugin.Fingerprint.Abstractions;
 
 namespace App.Droid

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using FFImageLoading.Args;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls

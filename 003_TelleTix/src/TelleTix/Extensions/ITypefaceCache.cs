@@ -1,6 +1,5 @@
 using Android.Content;
 using Android.Graphics;
-using FFImageLoading.Svg.Platform;
 using TelleTix.Core.Context;
 using TelleTix.Core.Repository;
 using TelleTix.Extensions;

@@ -1,4 +1,3 @@
-using FFImageLoading.Views;
 using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.GuiHelper;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Img = TelleTix.Controls.MyCachedImage;
-using TransformAction = FFImageLoading.Work.TransformAction;
 using App.Controls;
 using TelleTix.Constants;
 using TelleTix.Core.Images;

@@ -12,7 +12,6 @@ using TelleTix.Controls.FormFieldRenderers;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
 using TelleTix.Pages;
-using Rg.Plugins.Popup.Extensions;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.ViewModels.WmToPurse;
 using Xamarin.Forms;

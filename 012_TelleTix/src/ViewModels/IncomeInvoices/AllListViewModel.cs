@@ -6,7 +6,6 @@ using Api.Core;
 using App.Core;
 using App.Core.Mvvm;
 using DynamicData.Binding;
-using FFImageLoading.Svg.Forms;
 using Mvvm;
 using Resx;
 using TelleTix.Cells;

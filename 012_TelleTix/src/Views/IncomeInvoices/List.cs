@@ -4,7 +4,6 @@ using Resx;
 using TelleTix.Pages;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
-using XamForms.Controls;
 using static TelleTix.Pages.ListPageBase<TelleTix.Cells.TelleTixAvatarThreeRowTemplateSelector>;
 using IDataTemplate = TelleTix.Cells.TelleTixAvatarThreeRowTemplateSelector;
 

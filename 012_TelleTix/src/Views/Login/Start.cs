@@ -6,7 +6,6 @@ using TelleTix.Pages;
 using TelleTix.ViewModels.Login;
 using Xamarin.Forms;
 using static TelleTix.GuiHelper.Styling;
-using Style = XamForms.Controls.Style;
 using StartViewModel = TelleTix.ViewModels.Login.Start;
 
 namespace TelleTix.Views.Login

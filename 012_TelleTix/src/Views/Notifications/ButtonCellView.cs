@@ -2,7 +2,6 @@ using App.Core.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Core.Theming;
 using Xamarin.Forms;
-using XamForms.Controls;
 
 namespace TelleTix.Views.Notifications
 {

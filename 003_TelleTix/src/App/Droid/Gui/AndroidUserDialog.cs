@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using TelleTix.Core.Dialogs;
 using App.Core.Dialogs;
+using Acr.UserDialogs;
 using Acr.UserDialogs.Builders;
 using Acr.UserDialogs.Fragments;
 using Android.App;

@@ -1,7 +1,6 @@
 using System.Net;
 using System.Net.Http;
-using SocketIOClient.Transport.Http;
-using SocketIOClient.Transport.WebSockets;
+using SocketIOClient.Transport;
 
 namespace TelleTix.Core.Push.SocketIo
 {
@@ -14,7 +13,7 @@ namespace TelleTix.Core.Push.SocketIo
 
 		HttpClientHandler CreateHttpClient();
 
-		IHttpClient CreateSocketHttpClient();
+		HttpClient CreateSocketHttpClient();
 
 		bool SupportsWs();
 	}

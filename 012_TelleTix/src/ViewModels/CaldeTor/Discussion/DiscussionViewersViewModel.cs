@@ -1,6 +1,5 @@
 using App.Core.Extensions;
 using App.Extensions;
-using BarcodeScanner.Mobile;
 using DynamicData;
 using DynamicData.Binding;
 using IO.Swagger.Model;
