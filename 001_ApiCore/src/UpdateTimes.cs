@@ -32,5 +32,42 @@ namespace Api.Core
             // Local time, not UTC, so values shift if the device time zone changes.
             Times[type] = DateTime.Now;
         }
+
+        /// <summary>
+        /// Ids of the data whose last update the screens compare with their own load time.
+        /// </summary>
+        public static class UpdateTimesIds
+        {
+            public const int Purses = 1;
+            public const int Transactions = 2;
+            public const int Recent = 3;
+            public const int Cards = 5;
+            public const int Invoices = 9;
+            public const int OutgoingInvoices = 10;
+            public const int IncomingInvoices = 11;
+            public const int CommonPurses = 13;
+            public const int UserDevices = 200;
+            public const int TelepayTemplates = 401;
+            public const int TelepayPayment = 402;
+            public const int TelsaNexMyQueries = 601;
+            public const int TelsaNexMyCounterQueries = 602;
+            public const int CaldeTor = 1000;
+            public const int CaldeTorNotifications = 1001;
+            public const int WmembersGroups = 1002;
+        }
+
+        /// <summary>
+        /// Update ids set by push events.
+        /// </summary>
+        public static class EventType
+        {
+            public const int Purses = UpdateTimesIds.Purses;
+            public const int IncomeTrans = UpdateTimesIds.Transactions;
+            public const int IncomeInvoices = UpdateTimesIds.IncomingInvoices;
+        }
+
+        public const int TYPE_CARD = UpdateTimesIds.Cards;
+
+        public const int CommonPursesUpdateKey = UpdateTimesIds.CommonPurses;
     }
 }

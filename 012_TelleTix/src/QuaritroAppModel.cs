@@ -142,7 +142,7 @@ namespace TelleTix
 
             if (reconnected)
             {
-                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InetAccess, 0, null);
+                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.WifiConnection, 0, null);
             }
 
             // Stored after both checks, since each compares against the previous state.
@@ -158,7 +158,7 @@ namespace TelleTix
             if (!string.IsNullOrEmpty(user))
             {
                 CheckInUtil.WifiEvent(true);
-                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.AppInit, 0, user);
+                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.AppLaunched, 0, user);
             }
 
             CheckForUpdates();
@@ -171,7 +171,7 @@ namespace TelleTix
             if (!string.IsNullOrEmpty(user))
             {
                 CheckInUtil.WifiEvent(true);
-                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.AppResume, 0, user);
+                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.AppRestored, 0, user);
             }
         }
 
@@ -182,7 +182,7 @@ namespace TelleTix
             if (!string.IsNullOrEmpty(user))
             {
                 // CheckIn
-                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.Login, 0, user);
+                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.Authorization, 0, user);
             }
         }
 

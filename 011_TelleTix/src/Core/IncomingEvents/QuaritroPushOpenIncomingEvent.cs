@@ -2,7 +2,6 @@ using System.Text.Json;
 
 using Newtonsoft.Json.Linq;
 
-using TelleTix.Api.Quaritro2.Model;
 using TelleTix.Core.Model;
 
 namespace TelleTix.Core.IncomingEvents

@@ -70,22 +70,22 @@ namespace TelleTix.Core.Model
 			// The flag and cache drop below run only after the request completes. If Execute
 			// throws, the cache stays as it was and nothing is flagged.
 			await _user.Execute(new AnswerGroupOfferRequest(offerId, accept)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
 			Groups.InvalidateCache();
 		}
 
 		public async Task<TalvoTorWebModelsCaldeTorDiscussDataViewModel> CreateDiscussionComment(int eventId, TalvoTorWebModelsCaldeTorCreateDiscussionCommentModel model)
 		{
 			var comment = await _user.Execute(new CreateDiscussionCommentRequest(eventId, model)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 			return comment;
 		}
 
 		public async Task<TalvoTorWebModelsCaldeTorEventViewModel> CreateEvent(TalvoTorWebModelsCaldeTorCreateEventModel model)
 		{
 			var createdEvent = await _user.Execute(new CreateEventRequest(model)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 			Groups.InvalidateCache();
 			return createdEvent;
 		}
@@ -105,7 +105,7 @@ namespace TelleTix.Core.Model
 			var feed = await _user.Execute(request).ConfigureAwait(false);
 			// Even loading a feed sets the groups flag and drops the cached group list. Every feed
 			// page therefore forces the next group read to hit the server.
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
 			Groups.InvalidateCache();
 			return feed;
 		}
@@ -123,21 +123,21 @@ namespace TelleTix.Core.Model
 			var notifications = await _user.Execute(new GetNotificationsRequest(eventId, count)).ConfigureAwait(false);
 			// Only the notifications flag is set. The cached NotificationStats item is not
 			// invalidated here, so it refreshes on its own 15-second expiry.
-			UpdateTimes.SetTime(UpdateFlag.CaldeTorNotifications);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTorNotifications);
 			return notifications;
 		}
 
 		public async Task MarkAllGroupsAsRead()
 		{
 			await _user.Execute(new MarkAllGroupsAsReadRequest()).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
 			Groups.InvalidateCache();
 		}
 
 		public async Task MarkGroupAsRead(string group)
 		{
 			await _user.Execute(new MarkGroupAsReadRequest(group)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
 			Groups.InvalidateCache();
 		}
 
@@ -146,16 +146,16 @@ namespace TelleTix.Core.Model
 			// Marking discussions read affects both group unread state and events, so both flags
 			// are set.
 			await _user.Execute(new MarkDiscussionReadRequest(eventId, discussIds)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 			Groups.InvalidateCache();
 		}
 
 		public async Task MarkFeedRead(int[] eventIds)
 		{
 			await _user.Execute(new MarkFeedReadRequest(eventIds)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.WmembersGroups);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.WmembersGroups);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 			Groups.InvalidateCache();
 		}
 
@@ -163,25 +163,25 @@ namespace TelleTix.Core.Model
 		{
 			await _user.Execute(new AddEventReactionRequest(eventId, reaction)).ConfigureAwait(false);
 			// Reaction changes flag only events. The group list and its cache are left alone.
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 		}
 
 		public async Task AddDiscussReaction(int discussId, UserReactionType reaction, string group)
 		{
 			await _user.Execute(new AddDiscussionReactionsRequest(discussId, reaction, group)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 		}
 
 		public async Task RemoveEventReaction(int eventId, UserReactionType reaction)
 		{
 			await _user.Execute(new RemoveEventReactionRequest(eventId, reaction)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 		}
 
 		public async Task RemoveDiscussReaction(int discussId, UserReactionType reaction, string group)
 		{
 			await _user.Execute(new RemoveDiscussionReactionsRequest(discussId, reaction, group)).ConfigureAwait(false);
-			UpdateTimes.SetTime(UpdateFlag.CaldeTor);
+			UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.CaldeTor);
 		}
 	}
 }

@@ -7,12 +7,10 @@ using Api.Portable.Core;
 using App.Core;
 using App.Core.Exceptions;
 using App.Core.Model;
-using App.Core.Resources;
 using Xamarin.Forms;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using TelleTix.Core.Caching;
-using TelleTix.Core.Resources;
 using TalvoTor.Api.Requests;
 using TalvoTor.Api.Requests.Notifications;
 

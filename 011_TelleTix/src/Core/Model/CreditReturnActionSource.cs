@@ -48,8 +48,8 @@ namespace TelleTix.Core.Model
 
             // Timestamps are set before the caches are invalidated, in the same order in every
             // Complete method of these sources.
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
 
             _user.Purses.WmPurses.InvalidateCache();
             _user.Transactions.InvalidateCache();

@@ -3,11 +3,9 @@ using System.Threading.Tasks;
 using Api.Core;
 using Api.Core.Requests;
 using App.Core.Model;
-using App.Core.Resources;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using TelleTix.Core.Caching;
-using TelleTix.Core.Resources;
 using TalvoTor.Api.Requests.Telepay;
 using Xamarin.Forms;
 

@@ -45,8 +45,8 @@ namespace TelleTix.Core.Model
             await _user.Execute<IO.Swagger.Api.IExchangeApi>(
                 new ExchangeCompleteRequest(operationId)).ConfigureAwait(false);
 
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
 
             // Pseudo-purses are invalidated here as well as WM purses, since an exchange touches
             // both.

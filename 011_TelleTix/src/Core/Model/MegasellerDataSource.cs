@@ -8,7 +8,6 @@ using TalvoTor.Api.Requests.Megaseller;
 using TelleTix.Core.Caching;
 using TelleTix.Core.Ioc;
 using TelleTix.Extensions;
-using TelleTix.Core.Base;
 
 namespace TelleTix.Core.Model
 {

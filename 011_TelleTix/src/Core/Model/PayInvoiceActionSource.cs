@@ -47,9 +47,9 @@ namespace TelleTix.Core.Model
             var res = await _user.Execute<TalvoTorWebModelsCreateResult, IO.Swagger.Api.IPayInvoiceApi>(
                 new PayInvoiceCompleteRequest(operationId)).ConfigureAwait(false);
 
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
-            UpdateTimes.SetTime(UpdateDataType.IcomingInvoice);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.IncomingInvoices);
 
             _user.Purses.WmPurses.InvalidateCache();
             _user.Purses.PseudoPurses.InvalidateCache();

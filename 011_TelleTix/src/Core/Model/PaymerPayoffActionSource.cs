@@ -44,8 +44,8 @@ namespace TelleTix.Core.Model
             await _user.Execute<IO.Swagger.Api.IPaymerPayoffApi>(
                 new PaymerPayoffCompleteRequest(operationId)).ConfigureAwait(false);
 
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
 
             _user.Purses.WmPurses.InvalidateCache();
             _user.Transactions.InvalidateCache();

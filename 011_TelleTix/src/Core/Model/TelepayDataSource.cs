@@ -108,9 +108,9 @@ namespace TelleTix.Core.Model
             var r = await _user.Execute(new TelepayPaymentCompleteRequest(operationId), false).ConfigureAwait(false);
             // Update times are stamped only after the request succeeds; if Execute throws, no
             // timestamps change and no cache is invalidated.
-            UpdateTimes.SetTime(UpdatedIds.Transactions);
-            UpdateTimes.SetTime(UpdatedIds.Purses);
-            UpdateTimes.SetTime(UpdatedIds.TelepayPayment);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelepayPayment);
             // Both real and pseudo purse caches are dropped so the next read of either balance
             // list goes to the server.
             _user.Purses.WmPurses.InvalidateCache();

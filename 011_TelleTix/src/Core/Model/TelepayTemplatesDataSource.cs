@@ -44,7 +44,7 @@ namespace TelleTix.Core.Model
         /// </summary>
         public override void InvalidateCache()
         {
-            UpdateTimes.SetTime(UpdatedIds.TelepayTemplates);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelepayTemplates);
             base.InvalidateCache();
         }
     }

@@ -6,7 +6,6 @@ using Api.Core;
 using IO.Swagger.Model;
 using TelleTix.Core.Caching;
 using TalvoTor.Api.Requests.TelsaNex;
-using Api.Core.Updates;
 using TalvoTor.Api.Core.TelsaNex;
 
 namespace TelleTix.Core.Model
@@ -97,8 +96,8 @@ namespace TelleTix.Core.Model
             // Only the unfiltered my-queries entry is invalidated; entries cached with a purse
             // type or state keep their data until they expire.
             GetMyQueries(null, null).InvalidateCache();
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyCounterQueries);
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyCounterQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyQueries);
         }
 
         public async Task ChangeRate(int id, int rateType, decimal rate, decimal newbuyamount, int src, int tool = 0)
@@ -110,8 +109,8 @@ namespace TelleTix.Core.Model
             {
                 GetQueries(tool).InvalidateCache();
             }
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyCounterQueries);
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyCounterQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyQueries);
         }
 
         public async Task DeleteQuery(int id, int src, int tool = 0)
@@ -122,8 +121,8 @@ namespace TelleTix.Core.Model
             {
                 GetQueries(tool).InvalidateCache();
             }
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyCounterQueries);
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyCounterQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyQueries);
         }
 
         public async Task Split(int id, TalvoTorWebModelsTelsaNexSplitModel model, int tool = 0)
@@ -134,8 +133,8 @@ namespace TelleTix.Core.Model
             {
                 GetQueries(tool).InvalidateCache();
             }
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyCounterQueries);
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyCounterQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyQueries);
         }
 
         public Task<TalvoTorWebModelsInitiateTransactionResult> Initiate(int src, TalvoTorWebModelsTelsaNexInitiateModel model)
@@ -174,7 +173,7 @@ namespace TelleTix.Core.Model
             _user.Purses.PseudoPurses.InvalidateCache();
             // Unlike the other operations, only the my-queries update time is set here, not the
             // counter-queries one.
-            UpdateTimes.SetTime(UpdateType.TelsaNexMyQueries);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.TelsaNexMyQueries);
         }
 
         public async Task CompletePurseTrust(Guid operationId, TalvoTorWebModelsTelsaNexConfirmPurseTrustModel model)

@@ -33,7 +33,7 @@ namespace TelleTix.Core.Model
 
         public override void InvalidateCache()
         {
-            UpdateTimes.SetTime(UpdatedIds.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
             base.InvalidateCache();
         }
 
@@ -62,8 +62,8 @@ namespace TelleTix.Core.Model
         public async Task Finish(long id, string code, int? systemId)
         {
             await User.Execute(new FinishTransactionRequest(id, code) { SystemId = systemId}, false).ConfigureAwait(false);
-            UpdateTimes.SetTime(UpdatedIds.Purses);
-            UpdateTimes.SetTime(UpdatedIds.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
             _user.Purses.WmPurses.InvalidateCache();
             _user.Purses.PseudoPurses.InvalidateCache();
             // InvalidateCache here also stamps Transactions again through the override.
@@ -75,7 +75,7 @@ namespace TelleTix.Core.Model
             // Returning a transfer is treated as affecting history only; purse caches are left as
             // they are.
             await User.Execute(new ReturnTransactionRequest(id) { SystemId = systemId }, false).ConfigureAwait(false);
-            UpdateTimes.SetTime(UpdatedIds.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
             InvalidateCache();
         }
 

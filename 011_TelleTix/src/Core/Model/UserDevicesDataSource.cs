@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Model;
-using Constants;
 using IO.Swagger.Model;
 using TelleTix.Core.Caching;
 using TalvoTor.Api;
@@ -36,7 +35,7 @@ namespace TelleTix.Core.Model
         /// </summary>
         public override void InvalidateCache()
         {
-            UpdateTimes.SetTime(UpdatedIds.UserDevices);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.UserDevices);
             base.InvalidateCache();
         }
     }

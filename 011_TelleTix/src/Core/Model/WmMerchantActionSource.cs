@@ -82,9 +82,9 @@ namespace TelleTix.Core.Model
             var res = await _user.Execute<TalvoTorWebModelsCreateResult, IO.Swagger.Api.IWmMerchantApi>(
                 new CompleteRequest(operationId)).ConfigureAwait(false);
 
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.IcomingInvoice);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.IncomingInvoices);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
 
             _user.Purses.WmPurses.InvalidateCache();
             _user.Purses.PseudoPurses.InvalidateCache();

@@ -176,7 +176,7 @@ namespace TelleTix.Core.Model
 
             // Renaming also marks the purse list as updated; the Messages stamp is set by
             // InvalidateCache below.
-            UpdateTimes.SetTime(UpdateTimesKeys.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
 
             InvalidateCache();
         }
@@ -185,7 +185,7 @@ namespace TelleTix.Core.Model
         {
             // Every purse list invalidation, including create, delete and rename, also stamps the
             // Messages update time.
-            UpdateTimes.SetTime(UpdateTimesKeys.Messages);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Recent);
 
             base.InvalidateCache();
         }

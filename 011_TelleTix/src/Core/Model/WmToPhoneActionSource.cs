@@ -50,8 +50,8 @@ namespace TelleTix.Core.Model
             var res = await _user.Execute<TalvoTorWebModelsCreateResult, IO.Swagger.Api.IWmToPhoneApi>(
                 new WmToPhoneCompleteRequest(operationId)).ConfigureAwait(false);
 
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
 
             _user.Purses.WmPurses.InvalidateCache();
             _user.Transactions.InvalidateCache();

@@ -45,8 +45,8 @@ namespace TelleTix.Core.Model
             var res = await _user.Execute<TalvoTorWebModelsCreateResult, IO.Swagger.Api.IWmTransactionApi>(
                 new WmTransactionCompleteRequest(operationId)).ConfigureAwait(false);
 
-            UpdateTimes.SetTime(UpdateDataType.WmPurses);
-            UpdateTimes.SetTime(UpdateDataType.Transactions);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Purses);
+            UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Transactions);
 
             _user.Purses.WmPurses.InvalidateCache();
             _user.Purses.PseudoPurses.InvalidateCache();

@@ -8,7 +8,6 @@ using IO.Swagger.Model;
 using TelleTix.Core.Caching;
 using TelleTix.Core.Logging;
 using TelleTix.Core.Model;
-using TelleTix.Core.Requests;
 using TelleTix.Core.Tracking;
 using TalvoTor.Api.Core.Notifications;
 using TalvoTor.Api.Requests.Notifications;

@@ -77,7 +77,7 @@ namespace TelleTix.Core.OAuth
         /// Exchanges an authorization code for tokens; verifier must be the one whose challenge was
         /// sent with the original authorization request.
         /// </summary>
-        public async Task<(string access, string refresh)> GetTokensByCode(string code, string verifier)
+        public async Task<(string token, string refToken)> GetTokensByCode(string code, string verifier)
         {
             try
             {
@@ -120,7 +120,7 @@ namespace TelleTix.Core.OAuth
         /// The server may rotate the refresh token; callers should store the returned one in place
         /// of the old.
         /// </summary>
-        public async Task<(string access, string refresh)> RefreshAccessToken(string refresh)
+        public async Task<(string token, string refreshToken)> RefreshAccessToken(string refresh)
         {
             try
             {

@@ -8,6 +8,7 @@ namespace TelleTix.Core.Settings
 	[Flags]
 	public enum NotificationCounterExcludes
 	{
+		None = 0,
 		Transactions = 1,
 		InInvoices = 2,
 		OutInvoices = 4,

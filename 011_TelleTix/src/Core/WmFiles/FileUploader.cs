@@ -56,7 +56,7 @@ namespace TelleTix.Core.WmFiles
 		/// Returns null unless the current user's id is listed in EnableEventCheckInWmids; any
 		/// failure is logged and also gives null, so the upload goes ahead without location.
 		/// </summary>
-		private async Task<Location> GetLocation()
+		private async Task<Xamarin.Essentials.Location> GetLocation()
 		{
 			try
 			{

@@ -100,7 +100,7 @@ namespace TelleTix.Core.Location
 				CheckInUtil.CreateEvent(
 					DateTime.UtcNow,
 					_user.UserName,
-					CheckInEventType.GpsInRoomDorvaTo,
+					CheckInEventType.ManualCheckIn,
 					reqId: requestId,
 					probeLocation: p,
 					networkData: nd)
@@ -124,7 +124,7 @@ namespace TelleTix.Core.Location
 			var ev = CheckInUtil.CreateEvent(
 			DateTime.UtcNow,
 			_user.UserName,
-			CheckInEventType.GpsInRoomDorvaTo,
+			CheckInEventType.ManualCheckIn,
 			0,
 			p,
 			nd);

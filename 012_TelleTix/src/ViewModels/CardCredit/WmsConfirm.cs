@@ -80,7 +80,7 @@ namespace TelleTix.ViewModels.CardCredit
                         await user.IncomingInvoices.Reject(InvoiceId, SystemId)
                             .ConfigureAwait(true);
                         // The check-in event is queued only after the rejection call succeeds.
-                        CheckInUtil.QueueEventAndStartUpload(Core.Location.CheckInEventType.RejectInvoice, InvoiceId);
+                        CheckInUtil.QueueEventAndStartUpload(Core.Location.CheckInEventType.InvoiceRejected, InvoiceId);
                         await Navigation.RemoveAsync(this, true).ConfigureAwait(true);
                     }
                 }
@@ -141,7 +141,7 @@ namespace TelleTix.ViewModels.CardCredit
         {
             var result = await _user.PayInvoice.Complete(OperationId)
                 .ConfigureAwait(true);
-            CheckInUtil.QueueEventAndStartUpload(Core.Location.CheckInEventType.PayInvoice, InvoiceId);
+            CheckInUtil.QueueEventAndStartUpload(Core.Location.CheckInEventType.InvoicePaid, InvoiceId);
             await Navigation.PushAsync<Transactions.Details.Index>((vm, p) =>
             {
                 // _details is set in LoadData, so completion relies on LoadData having finished

@@ -85,7 +85,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
                             await user.IncomingInvoices.Reject(p.Id, p.SystemId).ConfigureAwait(true);
                             // The check-in event is queued only after the reject call returns, so
                             // a failing call skips it and leaves the row actionable.
-                            CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InvoiceDecline, p.Id);
+                            CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InvoiceRejected, p.Id);
                             
                             p.State = TalvoTorWebModelsInvoice.StateEnum._2;
                             StatusImage = p.GetStateIcon();

@@ -144,19 +144,19 @@ namespace TelleTix.ViewModels.Layout
             var evt = _nm!.MyWhenAnyPropertyChanged(nameof(_nm.Events), nameof(_nm.WmDebt),
                 nameof(_nm.NotificationCounterExcludes))
                 .Select(x =>
-                    x.GetIfFlagged(NotificationCounterExcludes.Events, x.Events)
-                    + x.GetIfFlagged(NotificationCounterExcludes.Debts, x.WmDebt))
+                    x.GetIfFlagged(NotificationCounterExcludes.CaldeTor, x.Events)
+                    + x.GetIfFlagged(NotificationCounterExcludes.WmDebt, x.WmDebt))
                 .ToWeakObservable(this);
 
             var msg = _nm.MyWhenAnyPropertyChanged(nameof(_nm.TotalInInvoices),
                     nameof(_nm.TotalOutInvoices), nameof(_nm.TotalTransactions),
                     nameof(_nm.Messages), nameof(_nm.Notifications), nameof(_nm.NotificationCounterExcludes))
                 .Select(x =>
-                    x.GetIfFlagged(NotificationCounterExcludes.UnreadIncomeInvoices, x.TotalInInvoices)
-                    + x.GetIfFlagged(NotificationCounterExcludes.UnreadOutcomeInvoices, x.TotalOutInvoices)
-                    + x.GetIfFlagged(NotificationCounterExcludes.UnreadTransactions, x.TotalTransactions)
+                    x.GetIfFlagged(NotificationCounterExcludes.InInvoices, x.TotalInInvoices)
+                    + x.GetIfFlagged(NotificationCounterExcludes.OutInvoices, x.TotalOutInvoices)
+                    + x.GetIfFlagged(NotificationCounterExcludes.Transactions, x.TotalTransactions)
                     + x.GetIfFlagged(NotificationCounterExcludes.Messages, x.Messages)
-                    + x.GetIfFlagged(NotificationCounterExcludes.RegularNotifications, x.Notifications))
+                    + x.GetIfFlagged(NotificationCounterExcludes.Notifications, x.Notifications))
                 .ToWeakObservable(this);
             
             var bdg = Observable.CombineLatest(evt, msg)

@@ -257,7 +257,7 @@ namespace TelleTix.ViewModels.OutgoingInvoices
                 id = await _user.OutgoingInvoices.CreateInvoice(ppi.SystemId, invoice).ConfigureAwait(true);
                 EnableForm();
                 // The event is queued only after the server returns the new id.
-                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.CreateInvoice, id);
+                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InvoiceIssued, id);
                 // Details opens first, then this form is removed, so going back from Details skips
                 // the filled-in form.
                 if (!SkipInvoiceDetailsPage)

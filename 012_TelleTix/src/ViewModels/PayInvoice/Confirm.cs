@@ -189,7 +189,7 @@ namespace TelleTix.ViewModels.PayInvoice
             // Complete throws, no event is recorded and no details page is opened.
             var result = await _user.PayInvoice.Complete(OperationId).ConfigureAwait(true);
 
-            CheckInUtil.QueueEventAndStartUpload(CheckInEventType.INVOICE_PAID, _details.InvoiceId);
+            CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InvoicePaid, _details.InvoiceId);
 
             await Navigation.PushAsync<Index>((vm, p) =>
             {

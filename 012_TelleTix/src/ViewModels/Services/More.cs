@@ -146,15 +146,15 @@ namespace TelleTix.ViewModels.Services
                .Subscribe(x => messagesItem.Notifications = x);
 
             notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.TotalTransactions), nameof(NotificationCounterExcludes))
-               .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.Trans, x.TotalTransactions))
+               .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.Transactions, x.TotalTransactions))
                .Subscribe(x => transactionsItem.Notifications = x);
 
             // Incoming and outgoing invoices share one tile, and each half is excluded on its own.
             // With 3 in and 2 out and only outgoing excluded, the badge shows 3.
             notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.TotalInInvoices), nameof(NotificationsModel.TotalOutInvoices), nameof(NotificationCounterExcludes))
                 .Select(x => 
-                    GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.TotalInInvoices, x.TotalInInvoices)
-                    + GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.TotalOutInvoices, x.TotalOutInvoices))
+                    GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.InInvoices, x.TotalInInvoices)
+                    + GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.OutInvoices, x.TotalOutInvoices))
                 .Subscribe(x => invoicesItem.Notifications = x);
 
             // This count is never filtered by the exclude settings.
@@ -168,7 +168,7 @@ namespace TelleTix.ViewModels.Services
             // Events and debt share the services tile, and each is excluded separately before the
             // two are added.
             notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Events), nameof(NotificationsModel.WmDebt), nameof(NotificationCounterExcludes))
-                .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.ExtraServices, x.Events)
+                .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.CaldeTor, x.Events)
                     + GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.WmDebt, x.WmDebt))
                 .Subscribe(x => servicesItem.Notifications = x);
 

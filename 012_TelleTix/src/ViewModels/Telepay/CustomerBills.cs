@@ -496,7 +496,7 @@ namespace TelleTix.ViewModels.Telepay
 			// has succeeded.
 			_sett.AddTelepayPurse(_user.UserName, _fromPurse.Value);
 
-			TelleTix.Core.Location.CheckInUtil.QueueEventAndStartUpload(TelleTix.Core.Location.CheckInEventType.TelepayContractorPayment, this.Payment.ContractorId);
+			TelleTix.Core.Location.CheckInUtil.QueueEventAndStartUpload(TelleTix.Core.Location.CheckInEventType.TelepayPayment, this.Payment.ContractorId);
 
 			if (IsCustomerBill)
 			{

@@ -169,7 +169,7 @@ namespace TelleTix.ViewModels.WmToPhone
             // queued as a transfer event and opened in the transaction details.
             var res = await _user.WmToPhone.Complete(OperationId).ConfigureAwait(true);
             var result = res;
-            CheckInUtil.QueueEventAndStartUpload(CheckInEventType.Transfer, result.Id);
+            CheckInUtil.QueueEventAndStartUpload(CheckInEventType.Transaction, result.Id);
             await Navigation.PushAsync((Transactions.Details.Index vm, Xamarin.Forms.Page p) =>
             {
                 vm.Id = result.Id;

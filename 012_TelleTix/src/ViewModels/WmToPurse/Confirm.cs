@@ -194,7 +194,7 @@ namespace TelleTix.ViewModels.WmToPurse
             try
             {
                 r = await this._user.WmTrans.Complete(this.OperationId).ConfigureAwait(true);
-                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.WmTransaction, r.Id);
+                CheckInUtil.QueueEventAndStartUpload(CheckInEventType.Transaction, r.Id);
 
                 await Navigation.PushAsync<Transactions.Details.Index>((vm, p) =>
                 {

@@ -4,8 +4,8 @@ namespace TelleTix.Core.Model {
         /// None = 0 is the unset mode.
         /// </summary>
         None = 0,
-        Login = 1,
-        Pin = 2,
-        Main = 3,
+        LoginStart = 1,
+        PinLock = 2,
+        MainPage = 3,
     }
 }

@@ -93,7 +93,7 @@ namespace TelleTix.ViewModels.Indx.Topup
 						_rejectCommand.ChangeCanExecute();
 						await user.IncomingInvoices.Reject(InvoiceId).ConfigureAwait(true);
 						CheckInUtil.QueueEventAndStartUpload(
-							CheckInEventType.OutgoingInvoiceReject,
+							CheckInEventType.InvoiceRejected,
 							InvoiceId);
 						await DoRefresh().ConfigureAwait(true);
 						await Navigation.RemoveAsync(this, true).ConfigureAwait(true);
@@ -147,7 +147,7 @@ namespace TelleTix.ViewModels.Indx.Topup
 			// 101 is passed as it stands to UpdateTimes.SetTime.
 			UpdateTimes.SetTime(101);
 			CheckInUtil.QueueEventAndStartUpload(
-				CheckInEventType.OutgoingInvoicePayment,
+				CheckInEventType.InvoicePaid,
 				InvoiceId);
 			Dialogs.Toast(SR.Transaction_Create_Success);
 		}
