@@ -137,7 +137,7 @@ namespace TelleTix {
 			public static FontImageSource ScrollToNew => CreateGoogleFontIcon("\ue5dd", GuiHelper.Colors.FabIconColor);
 			public static FontImageSource Chat => CreateGoogleFontIcon("\ue0b7", GuiHelper.Colors.FabIconColor);
 			public static FontImageSource Add => CreateGoogleFontIcon("\ue145", GuiHelper.Colors.FabIconColor);
-			public static FontImageSource ScrollDown => CreateGoogleFontIcon("\ue5db", Xamarin.Forms.Colors.White);
+			public static FontImageSource ScrollDown => CreateGoogleFontIcon("\ue5db", Xamarin.Forms.Color.White);
 
 			public static FontImageSource Filter => CreateGoogleFontIcon("\uef4f", GuiHelper.Colors.FabIconColor);
 			public static FontImageSource Settings => CreateGoogleFontIcon("\ue429", GuiHelper.Colors.FabIconColor);

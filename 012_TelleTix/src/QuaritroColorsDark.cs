@@ -237,7 +237,7 @@ namespace TelleTix
         /// </summary>
         public PinControlStyle InlinePinColors => new PinControlStyle(
                 buttonTextColor: PinLockPageButtonTextColor,
-                buttonBackground: Colors.Transparent,
+                buttonBackground: Color.Transparent,
                 symbolFilledBackground: WmColor,
                 symbolEmptyBackground: PinSymbolEmptyColor,
                 labelTextColor: PinControlLabelTextColor )
@@ -252,7 +252,7 @@ namespace TelleTix
         /// </summary>
         public PinControlStyle PinLockPageColors => new PinControlStyle(
                 buttonTextColor: PinLockPageButtonTextColor,
-                buttonBackground: Colors.Transparent,
+                buttonBackground: Color.Transparent,
                 symbolFilledBackground: PinLockPageSymbolFilledColor,
                 symbolEmptyBackground: PinLockPageSymbolEmptyColor,
                 labelTextColor: this.PinLockPageControlLabelTextColor )

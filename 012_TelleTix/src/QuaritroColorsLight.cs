@@ -21,8 +21,8 @@ namespace TelleTix
         /// Copies PrimaryText, so it has to stay below PrimaryText for the same ordering reason.
         /// </summary>
         static readonly Color PinControlLabelTextColor = PrimaryText;
-        static readonly Color PinLockPageButtonTextColor = Colors.White;
-        static readonly Color PinLockPageSymbolFilledColor = Colors.White;
+        static readonly Color PinLockPageButtonTextColor = Color.White;
+        static readonly Color PinLockPageSymbolFilledColor = Color.White;
         static readonly Color PinLockPageSymbolEmptyColor = Color.FromHex("#BBDEFB");
         static readonly Color DateText = Color.FromHex("#90A4AE");
 
@@ -59,22 +59,22 @@ namespace TelleTix
             BottomMenuHoverBackground = Color.FromHex("#FAFAFA");
             BottomMenuUnselectedColor = Color.FromHex("#B0BEC5");
             BottomMenuSelectedColor = WmColor;
-            PopupPageBackground = Colors.White;
+            PopupPageBackground = Color.White;
 
-            ToolbarOfflineTextColor = Colors.White;
-            ToolbarOnlineTextColor = Colors.White;
-            TitleViewDetailsColor = Colors.White;
-            TitleViewImageBackgroundColor = Colors.Transparent;
-            TitleViewImageBorderColor = Colors.White;
-            AndroidStatusBarOnline = Colors.Transparent;
-            AndroidStatusBarOffline = Colors.Transparent;
+            ToolbarOfflineTextColor = Color.White;
+            ToolbarOnlineTextColor = Color.White;
+            TitleViewDetailsColor = Color.White;
+            TitleViewImageBackgroundColor = Color.Transparent;
+            TitleViewImageBorderColor = Color.White;
+            AndroidStatusBarOnline = Color.Transparent;
+            AndroidStatusBarOffline = Color.Transparent;
 
             ToastBackground = Color.FromHex("#CFD8DC");
-            ToastTextColor = Colors.Black;
+            ToastTextColor = Color.Black;
 
             IncomeChatMessageBackground = Color.FromHex("#CFD8DC");
 
-            OutgoChatMessageBackground = Colors.White;
+            OutgoChatMessageBackground = Color.White;
 
             ChatText = PrimaryText;
 
@@ -82,9 +82,9 @@ namespace TelleTix
 
             OutgoChatText = PrimaryText;
 
-            ChatDateTextColor = Colors.Gray;
+            ChatDateTextColor = Color.Gray;
 
-            ChatAttachementBackground = Colors.Transparent;
+            ChatAttachementBackground = Color.Transparent;
 
             ChatButtonBackground = WmColor;
 
@@ -95,17 +95,17 @@ namespace TelleTix
             MenuItemTextColor = Color.FromHex("#3F4C55");
             MainMenuTextColor = Color.FromHex("#3F4C55");
 
-            MenuNotificationBadgeText = Colors.White;
+            MenuNotificationBadgeText = Color.White;
 
-            PinLockPageControlLabelTextColor = Colors.White;
+            PinLockPageControlLabelTextColor = Color.White;
 
-            FabIconColor = Colors.White;
+            FabIconColor = Color.White;
 
-            FabMenuItemIconColor = Colors.White;
-            FabMenuItemLabelTextColor = Colors.White;
-            FabMenuItemLabelBackgound = Colors.Black;
+            FabMenuItemIconColor = Color.White;
+            FabMenuItemLabelTextColor = Color.White;
+            FabMenuItemLabelBackgound = Color.Black;
 
-            ListItemSelectedBackground = Colors.WhiteSmoke;
+            ListItemSelectedBackground = Color.WhiteSmoke;
 
             RecentMessageTitleAllRead = WmColor;
             RecentMessageDetailAllRead = PrimaryText;
@@ -117,34 +117,34 @@ namespace TelleTix
             TradeCellLeftColor = Color.FromHex("#F1F8E9");
             TradeCellRightColor = Color.FromHex("#FFEBEE");
 
-            InputBackgroundColor = Colors.White;
+            InputBackgroundColor = Color.White;
             InputNotValidBackgroundColor = Color.FromHex("#FFEBEE");
             FormInputCornerRadius = 10;
 
-            FormButtonText = Colors.White;
+            FormButtonText = Color.White;
             InputTextColor = PrimaryText;
             DetailsListItemTitleTextColor = PrimaryText;
             DetailsListItemDetailTextColor = PrimaryText;
 
-            EnabledButtonTextColor = Colors.White;
-            DisabledButtonTextColor = Colors.Gray;
-            DisabledButtonColor = Colors.WhiteSmoke;
-            DisabledSwitchColor = Colors.Gray;
+            EnabledButtonTextColor = Color.White;
+            DisabledButtonTextColor = Color.Gray;
+            DisabledButtonColor = Color.WhiteSmoke;
+            DisabledSwitchColor = Color.Gray;
 
             EventsOtherUsersReactionBorder = Color.FromHex("#B0BEC5");
             // MultiplyAlpha scales WmColor's alpha of 1.0 down to 0.1, so quotes get a 10% opaque
             // tint of the brand blue over whatever lies beneath.
             QuoteBackgroundColor = WmColor.MultiplyAlpha(0.1);
             ChatSelectedCell = Color.FromHex("#D5E3EB");
-            ChatQuoteSeparator = Colors.LightGray;
+            ChatQuoteSeparator = Color.LightGray;
 
-            TabbedPageSelectedTabTextColor = Colors.White;
-            TabbedPageUnselectedTabTextColor = Colors.LightGray;
+            TabbedPageSelectedTabTextColor = Color.White;
+            TabbedPageUnselectedTabTextColor = Color.LightGray;
 
             PageHintBackground = Color.FromHex("#E1F5FE");
             PageHintBorder = Color.FromHex("#BBDEFB");
 
-            BottomFloatingFieldBackgound = Colors.White;
+            BottomFloatingFieldBackgound = Color.White;
 
             // The tint is built from the colour's hex string once, at construction. With
             // EnableSolidColor, each non-transparent pixel of the icon is painted fully in that
@@ -155,8 +155,8 @@ namespace TelleTix
             };
 
             FilesTileBackgroundColor = Color.FromHex("#CFD8DC");
-            ActionListFrameColorIconBackground = Colors.White;
-            ChatTextAreaBackground = Colors.White;
+            ActionListFrameColorIconBackground = Color.White;
+            ChatTextAreaBackground = Color.White;
             BottomActionPopupBackground = Color.FromHex("#F3F4F6");
 
             EventsSelectedDiscussionCell = Color.FromHex("#FFFEF4");
@@ -217,7 +217,7 @@ namespace TelleTix
 
         public Color ToolbarOnlineBackground => WmColor;
 
-        public Color ToolbarOfflineBackground => Colors.Gray;
+        public Color ToolbarOfflineBackground => Color.Gray;
 
         public Color ToolbarOfflineTextColor { get; }
 
@@ -287,8 +287,8 @@ namespace TelleTix
 
         public Color ListItemSeparatorColor => MenuDelimeterColor;
         public Color MenuUserItemBackgroundColor => WmColor;
-        public Color MenuUserItemTitleColor => Colors.White;
-        public Color MenuBackgroundColor => Colors.White;
+        public Color MenuUserItemTitleColor => Color.White;
+        public Color MenuBackgroundColor => Color.White;
         public Color MenuNotificationBadgeText { get; }
         public Color PinLockPageBackgroundColor => WmColor;
         public Color VideoCallPageBackgroundColor => WmColor;
@@ -297,7 +297,7 @@ namespace TelleTix
         /// This is expression-bodied, so every read builds a new PinControlStyle and asks for a new
         /// fingerprint icon. Changes made to a returned style never reach the theme or later reads.
         /// </summary>
-        public PinControlStyle InlinePinColors => new PinControlStyle(PrimaryText, Colors.Transparent, WmColor, PinSymbolEmptyColor, PinControlLabelTextColor)
+        public PinControlStyle InlinePinColors => new PinControlStyle(PrimaryText, Color.Transparent, WmColor, PinSymbolEmptyColor, PinControlLabelTextColor)
         {
             SliderColor = WmColor,
             ButtonPressedColor = PinSymbolEmptyColor,
@@ -307,7 +307,7 @@ namespace TelleTix
         /// This is also rebuilt on each read. The pressed colour is ARGB: alpha 0x33 = 51/255 ≈ 20%
         /// white, laid over the blue lock page background.
         /// </summary>
-        public PinControlStyle PinLockPageColors => new PinControlStyle(PinLockPageButtonTextColor, Colors.Transparent, PinLockPageSymbolFilledColor, PinLockPageSymbolEmptyColor, PinLockPageControlLabelTextColor)
+        public PinControlStyle PinLockPageColors => new PinControlStyle(PinLockPageButtonTextColor, Color.Transparent, PinLockPageSymbolFilledColor, PinLockPageSymbolEmptyColor, PinLockPageControlLabelTextColor)
         {
             SliderColor = WmColor,
             ButtonPressedColor = Color.FromHex("#33FFFFFF"),
@@ -429,8 +429,8 @@ namespace TelleTix
         /// <summary>
         /// A new SolidColorBrush is created on each read, matching ActionTileBackgroundColor.
         /// </summary>
-        public Brush ActionTileBackground => new SolidColorBrush(Colors.White);
-        public Color ActionTileBackgroundColor => Colors.White;
+        public Brush ActionTileBackground => new SolidColorBrush(Color.White);
+        public Color ActionTileBackgroundColor => Color.White;
         /// <summary>
         /// The pressed tile uses the bottom popup background, so the two change together.
         /// </summary>

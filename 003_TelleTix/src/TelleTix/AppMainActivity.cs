@@ -261,7 +261,7 @@ namespace TelleTix
                 if ((int)Build.VERSION.SdkInt >= 21)
                 {
                     var c = isConnected ? GuiHelper.Colors.AndroidStatusBarOnline : GuiHelper.Colors.AndroidStatusBarOffline;
-                    if (c != Colors.Transparent)
+                    if (c != Color.Transparent)
                     {
                         Window.SetStatusBarColor(c.ToAndroid());
                     }

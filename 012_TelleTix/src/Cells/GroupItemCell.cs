@@ -5,7 +5,7 @@ using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Converters.Number;
 using TelleTix.Converters.Numbers;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Cells
 {

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using TelleTix.Converters;
 using App.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using TelleTix.Controls;
 using TelleTix.Converters.Number;

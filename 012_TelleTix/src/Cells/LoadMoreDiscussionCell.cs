@@ -24,7 +24,7 @@ namespace TelleTix.Cells
             return new Frame
             {
                 Padding = 0,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 HasShadow = false,
                 Content = button
             };

@@ -7,7 +7,7 @@ using TelleTix.ImageHelper;
 using TelleTix.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

@@ -2,7 +2,7 @@ using App.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Cells
 {

@@ -3,7 +3,7 @@ using App.Core.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using TelleTix.Controls.Services.ImageService.Contexts;
 using TelleTix.Controls.Services.ImageService;

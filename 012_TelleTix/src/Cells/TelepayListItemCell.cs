@@ -2,7 +2,7 @@ using App.Controls;
 using FFImageLoading.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Views;
 using Xamarin.Forms;
 

@@ -1,6 +1,6 @@
 using TelleTix.Controls;
 using Xamarin.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Converters;
 using TelleTix.ImageHelper;
 using App.Core.Controls;

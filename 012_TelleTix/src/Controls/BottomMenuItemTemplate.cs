@@ -2,7 +2,7 @@ using App.Core.Controls;
 using FFImageLoading.Work;
 using TelleTix.Converters;
 using TelleTix.Core.Theming;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -108,7 +108,7 @@ namespace TelleTix.Controls
             HorizontalOptions = LayoutOptions.CenterAndExpand;
             VerticalOptions = LayoutOptions.Start;
             Padding = new Thickness(0, 10, 0, 3);
-            BackgroundColor = Xamarin.Forms.Colors.Transparent;
+            BackgroundColor = Xamarin.Forms.Color.Transparent;
 
             // The 24-unit icon is sized and loaded with high priority, no delay and maximum cache
             // duration, so menu icons appear at once when the bar is shown.

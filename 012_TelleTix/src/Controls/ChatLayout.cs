@@ -4,7 +4,7 @@ using App.Core.Shared;
 using App.Utils;
 using FFImageLoading.Work;
 using TelleTix.Core.Theming;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using TelleTix.Pages.Profile;
 using TelleTix.Resources;
@@ -98,7 +98,7 @@ namespace TelleTix.Controls
 			{
 				RowSpacing         = 0,
 				ColumnSpacing      = arrowsSpacing,
-				BackgroundColor    = Xamarin.Forms.Colors.Transparent,
+				BackgroundColor    = Xamarin.Forms.Color.Transparent,
 				Padding            = new Thickness(global::App.DpHelper.ToXamSize(16), global::App.DpHelper.ToXamSize(5)),
 			};
 

@@ -1,6 +1,6 @@
 using App.Core.Controls;
 using App.Core.Shared;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Controls
 {

@@ -1,5 +1,5 @@
 using App.Core.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Search;
@@ -72,7 +72,7 @@ namespace TelleTix.Controls
 
 			var startDatePicker = new Xamarin.Forms.DatePicker()
 			{
-				BackgroundColor = Xamarin.Forms.Colors.Transparent,
+				BackgroundColor = Xamarin.Forms.Color.Transparent,
 
 				HeightRequest = Styling.FormInputHeight,
 
@@ -89,7 +89,7 @@ namespace TelleTix.Controls
 
 			var endDatePicker = new Xamarin.Forms.DatePicker()
 			{
-				BackgroundColor = Xamarin.Forms.Colors.Transparent,
+				BackgroundColor = Xamarin.Forms.Color.Transparent,
 
 				HeightRequest = Styling.FormInputHeight,
 

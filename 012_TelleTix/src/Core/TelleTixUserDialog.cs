@@ -16,7 +16,7 @@ using Xamarin.Forms.Platform.Android;
 using TelleTix.Renderers;
 using TelleTix.Extensions;
 using Acr.UserDialogs.Fragments;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Core {
     public class TelleTixAndroidUserDialog : AndroidUserDialog {        

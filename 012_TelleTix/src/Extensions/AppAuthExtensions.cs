@@ -2,7 +2,7 @@ using global::IO.Swagger.Model;
 using global::App.Core.Extensions;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Extensions
 {

@@ -14,12 +14,12 @@ using TelleTix.Converters;
 using TelleTix.Core;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Popup;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ZXing.Mobile;
-using Colors = TelleTix.GuiHelper.Colors;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Extensions
 {
@@ -311,8 +311,8 @@ namespace TelleTix.Extensions
 
             var indicator = new IndicatorView
             {
-                IndicatorColor = Xamarin.Forms.Colors.Transparent, HorizontalOptions = LayoutOptions.Center,
-                SelectedIndicatorColor = Xamarin.Forms.Colors.Transparent, Padding = 10
+                IndicatorColor = Xamarin.Forms.Color.Transparent, HorizontalOptions = LayoutOptions.Center,
+                SelectedIndicatorColor = Xamarin.Forms.Color.Transparent, Padding = 10
             };
 
             indicator.IndicatorTemplate = new DataTemplate(

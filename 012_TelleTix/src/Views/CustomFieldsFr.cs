@@ -3,7 +3,7 @@ using App.Core;
 using App.Core.Theming;
 using TelleTix.Cells;
 using TelleTix.Core.Theming;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using Xamarin.CommunityToolkit.Markup;

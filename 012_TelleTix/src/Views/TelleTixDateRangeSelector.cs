@@ -2,7 +2,7 @@ using Xamarin.Forms;
 using App.Core.Theming;
 using App.Core;
 using TelleTix.ViewModels;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 using Xamarin.CommunityToolkit.Markup;
 using TelleTix.Cells;

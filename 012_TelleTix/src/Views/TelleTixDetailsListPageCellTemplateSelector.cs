@@ -2,7 +2,7 @@ using System;
 using App.Core;
 using TelleTix.Cells.Details;
 using TelleTix.Controls.Models.DetailsFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Cells;
 using Xamarin.Forms;
 

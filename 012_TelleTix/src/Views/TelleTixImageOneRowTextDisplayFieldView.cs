@@ -9,7 +9,7 @@ using TelleTix.Core.Media;
 using TelleTix.Core.Theming;
 using TelleTix.Converters;
 using TelleTix.Controls.Views;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Cells.Details;
 using FFImageLoading.Forms;
 using Xamarin.Forms;

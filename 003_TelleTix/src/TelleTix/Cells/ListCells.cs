@@ -5,7 +5,7 @@ using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using FFImageLoading.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Models;
 
 namespace TelleTix.Cells

@@ -4,7 +4,7 @@ using System.Globalization;
 using App.Controls;
 using App.Core.Fonts;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls

@@ -1,6 +1,6 @@
 using App.Core.Fonts;
 using TelleTix.Controls.Views.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls

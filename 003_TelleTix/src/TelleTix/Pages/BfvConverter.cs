@@ -2,7 +2,7 @@ namespace TelleTix.Pages;
 
 using System;
 using Xamarin.Forms;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 using Converters;
 
 /// <summary>

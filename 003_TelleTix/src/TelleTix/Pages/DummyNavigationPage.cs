@@ -1,6 +1,6 @@
 namespace TelleTix.Pages;
 using Xamarin.Forms;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 /// <summary>
 /// Wraps a page in a NavigationPage with toolbar colours and platform options, and copies the
 /// page's binding context.

@@ -1,6 +1,6 @@
 using App.Core.Controls;
 using Xamarin.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Pages
 {

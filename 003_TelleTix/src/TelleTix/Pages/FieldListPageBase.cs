@@ -3,7 +3,7 @@ namespace TelleTix.Pages;
 using Converters;
 using System.Runtime.CompilerServices;
 using App.Core.Controls;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 public abstract class FieldListPageBase : PageBase

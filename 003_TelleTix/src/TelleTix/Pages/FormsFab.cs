@@ -30,14 +30,14 @@ namespace TelleTix.Pages
             nameof(ColorNormal),
             typeof(Color),
             typeof(FormsFab),
-            Colors.White,
+            Color.White,
             propertyChanged: null);
 
         public static readonly BindableProperty ColorPressedProperty = BindableProperty.Create(
             nameof(ColorPressed),
             typeof(Color),
             typeof(FormsFab),
-            Colors.White,
+            Color.White,
             propertyChanged: null);
 
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(
@@ -116,7 +116,7 @@ namespace TelleTix.Pages
         private void UpdateColor()
         {
             // While disabled, the button shows LightGray whatever ColorNormal holds.
-            var color = IsEnabled ? ColorNormal : Colors.LightGray;
+            var color = IsEnabled ? ColorNormal : Color.LightGray;
             _menuBtn.BtnBackgroundColor = color;
             TouchEffect.TouchEff.SetRegularBackgroundColor(_menuBtn, color);
         }
@@ -125,7 +125,7 @@ namespace TelleTix.Pages
         {
             // Pressed, hovered and native animation share one colour, and all turn LightGray while
             // disabled.
-            var color = IsEnabled ? ColorPressed : Colors.LightGray;
+            var color = IsEnabled ? ColorPressed : Color.LightGray;
             TouchEffect.TouchEff.SetPressedBackgroundColor(_menuBtn, color);
             TouchEffect.TouchEff.SetHoveredBackgroundColor(_menuBtn, color);
             TouchEffect.TouchEff.SetNativeAnimationColor(_menuBtn, color);

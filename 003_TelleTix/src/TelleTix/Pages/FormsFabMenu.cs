@@ -56,7 +56,7 @@ public class FormsFabMenu : VerticalStack
         propertyName: nameof(ColorNormal),
         returnType: typeof(Color),
         declaringType: typeof(FormsFabMenu),
-        defaultValue: Colors.White);
+        defaultValue: Color.White);
 
     public static readonly BindableProperty ShowAllProperty = BindableProperty.Create(
         propertyName: nameof(ShowAll),
@@ -68,7 +68,7 @@ public class FormsFabMenu : VerticalStack
         propertyName: nameof(ColorPressed),
         returnType: typeof(Color),
         declaringType: typeof(FormsFabMenu),
-        defaultValue: Colors.White);
+        defaultValue: Color.White);
 
     public static readonly BindableProperty ImageNameProperty = BindableProperty.Create(
         propertyName: nameof(ImageName),
@@ -173,7 +173,7 @@ public class FormsFabMenu : VerticalStack
 
     private void UpdateColor()
     {
-        var color = IsEnabled ? ColorNormal : Colors.LightGray;
+        var color = IsEnabled ? ColorNormal : Color.LightGray;
         _menuBtn.BtnBackgroundColor = color;
     }
 

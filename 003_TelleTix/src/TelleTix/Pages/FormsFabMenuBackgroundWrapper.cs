@@ -56,13 +56,13 @@ public class FormsFabMenuBackgroundWrapper : ContentView
         if (_ffmenu.IsOpened)
         {
             // 70% black dims the page behind the open menu.
-            BackgroundColor = Colors.Black.MultiplyAlpha(0.7);
+            BackgroundColor = Color.Black.MultiplyAlpha(0.7);
             VerticalOptions = LayoutOptions.FillAndExpand;
             HorizontalOptions = LayoutOptions.FillAndExpand;
         }
         else
         {
-            BackgroundColor = Colors.Transparent;
+            BackgroundColor = Color.Transparent;
             // When closed the wrapper shrinks to the menu's size so it does not catch taps meant
             // for the page.
             VerticalOptions = LayoutOptions.EndAndExpand;

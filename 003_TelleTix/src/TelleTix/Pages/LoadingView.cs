@@ -4,7 +4,7 @@ using System;
 using App.Core.Controls;
 using Controls;
 using Converters;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 using View = Xamarin.Forms.View;
 

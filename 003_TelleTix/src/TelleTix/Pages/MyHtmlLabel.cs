@@ -1,5 +1,5 @@
 using LabelHtml.Forms.Plugin.Abstractions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Pages
 {

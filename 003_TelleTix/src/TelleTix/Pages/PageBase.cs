@@ -3,7 +3,7 @@ using App.Pages.Parts;
 using TelleTix.Converters;
 using TelleTix.Core.Logging;
 using TelleTix.Core.Mvvm;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ViewModels;
 using TelleTix.Views;
 using Xamarin.Forms;

@@ -2,7 +2,7 @@ namespace TelleTix.Pages;
 
 using Converters;
 using App.Core.Controls;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 public class Pager : HorizontalStack

@@ -5,7 +5,7 @@ using App.Pages.Parts;
 using TelleTix.Converters;
 using TelleTix.Core;
 using TelleTix.Core.Mvvm;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Resx;
 using TelleTix.ViewModels;
 using Xamarin.Forms;

@@ -1,7 +1,7 @@
 using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
 

@@ -5,7 +5,7 @@ using TelleTix.Controls;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Pages

@@ -45,7 +45,7 @@ namespace TelleTix.Renderers
                 return;
             }
 
-            var bg = new InputBackgroundDrawable(Colors.Transparent.ToAndroid());
+            var bg = new InputBackgroundDrawable(Color.Transparent.ToAndroid());
             bg.SetPadding(Control.PaddingLeft, Control.PaddingTop, Control.PaddingRight, Control.PaddingBottom);
             Control.Background = bg;
         }

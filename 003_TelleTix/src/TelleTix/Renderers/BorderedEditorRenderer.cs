@@ -46,7 +46,7 @@ namespace TelleTix.Renderers
                 return;
             }
 
-            var bg = new InputBackgroundDrawable(Colors.Transparent.ToAndroid());
+            var bg = new InputBackgroundDrawable(Color.Transparent.ToAndroid());
             Control.Background = bg;
         }
     }

@@ -45,7 +45,7 @@ namespace TelleTix.Renderers
 			if ( _entry == null )
 				return;
 
-			var backgroundDr = new InputBackgroundDrawable( Colors.Transparent.ToAndroid() );
+			var backgroundDr = new InputBackgroundDrawable( Color.Transparent.ToAndroid() );
 			Control.Background = backgroundDr;
 		}
 

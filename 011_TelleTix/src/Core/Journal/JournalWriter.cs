@@ -9,7 +9,7 @@ using IO.Swagger.Api;
 using TelleTix.Core.Logging;
 using TalvoTor.Api.Requests.Journal;
 using IO.Swagger.Model;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Logger = TelleTix.Core.Logging.Logger;
 
 namespace TelleTix.Core.Journal

@@ -7,7 +7,7 @@ namespace TelleTix.Core.Settings
     using System.Linq;
     using App.Core.Settings;
     using Context;
-    using TelleTix.GuiHelper;
+    using static TelleTix.GuiHelper;
     using TalvoTor.Api.Core.WmFiles;
 
     /// <summary>

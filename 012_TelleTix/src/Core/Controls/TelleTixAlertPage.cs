@@ -29,11 +29,11 @@ namespace TelleTix.Core.Controls
             if (m.Buttons?.Length > 0)
             {
                 foreach (var btn in m.Buttons)
-                    _layout.Children.Add(CreateBtn(Colors.Transparent, btn.Text,
+                    _layout.Children.Add(CreateBtn(Color.Transparent, btn.Text,
                         () => btn.Command?.Execute(null)));
             }
 
-            _layout.Children.Add(CreateBtn(Colors.Transparent));
+            _layout.Children.Add(CreateBtn(Color.Transparent));
         }
 
         protected static Label CreateHtmlLbl(string text)

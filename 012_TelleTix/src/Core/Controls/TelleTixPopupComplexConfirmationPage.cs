@@ -93,7 +93,7 @@ namespace TelleTix.Core.Controls
             {
                 HorizontalOptions = LayoutOptions.Fill,
                 ClearButtonVisibility = ClearButtonVisibility.WhileEditing,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 HeightRequest = GuiHelper.Styling.FormInputHeight,
                 MinimumWidthRequest = 300,
                 TextColor = GuiHelper.Colors.InputTextColor,
@@ -179,11 +179,11 @@ namespace TelleTix.Core.Controls
             btnStack.SetSpacing(15);
             // No gives a default result; Yes collects the checkbox and input values as they are
             // when tapped.
-            btnStack.Add(CreateBtn(Colors.Transparent, cfg.NoLabel ?? SR.No, () => Tcs.TrySetResult(new ConfirmResult()))
+            btnStack.Add(CreateBtn(Color.Transparent, cfg.NoLabel ?? SR.No, () => Tcs.TrySetResult(new ConfirmResult()))
             );
 
 
-            btnStack.Add(CreateBtn(Colors.Transparent, cfg.YesLabel ?? SR.Yes, () => Tcs.TrySetResult(CreateSuccessResult()))
+            btnStack.Add(CreateBtn(Color.Transparent, cfg.YesLabel ?? SR.Yes, () => Tcs.TrySetResult(CreateSuccessResult()))
             );
             _layout.Children.Add(btnStack);
         }

@@ -37,11 +37,11 @@ namespace TelleTix.Core.Controls
 
             var btnStack = new HorizontalStack { HorizontalOptions = LayoutOptions.End };
             btnStack.SetSpacing(15);
-            btnStack.Add(CreateBtn(Colors.Transparent, no ?? SR.No, () => Tcs.TrySetResult(new ConfirmResult()))
+            btnStack.Add(CreateBtn(Color.Transparent, no ?? SR.No, () => Tcs.TrySetResult(new ConfirmResult()))
             );
 
 
-            btnStack.Add(CreateBtn(Colors.Transparent, yes ?? SR.Yes, () => Tcs.TrySetResult(CreateSuccessResult()))
+            btnStack.Add(CreateBtn(Color.Transparent, yes ?? SR.Yes, () => Tcs.TrySetResult(CreateSuccessResult()))
             );
             _layout.Children.Add(btnStack);
         }

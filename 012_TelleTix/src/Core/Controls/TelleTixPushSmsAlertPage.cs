@@ -52,7 +52,7 @@ namespace TelleTix.Core.Controls
                     await pn.SendToSite().ConfigureAwait(false);
                 });
                 
-                answer.TextColor = Colors.White;
+                answer.TextColor = Color.White;
                 answer.FontFamily = TelleTixFonts.FontFamilyBold;
                 _layout.Children.Add(answer);
             }
@@ -65,12 +65,12 @@ namespace TelleTix.Core.Controls
                         pn.CopyCode();
                     });
                 
-                answer.TextColor = Colors.White;
+                answer.TextColor = Color.White;
                 answer.FontFamily = TelleTixFonts.FontFamilyBold;
                 _layout.Children.Add(answer);
             }
              
-            _layout.Children.Add(CreateBtn(Colors.Transparent, SR.Alert_Confirm_Close));
+            _layout.Children.Add(CreateBtn(Color.Transparent, SR.Alert_Confirm_Close));
         }
 
         /// <summary>

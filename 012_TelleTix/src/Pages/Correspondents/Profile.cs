@@ -226,7 +226,7 @@ namespace TelleTix.Pages.Correspondents
 			public TopButton(ImageSource img, string text, string cmdBinding)
 			{
 				int imageSize = 30;
-				Color textColor = Colors.White;
+				Color textColor = Color.White;
 
 				View buttonImage = new MyCachedImage
 				{
@@ -235,7 +235,7 @@ namespace TelleTix.Pages.Correspondents
 					VerticalOptions = LayoutOptions.Start,
 					HorizontalOptions = LayoutOptions.Center,
 					Source = img
-				}.Transform(new TintTransformation(Colors.White.ToHexNoAlpha())
+				}.Transform(new TintTransformation(Color.White.ToHexNoAlpha())
 				{
 					EnableSolidColor = true
 				});
@@ -278,7 +278,7 @@ namespace TelleTix.Pages.Correspondents
 				{
 					HorizontalOptions = LayoutOptions.CenterAndExpand,
 					VerticalOptions = LayoutOptions.Start,
-					BackgroundColor = Colors.Transparent,
+					BackgroundColor = Color.Transparent,
 				};
 				layout.SetSpacing(3);
 
@@ -364,7 +364,7 @@ namespace TelleTix.Pages.Correspondents
 				{
 					HorizontalOptions = LayoutOptions.CenterAndExpand,
 					VerticalOptions = LayoutOptions.Start,
-					BackgroundColor = Colors.Transparent,
+					BackgroundColor = Color.Transparent,
 				};
 				layout.SetSpacing(3);
 
@@ -831,7 +831,7 @@ namespace TelleTix.Pages.Correspondents
 		{
 			var wmid = new Label
 			{
-				TextColor = Colors.White,
+				TextColor = Color.White,
 				FontFamily = TelleTixFonts.FontFamilyBold,
 				FontSize = 18,
 			}.Bind(Label.TextProperty, "Wmid", stringFormat: "WMID: {0}");
@@ -880,7 +880,7 @@ namespace TelleTix.Pages.Correspondents
 				HasShadow = false,
 				Content = label,
 				Padding = new Thickness(10, 5),
-				BackgroundColor = Colors.White.MultiplyAlpha(0.5),
+				BackgroundColor = Color.White.MultiplyAlpha(0.5),
 				CornerRadius = 7,
 				HorizontalOptions = LayoutOptions.Center,
 				Margin = new Thickness(0, 0, 0, 20)

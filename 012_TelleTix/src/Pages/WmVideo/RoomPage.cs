@@ -97,7 +97,7 @@ namespace TelleTix.Pages.WmVideo
 									HorizontalOptions = LayoutOptions.Center,
 									FontSize = 18,
 									Margin = new Thickness(0, 10, 0, 0),
-									TextColor = Colors.White,
+									TextColor = Color.White,
 									FontFamily = TelleTixFonts.FontFamily
 								};
 			callTime.SetBinding(Label.TextProperty, nameof(CallTime));
@@ -233,7 +233,7 @@ namespace TelleTix.Pages.WmVideo
 		{
 			public override object Convert(object value, Type targetType, object parameter,
 											System.Globalization.CultureInfo culture) =>
-				value is bool boolValue ? boolValue ? Color.FromHex("#BBDEFB") : Colors.White : null;
+				value is bool boolValue ? boolValue ? Color.FromHex("#BBDEFB") : Color.White : null;
 		}
 	}
 }

@@ -7,7 +7,7 @@ using TelleTix.Core.Images;
 using TelleTix.Cells;
 using Xamarin.Forms;
 using TelleTix.Core.Settings;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using System.Reactive.Linq;
 using App.Extensions;
 using FFImageLoading.Transformations;

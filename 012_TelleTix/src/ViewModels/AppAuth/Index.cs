@@ -9,11 +9,11 @@ using TelleTix.Controls.Models;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
-using Colors = TelleTix.GuiHelper.Colors;
+using static TelleTix.GuiHelper;
 using TelleTix.Core.Mvvm;
 using Xamarin.Forms;
 using TelleTix.Services.Navigation;
@@ -81,7 +81,7 @@ namespace TelleTix.ViewModels.AppAuth
 				Text = SR.AppAuth_Index_CancelLogin,
 				Command = _rejectCommand,
 				TextColor = Colors.Accent,
-				BackgroundColor = Xamarin.Forms.Colors.Transparent,
+				BackgroundColor = Xamarin.Forms.Color.Transparent,
 				BorderColor = Colors.FormInputHintTextColor
 			};
 			DisableForm();

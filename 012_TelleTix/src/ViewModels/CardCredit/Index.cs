@@ -63,7 +63,7 @@ namespace TelleTix.ViewModels.CardCredit
             _noPursesAlert = new LabelField
             {
                 Label = SR.Card_Credit_NoPursesForThisCard,
-                TextColor = Colors.Red,
+                TextColor = Color.Red,
                 Visible = false
             };
             AddField(_noPursesAlert);

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using App.Core.Extensions;
-using App.Core.GuiHelper;
 using App.Core.Helper;
 using App.Core.Model;
 using Api.Core;
@@ -13,7 +12,7 @@ using TelleTix.Core.Model;
 namespace TelleTix.ViewModels.Credit
 {
 	using Extensions;
-	using GuiHelper;
+	using static TelleTix.GuiHelper;
 	using Models;
 	using Models.Credit;
 	using Pages;

@@ -27,7 +27,7 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.Core.Settings;
 using TelleTix.Core.Validation;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ViewModels.Purses.Details;
 using TelleTix.ViewModels.WmToPurse;
 

@@ -5,7 +5,7 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Api.WebApi2;
 using TelleTix.Core.Location;
 using TelleTix.Core.Mvvm;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Extensions;
 using TelleTix.Models;
 using TelleTix.Models.PayInvoice;

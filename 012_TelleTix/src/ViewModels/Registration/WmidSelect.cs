@@ -3,7 +3,7 @@ using App.Utils.Extensions;
 using IO.Swagger.Model;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.Views.Registration;
 using Xamarin.Forms;

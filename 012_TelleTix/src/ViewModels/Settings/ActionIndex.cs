@@ -8,7 +8,7 @@ using DynamicData;
 using System.Linq;
 
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.Extensions;
 

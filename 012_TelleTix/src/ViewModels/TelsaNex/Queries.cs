@@ -9,7 +9,7 @@ using TelleTix.Contracts;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Model.API.Responses;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Models.TelsaNex;
 using TelleTix.Pages;
 using Resx;

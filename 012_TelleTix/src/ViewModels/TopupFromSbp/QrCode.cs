@@ -5,7 +5,7 @@ using Api.Core;
 using IO.Swagger.Model;
 using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 
 namespace TelleTix.ViewModels.TopupFromSbp

@@ -11,7 +11,7 @@ using IO.Swagger.Api;
 using IO.Swagger.Model;
 using Xamarin.Forms;
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.ViewModels.WmDebt
 {

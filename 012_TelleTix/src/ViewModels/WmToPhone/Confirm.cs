@@ -11,7 +11,7 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Location;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Models.WmToPhone;
 using TelleTix.Pages;
 

@@ -9,7 +9,7 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Comissions;
 using TelleTix.Core.Location;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Models;
 using TelleTix.Models.WmToPurse;
 using TelleTix.Pages;

@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 using TelleTix.Cells;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.CaldeTor;
 

@@ -2,7 +2,7 @@ using FFImageLoading.Forms;
 using TelleTix.AcquirringServices;
 using TelleTix.Cells;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Layout

@@ -3,7 +3,7 @@ using FFImageLoading.Forms;
 using Xamarin.Forms;
 using TelleTix.Cells;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Views.Layout
 {

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using ImageHelp = FFImageLoading.Forms;
 

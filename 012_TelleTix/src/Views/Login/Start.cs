@@ -74,14 +74,14 @@ namespace TelleTix.Views.Login
             var welcomeLabel = GetWelcomeLabel();
 
             var passButton = CreateButton(SR.Login_Start_WmLoginBtn);
-            passButton.BackgroundColor = Colors.White;
-            passButton.BorderColor = Colors.White;
+            passButton.BackgroundColor = Color.White;
+            passButton.BorderColor = Color.White;
             passButton.TextColor = GuiHelper.Colors.Accent;
             passButton.SetBinding(Button.CommandProperty, nameof(StartViewModel.LoginPassCommand));
             
             var registerButton = CreateButton(SR.Login_Start_Registration);
-            registerButton.TextColor = Colors.White;
-            registerButton.BorderColor = Colors.White;
+            registerButton.TextColor = Color.White;
+            registerButton.BorderColor = Color.White;
             registerButton.SetBinding(Button.CommandProperty, nameof(StartViewModel.RegisterCommand));
 
             var buttonStack = new VerticalStack(passButton, registerButton)
@@ -196,7 +196,7 @@ namespace TelleTix.Views.Login
             var label = new Label
             {
                 FontSize = 20,
-                TextColor = Colors.White,
+                TextColor = Color.White,
                 FontFamily = TelleTixFonts.FontFamilyBold,
                 HorizontalTextAlignment = TextAlignment.Center,
                 HorizontalOptions = LayoutOptions.Center

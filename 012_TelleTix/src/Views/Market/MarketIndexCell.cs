@@ -2,7 +2,7 @@ using FFImageLoading.Forms;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.GuiHelper.Commands;
 using TelleTix.GuiHelper.Extensions;
 using Xamarin.Forms;

@@ -40,7 +40,7 @@ namespace TelleTix.Views.Market
                 Content = image,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.FillAndExpand,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 InputTransparent = false,
                 IsClippedToBounds = true
             };

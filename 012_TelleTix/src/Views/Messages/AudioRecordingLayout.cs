@@ -37,8 +37,8 @@ namespace TelleTix.Views.Messages
 		private DateTime _signalSent = DateTime.MinValue;
 		private bool _recording;
 		private bool _panning;
-		private readonly Color _recordingColor = Colors.LightGray;
-		private readonly Color _notRecordingColor = Colors.Transparent;
+		private readonly Color _recordingColor = Color.LightGray;
+		private readonly Color _notRecordingColor = Color.Transparent;
 
 		public View CancelView { get; set; }
 		public SimpleImageButton Audio { get; }
@@ -89,7 +89,7 @@ namespace TelleTix.Views.Messages
 			{
 				Source = ImageHelper.Buttons.RecordAudio,
 				BackgroundColor = _notRecordingColor,
-				BorderColor = Colors.Transparent,
+				BorderColor = Color.Transparent,
 				CornerRadius = 10,
 			};
 			// A long threshold keeps the touch effect from dropping the touch while the finger

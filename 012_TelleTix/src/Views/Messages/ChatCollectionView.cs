@@ -24,7 +24,7 @@ namespace TelleTix.Views.Messages
 			ItemSizingStrategy = ItemSizingStrategy.MeasureAllItems;
 			IsGrouped = true;
 			GroupHeaderTemplate = ChatGroupHeaderTemplate;
-			BackgroundColor = Colors.Transparent;
+			BackgroundColor = Color.Transparent;
 			ItemTemplate = Dts;
 
 			this.SetBinding(ItemsUpdatingScrollModeProperty, nameof(Chat.ItemsUpdatingScrollMode));

@@ -103,13 +103,13 @@ namespace TelleTix.Views.Messages
 		public ImgButtonRow(List<ImgButtonRowItem> items) : base(CreateFlex(items))
 		{
 			_items = items;
-			BackgroundColor = Colors.Transparent;
+			BackgroundColor = Color.Transparent;
 		}
 
 		static FlexLayout CreateFlex(IEnumerable items)
 		{
 			var res = new FlexLayout();
-			res.BackgroundColor = Colors.Transparent;
+			res.BackgroundColor = Color.Transparent;
 			res.Direction = FlexDirection.Row;
 			// Wrapping lets buttons flow onto extra lines instead of being clipped when the row is
 			// too narrow.

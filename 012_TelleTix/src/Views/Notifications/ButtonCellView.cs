@@ -18,7 +18,7 @@ namespace TelleTix.Views.Notifications
             {
                 BackgroundColor = TelleTix.GuiHelper.Colors.GetAppSpecific().FormSubmitButtonBackground,
                 BorderColor = TelleTix.GuiHelper.Colors.GetAppSpecific().FormSubmitButtonBackground,
-                TextColor = Colors.White,
+                TextColor = Color.White,
                 FontFamily = TelleTixFonts.FontFamilyBold,
                 Padding = new Thickness(15,10),
             };

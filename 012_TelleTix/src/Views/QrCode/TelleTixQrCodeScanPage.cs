@@ -5,7 +5,7 @@ using ZXing.Net.Mobile.Forms;
 using Xamarin.Forms;
 using App.Controls;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Views.QrCode
 {

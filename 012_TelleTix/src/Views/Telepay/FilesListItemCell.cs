@@ -1,6 +1,6 @@
 using App.Core.Controls;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Cells;
 using TelleTix.Converters;
 using FFImageLoading.Transformations;

@@ -1,5 +1,5 @@
 using System;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

@@ -1,5 +1,5 @@
 using App.Core.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Cells;
 using TelleTix.Converters;
 using TelleTix.Pages;

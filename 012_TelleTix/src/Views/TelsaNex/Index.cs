@@ -2,7 +2,7 @@ using App.Controls;
 using Resx;
 using System;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using static TelleTix.Pages.ListPageBase;
@@ -42,7 +42,7 @@ namespace TelleTix.Views.TelsaNex
         /// </summary>
         protected View CreateSearchFilter()
         {
-            var picker = new Picker { HorizontalOptions = LayoutOptions.StartAndExpand, FontFamily = Styling.FormInputFontFamily, FontSize = Styling.FormInputTextSize, HeightRequest = Styling.FormInputHeight, BackgroundColor = Colors.Transparent, TextColor = Colors.InputTextColor};
+            var picker = new Picker { HorizontalOptions = LayoutOptions.StartAndExpand, FontFamily = Styling.FormInputFontFamily, FontSize = Styling.FormInputTextSize, HeightRequest = Styling.FormInputHeight, BackgroundColor = Color.Transparent, TextColor = Colors.InputTextColor};
             picker.SetBinding(Picker.ItemsSourceProperty, nameof(Filter.FilterValues));
             picker.SetBinding(Picker.SelectedItemProperty, nameof(Filter.FilterValue));
             // Each filter value is shown by its Text, not by its ToString.

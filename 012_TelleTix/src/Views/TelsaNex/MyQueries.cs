@@ -1,5 +1,5 @@
 using TelleTix.Cells;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 using TelleTix.ViewModels.TelsaNex;
 using Xamarin.CommunityToolkit.Markup;

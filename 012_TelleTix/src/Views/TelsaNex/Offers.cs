@@ -1,7 +1,7 @@
 using System.Windows.Input;
 using TelleTix.Cells;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using static TelleTix.Pages.ListPageBase;

@@ -4,7 +4,7 @@ using Resx;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Helpers;
 using TelleTix.Pages;
 using static TelleTix.Cells.ListItemCellBase;

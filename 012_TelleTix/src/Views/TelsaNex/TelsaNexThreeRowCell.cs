@@ -3,7 +3,7 @@ using Resx;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Views.TelsaNex
 {

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using ZXing.Net.Mobile.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 
 namespace TelleTix.Views.UserDevices

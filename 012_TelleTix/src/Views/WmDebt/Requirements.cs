@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using TelleTix.Cells;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 
 namespace TelleTix.Views.WmDebt

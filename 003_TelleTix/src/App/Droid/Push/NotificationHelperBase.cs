@@ -10,7 +10,7 @@ using AndroidX.Core.App;
 using App.Droid.Extensions;
 using Firebase.Messaging;
 using TelleTix.Core.Logging;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Push;
 using TelleTix.Push.Handlers;
 using Xamarin.Forms;

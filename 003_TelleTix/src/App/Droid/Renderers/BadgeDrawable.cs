@@ -2,7 +2,7 @@ using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Xamarin.Forms.Platform.Android;
-using Colors = TelleTix.GuiHelper.Colors;
+using static TelleTix.GuiHelper;
 
 namespace App.Droid.renderers
 {
@@ -35,7 +35,7 @@ namespace App.Droid.renderers
             _borderCircle.SetStyle(Paint.Style.Fill);
 
             _text = new Paint();
-            _text.Color = Xamarin.Forms.Colors.White.ToAndroid();
+            _text.Color = Xamarin.Forms.Color.White.ToAndroid();
             _text.SetTypeface(Typeface.Default);
             _text.TextSize = (float)context.ToPixels(9);
             _text.AntiAlias = true;

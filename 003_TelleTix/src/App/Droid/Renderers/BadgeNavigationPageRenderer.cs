@@ -29,14 +29,14 @@ using AndroidX.AppCompat.App;
 using CategoryOfGoodsFilters;
 using TelleTix.ContentPage;
 using Android.Views;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Extensions;
 using 	Android.Runtime;
 using 	Android.Content;
 
 using 	Xamarin.Forms.Platform.Android.AppCompat;
 using NavigationPage = Xamarin.Forms.NavigationPage;
-using Colors = TelleTix.GuiHelper.Colors;
+using static TelleTix.GuiHelper;
 using PorterDuff = Android.Graphics.PorterDuff;
 
 using Object = Java.Lang.Object;

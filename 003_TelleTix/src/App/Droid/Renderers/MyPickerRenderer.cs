@@ -7,7 +7,7 @@ using App.Droid.Renderers;
 using Java.Lang;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Core.Tracking;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

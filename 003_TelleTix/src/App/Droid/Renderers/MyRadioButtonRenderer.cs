@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using Android.Content;
 using Android.Content.Res;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

@@ -1,6 +1,6 @@
 using Android.Content;
 using App.Droid.Renderers;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using TelleTix.Cells;
-using TelleTix.GuiHelper;
-using Colors = TelleTix.GuiHelper.Colors;
+using static TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 
 namespace App.Pages.Diagnostics;

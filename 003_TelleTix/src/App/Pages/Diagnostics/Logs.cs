@@ -1,9 +1,9 @@
 using Xamarin.Forms;
 using App.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.Cells;
-using Colors = TelleTix.GuiHelper.Colors;
+using static TelleTix.GuiHelper;
 
 namespace App.Pages.Diagnostics;
 
@@ -64,7 +64,7 @@ public class Logs : ListPageBase<TemplateSelector<LogItemCell>>
             FontSize = Styling.FormInputTextSize,
             FontFamily = Styling.FormInputFontFamily,
             HeightRequest = Styling.FormInputHeight,
-            BackgroundColor = Xamarin.Forms.Colors.Transparent,
+            BackgroundColor = Xamarin.Forms.Color.Transparent,
             TextColor = Colors.InputTextColor,
             HorizontalOptions = LayoutOptions.StartAndExpand,
             VerticalOptions = LayoutOptions.Center

@@ -3,7 +3,7 @@ using App.Core.Extensions;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using FFImageLoading.Forms;

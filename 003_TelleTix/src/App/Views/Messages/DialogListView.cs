@@ -58,7 +58,7 @@ public class DialogListView<T, TModel> : DialogListView, IDisposable
 
         IsPullToRefreshEnabled = false;
         SeparatorVisibility = SeparatorVisibility.None;
-        BackgroundColor = Colors.Transparent;
+        BackgroundColor = Color.Transparent;
         HasUnevenRows = true;
 
         ItemTemplate = dts;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using TelleTix.Controls.Models;
 using TelleTix.Core.Attributes;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Controls.Models.DetailsFields;
 using Xamarin.Forms;
 

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using App.Core.Controls;
 using TelleTix;
 using TelleTix.Controls.Views.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.Views.Messages;
 using Xamarin.Forms;
@@ -86,7 +86,7 @@ namespace TelleTix.Controls.Views {
             var picker = new Picker {
                 FontFamily = Styling.FormInputFontFamily,
                 HorizontalOptions = LayoutOptions.Fill,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 HeightRequest = Styling.FormInputHeight,
                 TextColor = Colors.InputTextColor,
                 FontSize = Styling.FormInputTextSize,
@@ -179,7 +179,7 @@ namespace TelleTix.Controls.Views {
             // WrapCornerFrame.
             input.SetBinding(Entry.TextColorProperty, new Binding("IsValid", converter: TelleTix.Converters.InstancedValueConverter<TelleTix.Converters.ValidationTextColorConverter>.Instance));
             input.SetBinding(Entry.PlaceholderColorProperty, new Binding("IsValid", converter: TelleTix.Converters.InstancedValueConverter<TelleTix.Converters.PlaceholderValidationTextColorConverter>.Instance));
-            input.BackgroundColor = Colors.Transparent;
+            input.BackgroundColor = Color.Transparent;
             input.HeightRequest = Styling.FormInputHeight;
 
             // When the model's IsFocused leaves false, the trigger's exit action focuses the
@@ -202,7 +202,7 @@ namespace TelleTix.Controls.Views {
             protected static View CreateDateInput() {
             var input = new MyDatePicker {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 HeightRequest = Styling.FormInputHeight
             };
 
@@ -217,7 +217,7 @@ namespace TelleTix.Controls.Views {
         protected static View CreateNullableDateInput() {
             var input = new NullableDatePicker {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 HeightRequest = Styling.FormInputHeight
             };
 
@@ -242,7 +242,7 @@ namespace TelleTix.Controls.Views {
             var input = new MyEntry {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 ClearButtonVisibility = ClearButtonVisibility.WhileEditing,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
                 HeightRequest = Styling.FormInputHeight
             };
 
@@ -299,7 +299,7 @@ namespace TelleTix.Controls.Views {
             // requested height.
             editor.MaxHeight = (editor.FontSize * 8) /* lines */;
             
-            editor.BackgroundColor = Colors.Transparent;
+            editor.BackgroundColor = Color.Transparent;
             
             // The height comes from the model's "Height". A model without that property leaves the
             // default size request.
@@ -327,7 +327,7 @@ namespace TelleTix.Controls.Views {
         protected static View CreateTextArea() {
             var editor = new MyEditor {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
-                BackgroundColor = Colors.Transparent,
+                BackgroundColor = Color.Transparent,
             };
 
             editor.SetBinding(VisualElement.HeightRequestProperty, "Height");

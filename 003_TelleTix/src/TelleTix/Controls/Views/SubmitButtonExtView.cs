@@ -1,7 +1,7 @@
 using App.Core.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using Frame = Xamarin.Forms.Frame;

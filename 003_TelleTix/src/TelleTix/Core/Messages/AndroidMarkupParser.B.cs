@@ -3,7 +3,7 @@ using Android.OS;
 using Android.Text.Style;
 using Xamarin.Forms.Platform.Android;
 using TelleTix.Core.Ioc;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Core.Messages
 {

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using TelleTix.Controls;
 using TelleTix.Core.Ioc;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
 

@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using TelleTix.Core.Ioc;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ViewModels;
 using Rg.Plugins.Popup.Contracts;
 using TelleTix.Pages;

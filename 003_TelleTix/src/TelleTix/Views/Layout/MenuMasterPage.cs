@@ -112,8 +112,8 @@ namespace TelleTix.Views.Layout
 			RemoveBinding(BarBackgroundColorProperty);
 			RemoveBinding(BarTextColorProperty);
 			Xamarin.Forms.PlatformConfiguration.iOSSpecific.NavigationPage.SetIsNavigationBarTranslucent(this, true);
-			BarTextColor = Colors.White;
-			BarBackgroundColor = Colors.Transparent;
+			BarTextColor = Color.White;
+			BarBackgroundColor = Color.Transparent;
 
 		}
 

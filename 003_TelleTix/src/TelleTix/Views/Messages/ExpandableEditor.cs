@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Input;
 using TelleTix.Core;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Messages

@@ -1,7 +1,7 @@
 using App;
 using App.Core.Controls;
 using App.Effects;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 using Resx;
 using TelleTix.Graphics;
 using TelleTix.Resources;

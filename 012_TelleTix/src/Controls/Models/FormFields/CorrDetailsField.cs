@@ -9,7 +9,7 @@ namespace TelleTix.Controls.Models.FormFields
 	using TelleTix.Controls.Views.FormFields;
 	using TelleTix.Core.Attributes;
 	using TelleTix.Extensions;
-	using TelleTix.GuiHelper;
+	using static TelleTix.GuiHelper;
 	using TelleTix.Models;
 
 	using Xamarin.Forms;

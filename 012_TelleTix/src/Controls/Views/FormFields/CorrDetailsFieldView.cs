@@ -6,7 +6,7 @@ namespace TelleTix.Controls.Views.FormFields
 	using TelleTix.Cells;
 	using TelleTix.Controls.Models.FormFields;
 	using TelleTix.Converters;
-	using TelleTix.GuiHelper;
+	using static TelleTix.GuiHelper;
 
 	using Xamarin.Forms;
 

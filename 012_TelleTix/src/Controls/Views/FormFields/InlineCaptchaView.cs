@@ -5,7 +5,7 @@ namespace TelleTix.Controls.Views.FormFields
 	using App.Core.Controls;
 
 	using TelleTix.Controls.Models.FormFields;
-	using TelleTix.GuiHelper;
+	using static TelleTix.GuiHelper;
 
 	using Xamarin.Forms;
 

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix;
 using Xamarin.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Resx;
 
 namespace TelleTix.ViewModels.TelsaNex.Split

@@ -11,7 +11,7 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Popup;
 using TelleTix.Core.Validation;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Confirmation;
 using TelleTix.ViewModels.Purses.Create;

@@ -16,7 +16,7 @@ using TelleTix.Core.Model.WmDebt;
 using TelleTix.Core.Popup;
 using TelleTix.Core.Validation;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.WmToPurse;
 using Resx;

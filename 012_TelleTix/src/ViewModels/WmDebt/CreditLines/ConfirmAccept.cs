@@ -7,7 +7,7 @@ using Resx;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Confirmation;
 using App.Utils.Extensions;

@@ -180,7 +180,7 @@ namespace TelleTix.Views.Messages.Cells
 				HeightRequest = borderSize,
 				HorizontalOptions = LayoutOptions.Center,
 				VerticalOptions = LayoutOptions.Center,
-				BackgroundColor = Colors.White.WithAlpha(0.85),
+				BackgroundColor = Color.White.WithAlpha(0.85),
 				Content = img,
 			};
 			box.SetBinding (IsVisibleProperty, nameof(FileAttachement.UploadStatusVisible));

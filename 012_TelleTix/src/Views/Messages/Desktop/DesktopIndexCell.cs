@@ -4,7 +4,7 @@ using FFImageLoading.Forms;
 using TelleTix;
 using TelleTix.Cells;
 using TelleTix.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Models;
 using TelleTix.Views;
 using Xamarin.Forms;
@@ -43,7 +43,7 @@ public class DesktopIndexCell : NavigatableListItemCell
             HasShadow = false,
             VerticalOptions = LayoutOptions.End,
             HorizontalOptions = LayoutOptions.End,
-            BackgroundColor = Xamarin.Forms.Colors.White.MultiplyAlpha(0.85),
+            BackgroundColor = Xamarin.Forms.Color.White.MultiplyAlpha(0.85),
             HeightRequest = mainSize,
             WidthRequest = mainSize,
             CornerRadius = (float)(mainSize - 3) / 2,

@@ -1,6 +1,6 @@
 using App;
 using App.Core.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Views.Messages.Cells;
 using TelleTix.Pages;
 using Xamarin.Forms;

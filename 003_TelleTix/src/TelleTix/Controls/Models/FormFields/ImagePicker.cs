@@ -9,7 +9,7 @@ using TelleTix.Core.Attributes;
 using TelleTix.Core.Dialogs;
 using TelleTix.Core.Ioc;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 using SR = Resx.SR;
 

@@ -1,6 +1,6 @@
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Core.Attributes;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Models.FormFields

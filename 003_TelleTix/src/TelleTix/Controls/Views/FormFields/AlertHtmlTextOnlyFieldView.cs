@@ -1,5 +1,5 @@
 using LabelHtml.Forms.Plugin.Abstractions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields {

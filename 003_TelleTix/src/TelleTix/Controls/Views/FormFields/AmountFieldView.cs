@@ -1,7 +1,7 @@
 using App.Core.Controls;
 using TelleTix;
 using TelleTix.Controls.Views;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Controls.Views.FormFields
 {

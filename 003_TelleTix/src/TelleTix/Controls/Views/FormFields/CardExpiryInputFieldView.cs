@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using App.Controls.FormFields;
 using Resx;
 using Xamarin.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using App.Core.Controls;
 
 namespace TelleTix.Controls.Views.FormFields

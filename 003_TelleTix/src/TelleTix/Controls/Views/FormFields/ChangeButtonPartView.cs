@@ -1,7 +1,7 @@
 using App.Controls;
 using Xamarin.Forms;
 using App.Core.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Xaml;
 using App.Controls.FormFields;
 

@@ -1,7 +1,7 @@
 using App.Controls.FormFields;
 using App.Core.Controls;
 using App.Utils;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields

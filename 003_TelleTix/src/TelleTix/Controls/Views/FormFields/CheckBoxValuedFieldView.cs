@@ -2,7 +2,7 @@ using App.Controls.FormFields;
 using App.Core.Controls;
 using App.Utils;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Controls.Views.FormFields
 {

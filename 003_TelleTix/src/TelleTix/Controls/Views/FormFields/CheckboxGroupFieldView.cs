@@ -1,7 +1,7 @@
 using App.Controls.FormFields;
 using App.Core.Controls;
 using Xamarin.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using static Xamarin.Forms.Grid;
 
 namespace TelleTix.Controls.Views.FormFields

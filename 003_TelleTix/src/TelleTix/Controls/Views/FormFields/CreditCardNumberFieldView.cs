@@ -1,6 +1,6 @@
 using App.Controls;
 using TelleTix.Cells;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

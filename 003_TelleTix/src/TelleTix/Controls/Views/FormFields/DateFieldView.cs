@@ -1,6 +1,6 @@
 using App.Controls.FormFields;
 using App.Core.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Controls.Views.FormFields
 {

@@ -1,5 +1,5 @@
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields {

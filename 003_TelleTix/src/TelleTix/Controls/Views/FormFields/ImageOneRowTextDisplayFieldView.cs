@@ -3,7 +3,7 @@ using App.Core.Controls;
 using FFImageLoading.Forms;
 using TelleTix.Cells;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

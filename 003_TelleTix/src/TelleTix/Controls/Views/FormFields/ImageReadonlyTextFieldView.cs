@@ -3,7 +3,7 @@ using App.Core.Controls;
 using TelleTix;
 using TelleTix.Cells;
 using TelleTix.Controls.Views;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields

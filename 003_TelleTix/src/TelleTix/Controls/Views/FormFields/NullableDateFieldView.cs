@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using App.Core.Controls;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using App.Controls;
 using App.Core.Controls;
 using TelleTix.CommonImageHelper;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields

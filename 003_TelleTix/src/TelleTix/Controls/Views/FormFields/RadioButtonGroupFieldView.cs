@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

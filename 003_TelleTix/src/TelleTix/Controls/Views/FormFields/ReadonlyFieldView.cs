@@ -1,6 +1,6 @@
 using TelleTix;
 using TelleTix.Controls.Views;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Converters;
 using Xamarin.Forms;
 

@@ -1,5 +1,5 @@
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Controls.Views.FormFields
 {

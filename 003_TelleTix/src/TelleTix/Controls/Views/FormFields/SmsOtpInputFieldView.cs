@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using TelleTix.Controls.Views;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using App.Controls;
 
 namespace TelleTix.Controls.Views.FormFields

@@ -6,7 +6,7 @@ using TelleTix;
 using TelleTix.Controls;
 using TelleTix.Controls.Views;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 namespace TelleTix.Controls.Views.FormFields

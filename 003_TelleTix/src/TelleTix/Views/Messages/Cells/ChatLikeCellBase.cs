@@ -7,7 +7,7 @@ using TelleTix.Converters;
 using FFImageLoading.Forms;
 using FFImageLoading.Transformations;
 using Xamarin.Forms;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using Resx;
 
 namespace TelleTix.Views.Messages.Cells
