@@ -22,7 +22,7 @@ namespace TelleTix
 			var queue = new InitQueue(this);
 
 
-			var droidTracker = new App.Droid.Tracking.DroidTrackerInitItem();
+			var droidTracker = new global::App.Droid.Tracking.DroidTrackerInitItem();
 			queue.Add(droidTracker);
 
 			var appCenter = new ActionInitItem(_ =>

@@ -17,12 +17,12 @@ namespace TelleTix
     using Android.Views;
     using AndroidX.AppCompat.View;
     using AndroidX.AppCompat.View.Menu;
-    using App.Core;
-    using App.Core.DevicePlatform;
-    using App.Core.IncomingEvents;
-    using App.Core.Model;
-    using App.Droid.Gui;
-    using App.Droid.Extensions;
+    using global::App.Core;
+    using global::App.Core.DevicePlatform;
+    using global::App.Core.IncomingEvents;
+    using global::App.Core.Model;
+    using global::App.Droid.Gui;
+    using global::App.Droid.Extensions;
     using Rg.Plugins.Popup.Pages;
     using Rg.Plugins.Popup.Services;
     using TelleTix.Core.Dialogs;
@@ -242,7 +242,7 @@ namespace TelleTix
 
         protected bool IsTablet()
         {
-            return Resources.GetBoolean(App.Droid.Resource.Boolean.isTablet);
+            return Resources.GetBoolean(global::App.Droid.Resource.Boolean.isTablet);
         }
 
         /// <summary>

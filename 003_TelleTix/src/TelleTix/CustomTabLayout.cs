@@ -8,7 +8,7 @@ namespace TelleTix
     using Android.Widget;
     using Google.Android.Material.Tabs;
     using TelleTix.Core.Ioc;
-    using App.Core.DevicePlatform;
+    using global::App.Core.DevicePlatform;
 
     [Register("app.CustomTabLayout")]
     public class CustomTabLayout : TabLayout

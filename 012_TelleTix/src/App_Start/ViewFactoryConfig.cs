@@ -12,7 +12,7 @@ namespace TelleTix.App_Start
 {
     public static class ViewFactoryConfig
     {
-        public static void Configure(App.Core.Settings.ICommonClientSettings sett)
+        public static void Configure(global::App.Core.Settings.ICommonClientSettings sett)
         {
             ViewFactory.Register<TelleTixActionsPage, MethodsActions>();
             ViewFactory.Register<TelleTixTilePage, TileMethodsActions>();

@@ -109,7 +109,7 @@ namespace TelleTix.Controls
 				HorizontalOptions = Xamarin.Forms.LayoutOptions.Start
 			};
 
-			var startDatePickerWrapperStack = new App.Core.Controls.HorizontalStack(startDatePickerWrapper)
+			var startDatePickerWrapperStack = new global::App.Core.Controls.HorizontalStack(startDatePickerWrapper)
 			{
 				Margin = new Xamarin.Forms.Thickness(0, 0, 0, 5)
 			};
@@ -119,7 +119,7 @@ namespace TelleTix.Controls
 				HorizontalOptions = Xamarin.Forms.LayoutOptions.Start
 			};
 
-			var endDatePickerWrapperStack = new App.Core.Controls.HorizontalStack(endDatePickerWrapper)
+			var endDatePickerWrapperStack = new global::App.Core.Controls.HorizontalStack(endDatePickerWrapper)
 			{
 				Margin = new Xamarin.Forms.Thickness(0, 0, 0, 5)
 			};

@@ -12,7 +12,7 @@ namespace TelleTix.Converters
 	{
 		public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			if(value is App.ViewModels.MessageStates state)
+			if(value is global::App.ViewModels.MessageStates state)
 			{
 				var stateImage = GetStateImage(state);
 				return stateImage;
@@ -21,20 +21,20 @@ namespace TelleTix.Converters
 			return null;
 		}
 
-		static ImageSource GetStateImage(App.ViewModels.MessageStates s)
+		static ImageSource GetStateImage(global::App.ViewModels.MessageStates s)
 		{
 			switch (s)
 			{
-				case App.ViewModels.MessageStates.SendingError:
+				case global::App.ViewModels.MessageStates.SendingError:
 					return CommonImageHelper.ChatMsgStates.SendingError;
 
-				case App.ViewModels.MessageStates.Sending:
+				case global::App.ViewModels.MessageStates.Sending:
 					return CommonImageHelper.ChatMsgStates.Sending;
 
-				case App.ViewModels.MessageStates.Sent:
+				case global::App.ViewModels.MessageStates.Sent:
 					return CommonImageHelper.ChatMsgStates.Sent;
 
-				case App.ViewModels.MessageStates.Read:
+				case global::App.ViewModels.MessageStates.Read:
 					return CommonImageHelper.ChatMsgStates.Read;
 
 				// Any state not listed above has no icon.

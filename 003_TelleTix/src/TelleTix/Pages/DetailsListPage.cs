@@ -1,6 +1,6 @@
 namespace TelleTix.Pages;
 
-using App.Core.Controls;
+using global::App.Core.Controls;
 using Converters;
 using Xamarin.Forms;
 

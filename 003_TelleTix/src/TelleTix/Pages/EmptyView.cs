@@ -29,7 +29,7 @@ namespace TelleTix.Pages
             Add(new EmptyLabel());
             // Binds to IsListEmpty on the inherited BindingContext. The int type argument only
             // feeds nameof, so any view model with that property works.
-            SetBinding(IsVisibleProperty, nameof(App.ViewModels.ModelListViewModel<int>.IsListEmpty));
+            SetBinding(IsVisibleProperty, nameof(global::App.ViewModels.ModelListViewModel<int>.IsListEmpty));
         }
     }
 }

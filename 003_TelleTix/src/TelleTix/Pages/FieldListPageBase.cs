@@ -2,7 +2,7 @@ namespace TelleTix.Pages;
 
 using Converters;
 using System.Runtime.CompilerServices;
-using App.Core.Controls;
+using global::App.Core.Controls;
 using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 

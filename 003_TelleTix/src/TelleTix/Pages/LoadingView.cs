@@ -1,7 +1,7 @@
 namespace TelleTix.Pages;
 
 using System;
-using App.Core.Controls;
+using global::App.Core.Controls;
 using Controls;
 using Converters;
 using static TelleTix.GuiHelper;

@@ -18,7 +18,7 @@ namespace TelleTix.Pages
 	/// Base page that binds title and icon, wraps content with the FAB, loading view and optional
 	/// top and bottom bars, and mirrors the view model's toolbar items.
 	/// </summary>
-	public abstract class PageBase : App.Core.Mvvm.BaseView
+	public abstract class PageBase : global::App.Core.Mvvm.BaseView
 	{
 		protected bool ForceSafeArea { get; set; }
 		protected static readonly double PagePadding = 10;
@@ -181,7 +181,7 @@ namespace TelleTix.Pages
 
 		View WrapWithTopToolbar(View inner)
 		{
-			var vsl = new App.Core.Controls.VerticalStack
+			var vsl = new global::App.Core.Controls.VerticalStack
 			{
 				VerticalOptions = LayoutOptions.FillAndExpand,
 				IsClippedToBounds = true

@@ -1,7 +1,7 @@
 namespace TelleTix.Pages;
 
 using Converters;
-using App.Core.Controls;
+using global::App.Core.Controls;
 using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 

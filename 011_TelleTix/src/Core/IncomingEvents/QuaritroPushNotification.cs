@@ -10,7 +10,7 @@ using TelleTix.Core.Tracking;
 
 namespace TelleTix.Core.IncomingEvents
 {
-    public class QuaritroPushNotification : App.Core.Push.PushNotification
+    public class QuaritroPushNotification : global::App.Core.Push.PushNotification
     {
         public long SystemNotificationId { get; set; }
         public string SystemNotificationText { get; set; }

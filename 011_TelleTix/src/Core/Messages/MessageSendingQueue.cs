@@ -8,7 +8,7 @@ namespace TelleTix.Core.Messages
     using IO.Swagger.Model;
     using System;
     using System.Collections.Generic;
-    using App.Core.FilePicker;
+    using global::App.Core.FilePicker;
     using Xamarin.Essentials;
     using Model;
     using System.Linq;

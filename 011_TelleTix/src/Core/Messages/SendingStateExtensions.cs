@@ -2,7 +2,7 @@ using Xamarin.Forms;
 
 namespace TelleTix.Core.Messages
 {
-    using App.ViewModels;
+    using global::App.ViewModels;
 
     public static class SendingStateExtensions
     {

@@ -104,11 +104,11 @@ namespace TelleTix.Core.Model
         /// <summary>
         /// The validity argument is accepted but not forwarded to the base constructor.
         /// </summary>
-        protected TransDataSource(IAsyncCache cache, App.Core.UserModel api, Func<App.Core.UserModel, ApiRequestMode, Task<List<TalvoTorWebModelsTransactionsTransaction>>> func, TimeSpan perRequestValidity) : base(cache, api, func)
+        protected TransDataSource(IAsyncCache cache, global::App.Core.UserModel api, Func<global::App.Core.UserModel, ApiRequestMode, Task<List<TalvoTorWebModelsTransactionsTransaction>>> func, TimeSpan perRequestValidity) : base(cache, api, func)
         {
         }
 
-        protected TransDataSource(IAsyncCache cache, App.Core.UserModel api, string keySuffix, Func<App.Core.UserModel, ApiRequestMode, Task<List<TalvoTorWebModelsTransactionsTransaction>>> func, TimeSpan period, bool isCultureDependent = false) : base(cache, api, keySuffix, func, period, isCultureDependent)
+        protected TransDataSource(IAsyncCache cache, global::App.Core.UserModel api, string keySuffix, Func<global::App.Core.UserModel, ApiRequestMode, Task<List<TalvoTorWebModelsTransactionsTransaction>>> func, TimeSpan period, bool isCultureDependent = false) : base(cache, api, keySuffix, func, period, isCultureDependent)
         {
         }
     }
@@ -123,7 +123,7 @@ namespace TelleTix.Core.Model
         /// The key suffix includes purse and system, keeping each purse's first page in its own
         /// cache entry.
         /// </summary>
-        public PurseTransactionsDataSource(string purse, int pps, IAsyncCache cache, App.Core.UserModel user) : base(cache, user,
+        public PurseTransactionsDataSource(string purse, int pps, IAsyncCache cache, global::App.Core.UserModel user) : base(cache, user,
             $"GetPurseTransactionsBefore_{purse}_{pps}",
             (a, m) => a.Execute(new GetPurseTransactionsBeforeRequest(purse, pps, DateTime.MaxValue, PageSize),
                 false), 
@@ -145,7 +145,7 @@ namespace TelleTix.Core.Model
         /// Same paging as the full history, filtered by setting Wmid on the request for both the
         /// first page and later pages.
         /// </summary>
-        public CorrTransactionsDataSource(string wmid, App.Core.UserModel user, IAsyncCache cache) : 
+        public CorrTransactionsDataSource(string wmid, global::App.Core.UserModel user, IAsyncCache cache) : 
             base(cache, user, "GetCorrTransactionsBefore_" + wmid, (a, m) => a.Execute(new GetTransactionsBeforeRequest(DateTime.MaxValue, PageSize) {Wmid = wmid},
                 false), LoadableData.PerRequestValidity)
         {

@@ -65,7 +65,7 @@ namespace TelleTix.Core.Model
                 .Subscribe(_ => IsRecordingAudio = false);
             // The handler is wrapped weakly and unsubscribes itself, so the signal source does not
             // keep this state object alive.
-            EventHandler<WmSignalEventArgs> eh = App.Utils.WeakEventHandler.Wrap<WmSignalEventArgs, WmSignalNotificationSource>(OnWmSignalEvent, _wmSignal, (m, h) => m.OnEvent -= h);
+            EventHandler<WmSignalEventArgs> eh = global::App.Utils.WeakEventHandler.Wrap<WmSignalEventArgs, WmSignalNotificationSource>(OnWmSignalEvent, _wmSignal, (m, h) => m.OnEvent -= h);
             _wmSignal.OnEvent += eh;
         }
 

@@ -5,7 +5,7 @@ namespace TelleTix.Core.Settings
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
     using System.Linq;
-    using App.Core.Settings;
+    using global::App.Core.Settings;
     using Context;
     using static TelleTix.GuiHelper;
     using TalvoTor.Api.Core.WmFiles;

@@ -2,7 +2,7 @@ namespace TelleTix.Core.Validation
 {
 	using System;
 	using System.Text.RegularExpressions;
-	using App.Core.Validation;
+	using global::App.Core.Validation;
 
 	public class CaptchaValidator : ValidationRule<string>
 	{

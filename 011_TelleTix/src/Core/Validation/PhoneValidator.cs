@@ -1,6 +1,6 @@
 namespace TelleTix.Core.Validation
 {
-	using App.Core.Validation;
+	using global::App.Core.Validation;
 
 	/// <summary>
 	/// Digits only, 8 to 20 of them, with no plus sign or separators.

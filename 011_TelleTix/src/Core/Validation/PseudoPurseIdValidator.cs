@@ -1,6 +1,6 @@
 namespace TelleTix.Core.Validation
 {
-	using App.Core.Validation;
+	using global::App.Core.Validation;
 
 	/// <summary>
 	/// A numeric id, an underscore and a word type, e.g. "123_abc".

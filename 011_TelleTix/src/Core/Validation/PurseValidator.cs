@@ -1,6 +1,6 @@
 namespace TelleTix.Core.Validation
 {
-	using App.Core.Validation;
+	using global::App.Core.Validation;
 
 	/// <summary>
 	/// One Latin letter followed by exactly 12 digits.

@@ -1,6 +1,6 @@
 namespace TelleTix.Core.Validation
 {
-	using App.Core.Validation;
+	using global::App.Core.Validation;
 
 	public class SnilsValidator : ValidationRule<string>
 	{

@@ -2,7 +2,7 @@ namespace TelleTix.Core.Validation
 {
 	using System;
 	using System.Diagnostics.CodeAnalysis;
-	using App.Core.Validation;
+	using global::App.Core.Validation;
 
 	[SuppressMessage("ReSharper", "StringIndexOfIsCultureSpecific.1")]
 	public class TINValidator : ValidationRule<string>

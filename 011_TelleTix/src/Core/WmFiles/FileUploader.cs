@@ -8,8 +8,8 @@ namespace TelleTix.Core.WmFiles
 	using System.Text;
 	using System.Threading;
 	using System.Threading.Tasks;
-	using App.Core.Geolocation;
-	using App.Core.Settings;
+	using global::App.Core.Geolocation;
+	using global::App.Core.Settings;
 	using Exceptions;
 	using Ioc;
 	using Logging;

@@ -9,7 +9,7 @@ using TelleTix.ViewModels.Actions;
 
 namespace TelleTix.Core.Popup
 {
-	public interface ITelleTixPopupDialogs : App.Core.Popup.IPopupDialogs
+	public interface ITelleTixPopupDialogs : global::App.Core.Popup.IPopupDialogs
 	{
 		Task<ConfirmResult> Confirm(ConfirmConfig cfg);
 

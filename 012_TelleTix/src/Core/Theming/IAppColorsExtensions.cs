@@ -6,7 +6,7 @@ namespace TelleTix.Core.Theming
         /// Returns null when the colours object is not a TelleTix theme, so callers that
         /// dereference the result need that theme to be set.
         /// </summary>
-        public static TelleTix.ITelleTixTheme GetAppSpecific(this App.IAppColors c)
+        public static TelleTix.ITelleTixTheme GetAppSpecific(this global::App.IAppColors c)
         {
             return c as TelleTix.ITelleTixTheme;
         }

@@ -1,9 +1,9 @@
 namespace TelleTix.ViewModels.Diagnostics
 {
     using Api.Core;
-    using App.Core.DevicePlatform;
-    using App.Core.Security;
-    using App.Core.Settings;
+    using global::App.Core.DevicePlatform;
+    using global::App.Core.Security;
+    using global::App.Core.Settings;
     using FFImageLoading;
     using FFImageLoading.Cache;
     using System;

@@ -32,7 +32,7 @@ namespace TelleTix.ViewModels.Login
         readonly VendorCheckHelper _vc;
         readonly string _vendorCheckNonce;
         readonly InlineCaptcha _captcha;
-        readonly App.Core.Settings.ICommonClientSettings _cs;
+        readonly global::App.Core.Settings.ICommonClientSettings _cs;
         bool _captchaRequired;
 
         public string Wmid { get; set; }
@@ -152,7 +152,7 @@ namespace TelleTix.ViewModels.Login
             }
             try
             {
-                var aa = await App.Core.NoUserModel.Instance.Execute(cc).ConfigureAwait(true);
+                var aa = await global::App.Core.NoUserModel.Instance.Execute(cc).ConfigureAwait(true);
 
                 // When a captcha is asked for, null is returned so the caller neither signs in nor
                 // opens the picker; the user must answer and submit again.
@@ -194,7 +194,7 @@ namespace TelleTix.ViewModels.Login
             {
                 req.VendorCheck = new TalvoTorWebModelsVendorCheckModel(vendorCheck.Type, vendorCheck.Data);
             }
-            var lr = await App.Core.NoUserModel.Instance.Execute(req).ConfigureAwait(true);
+            var lr = await global::App.Core.NoUserModel.Instance.Execute(req).ConfigureAwait(true);
 
             // A new device needs confirmation; the user is stored only after that flow, not on
             // this path.

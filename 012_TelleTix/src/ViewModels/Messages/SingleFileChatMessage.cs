@@ -4,14 +4,14 @@ namespace TelleTix.ViewModels.Messages
   using System.Threading;
   using System.Threading.Tasks;
   using IO.Swagger.Model;
-  using App.Core.Model;
+  using global::App.Core.Model;
   using TelleTix.ViewModels.WmFiles;
   using TelleTix.Core.Model;
   using TelleTix.Core.WmFiles;
   using Xamarin.Forms;
   using Xamarin.Forms.Internals;
   using TelleTix.Core.Chat;
-  using App.Extensions;
+  using global::App.Extensions;
   using TelleTix.Extensions;
   using TelleTix.Controls;
   using Resx;

@@ -63,7 +63,7 @@ namespace TelleTix.ViewModels.PaymentLink
             }));
             AddFabMenuItem(SR.PaymentLink_Create_Share, ImageHelper.Actions.Share, new Command(async () =>
             {
-                await Resolver.Resolve<App.Core.Share.IShare>().Share(new App.Core.Share.ShareMessage { Text = copyMsg }).ConfigureAwait(false);
+                await Resolver.Resolve<global::App.Core.Share.IShare>().Share(new global::App.Core.Share.ShareMessage { Text = copyMsg }).ConfigureAwait(false);
             }));
 
             return Task.CompletedTask;

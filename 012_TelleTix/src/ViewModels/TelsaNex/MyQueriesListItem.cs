@@ -8,7 +8,7 @@ using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.TelsaNex
 {
-    using App.Repositories.Localization;
+    using global::App.Repositories.Localization;
     using Core;
     using Core.Extensions;
     using ImageHelper;

@@ -3,7 +3,7 @@ namespace TelleTix.ViewModels.TelsaNex
 	using System;
 	using System.Collections.Generic;
 	using System.Threading.Tasks;
-	using App.Utils.Extensions;
+	using global::App.Utils.Extensions;
 	using Api.Core;
 	using Controls.Models.DetailsFields;
 	using Core;

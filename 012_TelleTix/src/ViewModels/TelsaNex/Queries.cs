@@ -100,7 +100,7 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " " + App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.RateType))
+                            Text = " " + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.RateType))
                         },
                         new Span
                         {
@@ -112,7 +112,7 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " (" + App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.InvertedRateType)) + ")"
+                            Text = " (" + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.InvertedRateType)) + ")"
                         },
                     }
                 })

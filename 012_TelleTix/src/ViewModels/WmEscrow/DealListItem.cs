@@ -62,7 +62,7 @@ namespace TelleTix.ViewModels.WmEscrow
 					new Span {Text = $"{p.Amount}"},
 					new Span {Text = " ", FontAttributes = FontAttributes.Bold},
 					new Span {Text = $"{p.Currency.DisplayName}"},
-					new Span {Text = " " + App.Utils.MathHelper.PrettyDisp(p.Amount * currency.RateToRub) + "₽", FontAttributes = FontAttributes.Bold, FontSize = 13},
+					new Span {Text = " " + global::App.Utils.MathHelper.PrettyDisp(p.Amount * currency.RateToRub) + "₽", FontAttributes = FontAttributes.Bold, FontSize = 13},
 				}};
 			}
 

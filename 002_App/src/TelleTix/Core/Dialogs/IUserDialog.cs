@@ -1,5 +1,5 @@
 namespace TelleTix.Core.Dialogs {
-    using App.Core.Dialogs;
+    using global::App.Core.Dialogs;
     using System;
     using System.Threading.Tasks;
     using Xamarin.Forms;

@@ -43,7 +43,7 @@ namespace TelleTix.Core.Initialization
                 // Only main-thread items resume on the captured context; the others continue on
                 // the thread pool.
                 await DependedTask().ConfigureAwait(_mainThread);
-                App.Utils.Diagnostics.Timestamp.Get();
+                global::App.Utils.Diagnostics.Timestamp.Get();
                 await Execute(ctx).ConfigureAwait(false);
                 _tcs.SetResult(true);
             }

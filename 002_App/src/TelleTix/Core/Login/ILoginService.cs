@@ -1,6 +1,6 @@
 namespace TelleTix.Core.Login {
-    using App;
-    using App.Core;
+    using global::App;
+    using global::App.Core;
     using Api.Core;
     using System.Threading.Tasks;
 

@@ -322,7 +322,7 @@ namespace TelleTix.Core.Messages
                             string url = (link as URLSpan)?.URL;
                             if (!string.IsNullOrEmpty(url))
                             {
-                                Core.Ioc.Resolver.Resolve<App.Core.DevicePlatform.IAppInfo>().OpenUri(url);
+                                Core.Ioc.Resolver.Resolve<global::App.Core.DevicePlatform.IAppInfo>().OpenUri(url);
                             }
                             else
                             {

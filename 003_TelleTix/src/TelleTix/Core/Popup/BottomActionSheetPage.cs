@@ -196,8 +196,8 @@ namespace TelleTix.Core.Popup
                 IsClippedToBounds = true
             };
 
-            f.Behaviors.Add(new App.Core.Popup.SwipeDownToClosePopupPage { ClosingEdge = 100, ClosingTimeInMs = 300 });
-            ((App.Core.Popup.SwipeDownToClosePopupPage)f.Behaviors[0]).CloseAction += Swipe_CloseAction;
+            f.Behaviors.Add(new global::App.Core.Popup.SwipeDownToClosePopupPage { ClosingEdge = 100, ClosingTimeInMs = 300 });
+            ((global::App.Core.Popup.SwipeDownToClosePopupPage)f.Behaviors[0]).CloseAction += Swipe_CloseAction;
 
             Animation = new MoveAnimation
             {

@@ -4,7 +4,7 @@ namespace TelleTix.Views.PinLock
 {
 	public class ImagePinButton : SimpleImageButton
 	{
-		public ImagePinButton(App.PinControlStyle style, double btnSize, double imgSize) : base(btnSize, imgSize)
+		public ImagePinButton(global::App.PinControlStyle style, double btnSize, double imgSize) : base(btnSize, imgSize)
 		{
 			HorizontalOptions = Xamarin.Forms.LayoutOptions.CenterAndExpand;
 			VerticalOptions = Xamarin.Forms.LayoutOptions.CenterAndExpand;

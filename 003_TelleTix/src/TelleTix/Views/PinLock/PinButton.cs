@@ -5,7 +5,7 @@ namespace TelleTix.Views.PinLock
 {
 	public class PinButton : Button
 	{
-		public PinButton(App.PinControlStyle style)
+		public PinButton(global::App.PinControlStyle style)
 		{
 			BorderWidth = 0;
 			CornerRadius = 30;

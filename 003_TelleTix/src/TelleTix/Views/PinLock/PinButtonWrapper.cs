@@ -8,7 +8,7 @@ namespace TelleTix.Views.PinLock
 		/// <summary>
 		/// Private, so only an ImagePinButton can be wrapped.
 		/// </summary>
-		private PinButtonWrapper(App.PinControlStyle style, View inner)
+		private PinButtonWrapper(global::App.PinControlStyle style, View inner)
 		{
 			HasShadow = false;
 			BackgroundColor = style.ButtonBackgroundColor;
@@ -17,7 +17,7 @@ namespace TelleTix.Views.PinLock
 			Content = inner;
 		}
 
-		public PinButtonWrapper(App.PinControlStyle style, ImagePinButton inner, string cmd) : this(style, (View)inner)
+		public PinButtonWrapper(global::App.PinControlStyle style, ImagePinButton inner, string cmd) : this(style, (View)inner)
 		{
 			// Touch feedback and the command sit on the frame, so pressing anywhere inside it
 			// counts.

@@ -1,7 +1,7 @@
 namespace TelleTix.Controls.Views.FormFields
 {
-	using App.Controls;
-	using App.Core.Controls;
+	using global::App.Controls;
+	using global::App.Core.Controls;
 
 	using TelleTix.Cells;
 	using TelleTix.Controls.Models.FormFields;

@@ -5,8 +5,8 @@ namespace TelleTix.Controls.Views.FormFields
 	using System.ComponentModel;
 	using System.Linq;
 
-	using App.Controls;
-	using App.Core.Controls;
+	using global::App.Controls;
+	using global::App.Core.Controls;
 
 	using TelleTix.Controls.Models.FormFields;
 	using TelleTix.Converters;

@@ -2,7 +2,7 @@ namespace TelleTix.Controls.Views.FormFields
 {
 	using System.Windows.Input;
 
-	using App.Core.Controls;
+	using global::App.Core.Controls;
 
 	using TelleTix.Controls.Models.FormFields;
 	using static TelleTix.GuiHelper;

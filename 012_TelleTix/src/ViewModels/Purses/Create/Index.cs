@@ -37,7 +37,7 @@ namespace TelleTix.ViewModels.Purses.Create
 
         public string Currency { get; set; }
 
-        public Index(QuaritroClientSettings cs, App.Core.DevicePlatform.IAppInfo app, QuaritroUserModel user)
+        public Index(QuaritroClientSettings cs, global::App.Core.DevicePlatform.IAppInfo app, QuaritroUserModel user)
         {
             _cs = cs;
             _user = user;

@@ -63,7 +63,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 
 			// Accepts from 4 up to AnswerLength digits. For example, AnswerLength 6 gives
 			// ^\d{4,6}$. The doubled braces emit literal braces in the interpolated string.
-			this._answer.SetValidator(new App.Core.Validation.RegexValidator(
+			this._answer.SetValidator(new global::App.Core.Validation.RegexValidator(
 				$"^\\d{{{4},{Details.AnswerLength}}}$",
 				TelleTix.Resx.SR.Validation_IncorrectValue,
 				true));
@@ -146,7 +146,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 		#region Constructors
 
 
-		public Confirm(App.Core.Model.AppModel model, TelleTix.Core.Model.QuaritroUserModel user)
+		public Confirm(global::App.Core.Model.AppModel model, TelleTix.Core.Model.QuaritroUserModel user)
 			: base(user.Confirmation, model)
 		{
 			this._user = user;

@@ -70,7 +70,7 @@ namespace TelleTix.Views.Messages.Cells
 
 		private View CreateProgress(int size)
 		{
-			var ring = new App.Core.Common.Controls.ProgressRing()
+			var ring = new global::App.Core.Common.Controls.ProgressRing()
 			{
 				ProgressColor = GuiHelper.Colors.Accent,
 				RingThickness = 3.5,

@@ -4,7 +4,7 @@ using Xamarin.Forms.Maps;
 
 namespace TelleTix.Views.Messages.Cells
 {
-	using App.Utils;
+	using global::App.Utils;
 	using TelleTix.Core.Tracking;
 	using TelleTix.ViewModels.Messages;
 

@@ -157,7 +157,7 @@ namespace TelleTix.Controls.Models.FormFields
         /// Rules accumulate across calls; ClearValidators removes them. The validator is created on
         /// first use.
         /// </summary>
-        public void SetValidator(params App.Core.Validation.ValidationRule<T>[] validators)
+        public void SetValidator(params global::App.Core.Validation.ValidationRule<T>[] validators)
         {
             if (_fv == null)
                 _fv = new FieldValidator<FormInputField<T>, T>(this);

@@ -14,7 +14,7 @@ namespace TelleTix.Controls.Models.FormFields
     {
         public HintedAmountField():base()
         {
-            SetMinAmountCommand = new Command(() => Value = App.Utils.Extensions.StringFormatExtensions.Format(this.MinAmount), () => Enabled);
+            SetMinAmountCommand = new Command(() => Value = global::App.Utils.Extensions.StringFormatExtensions.Format(this.MinAmount), () => Enabled);
             this.HintVisible = true;
         }
 

@@ -28,7 +28,7 @@ namespace TelleTix.Controls.Views.FormFields
             var expText = CreateExpandableTextArea();
             grid.Add(expText, 0, 0);
 
-            var btn = new App.Controls.HintImageButton();
+            var btn = new global::App.Controls.HintImageButton();
             btn.SetBinding(IsEnabledProperty, "Enabled");
             btn.SetBinding(IsVisibleProperty, "HintVisible");
             btn.SetBinding(TelleTix.Pages.RoundBtn.SourceProperty, "ButtonImage");

@@ -18,7 +18,7 @@ namespace TelleTix.Controls.Views.FormFields
             label.SetBinding(Label.TextProperty, "Label");
             Children.Add(label);
 
-            var btn = new App.Controls.HintImageButton { Margin = 0.0 };
+            var btn = new global::App.Controls.HintImageButton { Margin = 0.0 };
             btn.SetBinding(IsEnabledProperty, "Enabled");
             btn.SetBinding(IsVisibleProperty, "HintVisible");
             btn.SetBinding(TelleTix.Pages.RoundBtn.SourceProperty, "ButtonImage");

@@ -68,7 +68,7 @@ namespace TelleTix.Controls.Views.FormFields
 
             // A bindable stack creates one cell for each entry in Values and rebuilds when that
             // list changes.
-            var bitems = new App.Core.Controls.BindableStack(0);
+            var bitems = new global::App.Core.Controls.BindableStack(0);
 
             bitems.SetBinding(BindableLayout.ItemsSourceProperty, nameof(TelleTix.Controls.Models.FormFields.RadioButtonGroupField.Values));
             BindableLayout.SetItemTemplate(bitems, CellTemplate);
