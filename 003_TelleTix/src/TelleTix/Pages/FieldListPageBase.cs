@@ -2,8 +2,8 @@ namespace TelleTix.Pages;
 
 using Converters;
 using System.Runtime.CompilerServices;
-using App.Core.Controls;
-using GuiHelper;
+using global::App.Core.Controls;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 public abstract class FieldListPageBase : PageBase

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using TelleTix.Controls;
 using TelleTix.Core.Ioc;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
 
@@ -196,8 +196,8 @@ namespace TelleTix.Core.Popup
                 IsClippedToBounds = true
             };
 
-            f.Behaviors.Add(new App.Core.Popup.SwipeDownToClosePopupPage { ClosingEdge = 100, ClosingTimeInMs = 300 });
-            ((App.Core.Popup.SwipeDownToClosePopupPage)f.Behaviors[0]).CloseAction += Swipe_CloseAction;
+            f.Behaviors.Add(new global::App.Core.Popup.SwipeDownToClosePopupPage { ClosingEdge = 100, ClosingTimeInMs = 300 });
+            ((global::App.Core.Popup.SwipeDownToClosePopupPage)f.Behaviors[0]).CloseAction += Swipe_CloseAction;
 
             Animation = new MoveAnimation
             {
