@@ -1,4 +1,3 @@
-using Android.Content;
 using App.Core.Model;
 using App.Core.Push;
 using App.Utils;

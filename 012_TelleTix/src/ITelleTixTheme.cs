@@ -3,7 +3,6 @@ using App.Core;
 using App.Core.Popup;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
-using Java.Util;
 using System.Collections.Generic;
 using TelleTix.Controls.Models.DetailsFields;
 using Xamarin.Essentials;

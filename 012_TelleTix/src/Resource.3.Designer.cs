@@ -5,6 +5,8 @@ namespace TelleTix {
 
 		public partial class Style {
 			
+			public const int ThemeOverlayDark = 2131951616;
+			
 			static Style() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

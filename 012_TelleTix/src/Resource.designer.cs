@@ -8,5 +8,14 @@ namespace TelleTix
         static Resource() {
             global::Android.Runtime.ResourceIdManager.UpdateIdValues();
         }
+
+        public partial class Raw
+        {
+            public const int IdenTrustDSTX3 = 2131820544;
+
+            private Raw()
+            {
+            }
+        }
     }
 }

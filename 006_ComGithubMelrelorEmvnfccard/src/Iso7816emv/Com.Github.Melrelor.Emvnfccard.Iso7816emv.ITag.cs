@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Android.Runtime;
+using Java.Interop;
 using Com.Github.Melrelor.Emvnfccard.Iso7816emv;
 using Com.Github.Melrelor.Emvnfccard.Enums;
 

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Github.Melrelor.Emvnfccard.Parser
 {

@@ -3,7 +3,6 @@ using App.Core.Converters;
 using App.Core.Controls;
 using App.Core.Extensions;
 using App.Core.Services;
-using Java.Lang;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using TelleTix.Cells;

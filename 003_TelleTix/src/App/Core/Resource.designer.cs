@@ -5,6 +5,22 @@ namespace App.Core
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.1.111")]
 	public partial class Resource
 	{
+		public partial class Attribute
+		{
+			public static int actionBarSize = 2130968576;
+
+			private Attribute()
+			{
+			}
+		}
+
+		public partial class ClrString
+		{
+			private ClrString()
+			{
+			}
+		}
+
 		public partial class Style
 		{
 			

@@ -78,7 +78,7 @@ namespace TelleTix.Cells
                     // Taps are ignored while the main activity reports a running action mode, so
                     // selecting rows does not also open them. If the current activity is anything
                     // other than AppMainActivity, the command runs as usual.
-                    if (Platform.CurrentActivity is AppMainActivity mainActivity && mainActivity.ActionModeRunning)
+                    if (Xamarin.Essentials.Platform.CurrentActivity is AppMainActivity mainActivity && mainActivity.ActionModeRunning)
                     {
                         // Don't pop the view.
                         return;

@@ -1,7 +1,6 @@
 using System.Net;
 using System.Net.Http;
 using Android.Runtime;
-using Java.Net;
 using RestSharp.Portable;
 using RestSharp.Portable.HttpClient;
 using RestSharp.Portable.HttpClient.Impl;

@@ -1,4 +1,3 @@
-using Android.Views;
 using Xamarin.Forms;
 using Command = Xamarin.Forms.Command;
 using View = Android.Views.View;

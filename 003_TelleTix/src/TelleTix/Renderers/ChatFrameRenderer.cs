@@ -1,8 +1,6 @@
 using Android.Content;
 using Android.Graphics.Drawables;
-using AndroidX.CardView.Widget;
 using App.Controls;
-using Google.Android.Material.Card;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.FastRenderers;

@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using LabelRenderer = Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer;
 using Color = Android.Graphics.Color;
+using Rect = Android.Graphics.Rect;
 
 [assembly: ExportRenderer( typeof( AutoLabelView ), typeof( TelleTix.Renderers.NoPaddingAutoSizeLabelRenderer ) )]
 

@@ -5,7 +5,6 @@ using App.Core.Exceptions;
 using System.Linq;
 using Api.Core;
 using System.Threading.Tasks;
-using Android.OS;
 using DynamicData;
 using System.Security.Cryptography.X509Certificates;
 

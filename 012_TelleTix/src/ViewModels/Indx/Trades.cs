@@ -14,7 +14,6 @@ using TelleTix.Pages;
 using TelleTix.Resx;
 using TelleTix.Views;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 
 using DynamicData;
 using DynamicData.Binding;

@@ -1,10 +1,6 @@
-using Android.Content.Res;
 using App.Core.DevicePlatform;
 using App.Core.Extensions;
 using App.Core.Settings;
-using Android.Runtime;
-using Android.Content.PM;
-using Android.Views;
 using App.Extensions;
 using Api.Core;
 using Newtonsoft.Json;

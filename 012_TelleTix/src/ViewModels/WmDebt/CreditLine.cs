@@ -1,4 +1,3 @@
-using Android.App;
 using App.Core.Exceptions;
 using App.Utils.Extensions;
 using IO.Swagger.Model;

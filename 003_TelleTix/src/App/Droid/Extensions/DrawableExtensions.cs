@@ -2,7 +2,6 @@ using System;
 using TelleTix.Core.Logging;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using AndroidX.Core.Content;
 using Xamarin.Forms.Platform.Android;
 using Math = System.Math;
 

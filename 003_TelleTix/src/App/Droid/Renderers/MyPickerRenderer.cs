@@ -81,7 +81,7 @@ namespace App.Droid.Renderers
             }
             catch (Exception e)
             {
-                Tracker.Report(e);
+                TelleTix.Core.Tracking.Tracker.Report(e);
             }
         }
 

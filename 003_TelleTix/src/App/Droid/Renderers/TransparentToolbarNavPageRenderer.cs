@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using Android.OS;
-using Android.Views.InputMethods;
 using Android.Runtime;
 using Android.Util;
 using AndroidX.AppCompat.Widget;

@@ -5,7 +5,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
-using AndroidX.Core.Content;
 using App.Core.Extensions;
 using App.Utils.Extensions;
 using Java.Util.Regex;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Github.Melrelor.Emvnfccard.Parser.Apdu.Impl
 {

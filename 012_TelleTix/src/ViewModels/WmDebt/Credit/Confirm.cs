@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Android.App;
 using System.Windows.Input;
 using App.Core.Exceptions;
 using App.Core.Validation;

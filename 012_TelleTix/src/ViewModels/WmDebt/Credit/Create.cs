@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Android.App;
 using App.Core.Exceptions;
 using App.Core.Validation;
 using App.Utils;

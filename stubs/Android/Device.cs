@@ -1,0 +1,171 @@
+// Stands in for the Android host: device features the parts read (media attributes, NFC tags,
+// the contacts provider). This device has no NFC reader content and an empty address book.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.Runtime;
+
+namespace Android.Media
+{
+	public enum AudioContentType { Unknown = 0, Speech = 1, Music = 2, Movie = 3, Sonification = 4 }
+	public enum AudioUsageKind { Unknown = 0, Media = 1, NotificationRingtone = 6, Notification = 5 }
+	public enum Stream { VoiceCall = 0, System = 1, Ring = 2, Music = 3, Alarm = 4, Notification = 5 }
+
+	public class AudioAttributes : Java.Lang.Object
+	{
+		public AudioContentType ContentType { get; private set; }
+		public AudioUsageKind Usage { get; private set; }
+		public Stream LegacyStreamType { get; private set; }
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly AudioAttributes _a = new AudioAttributes();
+			public Builder SetContentType(AudioContentType contentType) { _a.ContentType = contentType; return this; }
+			public Builder SetUsage(AudioUsageKind usage) { _a.Usage = usage; return this; }
+			public Builder SetLegacyStreamType(Stream streamType) { _a.LegacyStreamType = streamType; return this; }
+			public AudioAttributes Build() => _a;
+		}
+	}
+}
+
+namespace Android.Nfc
+{
+	public static class NfcAdapter
+	{
+		public const string ActionTagDiscovered = "android.nfc.action.TAG_DISCOVERED";
+		public const string ActionTechDiscovered = "android.nfc.action.TECH_DISCOVERED";
+		public const string ActionNdefDiscovered = "android.nfc.action.NDEF_DISCOVERED";
+		public const string ExtraTag = "android.nfc.extra.TAG";
+	}
+
+	/// <summary>A tag the host hands in with its technologies and, for NDEF tags, its message.</summary>
+	public sealed class Tag : Java.Lang.Object, Android.OS.IParcelable
+	{
+		public Tag(string[] techList, NdefMessage ndefMessage = null) { TechList = techList; NdefMessage = ndefMessage; }
+		internal string[] TechList { get; }
+		internal NdefMessage NdefMessage { get; }
+		public string[] GetTechList() => (string[])TechList.Clone();
+		public int DescribeContents() => 0;
+		public void WriteToParcel(Android.OS.Parcel dest, Android.OS.ParcelableWriteFlags flags) { }
+	}
+
+	public sealed class NdefMessage : Java.Lang.Object
+	{
+		readonly NdefRecord[] _records;
+		public NdefMessage(params NdefRecord[] records) { _records = records; }
+		public NdefRecord[] GetRecords() => (NdefRecord[])_records.Clone();
+	}
+
+	public sealed class NdefRecord : Java.Lang.Object
+	{
+		readonly Android.Net.Uri _uri;
+		NdefRecord(Android.Net.Uri uri) { _uri = uri; }
+		public static NdefRecord CreateUri(string uri) => new NdefRecord(Android.Net.Uri.Parse(uri));
+		public Android.Net.Uri ToUri() => _uri;
+	}
+}
+
+namespace Android.Nfc.Tech
+{
+	public sealed class Ndef : Java.Lang.Object
+	{
+		readonly Tag _tag;
+		bool _connected;
+		Ndef(Tag tag) { _tag = tag; }
+		public static Ndef Get(Tag tag) => tag.TechList.Contains("android.nfc.tech.Ndef") ? new Ndef(tag) : null;
+		public void Connect() => _connected = true;
+		public NdefMessage CachedNdefMessage => _tag.NdefMessage;
+		public NdefMessage NdefMessage => _connected ? _tag.NdefMessage : throw new InvalidOperationException("Not connected");
+	}
+}
+
+namespace Android.Database
+{
+	public interface ICursor : IJavaObject
+	{
+		bool MoveToFirst();
+		bool MoveToNext();
+		int GetColumnIndex(string columnName);
+		string GetString(int columnIndex);
+		long GetLong(int columnIndex);
+		void Close();
+	}
+}
+
+namespace Android.Content
+{
+	using Android.Database;
+
+	/// <summary>The content providers of this device; the contacts provider holds no rows.</summary>
+	public class ContentResolver : Java.Lang.Object
+	{
+		internal static readonly ContentResolver Instance = new ContentResolver();
+
+		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
+			=> new RowCursor(projection ?? new string[0], new List<object[]>());
+
+		sealed class RowCursor : Java.Lang.Object, ICursor
+		{
+			readonly string[] _columns;
+			readonly List<object[]> _rows;
+			int _at = -1;
+			public RowCursor(string[] columns, List<object[]> rows) { _columns = columns; _rows = rows; }
+			public bool MoveToFirst() { _at = 0; return _rows.Count > 0; }
+			public bool MoveToNext() { _at++; return _at < _rows.Count; }
+			public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
+			public string GetString(int columnIndex) => _rows[_at][columnIndex]?.ToString();
+			public long GetLong(int columnIndex) => Convert.ToInt64(_rows[_at][columnIndex]);
+			public void Close() { }
+		}
+	}
+
+	public abstract partial class Context
+	{
+		public virtual ContentResolver ContentResolver => ContentResolver.Instance;
+		public Android.Content.PM.Permission CheckCallingOrSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
+	}
+}
+
+namespace Android.Provider
+{
+	public static class ContactsContract
+	{
+		public static class Contacts
+		{
+			public static Android.Net.Uri ContentUri { get; } = Android.Net.Uri.Parse("content://com.android.contacts/contacts");
+
+			/// <summary>No contact has a photo on this device.</summary>
+			public static System.IO.Stream OpenContactPhotoInputStream(Android.Content.ContentResolver cr, Android.Net.Uri contactUri) => null;
+		}
+
+		public static class Data
+		{
+			public static class InterfaceConsts
+			{
+				public const string ContactId = "contact_id";
+				public const string DisplayName = "display_name";
+				public const string PhotoThumbnailUri = "photo_thumb_uri";
+				public const string PhotoUri = "photo_uri";
+				public const string HasPhoneNumber = "has_phone_number";
+			}
+		}
+
+		public static class CommonDataKinds
+		{
+			public static class Phone
+			{
+				public static Android.Net.Uri ContentUri { get; } = Android.Net.Uri.Parse("content://com.android.contacts/data/phones");
+				public const string Number = "data1";
+			}
+		}
+	}
+}
+
+namespace Android.Support.V4.Media.Session
+{
+	public class MediaSessionCompat : Java.Lang.Object
+	{
+		public sealed class Token : Java.Lang.Object { }
+	}
+}

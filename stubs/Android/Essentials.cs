@@ -1,0 +1,224 @@
+// Stands in for the Android host's Xamarin.Essentials (the served package is not referenced):
+// the members the parts call, answered by this device. The current activity follows the
+// activity lifecycle, the network is online, runtime permissions are granted, and launched
+// URIs become view intents the host sees in Application.StartedIntents.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+
+namespace Xamarin.Essentials
+{
+	public static class Platform
+	{
+		static Activity _current;
+		static Callbacks _callbacks;
+
+		public static Activity CurrentActivity => _current;
+
+		public static Context AppContext => global::Android.App.Application.Context;
+
+		/// <summary>Starts following the application's activities, beginning with this one.</summary>
+		public static void Init(Activity activity, Bundle bundle)
+		{
+			_current = activity;
+			Init(activity.Application);
+		}
+
+		public static void Init(global::Android.App.Application application)
+		{
+			if (_callbacks != null || application == null)
+				return;
+			_callbacks = new Callbacks();
+			application.RegisterActivityLifecycleCallbacks(_callbacks);
+		}
+
+		/// <summary>Completes the pending permission request with the user's answer.</summary>
+		public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults)
+		{
+			for (var i = 0; i < permissions.Length && i < grantResults.Length; i++)
+				Permissions.Answered[permissions[i]] = grantResults[i] == global::Android.Content.PM.Permission.Granted ? PermissionStatus.Granted : PermissionStatus.Denied;
+		}
+
+		sealed class Callbacks : Java.Lang.Object, global::Android.App.Application.IActivityLifecycleCallbacks
+		{
+			public void OnActivityCreated(Activity activity, Bundle savedInstanceState) => _current = activity;
+			public void OnActivityStarted(Activity activity) { }
+			public void OnActivityResumed(Activity activity) => _current = activity;
+			public void OnActivityPaused(Activity activity) { }
+			public void OnActivityStopped(Activity activity) { }
+			public void OnActivitySaveInstanceState(Activity activity, Bundle outState) { }
+			public void OnActivityDestroyed(Activity activity) { if (_current == activity) _current = null; }
+		}
+	}
+
+	public enum PermissionStatus { Unknown = 0, Denied = 1, Disabled = 2, Granted = 3, Restricted = 4 }
+
+	public static partial class Permissions
+	{
+		internal static readonly Dictionary<string, PermissionStatus> Answered = new Dictionary<string, PermissionStatus>();
+
+		public abstract class BasePermission
+		{
+			public abstract Task<PermissionStatus> CheckStatusAsync();
+			public abstract Task<PermissionStatus> RequestAsync();
+			public abstract bool ShouldShowRationale();
+		}
+
+		/// <summary>
+		/// A permission made of Android permissions. The manifest declares them and this device's
+		/// user grants them, unless an answer to a request said otherwise.
+		/// </summary>
+		public class BasePlatformPermission : BasePermission
+		{
+			public virtual (string androidPermission, bool isRuntime)[] RequiredPermissions => new (string, bool)[0];
+
+			public override Task<PermissionStatus> CheckStatusAsync()
+				=> Task.FromResult(RequiredPermissions.Select(p => Answered.TryGetValue(p.androidPermission, out var s) ? s : PermissionStatus.Granted)
+					.DefaultIfEmpty(PermissionStatus.Granted).Min());
+
+			public override Task<PermissionStatus> RequestAsync() => CheckStatusAsync();
+			public override bool ShouldShowRationale() => false;
+		}
+
+		public class Camera : BasePlatformPermission
+		{
+			public override (string androidPermission, bool isRuntime)[] RequiredPermissions => new[] { ("android.permission.CAMERA", true) };
+		}
+
+		public class Microphone : BasePlatformPermission
+		{
+			public override (string androidPermission, bool isRuntime)[] RequiredPermissions => new[] { ("android.permission.RECORD_AUDIO", true) };
+		}
+
+		public class LocationWhenInUse : BasePlatformPermission
+		{
+			public override (string androidPermission, bool isRuntime)[] RequiredPermissions
+				=> new[] { ("android.permission.ACCESS_COARSE_LOCATION", true), ("android.permission.ACCESS_FINE_LOCATION", true) };
+		}
+
+		public class ContactsRead : BasePlatformPermission
+		{
+			public override (string androidPermission, bool isRuntime)[] RequiredPermissions => new[] { ("android.permission.READ_CONTACTS", true) };
+		}
+	}
+
+	public class Location
+	{
+		public Location() { }
+		public Location(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; Timestamp = DateTimeOffset.UtcNow; }
+		public Location(double latitude, double longitude, double altitude) : this(latitude, longitude) { Altitude = altitude; }
+		public Location(Location point)
+		{
+			Latitude = point.Latitude; Longitude = point.Longitude; Altitude = point.Altitude; Accuracy = point.Accuracy;
+			Timestamp = point.Timestamp; Speed = point.Speed; Course = point.Course;
+		}
+
+		public double Latitude { get; set; }
+		public double Longitude { get; set; }
+		public double? Altitude { get; set; }
+		public double? Accuracy { get; set; }
+		public DateTimeOffset Timestamp { get; set; }
+		public double? Speed { get; set; }
+		public double? Course { get; set; }
+		public override string ToString() => $"Latitude: {Latitude}, Longitude: {Longitude}, Altitude: {Altitude}";
+	}
+
+	public class Placemark
+	{
+		public Location Location { get; set; }
+		public string CountryCode { get; set; }
+		public string CountryName { get; set; }
+		public string AdminArea { get; set; }
+		public string Locality { get; set; }
+		public string Thoroughfare { get; set; }
+		public string SubThoroughfare { get; set; }
+		public string PostalCode { get; set; }
+	}
+
+	public class FeatureNotSupportedException : NotSupportedException
+	{
+		public FeatureNotSupportedException() { }
+		public FeatureNotSupportedException(string message) : base(message) { }
+	}
+
+	public static class Launcher
+	{
+		public static Task OpenAsync(Uri uri)
+		{
+			global::Android.App.Application.Context.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(uri.ToString())) { Flags = ActivityFlags.NewTask });
+			return Task.CompletedTask;
+		}
+	}
+
+	public static class Map
+	{
+		public static Task OpenAsync(Location location)
+			=> Launcher.OpenAsync(new Uri(FormattableString.Invariant($"geo:{location.Latitude},{location.Longitude}?q={location.Latitude},{location.Longitude}")));
+	}
+
+	public static class DeviceInfo
+	{
+		public static string Manufacturer => Build.Manufacturer;
+		public static string VersionString => Build.VERSION.Release;
+	}
+
+	public static class DeviceDisplay
+	{
+		/// <summary>Keeps the screen on through the current activity's window flag.</summary>
+		public static bool KeepScreenOn
+		{
+			get => Platform.CurrentActivity?.Window.Attributes.Flags.HasFlag(global::Android.Views.WindowManagerFlags.KeepScreenOn) ?? false;
+			set
+			{
+				var w = Platform.CurrentActivity?.Window;
+				if (w == null) return;
+				if (value) w.AddFlags(global::Android.Views.WindowManagerFlags.KeepScreenOn); else w.ClearFlags(global::Android.Views.WindowManagerFlags.KeepScreenOn);
+			}
+		}
+	}
+
+	[Flags]
+	public enum NetworkAccess { Unknown = 0, None = 1, Local = 2, ConstrainedInternet = 3, Internet = 4 }
+
+	public enum ConnectionProfile { Unknown = 0, Bluetooth = 1, Cellular = 2, Ethernet = 3, WiFi = 4 }
+
+	public class ConnectivityChangedEventArgs : EventArgs
+	{
+		public ConnectivityChangedEventArgs(NetworkAccess access, IEnumerable<ConnectionProfile> connectionProfiles) { NetworkAccess = access; ConnectionProfiles = connectionProfiles; }
+		public NetworkAccess NetworkAccess { get; }
+		public IEnumerable<ConnectionProfile> ConnectionProfiles { get; }
+	}
+
+	/// <summary>This device is online over Wi-Fi.</summary>
+	public static class Connectivity
+	{
+		public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
+		public static IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
+		public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+	}
+
+	public class PickOptions
+	{
+		public string PickerTitle { get; set; }
+	}
+
+	public class FileResult
+	{
+		public FileResult(string fullPath) { FullPath = fullPath; FileName = Path.GetFileName(fullPath); }
+		public string FullPath { get; }
+		public string FileName { get; }
+		public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(File.OpenRead(FullPath));
+	}
+
+	/// <summary>The user picks nothing on this device: picking ends as a cancel does.</summary>
+	public static class FilePicker
+	{
+		public static Task<FileResult> PickAsync(PickOptions options = null) => Task.FromResult<FileResult>(null);
+		public static Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => Task.FromResult<IEnumerable<FileResult>>(null);
+	}
+}
