@@ -1,7 +1,6 @@
 using App.Core.Repository;
 using Acr.UserDialogs;
 using TelleTix.ViewModels;
-using TelleTix.Pages.Modal;
 using Xamarin.Forms;
 
 namespace TelleTix.Pages

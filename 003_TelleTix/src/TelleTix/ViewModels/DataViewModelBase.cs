@@ -10,25 +10,13 @@ using Api.Core.Exceptions;
 using App.Extensions;
 using App.Utils;
 using DynamicData;
-using TelleTix.Chats;
-using TelleTix.Controls.Fields;
 using TelleTix.Controls.Models.DetailsFields;
-using TelleTix.Controls.Models.FilterOptions;
-using TelleTix.Controls.Models.GroupAndSortOptions;
-using TelleTix.Controls.Navigation;
-using TelleTix.Controls.ViewModels;
 using TelleTix.Core;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Logging;
-using TelleTix.Extensions.Forms;
-using TelleTix.Features.Dashboard;
-using TelleTix.Features.Deals.Convert;
 using Resx;
 using TelleTix.ViewModels;
-using TelleTix.ViewModels.Chats;
-using TelleTix.ViewModels.Menu;
 using TelleTix.Views;
-using TelleTix.Views.Lists;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels

@@ -7,7 +7,6 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core;
 using DynamicData;
 using TelleTix.Extensions;
-using Or.Common.Core;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Device = Xamarin.Forms.Device;

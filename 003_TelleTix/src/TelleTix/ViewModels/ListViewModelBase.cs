@@ -9,7 +9,6 @@ using Xamarin.Forms;
 using App.Core.Settings;
 using Resx;
 using App.Extensions;
-using Or.Common.Core.Extensions;
 using App.Utils.Diagnostics;
 using Api.Core.Models;
 using Api.Core;

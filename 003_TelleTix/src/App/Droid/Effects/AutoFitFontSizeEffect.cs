@@ -5,6 +5,8 @@ using TextView=Android.Widget.TextView;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName(App.Effects.AutoFitFontSizeEffect.GroupName)]
+[assembly: Xamarin.Forms.ExportEffect(typeof(App.Droid.Effects.AutoFitFontSizeEffect), nameof(App.Droid.Effects.AutoFitFontSizeEffect))]
 
 namespace App.Droid.Effects;
 

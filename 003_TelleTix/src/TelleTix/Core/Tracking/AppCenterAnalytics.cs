@@ -15,7 +15,7 @@ namespace TelleTix.Core.Tracking
                 { "loginSucceeded", loginSucceeded.ToString() }
             };
             AddCustomAttributes(dict, customAttributes);
-            Analytics.TrackEvent("login", dict);
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("login", dict);
         }
 
         public void LogShare(string shareMethod, string contentName, string contentType, string contentId, Dictionary<string, object> customAttributes = null)
@@ -28,7 +28,7 @@ namespace TelleTix.Core.Tracking
                 { "contentId", contentId }
             };
             AddCustomAttributes(dict, customAttributes);
-            Analytics.TrackEvent("share", dict);
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("share", dict);
         }
 
         public void LogContentView(string contentName, string contentType, string contentId, Dictionary<string, object> customAttributes = null)
@@ -40,14 +40,14 @@ namespace TelleTix.Core.Tracking
                 { "contentId", contentId }
             };
             AddCustomAttributes(dict, customAttributes);
-            Analytics.TrackEvent("contentView", dict);
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("contentView", dict);
         }
 
         public void LogCustom(string eventName, Dictionary<string, object> customAttributes = null)
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
             AddCustomAttributes(dict, customAttributes);
-            Analytics.TrackEvent(eventName, dict);
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent(eventName, dict);
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using TelleTix.Converters;
 using TelleTix.Resources;
 using TelleTix.ViewModels;
 using TelleTix.ViewModels.Layout;
-using TelleTix.Views.Popups;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using App.Core.Extensions;

@@ -4,7 +4,6 @@ using System.Linq;
 using TelleTix.Core;
 using TelleTix.Core.Tracking;
 using TelleTix.Pages;
-using TelleTix.ViewModels.Scan;
 using ZXing.Mobile;
 using App.Core.DevicePlatform;
 

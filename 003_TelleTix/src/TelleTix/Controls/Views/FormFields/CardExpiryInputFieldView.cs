@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using App.Controls.FormFields;
 using Resx;
 using Xamarin.Forms;
 using static TelleTix.GuiHelper;

@@ -2,8 +2,6 @@ using App.Controls;
 using Xamarin.Forms;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
-using TelleTix.Xaml;
-using App.Controls.FormFields;
 
 namespace TelleTix.Controls.Views.FormFields
 {

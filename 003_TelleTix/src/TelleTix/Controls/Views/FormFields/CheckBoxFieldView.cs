@@ -1,4 +1,3 @@
-using App.Controls.FormFields;
 using App.Core.Controls;
 using App.Utils;
 using static TelleTix.GuiHelper;

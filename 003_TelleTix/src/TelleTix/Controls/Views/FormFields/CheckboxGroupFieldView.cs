@@ -1,4 +1,3 @@
-using App.Controls.FormFields;
 using App.Core.Controls;
 using Xamarin.Forms;
 using static TelleTix.GuiHelper;

@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using App.Controls;
 using App.Core.Controls;
-using TelleTix.CommonImageHelper;
+using static TelleTix.CommonImageHelper;
 using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 

@@ -1,7 +1,6 @@
 using App.Controls;
 using App.Core.Controls;
 using FFImageLoading.Forms;
-using Reusables.Extensions;
 using TelleTix;
 using TelleTix.Controls;
 using TelleTix.Controls.Views;
