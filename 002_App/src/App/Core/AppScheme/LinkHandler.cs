@@ -14,8 +14,8 @@ namespace App.Core.AppScheme
 			return new[]
 			{
 				EventSource.InAppLink,
-				EventSource.BarCode,
-				EventSource.Deeplink,
+				EventSource.Camera,
+				EventSource.DeepLink,
 				EventSource.Nfc
 			};
 		}

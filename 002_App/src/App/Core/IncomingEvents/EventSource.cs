@@ -1,11 +1,23 @@
 namespace App.Core.IncomingEvents {
     /// <summary>
-    /// Deeplink is 0, so an unset source reads as Deeplink.
+    /// DeepLink is 0, so an unset source reads as DeepLink.
     /// </summary>
     public enum EventSource {
-        Deeplink,
-        BarCode,
+        DeepLink,
+        /// <summary>
+        /// A code scanned with the camera.
+        /// </summary>
+        Camera,
         InAppLink,
-        Nfc
+        Nfc,
+        Link,
+        BuiltIn,
+        Clipboard,
+        External,
+        Other,
+        Unknown,
+        WmDesktopMain,
+        WmSiteContent,
+        YandexMapUriData
     }
 }

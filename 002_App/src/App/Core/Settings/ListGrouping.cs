@@ -3,10 +3,10 @@ namespace App.Core.Settings {
 
     public enum ListGrouping {
         /// <summary>
-        /// Default is 0 and is a separate choice from Enabled and Disabled.
+        /// Default is 0 and is a separate choice from ByGroup and None.
         /// </summary>
         Default,
-        Enabled,
-        Disabled
+        ByGroup,
+        None
     }
 }

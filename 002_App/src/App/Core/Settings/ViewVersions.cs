@@ -3,10 +3,11 @@ namespace App.Core.Settings {
 
 	public enum ViewVersions {
 		/// <summary>
-		/// No = 0 is the unset value; Tablet and Mobile are explicitly 1 and 2.
+		/// No = 0 is the unset value (the layout follows the device); PseudoClasses (grid) and
+		/// SpecificTypes (list) are explicitly 1 and 2.
 		/// </summary>
 		No = 0,
-        Tablet = 1,
-        Mobile = 2,
+        PseudoClasses = 1,
+        SpecificTypes = 2,
     }
 }

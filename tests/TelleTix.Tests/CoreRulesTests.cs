@@ -1,0 +1,73 @@
+using System.Threading;
+using System.Threading.Tasks;
+using App.Core.Validation;
+using App.Utils;
+using App.Utils.Extensions;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+    public class CoreRulesTests
+    {
+        private class AmountField
+        {
+            public string Value { get; set; }
+        }
+
+        [Fact]
+        public void A_transfer_amount_is_checked_as_typed_against_the_purse_balance()
+        {
+            var field = new AmountField();
+            var validator = new FieldValidator<AmountField, string>(field);
+            validator.AddRule(x => x.Value, new DecimalValidator("incorrect", 0.01m, 0m));
+            validator.AddRule(x => x.Value, new MaxValueDecimalValidator("over balance", 100m));
+
+            field.Value = "99,99";
+            Assert.True(validator.Validate().IsValid);
+
+            field.Value = "1 000.5";
+            Assert.Equal("over balance", validator.Validate().ErrorMessage);
+
+            field.Value = "0";
+            Assert.Equal("incorrect", validator.Validate().ErrorMessage);
+        }
+
+        [Fact]
+        public void A_required_code_must_match_and_an_optional_one_may_stay_empty()
+        {
+            Assert.False(new RegexValidator("^\\d{7}$", "e", true).Validate("").IsValid);
+            Assert.False(new RegexValidator("^\\d{7}$", "e", true).Validate("12345").IsValid);
+            Assert.True(new RegexValidator("^\\d{7}$", "e", true).Validate("1234567").IsValid);
+            Assert.True(new RegexValidator("^(\\d{9}|\\d{11})$", "e", false).Validate("").IsValid);
+        }
+
+        [Fact]
+        public void The_maximum_put_into_an_amount_field_reads_back_as_the_same_amount()
+        {
+            var max = 1234567.891m;
+            var text = max.FormatDecimal();
+
+            Assert.Equal("1 234 567.891", text);
+            Assert.Equal(max, StringParser.ParseDecimal(text));
+            Assert.Equal(12.5m, StringParser.ParseDecimal(12.5m.Format()));
+        }
+
+        [Fact]
+        public async Task Concurrent_calls_with_one_tag_share_a_single_run()
+        {
+            var executor = new SingletonTaskExecutor();
+            var gate = new TaskCompletionSource<int>();
+            var runs = 0;
+
+            var first = executor.Execute(() => { Interlocked.Increment(ref runs); return gate.Task; }, "token_u1");
+            var second = executor.Execute(() => { Interlocked.Increment(ref runs); return gate.Task; }, "token_u1");
+            gate.SetResult(5);
+
+            Assert.Equal(5, await first);
+            Assert.Equal(5, await second);
+            Assert.Equal(1, runs);
+
+            Assert.Equal(6, await executor.Execute(() => Task.FromResult(6), "token_u1"));
+        }
+    }
+}
