@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using App;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
-using TelleTix.Themes;
 using Xamarin.Forms;
 
 namespace TelleTix

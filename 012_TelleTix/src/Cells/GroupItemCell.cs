@@ -3,8 +3,6 @@ using App.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Converters.Number;
-using TelleTix.Converters.Numbers;
 using static TelleTix.GuiHelper;
 
 namespace TelleTix.Cells

@@ -4,9 +4,6 @@ using App.Controls;
 using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using TelleTix.Controls;
-using TelleTix.Converters.Number;
-using TelleTix.Controls.Services.ImageService;
-using TelleTix.Controls.Services.ImageService.Contexts;
 
 namespace TelleTix.Cells
 {

@@ -1,7 +1,6 @@
 using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Utils;
 using Xamarin.Forms;
 
 namespace TelleTix.Cells

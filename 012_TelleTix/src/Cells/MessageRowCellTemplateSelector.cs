@@ -1,7 +1,6 @@
 using App.Controls;
 using App.Core;
 using App.Core.Controls;
-using App.Core.DesignPatterns;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Pages;

@@ -1,5 +1,4 @@
 using App.Core.Controls;
-using App.Droid.Huawei;
 using FFImageLoading;
 using FFImageLoading.Forms;
 using FFImageLoading.Transformations;

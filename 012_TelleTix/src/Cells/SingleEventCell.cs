@@ -5,8 +5,6 @@ using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
-using TelleTix.Controls.Services.ImageService.Contexts;
-using TelleTix.Controls.Services.ImageService;
 
 namespace TelleTix.Cells
 {

@@ -5,7 +5,6 @@ using FFImageLoading.Forms;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using TelleTix.Converters;
-using TelleTix.ViewModels.Files;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;
 

@@ -1,5 +1,3 @@
-using App.Core.Messages;
-using App.Core.ObjectInterfaces;
 using App.Extensions;
 using App.Models;
 using App.Services;
@@ -9,7 +7,6 @@ using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Models.DetailsFields;
-using TelleTix.Controls.Models.Items;
 using Xamarin.Forms;
 
 namespace TelleTix.Cells

@@ -1,9 +1,6 @@
 using Xamarin.Forms;
 using App.Core;
 using TelleTix.Core;
-using TelleTix.Dialogs;
-using App.Core.Networking;
-using TelleTix.Attributes;
 using TelleTix.Core.Theming;
 using Xamarin.Forms.Xaml;
 using TelleTix.Controls;

@@ -2,7 +2,6 @@ using App.Core.Controls;
 using FFImageLoading.Transformations;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Utils;
 using Xamarin.Forms;
 using static App.Core.Extensions.ColorExtensions;
 

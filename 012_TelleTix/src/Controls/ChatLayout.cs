@@ -6,17 +6,11 @@ using FFImageLoading.Work;
 using TelleTix.Core.Theming;
 using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
-using TelleTix.Pages.Profile;
-using TelleTix.Resources;
 using TelleTix.ViewModels.Messages;
 using TelleTix.Views.Messages;
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
-using TelleTix.Core.ApiServices.Got.__Generated__;
-using TelleTix.Core.ApiServices.Got.__Generated__.MethodResults;
-using TelleTix.Core.ApiServices.Got.__Generated__.Models;
-using TelleTix.Logic.DataStorage;
 using Xamarin.Forms;
 using Button = Xamarin.Forms.Button;
 

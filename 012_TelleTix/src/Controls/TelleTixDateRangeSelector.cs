@@ -2,10 +2,7 @@ using App.Core.Controls;
 using static TelleTix.GuiHelper;
 using TelleTix.ImageHelper;
 using TelleTix.Pages;
-using TelleTix.ViewModels.Search;
 using System;
-using TelleTix.Core.ApiServices;
-using TelleTix.Logic.DataStorage;
 
 namespace TelleTix.Controls
 {

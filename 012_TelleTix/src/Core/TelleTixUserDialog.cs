@@ -16,7 +16,6 @@ using AlertDialog = Android.App.AlertDialog;
 using Xamarin.Forms.Platform.Android;
 using TelleTix.Renderers;
 using TelleTix.Extensions;
-using Acr.UserDialogs.Fragments;
 using static TelleTix.GuiHelper;
 
 namespace TelleTix.Core {

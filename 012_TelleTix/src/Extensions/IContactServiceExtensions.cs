@@ -10,23 +10,16 @@ using System.Threading.Tasks;
 using TelleTix.Core.Dialogs;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.Mvvm.ViewModels;
-using TelleTix.Viewmodels.Market.Order;
-using TelleTix.Core.Converters.Base;
 using ValidationResult = App.Core.Validation.ValidationResult;
 using ValidationRule = App.Core.Validation.ValidationRule<string>;
 using System.Threading.Tasks;
-using TelleTix.Core.Mvvm.ViewModels.Payment;
 using Resx;
 using App.Core.Navigation;
-using TelleTix.Core.Analytics;
 using TelleTix.Core.Dialogs;
-using TelleTix.Core.Mvvm.Base;
 using App.Core.XamForms.StateButtons;
 using TelleTix.Extensions;
 using Xamarin.Forms;
 using Plugin.Media.Abstractions;
-using TelleTix.Custom.Hub.CryptoBiller;
 using TelleTix.ViewModels;
 
 namespace TelleTix.Extensions

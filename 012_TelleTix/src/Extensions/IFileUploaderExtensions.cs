@@ -13,14 +13,12 @@ using TelleTix.Core.Popup;
 using TelleTix.Core.Tracking;
 using TelleTix.Core.WmFiles;
 using TelleTix.Extensions;
-using TelleTix.ViewModels.File;
 using Xamarin.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using File = System.IO.File;
 using System.IO;
 using Plugin.Media.Abstractions;
-using TelleTix.Core.Converters.Base;
 using App.Core.Extensions;
 
 namespace TelleTix.Extensions

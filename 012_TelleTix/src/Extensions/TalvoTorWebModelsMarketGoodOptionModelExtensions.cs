@@ -7,23 +7,16 @@ using TelleTix.Controls.Models.FormFields;
 using System.ComponentModel.DataAnnotations;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
-using TelleTix.Viewmodels.Market.Order;
-using TelleTix.Core.Converters.Base;
 using ValidationResult = App.Core.Validation.ValidationResult;
 using ValidationRule = App.Core.Validation.ValidationRule<string>;
 using StringValidator = App.Core.Validation.StringValidator;
-using TelleTix.Core.Mvvm.ViewModels.Payment;
 using Resx;
 using App.Core.Navigation;
-using TelleTix.Core.Analytics;
 using Xamarin.Forms;
 using TelleTix.Core.Dialogs;
-using TelleTix.Core.Navigation;
 using Api.Portable.Core;
-using TelleTix.Core.Mvvm.Base;
 using App.Core.XamForms.StateButtons;
 using TelleTix.Extensions;
-using TelleTix.Core.Attachments;
 
 namespace TelleTix.Extensions
 {

@@ -1,6 +1,5 @@
 using Api.Portable.Core;
 using Api.Portable.Core.Account;
-using Library.Core.Extensions;
 using TelleTix.Core;
 
 namespace TelleTix.ViewModels

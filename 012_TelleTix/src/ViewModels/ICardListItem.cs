@@ -1,6 +1,5 @@
 using App.Core.Data;
 using System.Windows.Input;
-using TelleTix.ViewModels.Commands;
 
 namespace TelleTix.ViewModels
 {

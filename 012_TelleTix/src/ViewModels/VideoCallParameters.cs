@@ -1,5 +1,4 @@
 using App.Core.Data;
-using TelleTix.Media;
 
 namespace TelleTix.ViewModels
 {

@@ -1,5 +1,4 @@
 using TelleTix.Cells;
-using TelleTix.ViewModels.Actions;
 
 using Xamarin.CommunityToolkit.Markup;
 using TelleTix.Pages;

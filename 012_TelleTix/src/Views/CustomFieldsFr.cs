@@ -1,6 +1,5 @@
 using App.Controls;
 using App.Core;
-using App.Core.Theming;
 using TelleTix.Cells;
 using TelleTix.Core.Theming;
 using static TelleTix.GuiHelper;

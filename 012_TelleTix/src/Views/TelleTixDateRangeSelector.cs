@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using App.Core.Theming;
 using App.Core;
 using TelleTix.ViewModels;
 using static TelleTix.GuiHelper;

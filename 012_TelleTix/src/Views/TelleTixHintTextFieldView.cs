@@ -1,8 +1,6 @@
 using App.Controls;
 using App.Core;
 using App.Core.Controls;
-using App.Core.Controls.Grid;
-using App.Core.Theming;
 using TelleTix.Controls;
 using TelleTix.Core.Theming;
 using TelleTix.Controls.Views;

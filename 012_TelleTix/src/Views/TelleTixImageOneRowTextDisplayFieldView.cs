@@ -1,11 +1,9 @@
 using App.Controls;
 using App.Core;
 using App.Core.Controls;
-using App.Core.Controls.Grid;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Controls.Models.DetailsFields;
-using TelleTix.Core.Media;
 using TelleTix.Core.Theming;
 using TelleTix.Converters;
 using TelleTix.Controls.Views;

@@ -1,8 +1,6 @@
 using App.Core.Controls;
-using App.Core.Theming;
 using TelleTix.Core;
 using TelleTix.Core.Theming;
-using TelleTix.Resources;
 
 namespace TelleTix.Cells.Details
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Models.Notifications;
 using TelleTix.ViewModels;
-using TelleTix.ViewModels.Actions;
 
 namespace TelleTix.Core.Popup
 {

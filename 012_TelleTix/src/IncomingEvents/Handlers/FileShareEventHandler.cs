@@ -14,7 +14,6 @@ using TelleTix.Core.Popup;
 using TelleTix.Core.WmFiles;
 using TelleTix.Extensions;
 using TelleTix.ViewModels;
-using TelleTix.ViewModels.Chats;
 using TelleTix.ViewModels.Messages;
 using TelleTix.ViewModels.CaldeTor;
 using TelleTix.ViewModels.WmFiles;

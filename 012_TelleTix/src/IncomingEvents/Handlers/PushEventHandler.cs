@@ -18,7 +18,6 @@ using TelleTix.Core.Push.EventHandlers;
 using TelleTix.Core.Settings;
 using TelleTix.Core.Tracking;
 using TelleTix.ViewModels;
-using TelleTix.ViewModels.Chats;
 using TelleTix.ViewModels.Layout;
 using TelleTix.ViewModels.Messages;
 using TelleTix.ViewModels.Notifications;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using App.Core.DevicePlatform.Push;
 using App.Core.IncomingEvents;
 using App.Core.Model;
 using App.Core.Push;
@@ -121,13 +120,13 @@ namespace TelleTix.IncomingEvents.Handlers
                 case PushTypes.NewInvoiceGroup:
                 case PushTypes.NewInvoice:
                     await _navigation
-                        .PushAsync<InvoicesRoot>(false)
+                        .PushAsync<TelleTix.ViewModels.Root.InvoicesRoot>(false)
                         .ConfigureAwait(false);
                     break;
                 case PushTypes.NewInvoiceSentGroup:
                 case PushTypes.NewInvoiceSent:
                     await _navigation
-                        .PushAsync<InvoicesRoot>((vm, _) =>
+                        .PushAsync<TelleTix.ViewModels.Root.InvoicesRoot>((vm, _) =>
                         {
                             // Index 1 opens the second tab of the invoices screen rather than the
                             // default one.

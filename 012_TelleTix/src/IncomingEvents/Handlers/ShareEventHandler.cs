@@ -52,7 +52,7 @@ namespace TelleTix.IncomingEvents.Handlers
                 var items = new System.Collections.Generic.List<DetailsListItemBase>
                 {
                     new ActionListItem(Resx.SR.Share_Options_SendToContact, ImageHelper.Actions.Correspondents, async () =>
-                        await _navigation.PushAsync<Index>((vm, p) => { vm.Text = e.Text; }).ConfigureAwait(false)),
+                        await _navigation.PushAsync<TelleTix.ViewModels.Messages.Index>((vm, p) => { vm.Text = e.Text; }).ConfigureAwait(false)),
                     new ActionListItem(Resx.SR.Share_Options_SendToNotebook, ImageHelper.Actions.NoteBook, async () =>
                         await _navigation.PushAsync<ChatIndexType>((vm, p) =>
                         {

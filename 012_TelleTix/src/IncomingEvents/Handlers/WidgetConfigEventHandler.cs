@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using App.Core.IncomingEvents;
-using App.Droid.Service;
 using TelleTix.Core.IncomingEvents;
 using TelleTix.Core.Mvvm;
 using TelleTix.ViewModels.Settings.Parts;

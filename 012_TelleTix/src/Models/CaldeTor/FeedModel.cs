@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using App.Core.Exceptions;
 using App.Core.Model;
-using App.Core.UserData;
 using DynamicData;
 using IO.Swagger.Api;
 using IO.Swagger.Model;

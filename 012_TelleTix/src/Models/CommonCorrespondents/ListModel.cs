@@ -2,7 +2,6 @@ using System;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using App.Core.Exceptions;
-using App.Core.Requests;
 using Api.Core;
 using System.Threading.Tasks;
 using DynamicData;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using App.Core.Exceptions;
-using App.Core.Requests.Wm;
 using App.Core.Security;
 using Api.Core;
 using Api.Core.Requests;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Model;
-using App.Core.UserData;
 using App.Utils.Extensions;
 using DynamicData;
 using IO.Swagger.Model;

@@ -2,7 +2,6 @@ using System;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using App.Core.Exceptions;
-using App.Core.Requests.Wm;
 using App.Core.Security;
 using System.Threading.Tasks;
 using Api.Core;

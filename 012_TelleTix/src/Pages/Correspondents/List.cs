@@ -1,14 +1,11 @@
-using CachedCollection;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 using TelleTix.Cells;
 using Resx;
 using TelleTix.Services;
-using TelleTix.Services.DB.Model;
 using TelleTix.Models;
 using TelleTix.Core;
 using DynamicData;
-using TelleTix.Helpers;
 using App.Core.Services;
 using BarcodeScanner.Mobile.XamarinForms;
 using TelleTix.Views.Correspondents;

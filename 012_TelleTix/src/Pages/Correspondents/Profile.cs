@@ -1,11 +1,8 @@
 using App.Controls;
 using App.Core;
-using App.Core.CollectionView;
-using App.Core.CollectionView.Impl;
 using App.Core.Commands;
 using App.Core.Controls;
 using App.Core.Extensions;
-using App.Core.ViewModel;
 using App.Droid;
 using FFImageLoading;
 using FFImageLoading.Forms;

@@ -1,8 +1,6 @@
 using System;
-using App.Core.Theming;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Resources.Localization;
 using Resx;
 using TelleTix.Fonts;
 using App.Core.Controls;

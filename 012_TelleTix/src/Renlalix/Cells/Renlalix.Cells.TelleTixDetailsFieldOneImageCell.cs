@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Img = TelleTix.Controls.MyCachedImage;
 using App.Controls;
-using TelleTix.Constants;
-using TelleTix.Core.Images;
 using TelleTix.Cells;
 using Xamarin.Forms;
 using TelleTix.Core.Settings;
@@ -13,7 +11,6 @@ using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using ITransformation = FFImageLoading.Work.ITransformation;
 using TelleTix.Controls;
-using TelleTix.ViewModels.RelayCommands;
 
 namespace Renlalix.Cells
 {

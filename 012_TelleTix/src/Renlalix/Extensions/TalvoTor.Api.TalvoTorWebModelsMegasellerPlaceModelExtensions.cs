@@ -3,7 +3,6 @@ using System.Net;
 using System.Windows.Input;
 using TelleTix.Core.Logging;
 using TelleTix.Core.Tracking;
-using TelleTix.Core.Utils;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

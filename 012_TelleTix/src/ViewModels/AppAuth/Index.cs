@@ -16,7 +16,6 @@ using IO.Swagger.Model;
 using static TelleTix.GuiHelper;
 using TelleTix.Core.Mvvm;
 using Xamarin.Forms;
-using TelleTix.Services.Navigation;
 using Exception = System.Exception;
 using TelleTix;
 

@@ -17,7 +17,6 @@ using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using TelleTix.Models;
 using TelleTix.Pages;
-using TelleTix.Settings;
 using TelleTix.Views.CaldeTor;
 using Xamarin.Forms;
 

@@ -1,7 +1,4 @@
-using TelleTix.Core.Services;
-using TelleTix.Core.Wm2;
 using TelleTix.Pages;
-using TelleTix.RenderedViews;
 
 namespace TelleTix.ViewModels.CaldeTor
 {

@@ -11,7 +11,6 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Popup;
 using TelleTix.Core.Tracking;
 using TelleTix.Core.WmFiles;
-using TelleTix.ModelLight;
 using TelleTix.Pages;
 using TalvoTor.Api.Core.CaldeTor;
 using TelleTix.Extensions;

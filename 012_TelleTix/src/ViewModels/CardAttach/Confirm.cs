@@ -5,7 +5,6 @@ using Api.Core.Exceptions;
 using Xamarin.Forms;
 
 using TelleTix.Core;
-using TelleTix.Core.Services;
 using TelleTix.Core.Mvvm;
 using TelleTix.Core.Model;
 using TelleTix.Core.Extensions;

@@ -18,8 +18,6 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Controls.Models;
 using TelleTix.Core;
 using TelleTix.Core.Model;
-using TelleTix.Core.Services;
-using TelleTix.Core.ViewModels;
 using TelleTix.Core.Validation;
 using TelleTix.ViewModels.Purses.Create;
 using TelleTix.Extensions;

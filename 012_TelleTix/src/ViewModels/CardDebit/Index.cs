@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
-using TelleTix.Core.ViewModels;
 using TelleTix.Extensions;
 using TelleTix.Pages;
 

@@ -13,9 +13,7 @@ using IO.Swagger.Model;
 using Xamarin.Forms;
 
 using TelleTix.Core;
-using TelleTix.Core.ViewModels;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.Services;
 using TelleTix.Core.Model;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Models.DetailsFields;

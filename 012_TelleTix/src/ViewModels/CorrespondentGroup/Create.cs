@@ -6,7 +6,6 @@ using Api.Core;
 using Resx;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
-using TelleTix.Core.ViewModels;
 using TelleTix.Pages;
 
 namespace TelleTix.ViewModels.CorrespondentGroup

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using App.Core.Extensions;
-using App.Core.Helper;
 using App.Core.Model;
 using Api.Core;
 using Resx;

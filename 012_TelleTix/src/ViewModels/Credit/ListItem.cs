@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using App.Utils.Extensions;
 using Resx;
 using Xamarin.Forms;
-using TelleTix.FormattedString;
 
 namespace TelleTix.ViewModels.Credit
 {

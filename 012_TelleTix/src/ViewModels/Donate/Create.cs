@@ -9,9 +9,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using TelleTix.Controls.Models.FormFields;
 using Resx;
-using TelleTix.Core.Ext;
 using TelleTix.Core.Model;
-using TelleTix.Core.ViewModels.ViewModelsParams;
 using TelleTix.ViewModels.WmToPurse;
 using TelleTix.Pages;
 

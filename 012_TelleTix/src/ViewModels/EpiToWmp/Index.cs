@@ -8,7 +8,6 @@ using App.Core.Exceptions;
 using App.Core.Model;
 using App.Core.Validation;
 using Api.Core.Core;
-using TelleTix.Controls.FormFieldRenderers;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
 using TelleTix.Pages;

@@ -6,7 +6,6 @@ using Api.Core;
 using App.Core;
 using App.Core.Mvvm;
 using DynamicData.Binding;
-using Mvvm;
 using Resx;
 using TelleTix.Cells;
 using TelleTix.Core;

@@ -2,7 +2,6 @@ using System;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.Extensions.Forms;
 using TelleTix.Pages;
 using TelleTix.ViewModels.PayInvoice;
 using IO.Swagger.Model;
@@ -13,7 +12,6 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Models;
 using Xamarin.Forms;
 using Api.Portable.Core;
-using Mobile.Api.Core;
 
 namespace TelleTix.ViewModels.IncomeInvoices
 {

@@ -9,7 +9,6 @@ using Xamarin.Forms;
 using TelleTix.Core.Model;
 using TelleTix.ViewModels.Indx;
 using TelleTix.Pages;
-using TelleTix.Helpers;
 using TelleTix.Models;
 using TelleTix.Views.Indx;
 

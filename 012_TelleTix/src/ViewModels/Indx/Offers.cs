@@ -8,7 +8,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using TelleTix.Core.Ioc;
-using TelleTix.Core.Model.Authentication;
 using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.Models.Indx;

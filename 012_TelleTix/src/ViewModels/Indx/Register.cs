@@ -12,7 +12,6 @@ using Xamarin.Forms.Xaml;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Indx;
-using TelleTix.Helpers;
 using TelleTix.Models;
 using TelleTix.Core.Model;
 

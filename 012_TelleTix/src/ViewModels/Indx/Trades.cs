@@ -2,8 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Api.Core;
 using IO.Swagger.Model;
-using TelleTix.Api;
-using TelleTix.Api.Core;
 using TelleTix.Cells;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Ioc;

@@ -15,7 +15,6 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Login;
 using TelleTix.Pages;
-using TelleTix.ViewModels.Helpers;
 using TelleTix.ViewModels.Registration;
 using Xamarin.Forms;
 

@@ -570,7 +570,7 @@ namespace TelleTix.ViewModels.Market
             // without the profile lookup.
             _sett.MarketEmail = _email.Value;
 
-            await Navigation.PushAsync<Confirm>((vm, page) =>
+            await Navigation.PushAsync<TelleTix.ViewModels.Market.Confirm>((vm, page) =>
             {
                 vm.ConfirmationMethods = res.ConfirmationMethods;
                 vm.Item = Item;

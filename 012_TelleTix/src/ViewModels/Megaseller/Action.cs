@@ -5,26 +5,21 @@ using TelleTix.Core;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
-using TelleTix.ListItems;
 using TelleTix.Pages;
 using Resx;
 using App.Core;
 using App.Core.Model;
 using App.Utils;
 using App.Utils.Extensions;
-using App.Core.Extensions.VM;
 using Api.Core;
 using TelleTix.Core.Dialogs;
 using App.Core.DevicePlatform;
-using TelleTix.Core.Validation.Rules;
 using App.Core.Commands;
-using TelleTix.Core.Extensions.VM;
 using Xamarin.Forms;
 using System.Reactive.Linq;
 using TelleTix.Extensions;
 using TelleTix.Core.Settings;
 using TelleTix.ViewModels;
-using Xamarin.Forms.Extensions;
 
 namespace TelleTix.ViewModels.Megaseller
 {

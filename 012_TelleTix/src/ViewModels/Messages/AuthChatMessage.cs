@@ -14,10 +14,8 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Core.Settings;
 using TelleTix.Extensions;
 using TelleTix.ViewModels.Correspondents;
-using TelleTix.Images;
 using App.Core;
 using App.Extensions;
-using TelleTix.Core.History;
 
 namespace TelleTix.ViewModels.Messages
 {

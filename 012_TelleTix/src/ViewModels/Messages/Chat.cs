@@ -38,7 +38,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using TelleTix.ViewModels.AuthRequest;
-using TelleTix.ViewModels.Files;
 using TelleTix.ViewModels.OutgoingInvoices;
 using TelleTix.ViewModels.Share;
 using TelleTix.ViewModels.WmFiles;

@@ -15,10 +15,8 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.Core.Settings;
 using TelleTix.Extensions;
-using TelleTix.Images;
 using App.Core;
 using App.Extensions;
-using TelleTix.Core.History;
 using TalvoTor.Api.Core.Checkin;
 
 namespace TelleTix.ViewModels.Messages

@@ -12,7 +12,6 @@ using App.Utils;
 using DynamicData;
 using DynamicData.Binding;
 using IO.Swagger.Model;
-using App.Core.Helpers;
 using Resx;
 using Xamarin.Forms;
 using TelleTix.Core;

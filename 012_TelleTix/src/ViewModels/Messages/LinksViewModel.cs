@@ -3,13 +3,10 @@ using System.Threading.Tasks;
 using Api.Portable.Core.Messages;
 using IO.Swagger.Model;
 using TelleTix.Core;
-using TelleTix.Core.ViewModels;
 using TelleTix.Extensions;
 using TelleTix.Models;
-using TelleTix.Models.Details;
 using TelleTix.Models.Messages;
 using TelleTix.Pages;
-using TelleTix.ViewModels.Details.ListItem;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Messages

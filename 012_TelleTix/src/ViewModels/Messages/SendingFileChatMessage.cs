@@ -1,5 +1,4 @@
 using TelleTix.Core.Model;
-using TelleTix.Core.Messages.Chat;
 using TelleTix.Core.Messages;
 using TelleTix.Core.WebRtc;
 using TelleTix.Core;

@@ -22,7 +22,6 @@ using Core.Push.EventHandlers;
 using Core.Mvvm;
 using Models.Notifications;
 using Pages;
-using Utils;
 
 [RegisterViewAttribite(typeof(Views.Notifications.List))]
 public class List : DialogViewModelBase<ListItem, ListModel>

@@ -8,7 +8,6 @@ using App.Utils.Extensions;
 using TelleTix.Models;
 using Api.Core;
 using Xamarin.Forms;
-using TelleTix.Diagnostics;
 using Resx;
 using TelleTix;
 using TelleTix.Extensions;

@@ -3,7 +3,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Extensions;
-using App.Models.Lists;
 using DynamicData;
 using DynamicData.Binding;
 using IO.Swagger.Model;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.Core.Api.WebApi2;
 using TelleTix.Core.Location;
 using TelleTix.Core.Mvvm;
 using static TelleTix.GuiHelper;

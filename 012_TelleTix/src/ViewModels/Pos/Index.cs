@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using App.Core.Model;
-using TelleTix.Controls.Extensions;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Extensions;
 using TelleTix.Core.Model;

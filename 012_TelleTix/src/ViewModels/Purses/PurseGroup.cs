@@ -6,7 +6,6 @@ using TelleTix.Core;
 using TelleTix.Core.Settings;
 using TelleTix.Extensions;
 using TelleTix.ViewModels.Purses.Index;
-using TelleTix.ViewModels.Purses.IndexPartWidget;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Purses

@@ -55,7 +55,7 @@ namespace TelleTix.ViewModels.Purses
             }
             else if (Card != null)
             {
-                return Navigation.PushAsync<DetailsViewModel>((v, page) => {
+                return Navigation.PushAsync<TelleTix.ViewModels.Cards.DetailsViewModel>((v, page) => {
                     v.Id = Card.Id;
                     v.Type = Card.Type;
                 });

@@ -2,7 +2,6 @@ using System;
 using IO.Swagger.Model;
 using System.Threading.Tasks;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.Telepay;
 using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode

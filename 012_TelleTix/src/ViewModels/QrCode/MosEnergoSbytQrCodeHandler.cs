@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using IO.Swagger.Model;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.Telepay;
 using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode

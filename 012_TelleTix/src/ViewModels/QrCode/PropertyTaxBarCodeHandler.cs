@@ -1,7 +1,6 @@
 using IO.Swagger.Model;
 using System.Threading.Tasks;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.Telepay;
 using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode

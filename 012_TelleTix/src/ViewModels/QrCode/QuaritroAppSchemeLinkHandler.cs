@@ -273,11 +273,11 @@ namespace TelleTix.ViewModels.QrCode
                         goto case "unknown";
                     }
                 case "invoices":
-                    return Navigation.PushAsync<Layout.InvoicesRoot>( animated: false);
+                    return Navigation.PushAsync<TelleTix.ViewModels.Root.InvoicesRoot>( animated: false);
                 case "widgetsettings":
                     return Navigation.PushAsync<Settings.Parts.AndroidWidget>( animated: false);
                 case "invoice":
-                    return Navigation.PushAsync<Layout.InvoicesRoot>( animated: false);
+                    return Navigation.PushAsync<TelleTix.ViewModels.Root.InvoicesRoot>( animated: false);
                 case "issueinvoice":
                     var invoiceDs = CreateInvoiceDataSource.CreateFromQuery(data.Parameters);
                     if (invoiceDs == null)

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using TelleTix.Core;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
-using TelleTix.Core.Qr;
 using TelleTix.Pages;
 using TelleTix.Views.QrCode;
 using TalvoTor.Api.Core.Journal;

@@ -1,4 +1,3 @@
-using TelleTix.Controls.Factories;
 using TelleTix.Controls.Models.FormFields;
 using System;
 using System.Collections.Generic;
@@ -16,12 +15,10 @@ using IO.Swagger.Model;
 using TalvoTor.Api.Requests.Registration;
 using TelleTix.Controls.Models;
 using TelleTix.Core;
-using TelleTix.Core.Elements;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
 using TelleTix.Core.Settings;
 using TelleTix.Core.Theming;
-using TelleTix.Tools;
 using Xamarin.Forms;
 using TalvoTor.Api.Requests.Login;
 

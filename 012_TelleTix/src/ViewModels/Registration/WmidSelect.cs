@@ -5,7 +5,6 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Extensions;
 using static TelleTix.GuiHelper;
 using TelleTix.Pages;
-using TelleTix.Views.Registration;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Registration

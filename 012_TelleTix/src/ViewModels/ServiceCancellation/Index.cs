@@ -10,7 +10,6 @@ using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.Pages;
-using TelleTix.Selectors;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.ServiceCancellation

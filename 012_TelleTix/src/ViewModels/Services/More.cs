@@ -16,32 +16,16 @@ using Plugin.Fingerprint.Abstractions;
 using Xamarin.Forms;
 using XView = Xamarin.Forms.View;
 using TelleTix.Controls;
-using TelleTix.Controls.ContentButtons;
-using TelleTix.Controls.DataTemplates;
-using TelleTix.Controls.Diagnostics;
-using TelleTix.Controls.Indicators;
-using TelleTix.Controls.Pages;
-using TelleTix.Controls.Indicators.Loaders;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Views;
 using TelleTix.Core;
 using TelleTix.Core.Ioc;
-using TelleTix.Core.Listener;
 using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.NotificationMessages;
-using TelleTix.Core.Settings.Values;
-using TelleTix.Core.Notify;
 using TelleTix.Core.Settings;
-using TelleTix.Core.Sms.Android;
-using TelleTix.Deeplinks;
-using TelleTix.EventHandlers;
 using TelleTix.Extensions;
-using TelleTix.Layout;
 using TelleTix.Models;
 using TelleTix.Pages;
-using TelleTix.Sms;
-using TelleTix.Themes;
 using TelleTix.Services;
 using TelleTix.ViewModels;
 using TelleTix.ViewModels.Correspondents;
@@ -93,7 +77,7 @@ namespace TelleTix.ViewModels.Services
                 Text = SR.MainMenu_Invoices,
                 ImagePath = ImageHelper.Actions.Invoices,
                 NavigateCommand = new Command(async () => 
-                    await Navigate<InvoicesRoot>().ConfigureAwait(false))
+                    await Navigate<TelleTix.ViewModels.Root.InvoicesRoot>().ConfigureAwait(false))
             };
 
             ActionListItem otherUserItem = new ActionListItem()
@@ -109,7 +93,7 @@ namespace TelleTix.ViewModels.Services
                 Text = SR.MainMenu_Notifications,
                 ImagePath = ImageHelper.Actions.Notifications,
                 NavigateCommand = new Command(async () =>
-                    await Navigate<List>().ConfigureAwait(false))
+                    await Navigate<TelleTix.ViewModels.Notifications.List>().ConfigureAwait(false))
             };
 
             // Re-evaluates whenever the count or the exclude flags change, so toggling a badge
@@ -194,7 +178,7 @@ namespace TelleTix.ViewModels.Services
                     Text=SR.MainMenu_Correspondents,
                     ImagePath = ImageHelper.Actions.Correspondents,
                     NavigateCommand = new Command(async () => 
-                        await Navigate<ListViewModel>().ConfigureAwait(false))
+                        await Navigate<TelleTix.ViewModels.Correspondents.ListViewModel>().ConfigureAwait(false))
                 },
                 transactionsItem,
                 messagesItem,

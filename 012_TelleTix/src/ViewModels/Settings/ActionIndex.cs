@@ -51,7 +51,7 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.Interface,
                     Group = Resx.SR.Settings_Index_Application
                     },
-                new ActionListItem<Chat>(Resx.SR.Settings_Index_Chat)
+                new ActionListItem<Parts.Chat>(Resx.SR.Settings_Index_Chat)
                 {
                     ImagePath = ImageHelper.Settings.Chat,
                     Group = Resx.SR.Settings_Index_Application
@@ -83,7 +83,7 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Actions.Storage,
                     Group = Resx.SR.Settings_Index_Application
                 },
-                PowersaverHelper.IsPowerManagerInstalled() ? new ActionListItem<Notifications>(
+                PowersaverHelper.IsPowerManagerInstalled() ? new ActionListItem<Parts.Notifications>(
                     Resx.SR.Settings_Index_Notifications)
                 {
                     ImagePath = ImageHelper.Actions.Notifications,
@@ -104,12 +104,12 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.SecurityState,
                     Group = Resx.SR.Settings_Index_Security
                 },
-                new ActionListItem<List>(Resx.SR.Settings_Index_UserDevices)
+                new ActionListItem<UserDevices.List>(Resx.SR.Settings_Index_UserDevices)
                 {
                     ImagePath = ImageHelper.Settings.UserDevices,
                     Group = Resx.SR.Settings_Index_Security
                 },
-                new ActionListItem<Confirmation>(Resx.SR.Settings_Index_TransactionConfirmation)
+                new ActionListItem<Parts.Confirmation>(Resx.SR.Settings_Index_TransactionConfirmation)
                 {
                     ImagePath = ImageHelper.Settings.TransactionConfirmation,
                     Group = Resx.SR.Settings_Index_System
@@ -119,7 +119,7 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.CorrPermissions,
                     Group = Resx.SR.Settings_Index_System
                 },
-                new ActionListItem<Credit>(Resx.SR.Settings_Index_Credit)
+                new ActionListItem<Parts.Credit>(Resx.SR.Settings_Index_Credit)
                 {
                     ImagePath = ImageHelper.Settings.Credit,
                     Group = Resx.SR.Settings_Index_System

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using TelleTix.Pages;
 using IO.Swagger.Model;
-using TelleTix.ViewModels.MainTabs;
 using TalvoTor.Api.Core.Telepay;
 using DynamicData;
 using System.Reactive;
@@ -12,7 +11,6 @@ using TelleTix.Extensions;
 using TelleTix.Models.Telepay;
 using Xamarin.Forms;
 using TelleTix.Cells;
-using TelleTix.Droid.Views.Telepay;
 
 namespace TelleTix.ViewModels.Telepay
 {

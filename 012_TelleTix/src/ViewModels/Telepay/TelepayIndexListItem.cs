@@ -4,7 +4,6 @@ using IO.Swagger.Model;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using TelleTix.Pages;
-using TelleTix.ViewModels.Ic;
 using TelleTix.ViewModels.Pay;
 using Xamarin.Forms;
 

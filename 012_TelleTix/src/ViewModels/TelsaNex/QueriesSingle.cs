@@ -11,14 +11,11 @@ using TelleTix.Core.Controls;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
-using TelleTix.Core.Popups;
 using TelleTix.Extensions;
-using TelleTix.Models.Exchanger;
 using TelleTix.Models.TelsaNex;
 using TelleTix.Pages;
 using TelleTix.ViewModels.TelsaNex.Create;
 using TelleTix.Views.TelsaNex;
-using TelleTix.Web.Api;
 using Xamarin.Forms;
 using TalvoTorWebModelsTelsaNexExchangeTypeModel =
     IO.Swagger.Model.TalvoTorWebModelsTelsaNexExchangeTypeModel;

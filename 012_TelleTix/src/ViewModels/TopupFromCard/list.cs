@@ -8,7 +8,6 @@ using TelleTix.Models;
 using TelleTix.Cells;
 using TelleTix.Core.Model;
 using TelleTix.Core.Extensions;
-using TelleTix.Controls.Extensions;
 using IO.Swagger.Model;
 using TelleTix.ViewModels.WmToPurse;
 using DynamicData;
@@ -103,7 +102,7 @@ namespace TelleTix.ViewModels.TopupFromCard
             {
                 // The number, target purse and fetched currencies are passed on so the next page
                 // does not query the server again.
-                await Navigation.PushAsync<Index>(
+                await Navigation.PushAsync<TelleTix.ViewModels.TopupFromCard.Index>(
                     init: (vm, p) =>
                     {
                         vm.Number = _number.Value;

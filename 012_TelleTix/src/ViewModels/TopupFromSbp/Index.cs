@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 using App.Core.Exceptions;
 using App.Core.Model;
-using App.Core.UserInput;
 using App.Core.Validation;
 using App.Utils;
 using App.Utils.Extensions;

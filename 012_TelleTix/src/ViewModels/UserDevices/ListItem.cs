@@ -4,7 +4,6 @@ using IO.Swagger.Model;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using TelleTix.Controls.Extensions;
 using TelleTix.Cells;
 using TelleTix.Core;
 using TelleTix.Core.Model;

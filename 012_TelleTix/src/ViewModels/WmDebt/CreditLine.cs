@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using TelleTix.Controls;
 using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Core;
-using TelleTix.Core.Collections;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using TelleTix.Pages;
@@ -184,7 +183,7 @@ namespace TelleTix.ViewModels.WmDebt
                              // Security data is collected before the accept request, and the
                              // returned details go to the confirmation page, which finishes the
                              // acceptance.
-                             var req = new TalvoTorWebModelsWmDebtAcceptCreditLineModel(ConfirmableFormInitViewModelBase.GetSecrityData());
+                             var req = new TalvoTorWebModelsWmDebtAcceptCreditLineModel(ConfirmableFormInitViewModelBase.GetSecurityData());
                              var res = await _user.WmDebt.AcceptCreditLineInitiate(cl.CorrWmid, req).ConfigureAwait(true);
 
                              await Navigation.PushAsync<CreditLines.ConfirmAccept>((v, page) =>

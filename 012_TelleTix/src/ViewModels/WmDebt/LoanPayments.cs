@@ -8,7 +8,6 @@ using TalvoTor.Api.Core.WmDebt;
 using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.Cells;
-using TelleTix.Models.WmDebt;
 
 
 namespace TelleTix.ViewModels.WmDebt

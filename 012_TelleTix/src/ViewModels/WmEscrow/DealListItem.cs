@@ -10,7 +10,6 @@ using TelleTix.Extensions;
 using Xamarin.Forms;
 using TelleTix.Core.Attributes;
 using TelleTix.Core.Model;
-using TelleTix.Core.ViewModels;
 
 namespace TelleTix.ViewModels.WmEscrow
 {

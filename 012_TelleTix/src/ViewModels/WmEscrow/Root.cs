@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Api.Core;
 using Resx;
-using TelleTix.Core.ViewModels;
 using TelleTix.Pages;
 
 namespace TelleTix.ViewModels.WmEscrow

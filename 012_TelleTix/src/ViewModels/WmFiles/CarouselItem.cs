@@ -7,7 +7,6 @@ using TelleTix.Core.Dialogs;
 using System.Reactive.Linq;
 using System;
 using App.Extensions;
-using TelleTix.Services.Navigation;
 
 namespace TelleTix.ViewModels.WmFiles
 {

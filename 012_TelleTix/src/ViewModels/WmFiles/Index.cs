@@ -5,7 +5,6 @@ using DynamicData;
 using IO.Swagger.Model;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
-using TelleTix.Helpers;
 using TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Messages;

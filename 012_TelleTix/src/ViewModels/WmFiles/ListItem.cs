@@ -2,17 +2,13 @@ using System;
 using System.Windows.Input;
 using Api.Core.Requests.WmFiles;
 using IO.Swagger.Model;
-using TalvoTorWebServicesApi;
-using TelleTix.Commands;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using TelleTix.ImageHelper;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using Uri = System.Uri;
-using TelleTix.ObjectStorage;
 using TelleTix.Core.Ioc;
-using TelleTix.ObjectStorage.Models;
 
 namespace TelleTix.ViewModels.WmFiles
 {

@@ -267,7 +267,7 @@ namespace TelleTix.ViewModels.WmMerchant
             };
 
 			var res = await _user.WmMerchant.Initiate(model, ScannedUrl).ConfigureAwait(true);
-            await Navigation.PushAsync<Confirm>((vm, page) =>
+            await Navigation.PushAsync<TelleTix.ViewModels.WmMerchant.Confirm>((vm, page) =>
             {
                 vm.PaymentDetails = _details;
                 vm.ConfirmationMethods = res.ConfirmationMethods;

@@ -17,7 +17,6 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.Core.Validation;
-using App.Core.PasswordGeneration;
 using TalvoTor.Api.Core.PseudoPurses;
 using System.Collections.ObjectModel;
 using App.Core.Validation;

@@ -1,5 +1,4 @@
 using TelleTix.Converters;
-using TelleTix.Core.ViewModels.Indx;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

@@ -1,9 +1,7 @@
-using TelleTix.Backend.Units;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Core.Theming;
-using TelleTix.Gui;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

@@ -1,6 +1,5 @@
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Core.ViewModels.Indx;
 using TelleTix.Pages;
 using Xamarin.Forms;
 

@@ -1,5 +1,4 @@
 using FFImageLoading.Forms;
-using TelleTix.AcquirringServices;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using static TelleTix.GuiHelper;

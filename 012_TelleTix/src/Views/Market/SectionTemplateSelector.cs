@@ -1,6 +1,4 @@
 using Xamarin.Forms;
-using TelleTix.Core.Social;
-using TelleTix.Core.ViewModels.Indx;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Pages;

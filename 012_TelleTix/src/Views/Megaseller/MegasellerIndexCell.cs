@@ -3,8 +3,6 @@ using FFImageLoading.Forms;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Core.Theming.Extensions;
-using TelleTix.Helper;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Megaseller

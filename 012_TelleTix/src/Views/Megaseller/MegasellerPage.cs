@@ -1,10 +1,8 @@
 using App.Utils;
 using TelleTix.Cells;
 using TelleTix.Extensions;
-using TelleTix.Helper;
 using TelleTix.Pages;
 using TelleTix.ViewModels;
-using TelleTix.ViewModels.Orders;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Megaseller

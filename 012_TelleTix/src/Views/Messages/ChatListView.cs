@@ -2,8 +2,6 @@ using System;
 using App.Misc;
 using TelleTix.Core.Logging;
 using TelleTix.Core.Tracking;
-using TelleTix.Core.VmInterfaces;
-using TelleTix.Misc;
 using TelleTix.ViewModels.Messages;
 using TelleTix.Views.Messages;
 using TelleTix.Views.Messages.Cells;

@@ -4,7 +4,6 @@ using App.Core.Controls;
 using App.Core.Fonts;
 using Resx;
 using TelleTix.Converters;
-using TelleTix.Interfaces;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 

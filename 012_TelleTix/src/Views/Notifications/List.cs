@@ -1,12 +1,10 @@
 using System.Threading.Tasks;
 using App.Views.Messages;
-using TelleTix.Messages;
 using TelleTix.Models.Notifications;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Notifications;
 using Xamarin.Forms;
 using App.Core.Controls;
-using App.Core.Views.Messages;
 using App.Controls;
 using TelleTix.Converters;
 

@@ -5,7 +5,6 @@ using TelleTix.ViewModels.TelsaNex;
 using Xamarin.CommunityToolkit.Markup;
 using App.Controls;
 using App.Core;
-using App.Core.Controls.Grid;
 using TelleTix.Pages;
 using Resx;
 

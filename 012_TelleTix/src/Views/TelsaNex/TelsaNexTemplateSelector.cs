@@ -5,7 +5,6 @@ using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
-using TelleTix.Helpers;
 using TelleTix.Pages;
 using static TelleTix.Cells.ListItemCellBase;
 

@@ -71,6 +71,19 @@ namespace TelleTix.Core.Mvvm
 			return view;
 		}
 
+		/// <summary>
+		/// Joins the view model to its page: it navigates through the page's stack, the
+		/// initialiser hands it its data, it initialises, and the page binds to it.
+		/// </summary>
+		private static void Init<TViewModel>(Action<TViewModel, Page> initialiser, TViewModel vm, Page view)
+			where TViewModel : class, IViewModel
+		{
+			vm.Navigation = new ViewModelNavigation(view.Navigation);
+			initialiser?.Invoke(vm, view);
+			new PumpingSyncContext().Run(vm.Initialize, default);
+			view.BindingContext = vm;
+		}
+
 		private static Page CreatePageImpl(Type t)
 		{
 			// Container first; falls back to a parameterless constructor, which throws if none

@@ -1,7 +1,6 @@
 using System;
 using System.Reactive.Linq;
 using Android.Content;
-using Rg.Plugins.Popup.Droid.Renderers;
 using Xamarin.Forms.Platform.Android;
 using App.Extensions;
 using Xamarin.Forms;

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using App.Utils;
-using TelleTix.Controls.ViewModels;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Core;
 using TelleTix.Core.Attributes;

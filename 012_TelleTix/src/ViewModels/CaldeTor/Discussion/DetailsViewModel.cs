@@ -10,7 +10,6 @@ using TelleTix.Core;
 using TelleTix.Core.Messages;
 using TelleTix.Models.CaldeTor;
 using TelleTix.Pages;
-using TelleTix.Services.CaldeTor;
 using TelleTix.Views;
 using Xamarin.Forms;
 

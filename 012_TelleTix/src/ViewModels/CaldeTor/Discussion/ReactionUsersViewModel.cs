@@ -11,11 +11,9 @@ using Resx;
 using TelleTix.Core.Model;
 using TelleTix.Cells;
 using System.Threading.Tasks;
-using TelleTix.ViewModels.CaldeTor.Feed;
 using TelleTix.Core;
 using TalvoTor.Api.Core.CaldeTor;
 using TelleTix.Controls.Models.DetailsFields;
-using TelleTix.Services.CaldeTor;
 using TelleTix.Extensions;
 using TelleTix.Pages;
 

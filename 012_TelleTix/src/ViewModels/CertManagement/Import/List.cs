@@ -9,7 +9,6 @@ using DynamicData;
 using TelleTix.Cells;
 using TelleTix.Core;
 using TelleTix.Core.Dialogs;
-using TelleTix.Core.IO;
 using TelleTix.Core.Login;
 using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;

@@ -10,7 +10,6 @@ using TelleTix.Core.Dialogs;
 using TelleTix.Core.Model;
 using TelleTix.Pages;
 using TelleTix.ViewModels.CommonCorrespondents;
-using TelleTix.Views.Cells;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Correspondents.Details

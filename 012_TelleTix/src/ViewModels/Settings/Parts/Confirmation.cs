@@ -5,7 +5,6 @@ using Api.Core.Requests;
 using Api.Portable.Core;
 using App.Core.DevicePlatform;
 using App.Core.Model;
-using App.Core.UI.Model;
 using App.Utils;
 using IO.Swagger.Api;
 using IO.Swagger.Model;

@@ -2,7 +2,6 @@ using Api.Core;
 using Api.Core.Core.Settings;
 using Api.Core.Requests;
 using App.Core.Model;
-using App.Core.UI.Model;
 using App.Core.Utils;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
@@ -18,9 +17,7 @@ using App.Core.ViewModels;
 using Resx;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
-using TelleTix.Core.Model.WmPurses;
 using TelleTix.Core.Mvvm;
-using TelleTix.Selectors;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Settings.Parts

@@ -7,7 +7,6 @@ using Api.Core;
 using TelleTix.Core.Settings;
 using TelleTix.Core.Model;
 using System.Net.Http;
-using TelleTix.Core.Helpers;
 using TelleTix.Core;
 using IO.Swagger.Api;
 

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using TelleTix.Cells;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.Core.Interfaces;
 using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.Models;

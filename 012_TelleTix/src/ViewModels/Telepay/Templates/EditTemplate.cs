@@ -1,5 +1,4 @@
 using App.Core.Exceptions;
-using App.Core.Icon;
 using App.Core.Localization;
 using App.Core.Model;
 using App.Core.Validation;
@@ -10,8 +9,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using TelleTix.Api.Telepay;
-using TelleTix.CommonDataModels.Services;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;

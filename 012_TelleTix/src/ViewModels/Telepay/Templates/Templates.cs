@@ -12,7 +12,6 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.Core.Settings;
 using TelleTix.Extensions;
-using TelleTix.ListItems;
 using TelleTix.Models.Telepay;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Telepay.Templates;

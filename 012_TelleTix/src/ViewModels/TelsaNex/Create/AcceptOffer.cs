@@ -16,7 +16,6 @@ using TelleTix.Core.Validation;
 using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.ViewModels.WmToPurse;
-using Wmx.Events.Sdk.Commands.Exceptions;
 using TalvoTor.Api.Core.PseudoPurses;
 using TalvoTor.Api.Core.TelsaNex;
 using AmountField = TelleTix.Controls.Models.FormFields.AmountField;

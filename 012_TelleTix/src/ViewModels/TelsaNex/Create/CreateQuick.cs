@@ -14,7 +14,6 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Exceptions;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Model;
-using TelleTix.Core.Models.Api;
 using TelleTix.Core.Validation;
 using TelleTix.Extensions;
 using TelleTix.Pages;

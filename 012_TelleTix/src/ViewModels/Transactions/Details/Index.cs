@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using TelleTix.Controls.Models.DetailsFields;
-using TelleTix.Controls.Models.DetailsFields.Base;
 using TelleTix.Core;
 using TelleTix.Core.Model;
-using TelleTix.Localization;
 using TelleTix.Pages;
-using TelleTix.Utils;
 using TelleTix.Views;
 using TelleTix.ViewModels.Credit;
 using TelleTix.ViewModels.IncomeInvoices;
@@ -125,7 +122,7 @@ namespace TelleTix.ViewModels.Transactions.Details
                 Object = tran
             });
 
-            Action telepayAction = async () => await this.Navigation.PushAsync<Payment>((vm, p) =>
+            Action telepayAction = async () => await this.Navigation.PushAsync<TelleTix.ViewModels.Telepay.Payment>((vm, p) =>
             {
                 vm.Id = telepayPaymentId;
                 vm.ContractorId = telepayContractorId;
@@ -180,7 +177,7 @@ namespace TelleTix.ViewModels.Transactions.Details
             // The transaction list and credits buttons appear only for a registered purse owner.
             if (_user.Purses.IsRegistered)
             {
-                AddHeaderField(new ButtonField(SR.Sender_DetailsTransactionsBtn, async () => await this.Navigation.PushAsync<ListViewModel>((vm, p) => vm.Item = tran, false).ConfigureAwait(false)));
+                AddHeaderField(new ButtonField(SR.Sender_DetailsTransactionsBtn, async () => await this.Navigation.PushAsync<TelleTix.ViewModels.Credit.ListViewModel>((vm, p) => vm.Item = tran, false).ConfigureAwait(false)));
                 AddHeaderField(new ButtonField(SR.Transaction_Details_ShowPaymentByCreditsBtn, async () => await this.Navigation.PushAsync<TelleTix.ViewModels.Credit.Index>((vm, p) => vm.Id = this.Id, false).ConfigureAwait(false)));
 
                 if (tran.IsSelfPayment == true)

@@ -220,7 +220,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 
 			var res = await _user.WmDebt.AutomateLoanInitiate(request).ConfigureAwait(true);
 
-			await Navigation.PushAsync<Confirm>((v, page) =>
+			await Navigation.PushAsync<TelleTix.ViewModels.WmDebt.AutomateLoan.Confirm>((v, page) =>
 			{
 				v.Details = res;
 				v.Item = Item;

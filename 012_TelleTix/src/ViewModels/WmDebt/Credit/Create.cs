@@ -11,7 +11,6 @@ using Rg.Plugins.Popup.Services;
 using TalvoTor.Api.Core.WmDebt;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
-using TelleTix.Core.Model.WmDebt;
 using TelleTix.Core.Popup;
 using TelleTix.Core.Validation;
 using TelleTix.Extensions;

@@ -2,7 +2,6 @@ using System;
 
 using System.Collections.Generic;
 
-using TalvoTor.Api.Core.Wm;
 using TalvoTor.Api.Core.WmDebt;
 using TelleTix.Core.Model;
 using Xamarin.Forms;
@@ -38,7 +37,7 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
                         {
                             // Accept is two-step: this call only initiates, and the returned
                             // details go to the ConfirmAccept page, which completes it.
-                            var res = await user.WmDebt.AcceptCreditLineInitiate(Item.CorrWmid, new IO.Swagger.Model.TalvoTorWebModelsWmDebtAcceptCreditLineModel(Fields.ViewModels.ConfirmableFormInitViewModelBase.GetSecrityData()));
+                            var res = await user.WmDebt.AcceptCreditLineInitiate(Item.CorrWmid, new IO.Swagger.Model.TalvoTorWebModelsWmDebtAcceptCreditLineModel(ConfirmableFormInitViewModelBase.GetSecurityData()));
                             await Navigation.PushAsync<ConfirmAccept>((v, page) =>
                             {
                                 v.Details = res;

@@ -14,7 +14,6 @@ using TelleTix.Core.Validation;
 using TelleTix.Extensions;
 using TelleTix.ViewModels.Confirmation;
 using TelleTix.ViewModels.WmToPurse;
-using TelleTix.ViewModels.WmWallets;
 using TalvoTor.Api.Core.WmDebt;
 using IO.Swagger.Model;
 using Xamarin.Forms;

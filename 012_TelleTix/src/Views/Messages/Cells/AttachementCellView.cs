@@ -1,7 +1,6 @@
 using App.Core.Controls;
 using TelleTix.Converters;
 using TelleTix.Controls;
-using TelleTix.Helpers;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using App;

@@ -3,7 +3,6 @@ using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Core.Theming;
-using TelleTix.Helpers;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using TelleTix;

@@ -1,17 +1,12 @@
 using System.Collections.Generic;
 using App.Controls;
 using App.Core.Controls;
-using App.Droid.Controls;
 using FFImageLoading.Forms;
 using Resx;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Core.Extensions;
-using TelleTix.Core.Messaging.Chat;
 using TelleTix.Core.Theming;
-using TelleTix.Core.ViewModels;
-using TelleTix.Droid;
-using TelleTix.Droid.Controls;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Messages;
 using Xamarin.CommunityToolkit.Extensions;

@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using App.Core.Controls;
-using App.Droid.Controls;
 using FFImageLoading.Forms;
 using Resx;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Core.Messaging.Chat;
 using TelleTix.Core.Theming;
 using TelleTix.Cells;
-using TelleTix.Droid;
-using TelleTix.Droid.Cells;
 using TelleTix.ViewModels.Messages;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;

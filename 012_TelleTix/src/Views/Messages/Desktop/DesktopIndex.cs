@@ -23,9 +23,7 @@ using TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.Services;
 using TelleTix.ViewModels.Messages;
-using TelleTix.ViewModels.Services.Settings;
 using TelleTix.Views.Messages.Chat;
-using TelleTix.Views.Messages.Groups;
 using Xamarin.Forms;
 using App.Controls;
 

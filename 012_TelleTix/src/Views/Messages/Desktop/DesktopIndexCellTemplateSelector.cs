@@ -1,7 +1,6 @@
 using TelleTix.Pages;
 using Xamarin.Forms;
 using IO.Swagger.Model;
-using TelleTix.CustomRenderer;
 using TelleTix.Core;
 using Resx;
 using System.Reactive.Disposables;
