@@ -111,3 +111,19 @@ namespace Plugin.Fingerprint
             => Task.FromResult(new FingerprintAuthenticationResult { Status = FingerprintAuthenticationResultStatus.NotAvailable });
     }
 }
+
+namespace Plugin.Fingerprint
+{
+    using System;
+    using Android.App;
+
+    public static class CrossFingerprint
+    {
+        private static Func<Activity> _activityResolver;
+
+        /// <summary>The activity a biometric prompt is shown over, as the resolver gives it.</summary>
+        public static Activity CurrentActivity => _activityResolver?.Invoke();
+
+        public static void SetCurrentActivityResolver(Func<Activity> resolver) => _activityResolver = resolver;
+    }
+}
