@@ -63,13 +63,17 @@ namespace Plugin.Media.Abstractions
     {
         private readonly Func<Stream> _streamGetter;
 
-        public MediaFile(string path, Func<Stream> streamGetter)
+        public MediaFile(string path, Func<Stream> streamGetter, bool isImage)
         {
             Path = path;
             _streamGetter = streamGetter;
+            IsImage = isImage;
         }
 
         public string Path { get; }
+
+        /// <summary>A picture, not a video (a pick may return both).</summary>
+        public bool IsImage { get; }
 
         public Stream GetStream() => _streamGetter();
 
