@@ -33,8 +33,6 @@ namespace TelleTix.Pages
 				: CreateList(ListViewRecycle, Dts);
 		}
 
-		protected ListView List => _content.Content as ListView;
-
 		protected override void OnBindingContextChanged()
 		{
 			base.OnBindingContextChanged();
