@@ -137,7 +137,7 @@ namespace TelleTix.ViewModels
 
 		private async Task Preload()
 		{
-			await DoInitImpl( ApiRequestMode.Preload ).ConfigureAwait( false );
+			await DoInitImpl( ApiRequestMode.CacheOnly ).ConfigureAwait( false );
 		}
 		
 
@@ -240,14 +240,14 @@ namespace TelleTix.ViewModels
 				catch ( AggregateException ex ) when ( ex.InnerExceptions.Single() is ApiCallException ace )
 				{
 					// Preload failures are ignored silently; the default load reports errors.
-					if ( mode == ApiRequestMode.Preload )
+					if ( mode == ApiRequestMode.CacheOnly )
 						return;
 
 					await HandleInitException( ace ).ConfigureAwait( false );
 				}
 				catch ( ApiCallException ex )
 				{
-					if ( mode == ApiRequestMode.Preload )
+					if ( mode == ApiRequestMode.CacheOnly )
 						return;
 
 					await HandleInitException( ex ).ConfigureAwait( false );

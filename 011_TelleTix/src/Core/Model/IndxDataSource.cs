@@ -87,11 +87,11 @@ namespace TelleTix.Core.Model
 		public async Task<bool> IsRegistered()
 		{
 		    // Wrap keeps a failed cache-only read from throwing, leaving cache null.
-		    TalvoTorWebModelsIndxRegistrationStateModel cache = await RegistrationState.Get(ApiRequestMode.OnlyCached)
+		    TalvoTorWebModelsIndxRegistrationStateModel cache = await RegistrationState.Get(ApiRequestMode.CacheOnly)
                 .Wrap().ConfigureAwait(false);
 		    if (cache != null && cache.IsRegistered)
 		        return true;
-		    var user = await RegistrationState.Get(ApiRequestMode.CacheData).ConfigureAwait(false);
+		    var user = await RegistrationState.Get(ApiRequestMode.Refresh).ConfigureAwait(false);
 			return user.IsRegistered;
 		}
 

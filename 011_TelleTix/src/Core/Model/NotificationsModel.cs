@@ -248,14 +248,14 @@ namespace TelleTix.Core.Model
 						CaldeTorGroups = nv >= 0 ? nv : 0;
 					}
 
-					await UpdateCaldeTorGroups(ApiRequestMode.WhenFailed).ConfigureAwait(false);
+					await UpdateCaldeTorGroups(ApiRequestMode.WhenFailedIfNoCache).ConfigureAwait(false);
 					break;
 				}
 				case 131:
 				{
 					CaldeTorNotifications = 0;
 					await Task.Delay(2000);
-					await UpdateCaldeTorNotifications(ApiRequestMode.WhenFailed).ConfigureAwait(false);
+					await UpdateCaldeTorNotifications(ApiRequestMode.WhenFailedIfNoCache).ConfigureAwait(false);
 					break;
 				}
 				case 110:

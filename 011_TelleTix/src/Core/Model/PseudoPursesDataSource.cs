@@ -22,7 +22,7 @@ namespace TelleTix.Core.Model
         }
 
         public async Task<TalvoTorWebModelsPursesPseudoPurse> GetPurse(int system, string name,
-            ApiRequestMode mode = ApiRequestMode.Standalone)
+            ApiRequestMode mode = ApiRequestMode.Default)
         {
             await Load(mode).ConfigureAwait(false);
 

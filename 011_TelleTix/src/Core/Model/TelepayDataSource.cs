@@ -28,19 +28,19 @@ namespace TelleTix.Core.Model
             // categories, user region and contractors go to the per-user cache.
             Countries = new CacheableListDataSource<TalvoTorWebModelsTelepayCountry>(
                 commonCache, user,
-                (a, m) => a.Execute(new GetTelepayCountriesRequest(), m == ApiRequestMode.Online),
+                (a, m) => a.Execute(new GetTelepayCountriesRequest(), m == ApiRequestMode.Refresh),
                 LoadableData.DayValidity, true);
             Regions = new CacheableListDataSource<TalvoTorWebModelsTelepayRegion>(
                 commonCache, user,
-                (a, m) => a.Execute(new GetTelepayRegionsRequest(), m == ApiRequestMode.Online),
+                (a, m) => a.Execute(new GetTelepayRegionsRequest(), m == ApiRequestMode.Refresh),
                 LoadableData.DayValidity, true);
             Categories = new CacheableListDataSource<TalvoTorWebModelsTelepayCategory>(
                 userCache, user,
-                (a, m) => a.Execute(new GetTelepayCategoriesRequest(), m == ApiRequestMode.Online),
+                (a, m) => a.Execute(new GetTelepayCategoriesRequest(), m == ApiRequestMode.Refresh),
                 LoadableData.DayValidity, true);
             UserRegion = new CacheableItemDataSource<TalvoTorWebModelsTelepayUserGeoData>(
                 userCache, user,
-                (a, m) => a.Execute(new GetUserRegionRequest(), m == ApiRequestMode.Online),
+                (a, m) => a.Execute(new GetUserRegionRequest(), m == ApiRequestMode.Refresh),
                 LoadableData.DayValidity, false);
             Contractors = new TelepayContractorsDataSource(userCache, user);
             // Derived from Contractors rather than fetched, so a load here first loads the full

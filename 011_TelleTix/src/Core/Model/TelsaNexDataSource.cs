@@ -81,7 +81,7 @@ namespace TelleTix.Core.Model
         /// <summary>
         /// The mode argument is not passed on, so Load always runs the same way whatever is given.
         /// </summary>
-        public async Task<TalvoTorWebModelsTelsaNexQueryModel> GetBestBid(int toolId, ApiRequestMode mode = ApiRequestMode.Normal)
+        public async Task<TalvoTorWebModelsTelsaNexQueryModel> GetBestBid(int toolId, ApiRequestMode mode = ApiRequestMode.Default)
         {
             var ds = GetQueries(toolId);
             await ds.Load().ConfigureAwait(false);

@@ -18,7 +18,7 @@ namespace TelleTix.Core.Model
         public WmCardsDataSource(IAsyncCache cache, QuaritroUserModel user)
             : base(cache, user, (a, m) => a.Execute<List<TalvoTorWebModelsCardsCard>, ICardsApi>(new GetCardsRequest())) { }
 
-        public async Task<TalvoTorWebModelsCardsCard> GetCard(int id, int type, ApiRequestMode mode = ApiRequestMode.Auto)
+        public async Task<TalvoTorWebModelsCardsCard> GetCard(int id, int type, ApiRequestMode mode = ApiRequestMode.Default)
         {
             // Loads through the cache according to mode before searching, so Items is filled on a
             // first call.

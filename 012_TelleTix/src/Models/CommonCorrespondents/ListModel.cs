@@ -32,7 +32,7 @@ namespace TelleTix.Models.CommonCorrespondents
         {
             var correspTask = _user.Correspondents.Load(mode);
             var ds = _user.GetCommonCorrespondents(Wmid);
-            var ccorrespTask = ds.Load(ApiRequestMode.Force);
+            var ccorrespTask = ds.Load(ApiRequestMode.Refresh);
 
             await Task.WhenAll(correspTask, ccorrespTask).ConfigureAwait(true);
 

@@ -173,7 +173,7 @@ namespace TelleTix.Models.Notifications
         public override async Task Load(ApiRequestMode mode)
         {
 			// Cache mode only shows locally stored items and leaves history paging disabled.
-			if (mode == ApiRequestMode.Cache)
+			if (mode == ApiRequestMode.CacheOnly)
             {
                 var serverResponse2 = await this._dao.GetLocalStoredRecent(this.PageSize).ConfigureAwait(false);
                 Items.Update(serverResponse2);

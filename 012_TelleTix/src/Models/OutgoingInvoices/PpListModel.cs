@@ -37,7 +37,7 @@ namespace TelleTix.Models.OutgoingInvoices
 			// possible; no match leaves Purse null.
 			if (string.IsNullOrEmpty(Purse))
 			{
-				await _user.Purses.PseudoPurses.Load(ApiRequestMode.UseCacheIfExists).ConfigureAwait(true);
+				await _user.Purses.PseudoPurses.Load(ApiRequestMode.CacheElseWeb).ConfigureAwait(true);
 				Purse = _user.Purses.PseudoPurses.Items
 					.FirstOrDefault(x => x.SystemId == System)?.PurseName;
 			}

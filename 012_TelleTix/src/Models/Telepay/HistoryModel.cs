@@ -31,7 +31,7 @@ namespace TelleTix.Models.Telepay
         public override async Task Load(ApiRequestMode mode)
         {
             var ds = _user.Telepay.GetHistory(From, To);
-            var contractorTask = _user.Telepay.ShortContractors.Load(mode == ApiRequestMode.CacheOnly ? mode : ApiRequestMode.Manual);
+            var contractorTask = _user.Telepay.ShortContractors.Load(mode == ApiRequestMode.CacheOnly ? mode : ApiRequestMode.Default);
             // Both loads must finish before either list is replaced, so a failure in one leaves
             // both the payments and contractors unchanged.
             await Task.WhenAll(ds.Load(mode), contractorTask).ConfigureAwait(true);

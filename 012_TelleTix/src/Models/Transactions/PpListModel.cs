@@ -37,7 +37,7 @@ namespace TelleTix.Models.Transactions
 			// cached; if none matches, Purse stays null and the request is still sent.
 			if (string.IsNullOrEmpty(Purse))
 			{
-				await _user.Purses.PseudoPurses.Load(ApiRequestMode.UseCacheIfExists).ConfigureAwait(true);
+				await _user.Purses.PseudoPurses.Load(ApiRequestMode.CacheElseWeb).ConfigureAwait(true);
 				Purse = _user.Purses.PseudoPurses.Items
 					.FirstOrDefault(x => x.SystemId == System)?.PurseName;
 			}

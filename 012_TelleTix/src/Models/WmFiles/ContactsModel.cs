@@ -35,7 +35,7 @@ namespace TelleTix.Models.WmFiles
             // Keeps the query used for this request so a reply that arrives after SearchQuery has
             // changed can be discarded.
             var sq = SearchQuery;
-            var correspondentsDsTask = _user.Correspondents.Load(ApiRequestMode.Cache);
+            var correspondentsDsTask = _user.Correspondents.Load(ApiRequestMode.CacheOnly);
             var contactsTask = _user.Execute(new GetContactsRequest(PageNumber, sq), false);
             await Task.WhenAll(correspondentsDsTask, contactsTask).ConfigureAwait(true);
             // Stale reply: the search text changed while the request was in flight, so the newer

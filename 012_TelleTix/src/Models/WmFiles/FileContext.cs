@@ -49,7 +49,7 @@ namespace TelleTix.Models.WmFiles
         {
             // Loads the first page when nothing is loaded yet, so navigation also works before the
             // list was shown.
-            if (_inner.Content.Count == 0) await _inner.Load(ApiRequestMode.Manual).ConfigureAwait(false);
+            if (_inner.Content.Count == 0) await _inner.Load(ApiRequestMode.Default).ConfigureAwait(false);
             List<TalvoTorWebModelsWmFilesFolderContentModel> files = _inner.Content.Items
                 .Where(x => !x.IsDir)
                 .Where(x => !OnlyViewPreview || x.HasAnyPreview())

@@ -103,7 +103,7 @@ namespace TelleTix.ViewModels.CardDebit
         {
             // Only a forced refresh is passed through; every other mode is widened to Any, so the
             // three lists may come from cache.
-            var refreshMode = mode == Api.Core.ApiRequestMode.ForceApi ? mode : Api.Core.ApiRequestMode.Any;
+            var refreshMode = mode == Api.Core.ApiRequestMode.Refresh ? mode : Api.Core.ApiRequestMode.Default;
 
             var wmPursesTask = _user.Purses.WmPurses.Load(refreshMode);
             var cardsTask = _user.Cards.Load(refreshMode);

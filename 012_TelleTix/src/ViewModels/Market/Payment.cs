@@ -117,7 +117,7 @@ namespace TelleTix.ViewModels.Market
 
             // Only a forced hard reload is passed on; every other mode becomes Default for the
             // wallet load.
-            mode = mode == ApiRequestMode.OnlyHard ? mode : ApiRequestMode.Default;
+            mode = mode == ApiRequestMode.Refresh ? mode : ApiRequestMode.Default;
 
             var pursesLoadTask = _user.Purses.WmPurses.Load(mode);
 

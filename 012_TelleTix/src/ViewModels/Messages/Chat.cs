@@ -534,7 +534,7 @@ namespace TelleTix.ViewModels.Messages
 
             InitActivityDate();
 
-            await ApiExceptionIgnoreTaskHelper.Wrap(_user.Correspondents.Load(ApiRequestMode.CacheFirst)).ConfigureAwait(false);
+            await ApiExceptionIgnoreTaskHelper.Wrap(_user.Correspondents.Load(ApiRequestMode.CacheElseWeb)).ConfigureAwait(false);
             var src = _user.Correspondents.Items.FirstOrDefault(x => x.Wmid == DataSource.Wmid);
             if (src != null)
             {

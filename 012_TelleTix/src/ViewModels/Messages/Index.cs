@@ -126,7 +126,7 @@ namespace TelleTix.ViewModels.Messages
         protected override async Task LoadData(ApiRequestMode mode)
         {
             if (NavigateToChatIfOnlyOneNew)
-                mode = ApiRequestMode.Auto;
+                mode = ApiRequestMode.Default;
 
             await base.LoadData(mode).ConfigureAwait(true);
 

@@ -92,7 +92,7 @@ namespace TelleTix.ViewModels.TopupFromCard
         protected override async Task SubmitAction()
         {
             var res = await _user.Purses.GetTopupFromCardCurrencies(_number.Value)
-                 .Get(Api.Core.ApiRequestMode.Normal).ConfigureAwait(true);
+                 .Get(Api.Core.ApiRequestMode.Default).ConfigureAwait(true);
             // A null or empty currency list means top-up is not possible for this card, so the
             // user is told and stays on this page.
             if (res is null || res.Count == 0)

@@ -141,7 +141,7 @@ namespace TelleTix.ViewModels.WmMerchant
 			{
 				// A QR scan or an instant load passes the error on; otherwise the user may open
 				// the scanned URL outside the app and this page is removed.
-				if (IsQrScan || mode == ApiRequestMode.Instant)
+				if (IsQrScan || mode == ApiRequestMode.CacheOnly)
 				{
 					throw;
 				}

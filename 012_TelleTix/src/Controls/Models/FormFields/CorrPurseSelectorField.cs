@@ -199,7 +199,7 @@ namespace TelleTix.Controls.Models.FormFields
             {
                 IsCorrPursesLoading = true;
                 var source = _user.Purses.GetUserPurses(wmid);
-                await source.Load(ApiRequestMode.Normal).ConfigureAwait(false);
+                await source.Load(ApiRequestMode.Default).ConfigureAwait(false);
                 return source.ToList();
             }
             catch (Exception)

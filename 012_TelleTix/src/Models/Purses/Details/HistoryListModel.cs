@@ -44,7 +44,7 @@ namespace TelleTix.Models.Purses.Details
             // Send-action failures are swallowed by the wrapper so history still loads; Fast mode
             // is replaced by Default for this request.
             var actionsTask = ApiExceptionIgnoreTaskHelper.Wrap(_user
-                .Purses.GetPurseSendActions(Purse.PurseName, 0).Get(mode == Api.Core.ApiRequestMode.Fast ? Api.Core.ApiRequestMode.Default : mode));
+                .Purses.GetPurseSendActions(Purse.PurseName, 0).Get(mode == Api.Core.ApiRequestMode.Refresh ? Api.Core.ApiRequestMode.Default : mode));
             
             await Task.WhenAll(ds.Load(mode), actionsTask).ConfigureAwait(true);
 

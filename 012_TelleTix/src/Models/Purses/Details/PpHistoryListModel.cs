@@ -27,7 +27,7 @@ namespace TelleTix.Models.Purses.Details
             var name = DataSource.GetName();
 
             // Fast mode passes through; every other mode reads the cache and tries to update.
-            var pt = _user.Purses.PseudoPurses.GetPurse(DataSource.GetSystemId(), name, mode == Api.Core.ApiRequestMode.Fast ? mode : Api.Core.ApiRequestMode.CacheAndTryToUpdate);
+            var pt = _user.Purses.PseudoPurses.GetPurse(DataSource.GetSystemId(), name, mode == Api.Core.ApiRequestMode.Refresh ? mode : Api.Core.ApiRequestMode.CacheAndTryToUpdate);
 
             var ds = _user.Transactions.ByPurse(name, DataSource.GetSystemId());
 

@@ -244,7 +244,7 @@ public class ProfileV2 : DataViewModelBase
     {
         // The forced mode reaches only the user, correspondent list and authorization loads;
         // files, links, events and common correspondents fall back to Automatic.
-        var m = mode == ApiRequestMode.Force_206_Active ? ApiRequestMode.Automatic : mode;
+        var m = mode == ApiRequestMode.Refresh ? ApiRequestMode.Default : mode;
 
         Avatar = ImageExtensions.GetCorrBigIcon(Wmid);
 

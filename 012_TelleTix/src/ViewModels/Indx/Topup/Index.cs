@@ -93,7 +93,7 @@ namespace TelleTix.ViewModels.Indx.Topup
 		{
 			ToolId = 0;
 			// Any mode other than AlwaysCheckUpdates falls back to Auto.
-			var purses = _user.Purses.WmPurses.Load(mode == ApiRequestMode.AlwaysCheckUpdates ? mode : ApiRequestMode.Auto);
+			var purses = _user.Purses.WmPurses.Load(mode == ApiRequestMode.Refresh ? mode : ApiRequestMode.Default);
 			await Task.WhenAll(new[] {purses}).ConfigureAwait(true);
 			
 			var allItems = _user.Purses.WmPurses.ToList();

@@ -191,7 +191,7 @@ namespace TelleTix.ViewModels.Purses.Details
                 // A cached address skips the request; GetOrCreate is used here, while LoadData
                 // only reads an existing address with GetTopupAddress.
                 var loadTask = _address == null
-                    ? _user.Purses.WmPurses.GetOrCreateTopupAddress(Purse.PurseName, Api.Core.ApiRequestMode.Online)
+                    ? _user.Purses.WmPurses.GetOrCreateTopupAddress(Purse.PurseName, Api.Core.ApiRequestMode.Refresh)
                     : Task.FromResult(_address);
 
                 // Waits up to 500 ms before showing the loading dialog, so a cached address or a

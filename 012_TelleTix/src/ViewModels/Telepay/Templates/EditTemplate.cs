@@ -52,8 +52,8 @@ namespace TelleTix.ViewModels.Telepay.Templates
 
             // In Cached mode only the cache is read. Every other mode is turned into Auto for both
             // requests.
-            var contractorsTask = _user.Telepay.Contractors.GetContractor(ds.ContractorId, mode == Api.Core.ApiRequestMode.Cached ? mode : Api.Core.ApiRequestMode.Auto);
-            var categoriesTask = _user.Telepay.Categories.Load(mode == Api.Core.ApiRequestMode.Cached ? mode : Api.Core.ApiRequestMode.Auto);
+            var contractorsTask = _user.Telepay.Contractors.GetContractor(ds.ContractorId, mode == Api.Core.ApiRequestMode.CacheOnly ? mode : Api.Core.ApiRequestMode.Default);
+            var categoriesTask = _user.Telepay.Categories.Load(mode == Api.Core.ApiRequestMode.CacheOnly ? mode : Api.Core.ApiRequestMode.Default);
 
             await Task.WhenAll(contractorsTask, categoriesTask).ConfigureAwait(true);
 

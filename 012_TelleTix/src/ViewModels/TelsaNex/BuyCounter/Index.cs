@@ -107,7 +107,7 @@ namespace TelleTix.ViewModels.TelsaNex.BuyCounter
 
                 // Only cached data is read for the counter bid, using Tool.Fid rather than
                 // Tool.Id. A null result aborts initialisation with ViewModelInitException.
-                var cbTask = _user.TelsaNex.GetBestBid(Tool.Fid, ApiRequestMode.OnlyCache);
+                var cbTask = _user.TelsaNex.GetBestBid(Tool.Fid, ApiRequestMode.CacheOnly);
 
                 await Task.WhenAll(cbTask).ConfigureAwait(true);
 

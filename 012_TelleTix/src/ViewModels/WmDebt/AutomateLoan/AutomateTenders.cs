@@ -48,7 +48,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 			await base.LoadData(mode).ConfigureAwait(true);
 			// Redirects run only on fresh data, so an offline cache never sends the user
 			// elsewhere.
-			if (mode != ApiRequestMode.Offline)
+			if (mode != ApiRequestMode.CacheOnly)
 			{
 				// Unmet lender requirements take priority: the requirements page replaces this
 				// list.

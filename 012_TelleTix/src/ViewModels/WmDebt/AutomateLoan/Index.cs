@@ -155,7 +155,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 			{
 				// Offline there is no way to create a purse, so page setup fails with a message
 				// instead of asking.
-				if (mode == ApiRequestMode.Offline)
+				if (mode == ApiRequestMode.CacheOnly)
 				{
 					throw new ViewModelInitException(SR.Transaction_Create_YouHaveNoAppropriatePurses);
 				}

@@ -160,7 +160,7 @@ namespace TelleTix.ViewModels.WmDebt.Credit
 				// In strict mode an empty list fails the initialisation. In other modes the user
 				// is offered to create a wallet, and this page is removed whether or not they
 				// accept.
-				if (mode == Api.Core.ApiRequestMode.Strict)
+				if (mode == Api.Core.ApiRequestMode.CacheOnly)
 				{
 					throw new ViewModelInitException(SR.Transaction_Create_YouHaveNoAppropriatePurses);
 				}

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
 using RestSharp.Portable;
+using FileParameter = RestSharp.Portable.FileParameter;
 
 namespace Api.Portable.Extensions
 {

@@ -7,6 +7,7 @@ using IO.Swagger.Api;
 using IO.Swagger.Client;
 using IO.Swagger.Model;
 using RestSharp.Portable;
+using FileParameter = RestSharp.Portable.FileParameter;
 
 namespace Api.Portable.Extensions
 {

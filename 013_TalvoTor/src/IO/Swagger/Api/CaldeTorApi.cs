@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using RestSharp.Portable;
+using FileParameter = RestSharp.Portable.FileParameter;
 using IO.Swagger.Client;
 using IO.Swagger.Model;
 

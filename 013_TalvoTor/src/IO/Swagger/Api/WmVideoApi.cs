@@ -1,6 +1,7 @@
 using IO.Swagger.Client;
 using IO.Swagger.Model;
 using RestSharp.Portable;
+using FileParameter = RestSharp.Portable.FileParameter;
 using System;
 using System.Linq;
 using System.Net;

@@ -2,10 +2,8 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.ComponentModel.DataAnnotations;
-using Utils.PropertyConverters;
 using System.Linq.Expressions;
 using MessagePack;
-using IO.Swagger.Converters;
 
 namespace IO.Swagger.Model
 {

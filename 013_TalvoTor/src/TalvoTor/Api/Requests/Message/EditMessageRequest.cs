@@ -21,9 +21,9 @@ namespace TalvoTor.Api.Requests.Message
 
         public override Task<TalvoTorWebModelsMessageCreateResult> Execute(IMessagesApi api)
         {
-            // Id must fit in an int. The cast to int? is unchecked by default, so larger values
+            // Id must fit in an int. The cast to int is unchecked by default, so larger values
             // wrap instead of failing.
-            return api.MessagesEditAsync((int?)Id, Model);
+            return api.MessagesEditAsync((int)Id, Model);
         }
     }
 

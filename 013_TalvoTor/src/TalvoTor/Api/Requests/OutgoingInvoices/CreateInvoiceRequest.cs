@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 
 using Api.Core;
 using Api.Core.Extensions;
-using Api.Core.DorvaTo;
 
 using IO.Swagger.Api;
 using IO.Swagger.Model;

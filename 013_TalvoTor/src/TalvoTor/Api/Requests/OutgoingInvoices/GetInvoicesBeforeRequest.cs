@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using Api.Core;
-using Api.Core.DorvaTo;
 
 using IO.Swagger.Api;
 using IO.Swagger.Model;

@@ -1,6 +1,8 @@
 #pragma warning disable CS8618
 #nullable enable
 
+using MessagePack;
+
 namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 {
     public sealed class TalvoTorWebModelsMarketCurrencyFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::IO.Swagger.Model.TalvoTorWebModelsMarketCurrency>

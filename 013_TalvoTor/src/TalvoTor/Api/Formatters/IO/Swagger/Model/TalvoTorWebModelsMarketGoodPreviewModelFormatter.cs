@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 #pragma warning disable 168
 
+using MessagePack;
+
 namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 {
     /// <summary>

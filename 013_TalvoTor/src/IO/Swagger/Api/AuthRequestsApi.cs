@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using RestSharp.Portable;
+using IO.Swagger.Client;
+using IO.Swagger.Model;
+
+namespace IO.Swagger.Api
+{
+    /// <summary>
+    /// Represents a collection of functions to interact with the API endpoints
+    /// </summary>
+    public class AuthRequestsApi : IAuthRequestsApi, IApiAccessor
+    {
+        private ExceptionFactory _exceptionFactory = (name, response) => null;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AuthRequestsApi"/> class
+        /// using basePath parameter
+        /// </summary>
+        /// <param name="basePath">The base path</param>
+        public AuthRequestsApi(String basePath)
+        {
+            this.Configuration = new Configuration(new ApiClient(basePath));
+            this.ExceptionFactory = Configuration.DefaultExceptionFactory;
+
+            // ensure API client has configuration ready
+            if (Configuration.ApiClient.Configuration == null)
+            {
+                this.Configuration.ApiClient.Configuration = this.Configuration;
+            }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AuthRequestsApi"/> class
+        /// using Configuration object
+        /// </summary>
+        /// <param name="configuration">An instance of Configuration</param>
+        public AuthRequestsApi(Configuration configuration = null)
+        {
+            if (configuration == null) // use the default one in Configuration
+                this.Configuration = Configuration.Default;
+            else
+                this.Configuration = configuration;
+
+            this.ExceptionFactory = Configuration.DefaultExceptionFactory;
+
+            // ensure API client has configuration ready
+            if (Configuration.ApiClient.Configuration == null)
+            {
+                this.Configuration.ApiClient.Configuration = this.Configuration;
+            }
+        }
+
+        /// <summary>
+        /// Gets the base path of the API client.
+        /// </summary>
+        /// <value>The base path</value>
+        public String GetBasePath()
+        {
+            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
+        }
+
+        /// <summary>
+        /// Gets or sets the configuration object
+        /// </summary>
+        /// <value>An instance of the Configuration</value>
+        public Configuration Configuration { get; set; }
+
+        /// <summary>
+        /// Provides a factory method hook for the creation of exceptions.
+        /// </summary>
+        public ExceptionFactory ExceptionFactory
+        {
+            get
+            {
+                if (_exceptionFactory != null && _exceptionFactory.GetInvocationList().Length > 1)
+                {
+                    throw new InvalidOperationException("Multicast delegate for ExceptionFactory is unsupported.");
+                }
+                return _exceptionFactory;
+            }
+            set { _exceptionFactory = value; }
+        }
+
+        /// <summary>
+        /// Accept and Reject find a request by its int id. Create takes a model instead.
+        /// </summary>
+        public async Task AuthRequestsAcceptAsync (int id)
+        {
+             await AuthRequestsAcceptAsyncWithHttpInfo(id);
+
+        }
+
+
+        public async Task<ApiResponse<object>> AuthRequestsAcceptAsyncWithHttpInfo (int id)
+        {
+
+            var path = "/authRequests/accept/{id}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) id
+            pathParams.Add("id", this.Configuration.ApiClient.ParameterToString(id));
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.POST, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("AuthRequestsAccept", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<object>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                null);
+        }
+
+        public async Task<TalvoTorWebModelsCreateResult> AuthRequestsCreateAsync (TalvoTorWebModelsAuthRequestsAuthorizationRequestModel model)
+        {
+            ApiResponse<TalvoTorWebModelsCreateResult> response = await AuthRequestsCreateAsyncWithHttpInfo(model);
+            return response.Data;
+        }
+
+
+        public async Task<ApiResponse<TalvoTorWebModelsCreateResult>> AuthRequestsCreateAsyncWithHttpInfo (TalvoTorWebModelsAuthRequestsAuthorizationRequestModel model)
+        {
+            // verify the required parameter 'model' is set
+            if (model == null)
+                throw new ApiException(400, "Missing required parameter 'model' when calling AuthRequestsApi->AuthRequestsCreate");
+
+            var path = "/authRequests/create";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-www-form-urlencoded", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            if (model != null && model.GetType() != typeof (byte[]))
+            {
+                postBody = Configuration.ApiClient.Serialize(model); // http body (model) parameter
+            }
+            else
+            {
+                postBody = model; // byte array
+            }
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.POST, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("AuthRequestsCreate", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<TalvoTorWebModelsCreateResult>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                Configuration.ApiClient.Deserialize<TalvoTorWebModelsCreateResult>(response));
+        }
+
+        public async Task AuthRequestsRejectAsync (int id)
+        {
+             await AuthRequestsRejectAsyncWithHttpInfo(id);
+
+        }
+
+
+        public async Task<ApiResponse<object>> AuthRequestsRejectAsyncWithHttpInfo (int id)
+        {
+
+            var path = "/authRequests/reject/{id}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) id
+            pathParams.Add("id", this.Configuration.ApiClient.ParameterToString(id));
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.POST, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("AuthRequestsReject", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<object>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                null);
+        }
+    }
+}

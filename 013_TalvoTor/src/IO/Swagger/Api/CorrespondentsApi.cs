@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using RestSharp.Portable;
+using IO.Swagger.Client;
+using IO.Swagger.Model;
+
+namespace IO.Swagger.Api
+{
+    /// <summary>
+    /// Represents a collection of functions to interact with the API endpoints
+    /// </summary>
+    public class CorrespondentsApi : ICorrespondentsApi, IApiAccessor
+    {
+        private ExceptionFactory _exceptionFactory = (name, response) => null;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CorrespondentsApi"/> class
+        /// using basePath parameter
+        /// </summary>
+        /// <param name="basePath">The base path</param>
+        public CorrespondentsApi(String basePath)
+        {
+            this.Configuration = new Configuration(new ApiClient(basePath));
+            this.ExceptionFactory = Configuration.DefaultExceptionFactory;
+
+            // ensure API client has configuration ready
+            if (Configuration.ApiClient.Configuration == null)
+            {
+                this.Configuration.ApiClient.Configuration = this.Configuration;
+            }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CorrespondentsApi"/> class
+        /// using Configuration object
+        /// </summary>
+        /// <param name="configuration">An instance of Configuration</param>
+        public CorrespondentsApi(Configuration configuration = null)
+        {
+            if (configuration == null) // use the default one in Configuration
+                this.Configuration = Configuration.Default;
+            else
+                this.Configuration = configuration;
+
+            this.ExceptionFactory = Configuration.DefaultExceptionFactory;
+
+            // ensure API client has configuration ready
+            if (Configuration.ApiClient.Configuration == null)
+            {
+                this.Configuration.ApiClient.Configuration = this.Configuration;
+            }
+        }
+
+        /// <summary>
+        /// Gets the base path of the API client.
+        /// </summary>
+        /// <value>The base path</value>
+        public String GetBasePath()
+        {
+            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
+        }
+
+        /// <summary>
+        /// Gets or sets the configuration object
+        /// </summary>
+        /// <value>An instance of the Configuration</value>
+        public Configuration Configuration { get; set; }
+
+        /// <summary>
+        /// Provides a factory method hook for the creation of exceptions.
+        /// </summary>
+        public ExceptionFactory ExceptionFactory
+        {
+            get
+            {
+                if (_exceptionFactory != null && _exceptionFactory.GetInvocationList().Length > 1)
+                {
+                    throw new InvalidOperationException("Multicast delegate for ExceptionFactory is unsupported.");
+                }
+                return _exceptionFactory;
+            }
+            set { _exceptionFactory = value; }
+        }
+
+        /// <summary>
+        /// Add takes only a model, while Delete and Save find a correspondent by its wmid string.
+        /// </summary>
+        public async Task CorrespondentsAddAsync (TalvoTorWebModelsCorrespondentsAddModel model)
+        {
+             await CorrespondentsAddAsyncWithHttpInfo(model);
+
+        }
+
+
+        public async Task<ApiResponse<object>> CorrespondentsAddAsyncWithHttpInfo (TalvoTorWebModelsCorrespondentsAddModel model)
+        {
+            // verify the required parameter 'model' is set
+            if (model == null)
+                throw new ApiException(400, "Missing required parameter 'model' when calling CorrespondentsApi->CorrespondentsAdd");
+
+            var path = "/correspondents/add";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-www-form-urlencoded", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            if (model != null && model.GetType() != typeof (byte[]))
+            {
+                postBody = Configuration.ApiClient.Serialize(model); // http body (model) parameter
+            }
+            else
+            {
+                postBody = model; // byte array
+            }
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.POST, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CorrespondentsAdd", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<object>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                null);
+        }
+
+        public async Task CorrespondentsDeleteAsync (string wmid)
+        {
+             await CorrespondentsDeleteAsyncWithHttpInfo(wmid);
+
+        }
+
+
+        public async Task<ApiResponse<object>> CorrespondentsDeleteAsyncWithHttpInfo (string wmid)
+        {
+            // verify the required parameter 'wmid' is set
+            if (wmid == null)
+                throw new ApiException(400, "Missing required parameter 'wmid' when calling CorrespondentsApi->CorrespondentsDelete");
+
+            var path = "/correspondents/{wmid}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) wmid
+            pathParams.Add("wmid", this.Configuration.ApiClient.ParameterToString(wmid));
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.DELETE, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CorrespondentsDelete", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<object>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                null);
+        }
+
+        /// <summary>
+        /// Returns all correspondents in one list, with no paging parameters.
+        /// </summary>
+        public async Task<List<TalvoTorWebModelsCorrespondentsCorrespondent>> CorrespondentsGetAsync ()
+        {
+            ApiResponse<List<TalvoTorWebModelsCorrespondentsCorrespondent>> response = await CorrespondentsGetAsyncWithHttpInfo();
+            return response.Data;
+        }
+
+
+        public async Task<ApiResponse<List<TalvoTorWebModelsCorrespondentsCorrespondent>>> CorrespondentsGetAsyncWithHttpInfo ()
+        {
+
+            var path = "/correspondents";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.GET, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CorrespondentsGet", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<List<TalvoTorWebModelsCorrespondentsCorrespondent>>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                Configuration.ApiClient.Deserialize<List<TalvoTorWebModelsCorrespondentsCorrespondent>>(response));
+        }
+
+        public async Task CorrespondentsSaveAsync (string wmid, TalvoTorWebModelsCorrespondentsSaveModel model)
+        {
+             await CorrespondentsSaveAsyncWithHttpInfo(wmid, model);
+
+        }
+
+
+        public async Task<ApiResponse<object>> CorrespondentsSaveAsyncWithHttpInfo (string wmid, TalvoTorWebModelsCorrespondentsSaveModel model)
+        {
+            // verify the required parameter 'wmid' is set
+            if (wmid == null)
+                throw new ApiException(400, "Missing required parameter 'wmid' when calling CorrespondentsApi->CorrespondentsSave");
+            // verify the required parameter 'model' is set
+            if (model == null)
+                throw new ApiException(400, "Missing required parameter 'model' when calling CorrespondentsApi->CorrespondentsSave");
+
+            var path = "/correspondents/save/{wmid}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-www-form-urlencoded", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) wmid
+            pathParams.Add("wmid", this.Configuration.ApiClient.ParameterToString(wmid));
+            if (model != null && model.GetType() != typeof (byte[]))
+            {
+                postBody = Configuration.ApiClient.Serialize(model); // http body (model) parameter
+            }
+            else
+            {
+                postBody = model; // byte array
+            }
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.PUT, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CorrespondentsSave", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<object>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                null);
+        }
+    }
+}

@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using RestSharp.Portable;
+using IO.Swagger.Client;
+using IO.Swagger.Model;
+
+namespace IO.Swagger.Api
+{
+    /// <summary>
+    /// Represents a collection of functions to interact with the API endpoints
+    /// </summary>
+    public class CryptoWithdrawApi : ICryptoWithdrawApi, IApiAccessor
+    {
+        private ExceptionFactory _exceptionFactory = (name, response) => null;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CryptoWithdrawApi"/> class
+        /// using basePath parameter
+        /// </summary>
+        /// <param name="basePath">The base path</param>
+        public CryptoWithdrawApi(String basePath)
+        {
+            this.Configuration = new Configuration(new ApiClient(basePath));
+            this.ExceptionFactory = Configuration.DefaultExceptionFactory;
+
+            // ensure API client has configuration ready
+            if (Configuration.ApiClient.Configuration == null)
+            {
+                this.Configuration.ApiClient.Configuration = this.Configuration;
+            }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CryptoWithdrawApi"/> class
+        /// using Configuration object
+        /// </summary>
+        /// <param name="configuration">An instance of Configuration</param>
+        public CryptoWithdrawApi(Configuration configuration = null)
+        {
+            if (configuration == null) // use the default one in Configuration
+                this.Configuration = Configuration.Default;
+            else
+                this.Configuration = configuration;
+
+            this.ExceptionFactory = Configuration.DefaultExceptionFactory;
+
+            // ensure API client has configuration ready
+            if (Configuration.ApiClient.Configuration == null)
+            {
+                this.Configuration.ApiClient.Configuration = this.Configuration;
+            }
+        }
+
+        /// <summary>
+        /// Gets the base path of the API client.
+        /// </summary>
+        /// <value>The base path</value>
+        public String GetBasePath()
+        {
+            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
+        }
+
+        /// <summary>
+        /// Gets or sets the configuration object
+        /// </summary>
+        /// <value>An instance of the Configuration</value>
+        public Configuration Configuration { get; set; }
+
+        /// <summary>
+        /// Provides a factory method hook for the creation of exceptions.
+        /// </summary>
+        public ExceptionFactory ExceptionFactory
+        {
+            get
+            {
+                if (_exceptionFactory != null && _exceptionFactory.GetInvocationList().Length > 1)
+                {
+                    throw new InvalidOperationException("Multicast delegate for ExceptionFactory is unsupported.");
+                }
+                return _exceptionFactory;
+            }
+            set { _exceptionFactory = value; }
+        }
+
+        /// <summary>
+        /// Every call is keyed by a purse string. Initiate additionally needs an address string and
+        /// a model.
+        /// </summary>
+        public async Task<List<TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel>> CryptoWithdrawGetStoredWithdrawAddressesAsync (string purse)
+        {
+            ApiResponse<List<TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel>> response = await CryptoWithdrawGetStoredWithdrawAddressesAsyncWithHttpInfo(purse);
+            return response.Data;
+        }
+
+
+        public async Task<ApiResponse<List<TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel>>> CryptoWithdrawGetStoredWithdrawAddressesAsyncWithHttpInfo (string purse)
+        {
+            // verify the required parameter 'purse' is set
+            if (purse == null)
+                throw new ApiException(400, "Missing required parameter 'purse' when calling CryptoWithdrawApi->CryptoWithdrawGetStoredWithdrawAddresses");
+
+            var path = "/cryptoWithdraw/storedWithdrawAddresses/{purse}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) purse
+            pathParams.Add("purse", this.Configuration.ApiClient.ParameterToString(purse));
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.GET, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CryptoWithdrawGetStoredWithdrawAddresses", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<List<TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel>>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                Configuration.ApiClient.Deserialize<List<TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel>>(response));
+        }
+
+        /// <summary>
+        /// Options are read for a purse together with a model, separately from initiating the
+        /// withdrawal.
+        /// </summary>
+        public async Task<TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel> CryptoWithdrawGetWithdrawOptionsAsync (string purse, TalvoTorWebModelsCryptoWithdrawGetWithdrawOptionsModel model)
+        {
+            ApiResponse<TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel> response = await CryptoWithdrawGetWithdrawOptionsAsyncWithHttpInfo(purse, model);
+            return response.Data;
+        }
+
+
+        public async Task<ApiResponse<TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel>> CryptoWithdrawGetWithdrawOptionsAsyncWithHttpInfo (string purse, TalvoTorWebModelsCryptoWithdrawGetWithdrawOptionsModel model)
+        {
+            // verify the required parameter 'purse' is set
+            if (purse == null)
+                throw new ApiException(400, "Missing required parameter 'purse' when calling CryptoWithdrawApi->CryptoWithdrawGetWithdrawOptions");
+            // verify the required parameter 'model' is set
+            if (model == null)
+                throw new ApiException(400, "Missing required parameter 'model' when calling CryptoWithdrawApi->CryptoWithdrawGetWithdrawOptions");
+
+            var path = "/cryptoWithdraw/withdrawOptions/{purse}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-www-form-urlencoded", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) purse
+            pathParams.Add("purse", this.Configuration.ApiClient.ParameterToString(purse));
+            if (model != null && model.GetType() != typeof (byte[]))
+            {
+                postBody = Configuration.ApiClient.Serialize(model); // http body (model) parameter
+            }
+            else
+            {
+                postBody = model; // byte array
+            }
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.POST, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CryptoWithdrawGetWithdrawOptions", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                Configuration.ApiClient.Deserialize<TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel>(response));
+        }
+
+        public async Task<TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult> CryptoWithdrawInitiateWithdrawAsync (string purse, string address, TalvoTorWebModelsCryptoWithdrawWithdrawModel model)
+        {
+            ApiResponse<TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult> response = await CryptoWithdrawInitiateWithdrawAsyncWithHttpInfo(purse, address, model);
+            return response.Data;
+        }
+
+
+        public async Task<ApiResponse<TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult>> CryptoWithdrawInitiateWithdrawAsyncWithHttpInfo (string purse, string address, TalvoTorWebModelsCryptoWithdrawWithdrawModel model)
+        {
+            // verify the required parameter 'purse' is set
+            if (purse == null)
+                throw new ApiException(400, "Missing required parameter 'purse' when calling CryptoWithdrawApi->CryptoWithdrawInitiateWithdraw");
+            // verify the required parameter 'address' is set
+            if (address == null)
+                throw new ApiException(400, "Missing required parameter 'address' when calling CryptoWithdrawApi->CryptoWithdrawInitiateWithdraw");
+            // verify the required parameter 'model' is set
+            if (model == null)
+                throw new ApiException(400, "Missing required parameter 'model' when calling CryptoWithdrawApi->CryptoWithdrawInitiateWithdraw");
+
+            var path = "/cryptoWithdraw/initiateWithdraw/{purse}/{address}";
+            var pathParams = new Dictionary<String, String>();
+            var queryParams = new Dictionary<String, String>();
+            var headerParams = new Dictionary<String, String>(this.Configuration.DefaultHeader);
+            var formParams = new Dictionary<String, String>();
+            var fileParams = new Dictionary<String, RestSharp.Portable.FileParameter>();
+            Object postBody = null;
+
+            // to determine the Content-Type header
+            String[] httpContentTypes = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-www-form-urlencoded", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpContentType = this.Configuration.ApiClient.SelectHeaderContentType(httpContentTypes);
+
+            // to determine the Accept header
+            String[] httpHeaderAccepts = new String[] { "application/json", "text/json", "application/xml", "text/xml", "application/x-lz4-msgpack", "application/x-lz4-msgpack2" };
+            String httpHeaderAccept = this.Configuration.ApiClient.SelectHeaderAccept(httpHeaderAccepts);
+            if (httpHeaderAccept != null)
+                        headerParams.Add("Accept", httpHeaderAccept);
+
+            // path (path param) purse
+            pathParams.Add("purse", this.Configuration.ApiClient.ParameterToString(purse));
+            // path (path param) address
+            pathParams.Add("address", this.Configuration.ApiClient.ParameterToString(address));
+            if (model != null && model.GetType() != typeof (byte[]))
+            {
+                postBody = Configuration.ApiClient.Serialize(model); // http body (model) parameter
+            }
+            else
+            {
+                postBody = model; // byte array
+            }
+
+
+            // authentication (Token) required
+            if (!String.IsNullOrEmpty(this.Configuration.GetApiKeyWithPrefix("Token")))
+            {
+                headerParams["Authorization"] = "Token " + this.Configuration.GetApiKeyWithPrefix("Token");
+            }
+            // authentication (Bearer) required
+            if (!String.IsNullOrEmpty(this.Configuration.AccessToken))
+            {
+                headerParams["Authorization"] = "Bearer " + this.Configuration.AccessToken;
+            }
+
+            // make the HTTP request
+            IRestResponse response = (IRestResponse) await this.Configuration.ApiClient.CallApiAsync(path,
+                RestSharp.Portable.Method.POST, queryParams, postBody, headerParams, formParams, fileParams,
+                pathParams, httpContentType);
+
+            int statusCode = (int)response.StatusCode;
+
+            if (ExceptionFactory != null)
+            {
+                Exception exception = ExceptionFactory("CryptoWithdrawInitiateWithdraw", response);
+                if (exception != null) throw exception;
+            }
+
+            return new ApiResponse<TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult>(statusCode,
+                response.Headers.ToDictionary(x => x.Key, x => x.Value.ToString()),
+                Configuration.ApiClient.Deserialize<TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult>(response));
+        }
+    }
+}

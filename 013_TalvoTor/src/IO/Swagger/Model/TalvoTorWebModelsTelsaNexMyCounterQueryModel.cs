@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using MessagePack;
+
+namespace IO.Swagger.Model
+{
+    /// <summary>
+    /// TalvoTorWebModelsTelsaNexMyCounterQueryModel
+    /// </summary>
+    [DataContract] [MessagePackObject(true)]
+    public class TalvoTorWebModelsTelsaNexMyCounterQueryModel
+    {
+        /// <summary>
+        /// Gets or Sets State
+        /// </summary>
+        [JsonConverter(typeof(StringEnumConverter))]
+        public enum StateEnum
+        {
+            [EnumMember(Value = "0")]
+            NUMBER_0 = 0,
+            [EnumMember(Value = "1")]
+            NUMBER_1 = 1
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TalvoTorWebModelsTelsaNexMyCounterQueryModel" /> class.
+        /// </summary>
+        [JsonConstructorAttribute]
+        public TalvoTorWebModelsTelsaNexMyCounterQueryModel() { }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TalvoTorWebModelsTelsaNexMyCounterQueryModel" /> class, its fields in the order the formatter reads them.
+        /// </summary>
+        public TalvoTorWebModelsTelsaNexMyCounterQueryModel(int CounterQueryId = default(int), int? NewQueryId = default(int?), int Type = default(int), DateTime Created = default(DateTime), StateEnum State = default(StateEnum), string OutPurse = default(string), int SupportedFeatures = default(int), int Id = default(int), int Src = default(int), decimal AmountIn = default(decimal), decimal AmountOut = default(decimal), decimal InOutRate = default(decimal), decimal OutInRate = default(decimal), DateTime Updated = default(DateTime))
+        {
+            this.CounterQueryId = CounterQueryId;
+            this.NewQueryId = NewQueryId;
+            this.Type = Type;
+            this.Created = Created;
+            this.State = State;
+            this.OutPurse = OutPurse;
+            this.SupportedFeatures = SupportedFeatures;
+            this.Id = Id;
+            this.Src = Src;
+            this.AmountIn = AmountIn;
+            this.AmountOut = AmountOut;
+            this.InOutRate = InOutRate;
+            this.OutInRate = OutInRate;
+            this.Updated = Updated;
+        }
+
+        /// <summary>
+        /// Gets or Sets State
+        /// </summary>
+        [DataMember(Name="State", EmitDefaultValue=false)]
+        public StateEnum State { get; set; }
+
+        /// <summary>
+        /// Gets or Sets CounterQueryId
+        /// </summary>
+        [DataMember(Name="CounterQueryId", EmitDefaultValue=false)]
+        public int CounterQueryId { get; set; }
+
+        /// <summary>
+        /// Gets or Sets NewQueryId
+        /// </summary>
+        [DataMember(Name="NewQueryId", EmitDefaultValue=false)]
+        public int? NewQueryId { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Type
+        /// </summary>
+        [DataMember(Name="Type", EmitDefaultValue=false)]
+        public int Type { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Created
+        /// </summary>
+        [DataMember(Name="Created", EmitDefaultValue=false)]
+        public DateTime Created { get; set; }
+
+        /// <summary>
+        /// Gets or Sets OutPurse
+        /// </summary>
+        [DataMember(Name="OutPurse", EmitDefaultValue=false)]
+        public string OutPurse { get; set; }
+
+        /// <summary>
+        /// Gets or Sets SupportedFeatures
+        /// </summary>
+        [DataMember(Name="SupportedFeatures", EmitDefaultValue=false)]
+        public int SupportedFeatures { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Id
+        /// </summary>
+        [DataMember(Name="Id", EmitDefaultValue=false)]
+        public int Id { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Src
+        /// </summary>
+        [DataMember(Name="Src", EmitDefaultValue=false)]
+        public int Src { get; set; }
+
+        /// <summary>
+        /// Gets or Sets AmountIn
+        /// </summary>
+        [DataMember(Name="AmountIn", EmitDefaultValue=false)]
+        public decimal AmountIn { get; set; }
+
+        /// <summary>
+        /// Gets or Sets AmountOut
+        /// </summary>
+        [DataMember(Name="AmountOut", EmitDefaultValue=false)]
+        public decimal AmountOut { get; set; }
+
+        /// <summary>
+        /// Gets or Sets InOutRate
+        /// </summary>
+        [DataMember(Name="InOutRate", EmitDefaultValue=false)]
+        public decimal InOutRate { get; set; }
+
+        /// <summary>
+        /// Gets or Sets OutInRate
+        /// </summary>
+        [DataMember(Name="OutInRate", EmitDefaultValue=false)]
+        public decimal OutInRate { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Updated
+        /// </summary>
+        [DataMember(Name="Updated", EmitDefaultValue=false)]
+        public DateTime Updated { get; set; }
+    }
+}
