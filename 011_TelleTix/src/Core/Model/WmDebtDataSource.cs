@@ -27,6 +27,11 @@ namespace TelleTix.Core.Model
             return await _user.Execute(new GetOptionsRequest()).ConfigureAwait(false);
         }
 
+        public Task<TalvoTorWebModelsWmDebtCredit> GetCredit(int id)
+        {
+            return _user.Execute(new GetCreditRequest(id));
+        }
+
         #region Lists
         public ListDataSource<TalvoTorWebModelsWmDebtDebtTender> AutomateTenders { get; }
 

@@ -52,7 +52,7 @@ namespace TelleTix.ViewModels.Market
 
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var items = await _user.Market.Good(GoodId, mode);
+            var items = await _user.Market.GetGood(GoodId).Get(mode);
             // A null good is raised as an ApiException, so it fails like a request error instead
             // of showing an empty page.
             _item = items ?? throw new ApiException(new HttpRequestException(), "Item is empty");

@@ -35,7 +35,7 @@ namespace TelleTix.ViewModels.Market
 
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var items = await _user.Market.Seller(SellerId, mode).ConfigureAwait(true);
+            var items = await _user.Market.GetSeller(SellerId).Get(mode).ConfigureAwait(true);
             // A null seller is raised as an ApiException, so it surfaces through the same error
             // path as a failed request.
             _item = items ?? throw new ApiException(new HttpRequestException(), "Item is empty");

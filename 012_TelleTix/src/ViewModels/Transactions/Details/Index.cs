@@ -94,7 +94,7 @@ namespace TelleTix.ViewModels.Transactions.Details
 
         protected override async Task LoadData(Api.Core.ApiRequestMode mode)
         {
-            this.DataSource = await _user.Transactions.GetById(Id, PseudoPurse?.SystemId).ConfigureAwait(true);
+            this.DataSource = await _user.Transactions.Get(Id, PseudoPurse?.SystemId ?? 0).ConfigureAwait(true);
 
             var tran = this.DataSource;
             // Missing ids become 0 here. They are captured once, so the navigation lambdas below
