@@ -184,7 +184,7 @@ namespace TelleTix.Core.Messages
         {
             // The upload state is only set from None, so a file that already has a FileId after
             // its upload goes straight to Sending.
-            if (!string.IsNullOrEmpty(StoredFileName) && SendingState == SendingStates.None)
+            if (!string.IsNullOrEmpty(StoredFileName) && SendingState == SendingStates.Waiting)
             {
                 SetState(SendingStates.UploadingFile);
             }

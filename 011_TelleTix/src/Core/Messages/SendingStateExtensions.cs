@@ -14,13 +14,13 @@ namespace TelleTix.Core.Messages
             switch (s)
             {
                 case SendingStates.Waiting:
-                    return MessageStates.Waiting;
+                    return MessageStates.Sending;
                 case SendingStates.Success:
-                    return MessageStates.Delivered;
+                    return MessageStates.Read;
                 case SendingStates.Failed:
-                    return MessageStates.Failed;
+                    return MessageStates.SendingError;
                 default:
-                    return MessageStates.Waiting;
+                    return MessageStates.Sending;
             }
         }
     }

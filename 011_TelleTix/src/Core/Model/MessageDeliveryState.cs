@@ -53,7 +53,7 @@ namespace TelleTix.Core.Model
                 }
 
                 // Example: with read id 120, message 125 is Sent and message 118 is Delivered.
-                State = _maxReadId < Id ? MessageStates.Sent : MessageStates.Delivered;
+                State = _maxReadId < Id ? MessageStates.Sent : MessageStates.Read;
             }
         }
 

@@ -918,7 +918,7 @@ namespace TelleTix.ViewModels.Messages
                 return;
             }
 
-            if (result.SendingState == SendingStates.Error)
+            if (result.SendingState == SendingStates.Failed)
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {

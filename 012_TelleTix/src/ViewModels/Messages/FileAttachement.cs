@@ -151,7 +151,7 @@ namespace TelleTix.ViewModels.Messages
                     Command = UploadStatusImageCommand;
                   }
                   else
-                  if (x.SendingState == SendingStates.WaitingForPermission)
+                  if (x.SendingState == SendingStates.Waiting)
                   {
                     CancelButtonVisible = true;
                     UploadProgressVisible = false;
