@@ -3,6 +3,7 @@ using App.Core.Dialogs;
 using App.Droid.Gui;
 using System;
 using System.Linq;
+using Acr.UserDialogs;
 using Acr.UserDialogs.Builders;
 using Android.App;
 using Android.Content;
@@ -16,7 +17,7 @@ using Xamarin.Forms.Platform.Android;
 using TelleTix.Renderers;
 using TelleTix.Extensions;
 using Acr.UserDialogs.Fragments;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 
 namespace TelleTix.Core {
     public class TelleTixAndroidUserDialog : AndroidUserDialog {        

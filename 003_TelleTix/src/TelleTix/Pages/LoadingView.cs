@@ -1,10 +1,10 @@
 namespace TelleTix.Pages;
 
 using System;
-using App.Core.Controls;
+using global::App.Core.Controls;
 using Controls;
 using Converters;
-using GuiHelper;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 using View = Xamarin.Forms.View;
 

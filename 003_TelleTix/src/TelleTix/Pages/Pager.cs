@@ -1,8 +1,8 @@
 namespace TelleTix.Pages;
 
 using Converters;
-using App.Core.Controls;
-using GuiHelper;
+using global::App.Core.Controls;
+using static TelleTix.GuiHelper;
 using Xamarin.Forms;
 
 public class Pager : HorizontalStack

@@ -5,9 +5,9 @@ namespace TelleTix.Core.Settings
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
     using System.Linq;
-    using App.Core.Settings;
+    using global::App.Core.Settings;
     using Context;
-    using TelleTix.GuiHelper;
+    using static TelleTix.GuiHelper;
     using TalvoTor.Api.Core.WmFiles;
 
     /// <summary>

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using Img = TelleTix.Controls.MyCachedImage;
-using TransformAction = FFImageLoading.Work.TransformAction;
 using App.Controls;
 using TelleTix.Constants;
 using TelleTix.Core.Images;
 using TelleTix.Cells;
 using Xamarin.Forms;
 using TelleTix.Core.Settings;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using System.Reactive.Linq;
 using App.Extensions;
 using FFImageLoading.Transformations;

@@ -1,6 +1,5 @@
 using App.Core.Settings;
 using App.Droid.Services;
-using App.Utils.IO;
 using Xamarin.Forms;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using DynamicData;
 using System.Linq;
 
 using TelleTix.Controls.Models.FormFields;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.Extensions;
 

@@ -9,7 +9,7 @@ using TelleTix.Contracts;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Model.API.Responses;
 using TelleTix.Extensions;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Models.TelsaNex;
 using TelleTix.Pages;
 using Resx;
@@ -100,7 +100,7 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " " + App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.RateType))
+                            Text = " " + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.RateType))
                         },
                         new Span
                         {
@@ -112,7 +112,7 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " (" + App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.InvertedRateType)) + ")"
+                            Text = " (" + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.InvertedRateType)) + ")"
                         },
                     }
                 })

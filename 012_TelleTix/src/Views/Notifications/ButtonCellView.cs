@@ -2,7 +2,6 @@ using App.Core.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Core.Theming;
 using Xamarin.Forms;
-using XamForms.Controls;
 
 namespace TelleTix.Views.Notifications
 {
@@ -18,7 +17,7 @@ namespace TelleTix.Views.Notifications
             {
                 BackgroundColor = TelleTix.GuiHelper.Colors.GetAppSpecific().FormSubmitButtonBackground,
                 BorderColor = TelleTix.GuiHelper.Colors.GetAppSpecific().FormSubmitButtonBackground,
-                TextColor = Colors.White,
+                TextColor = Color.White,
                 FontFamily = TelleTixFonts.FontFamilyBold,
                 Padding = new Thickness(15,10),
             };

@@ -1,12 +1,12 @@
 namespace TelleTix.Controls.Views.FormFields
 {
-	using App.Controls;
-	using App.Core.Controls;
+	using global::App.Controls;
+	using global::App.Core.Controls;
 
 	using TelleTix.Cells;
 	using TelleTix.Controls.Models.FormFields;
 	using TelleTix.Converters;
-	using TelleTix.GuiHelper;
+	using static TelleTix.GuiHelper;
 
 	using Xamarin.Forms;
 

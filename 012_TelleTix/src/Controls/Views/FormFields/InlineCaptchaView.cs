@@ -2,10 +2,10 @@ namespace TelleTix.Controls.Views.FormFields
 {
 	using System.Windows.Input;
 
-	using App.Core.Controls;
+	using global::App.Core.Controls;
 
 	using TelleTix.Controls.Models.FormFields;
-	using TelleTix.GuiHelper;
+	using static TelleTix.GuiHelper;
 
 	using Xamarin.Forms;
 

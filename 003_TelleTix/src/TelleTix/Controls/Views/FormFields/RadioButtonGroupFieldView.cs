@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using TelleTix.Converters;
-using TelleTix.GuiHelper;
+using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 
@@ -68,7 +68,7 @@ namespace TelleTix.Controls.Views.FormFields
 
             // A bindable stack creates one cell for each entry in Values and rebuilds when that
             // list changes.
-            var bitems = new App.Core.Controls.BindableStack(0);
+            var bitems = new global::App.Core.Controls.BindableStack(0);
 
             bitems.SetBinding(BindableLayout.ItemsSourceProperty, nameof(TelleTix.Controls.Models.FormFields.RadioButtonGroupField.Values));
             BindableLayout.SetItemTemplate(bitems, CellTemplate);
