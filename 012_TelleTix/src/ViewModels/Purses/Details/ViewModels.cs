@@ -29,7 +29,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Color = Xamarin.Forms.Color;
 using Command = Xamarin.Forms.Command;
-using Constants = TelleTix.Core.Constants;
 using Exception = System.Exception;
 using IComparer = System.Collections.IComparer;
 using ImageSource = Xamarin.Forms.ImageSource;
