@@ -1,7 +1,6 @@
 using System;
 using App.Core;
 using App.Core.DevicePlatform;
-using App.Core.Http;
 using App.Core.Settings;
 using Api.Core;
 using App.Utils.Extensions;

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Api.Core;
-using App.Core.Distribution;
-using App.Core.Monads;
 using App.Core.Utils;
 using App.Utils;
 using IO.Swagger.Model;

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using App.Core;
-using App.Core.Logger;
 using Api.Core;
 using IO.Swagger.Api;
 using TelleTix.Core.Logging;

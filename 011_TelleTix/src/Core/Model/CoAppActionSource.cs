@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Api.Core;
-using Api.Core.Models;
 using Api.Core.Requests;
 using IO.Swagger.Api;
 using IO.Swagger.Model;

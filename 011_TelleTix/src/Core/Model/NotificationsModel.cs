@@ -21,7 +21,6 @@ using TelleTix.Core.Settings;
 using TelleTix.Extensions;
 using TelleTix.Push;
 using TalvoTor.Api.Core.WmDebt;
-using TalvoTor.Api.Requests.Services;
 using Xamarin.Forms;
 using Api.Core.Exceptions;
 using Api.Core.Requests;
@@ -369,11 +368,11 @@ namespace TelleTix.Core.Model
 
 		private async Task UpdateWmDebt(ApiRequestMode m = ApiRequestMode.WhenFailedIfNoCache)
 		{
-			_user.WmDebt.GetCreditLines()
+			_user.WmDebt.GetCreditLines(CreditOperationTypes.To, CreditLineStates.All)
 				.StartBackgroundLoad();
-			_user.WmDebt.GetMyLoansItem()
+			_user.WmDebt.GetMyLoansItem(CreditOperationTypes.To, true)
 				.StartBackgroundLoad();
-			_user.WmDebt.GetTenders()
+			_user.WmDebt.GetTenders(CreditOperationTypes.To)
 				.StartBackgroundLoad();
 		}
 
