@@ -57,7 +57,7 @@ namespace TelleTix.Models.CaldeTor
 
                 // Reset runs only when the first page has items, so an empty reply leaves both the
                 // reset and Items untouched.
-                _user.Notifications.Reset();
+                _user.Notifications.Reset(131);
                 Items.Update(page);
             }
         }

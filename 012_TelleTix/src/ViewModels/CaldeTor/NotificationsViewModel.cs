@@ -50,7 +50,7 @@ namespace TelleTix.ViewModels.CaldeTor
 				}
 			});
 
-			UpdateType = GlobalUpdateResponseType.Notifications;
+			UpdateType = Api.Core.UpdateTimes.UpdateTimesIds.CaldeTorNotifications;
 			PopOnInitException = true;
 			BottomMenuItems.AddRange(bm.GetEventsBottomMenu(selected: BottomMenuHelper.EventsMenuSelected.Notifications), replace: true);
 		}

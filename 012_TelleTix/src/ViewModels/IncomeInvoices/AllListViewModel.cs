@@ -40,7 +40,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
             _user = user;
             Title = SR.IncomingInvoice_List_Title;
             Icon = "assets/all/tabs/tabs_income_invoices.png";
-            UpdateType = AppModelBase.IncomingInvoicesDifference;
+            UpdateType = UpdateTimes.UpdateTimesIds.IncomingInvoices;
 
             AddMainAction(SR.Invoice_List_Issue, Fab.Add, new Command(async () => { await Navigation.PushAsync<Create>().ConfigureAwait(false); }));
             LoadMoreCommand = new ApiCallCommand(async i =>

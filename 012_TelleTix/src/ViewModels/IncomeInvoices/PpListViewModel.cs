@@ -44,7 +44,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
             Title = SR.IncomingInvoice_List_Title;
             Icon = "assets/all/tabs/tabs_income_invoices.png";
 
-            UpdateType = AppModelBase.IncomingInvoicesDifference;
+            UpdateType = UpdateTimes.UpdateTimesIds.IncomingInvoices;
 
             AddMainAction(SR.Invoice_List_Issue, Fab.Add, new Command(async () =>
             {

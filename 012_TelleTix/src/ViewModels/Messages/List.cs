@@ -89,7 +89,7 @@ namespace TelleTix.ViewModels.Messages
             // shows the newest messages.
             if (To == DateTime.Today && Filter == null && PageNumber == 1)
             {
-                _model.Notifications.Reset(NotificationService.Targets.Messages);
+                _model.Notifications.Reset(101);
             }
         }
 

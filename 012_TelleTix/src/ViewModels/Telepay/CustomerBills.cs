@@ -34,7 +34,7 @@ namespace TelleTix.ViewModels.Telepay
 			_user = user;
 			Title = SR.Telepay_CustomerBills_Title;
 			ListEmptyMessage = SR.Telepay_CustomerBills_UnpaidBillsNotFound;
-			UpdateType = NotificationTypes.CustomerBillsChanged;
+			UpdateType = 400;
 
 			// The list depends on both collections, since CreateListItem looks up the contractor
 			// for every bill.
@@ -98,7 +98,7 @@ namespace TelleTix.ViewModels.Telepay
 							await user.CustomerBills.Hide(p.Id, false).ConfigureAwait(true);
 							// Resets the bills-changed notification after hiding so the badge
 							// matches the refreshed list.
-							user.Notifications.Reset(NotificationTypes.CustomerBillsChanged, 1);
+							user.Notifications.Reset(120, 1);
 							refreshCommand.Execute(null);
 						}
 
@@ -113,7 +113,7 @@ namespace TelleTix.ViewModels.Telepay
 						if (await UserDialogsHelper.Confirm(SR.Telepay_CustomerBills_HideAndUnsubscribeConfirmation).ConfigureAwait(true))
 						{
 							await user.CustomerBills.Hide(p.Id, true).ConfigureAwait(true);
-							user.Notifications.Reset(NotificationTypes.CustomerBillsChanged, 1);
+							user.Notifications.Reset(120, 1);
 							refreshCommand.Execute(null);
 						}
 					})
@@ -502,7 +502,7 @@ namespace TelleTix.ViewModels.Telepay
 			{
 				// Paying a customer bill changes the unpaid list, so its notification is reset
 				// here as well.
-				_user.Notifications.Reset(NotificationTypes.CustomerBillsChanged, 1);
+				_user.Notifications.Reset(120, 1);
 			}
 
 			await Navigation.PushAsync<Payment>((vm, p) =>

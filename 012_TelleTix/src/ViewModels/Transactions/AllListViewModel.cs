@@ -40,7 +40,7 @@ namespace TelleTix.ViewModels.Transactions
 
             _user = user;
             Title = SR.Transaction_List_Title;
-            UpdateType = NotificationTypes.Payments;
+            UpdateType = UpdateTimes.UpdateTimesIds.Transactions;
             AddMainAction(SR.Transaction_List_Send, Fab.Add, new Command(async () =>
             {
                 if (!string.IsNullOrEmpty(Wmid))
@@ -93,7 +93,7 @@ namespace TelleTix.ViewModels.Transactions
             // The badge is cleared only when the model's Date is still DateTime.MaxValue after the
             // load.
             if (Model.Date == DateTime.MaxValue)
-                _user.Notifications.Reset(NotificationTypes.Payments);
+                _user.Notifications.Reset(102);
         }
 
         private async Task LoadMore()

@@ -48,7 +48,7 @@ namespace TelleTix.ViewModels.Transactions
             _pageSize = cs.ListPageSize;
             _user = user;
             Title = Resx.SR.Transaction_List_Title;
-            UpdateType = ModelUpdateTypes.Transactions;
+            UpdateType = UpdateTimes.UpdateTimesIds.Transactions;
 
             // The send action pre-fills the source purse or the recipient WMID from the current
             // filter; with no filter, init stays null and the send form opens empty.
@@ -154,7 +154,7 @@ namespace TelleTix.ViewModels.Transactions
                 Filter == null &&
                 PageNumber == 1)
             {
-                _user.Notifications.Reset(NotificationReason.Transactions);
+                _user.Notifications.Reset(102);
             }
         }
     }

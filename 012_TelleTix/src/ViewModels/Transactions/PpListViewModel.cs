@@ -41,7 +41,7 @@ namespace TelleTix.ViewModels.Transactions
         {
             _user = user;
             Title = SR.Transaction_List_Title;
-            UpdateType = NotificationTypes.Payments;
+            UpdateType = UpdateTimes.UpdateTimesIds.Transactions;
             AddMainAction(SR.Transaction_List_Send, Fab.Add, new Command(async () => await Navigation.PushAsync<ViewModels.WmToPurse.Index>((vm, p) => vm.DataSource = new WmToPurseDataSource(PurseName, SystemId)).ConfigureAwait(false)));
         }
 
@@ -89,7 +89,7 @@ namespace TelleTix.ViewModels.Transactions
 
             // The badge is cleared only when the chosen period ends today.
             if (To == DateTime.Today)
-                _user.Notifications.Reset(NotificationTypes.Payments);
+                _user.Notifications.Reset(102);
         }
     }
 }
