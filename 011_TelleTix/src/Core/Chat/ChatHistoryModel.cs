@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
+using App.Core.Exceptions;
 using App.Core.FilePicker;
 using DynamicData;
 using IO.Swagger.Model;
@@ -108,7 +109,8 @@ namespace TelleTix.Core.Chat
         {
             await Task.WhenAll(_sources.Select(x => x.InitFromCache())).ConfigureAwait(false);
             await LoadTogether((s, loaded, all) => s.InitFromApi(loaded, all)).ConfigureAwait(false);
-            var state = await _user.RecentMessages.GetChatState(Wmid).ConfigureAwait(false);
+            // The read mark only colours delivery states, so failing to get it does not fail the load.
+            var state = await ApiExceptionIgnoreTaskHelper.Wrap(_user.RecentMessages.GetChatState(Wmid)).ConfigureAwait(false);
             UpdateReadId(state?.MaxReadMsgId ?? 0);
         }
 

@@ -6,7 +6,6 @@ namespace TelleTix.Core.Settings
     using System.Globalization;
     using System.Linq;
     using global::App.Core.Settings;
-    using Context;
     using static TelleTix.GuiHelper;
     using TalvoTor.Api.Core.WmFiles;
 
