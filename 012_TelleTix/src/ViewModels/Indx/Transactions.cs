@@ -15,6 +15,7 @@ using TelleTix.Views;
 using Xamarin.Forms;
 
 using DynamicData.Binding;
+using App.Extensions;
 
 namespace TelleTix.ViewModels.Indx
 {
