@@ -143,9 +143,9 @@ namespace TelleTix.Core.Model
 
             // The timestamps are marked only after the request completes; if Execute throws, none
             // of them is touched.
-            Api.Core.UpdateTimes.SetTime(12);
-            Api.Core.UpdateTimes.SetTime(1);
-            Api.Core.UpdateTimes.SetTime(800);
+            global::Api.Core.UpdateTimes.SetTime(12);
+            global::Api.Core.UpdateTimes.SetTime(1);
+            global::Api.Core.UpdateTimes.SetTime(800);
 
             return result;
         }

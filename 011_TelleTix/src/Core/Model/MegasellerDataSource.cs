@@ -85,7 +85,7 @@ namespace TelleTix.Core.Model
 
             // The update time is set only after the reservation succeeds; a thrown error skips
             // both this and the reload.
-            Api.Core.UpdateTimes.SetTime(700);
+            global::Api.Core.UpdateTimes.SetTime(700);
             // The reload keeps ActiveCoupons current, since it is derived from Coupons and picks
             // up the reserved coupon's new state when the list changes. The result is returned
             // without waiting for the reload to finish.

@@ -181,7 +181,7 @@ namespace TelleTix.Core.Location
 				// Cancellation ends quietly, with no toast.
 				return -1;
 			}
-			catch (Api.Core.Exceptions.ApiCallException) { throw; }
+			catch (global::Api.Core.Exceptions.ApiCallException) { throw; }
 			catch (Exception ex)
 			{
 				LogHelper.Checkin.Exception(this, ex);
@@ -209,7 +209,7 @@ namespace TelleTix.Core.Location
 				if (await lh.SendLocation(null, kind, reqId, waitPreview) >= 0)
 					Dialogs.UserDialogsHelper.Toast(Resx.SR.Settings_CheckIn_EventSent);
 			}
-			catch (Api.Core.Exceptions.ApiCallException ex)
+			catch (global::Api.Core.Exceptions.ApiCallException ex)
 			{
 				await ex.Handle().ConfigureAwait(true);
 			}

@@ -1,7 +1,7 @@
 namespace TelleTix.Core.Login {
     using global::App;
     using global::App.Core;
-    using Api.Core;
+    using global::Api.Core;
     using System.Threading.Tasks;
 
     public interface ILoginService {

@@ -1,5 +1,5 @@
 namespace TelleTix.Core.Security {
-    using Api.Core;
+    using global::Api.Core;
 
     /// <summary>
     /// Accounts are stored as UserData under string keys; GetAccounts lists them.
