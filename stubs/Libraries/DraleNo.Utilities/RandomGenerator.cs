@@ -1,10 +1,10 @@
+// Stand-in for the utilities of the OAuth library whose domain types stand in 011_TelleTix/src/DraleNo
+// (no registry here serves it): the random bytes a PKCE code verifier is made of, from the
+// platform's cryptographic generator.
 using System.Security.Cryptography;
 
 namespace DraleNo.Utilities
 {
-    /// <summary>
-    /// Cryptographically strong random data.
-    /// </summary>
     public static class RandomGenerator
     {
         public static byte[] RandomBytes(int count)
