@@ -30,12 +30,12 @@ namespace TelleTix.Core.Chat
         {
             var text = item.GetText();
             return new TalvoTorWebModelsMessagesMessage(
-                id: item.Id,
-                corrWmid: item.CorrWmid,
-                corrNick: history.GetNick(),
-                createDate: item.SentDate,
-                text: text,
-                htmlUnsafeText: text)
+                Id: item.Id,
+                CorrWmid: item.CorrWmid,
+                CorrNick: history.GetNick(),
+                SentDate: item.SentDate,
+                Text: text,
+                HtmlUnsafeText: text)
             {
                 IsEditable = false,
                 IsNew = true
@@ -125,12 +125,12 @@ namespace TelleTix.Core.Chat
                 string text = result.Result.Text;
 
                 var message = new TalvoTorWebModelsMessagesMessage(
-                    id: result.Result.Id,
-                    corrWmid: _history.Wmid,
-                    corrNick: _history.GetNick(),
-                    createDate: _item.SentDate,
-                    text: text,
-                    htmlUnsafeText: text)
+                    Id: result.Result.Id,
+                    CorrWmid: _history.Wmid,
+                    CorrNick: _history.GetNick(),
+                    SentDate: _item.SentDate,
+                    Text: text,
+                    HtmlUnsafeText: text)
                 {
                     IsEditable = result.Result.IsEditable,
                     IsNew = true,
