@@ -229,7 +229,7 @@ namespace TelleTix.ViewModels
 				{
 					await LoadData( mode );
 
-					// Preload loads cached data, so it does not move the last update time.
+					// A cache-only load reads cached data, so it does not move the last update time.
 					if (mode == ApiRequestMode.Default || mode == ApiRequestMode.Refresh )
 						_dataLoadTime = DateTime.Now;//set last update time
 
@@ -239,7 +239,7 @@ namespace TelleTix.ViewModels
 				}
 				catch ( AggregateException ex ) when ( ex.InnerExceptions.Single() is ApiCallException ace )
 				{
-					// Preload failures are ignored silently; the default load reports errors.
+					// Cache-only load failures are ignored silently; the default load reports errors.
 					if ( mode == ApiRequestMode.CacheOnly )
 						return;
 

@@ -26,7 +26,7 @@ namespace TelleTix.Models.Telepay
 
         /// <summary>
         /// History for the From..To range. Contractors honour CacheOnly but otherwise are always
-        /// requested in Manual mode, whatever mode is passed in.
+        /// requested in Default mode, whatever mode is passed in.
         /// </summary>
         public override async Task Load(ApiRequestMode mode)
         {

@@ -101,7 +101,7 @@ namespace TelleTix.ViewModels.CardDebit
 
         protected override async Task LoadData(Api.Core.ApiRequestMode mode)
         {
-            // Only a forced refresh is passed through; every other mode is widened to Any, so the
+            // Only a forced refresh is passed through; every other mode is widened to Default, so the
             // three lists may come from cache.
             var refreshMode = mode == Api.Core.ApiRequestMode.Refresh ? mode : Api.Core.ApiRequestMode.Default;
 

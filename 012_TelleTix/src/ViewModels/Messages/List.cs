@@ -77,7 +77,7 @@ namespace TelleTix.ViewModels.Messages
             // user has chosen.
             _isInitRequest = false;
 
-            if (Filter?.Type == MessagesFilter.CorrWmid)
+            if (Filter?.Type == MessagesFilter.Correspondent)
             {
                 AddMainAction(SR.Correspondent_List_Chat, Fab.Chat, new Command(async () =>
                 {

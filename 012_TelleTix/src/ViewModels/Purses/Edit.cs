@@ -59,7 +59,7 @@ namespace TelleTix.ViewModels.Purses
             Title = PurseName;
 
 
-            // Only an explicit API request is passed through. Every other mode becomes Default, so
+            // Only a Refresh is passed through. Every other mode becomes Default, so
             // ordinary loads may use the data source's usual path.
             var data = await _user.Purses.WmPurses
                 .GetPurse(Id, mode == ApiRequestMode.Refresh ? mode : ApiRequestMode.Default)

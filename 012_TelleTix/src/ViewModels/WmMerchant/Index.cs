@@ -139,7 +139,7 @@ namespace TelleTix.ViewModels.WmMerchant
 			}
 			catch (ViewModelInitException exception)
 			{
-				// A QR scan or an instant load passes the error on; otherwise the user may open
+				// A QR scan or a cache-only load passes the error on; otherwise the user may open
 				// the scanned URL outside the app and this page is removed.
 				if (IsQrScan || mode == ApiRequestMode.CacheOnly)
 				{

@@ -41,7 +41,7 @@ namespace TelleTix.Models.Purses.Details
 		    
             var ds = _user.Transactions.ByPurse(Purse.PurseName, 0);
             
-            // Send-action failures are swallowed by the wrapper so history still loads; Fast mode
+            // Send-action failures are swallowed by the wrapper so history still loads; Refresh mode
             // is replaced by Default for this request.
             var actionsTask = ApiExceptionIgnoreTaskHelper.Wrap(_user
                 .Purses.GetPurseSendActions(Purse.PurseName, 0).Get(mode == Api.Core.ApiRequestMode.Refresh ? Api.Core.ApiRequestMode.Default : mode));

@@ -26,7 +26,7 @@ namespace TelleTix.Models.Purses.Details
             Date = DateTime.MaxValue;
             var name = DataSource.GetName();
 
-            // Fast mode passes through; every other mode reads the cache and tries to update.
+            // Refresh mode passes through; every other mode reads the cache and tries to update.
             var pt = _user.Purses.PseudoPurses.GetPurse(DataSource.GetSystemId(), name, mode == Api.Core.ApiRequestMode.Refresh ? mode : Api.Core.ApiRequestMode.CacheAndTryToUpdate);
 
             var ds = _user.Transactions.ByPurse(name, DataSource.GetSystemId());

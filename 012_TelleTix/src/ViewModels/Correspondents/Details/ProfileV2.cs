@@ -243,7 +243,7 @@ public class ProfileV2 : DataViewModelBase
     protected override async Task LoadData(ApiRequestMode mode)
     {
         // The forced mode reaches only the user, correspondent list and authorization loads;
-        // files, links, events and common correspondents fall back to Automatic.
+        // files, links, events and common correspondents fall back to Default.
         var m = mode == ApiRequestMode.Refresh ? ApiRequestMode.Default : mode;
 
         Avatar = ImageExtensions.GetCorrBigIcon(Wmid);

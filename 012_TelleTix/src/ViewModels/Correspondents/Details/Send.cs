@@ -213,7 +213,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
 
             var getUser = this._user.GetUser(this.Wmid);
 
-            // The correspondent list is always reloaded with ForceCacheUpdate, whatever mode was
+            // The correspondent list is always reloaded with Refresh, whatever mode was
             // passed in. This keeps the nick lookup below from using a stale list.
             var loadCorrs = ((LoadableData)this._user.Correspondents).Load(ApiRequestMode.Refresh);
 

@@ -92,7 +92,7 @@ namespace TelleTix.ViewModels.Indx.Topup
 		protected override async Task LoadData(ApiRequestMode mode)
 		{
 			ToolId = 0;
-			// Any mode other than AlwaysCheckUpdates falls back to Auto.
+			// Any mode other than Refresh falls back to Default.
 			var purses = _user.Purses.WmPurses.Load(mode == ApiRequestMode.Refresh ? mode : ApiRequestMode.Default);
 			await Task.WhenAll(new[] {purses}).ConfigureAwait(true);
 			

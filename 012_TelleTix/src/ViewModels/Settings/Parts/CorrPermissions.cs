@@ -67,9 +67,9 @@ namespace TelleTix.ViewModels.Settings.Parts
 			// The flags describe what users who are not correspondents may send.
 			var corrRequestPermissions = settingsTask.Result.NotCorrespondentPermissions;
 
-			_allowMessages.Value = corrRequestPermissions.HasFlag(UserPermissions.Message);
+			_allowMessages.Value = corrRequestPermissions.HasFlag(UserPermissions.Messages);
 			_allowInvoices.Value = corrRequestPermissions.HasFlag(UserPermissions.NotifyPaymentInvoice);
-			_allowTransactions.Value = corrRequestPermissions.HasFlag(UserPermissions.Transaction);
+			_allowTransactions.Value = corrRequestPermissions.HasFlag(UserPermissions.Transactions);
 
 			// The loaded values become the baseline before the form is enabled, so filling the
 			// switches does not count as a change.
@@ -87,8 +87,8 @@ namespace TelleTix.ViewModels.Settings.Parts
 			{
 				// Each switch maps to one flag; all off gives no permissions, which is sent as is.
 				var newPermissions = (_allowInvoices.Value ? UserPermissions.NotifyPaymentInvoice : 0)
-					| (_allowMessages.Value ? UserPermissions.Message : 0)
-					| (_allowTransactions.Value ? UserPermissions.Transaction : 0);
+					| (_allowMessages.Value ? UserPermissions.Messages : 0)
+					| (_allowTransactions.Value ? UserPermissions.Transactions : 0);
 				var savePermissions = _user.Execute(new ChangeSettingsRequest(newPermissions));
 				
 				await Task.WhenAll(savePermissions).ConfigureAwait(true);

@@ -56,7 +56,7 @@ namespace TelleTix.ViewModels.Telepay.Templates
         {
             var ds = DataSource;
 
-            // In Cached mode only the cache is read. Every other mode is turned into Auto for both
+            // In CacheOnly mode only the cache is read. Every other mode is turned into Default for both
             // requests.
             var contractorsTask = _user.Telepay.Contractors.GetContractor(ds.ContractorId, mode == Api.Core.ApiRequestMode.CacheOnly ? mode : Api.Core.ApiRequestMode.Default);
             var categoriesTask = _user.Telepay.Categories.Load(mode == Api.Core.ApiRequestMode.CacheOnly ? mode : Api.Core.ApiRequestMode.Default);

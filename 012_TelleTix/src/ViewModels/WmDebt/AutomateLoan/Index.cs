@@ -153,7 +153,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 
 			if (_allPurses.Count == 0)
 			{
-				// Offline there is no way to create a purse, so page setup fails with a message
+				// In a cache-only load there is no way to create a purse, so page setup fails with a message
 				// instead of asking.
 				if (mode == ApiRequestMode.CacheOnly)
 				{

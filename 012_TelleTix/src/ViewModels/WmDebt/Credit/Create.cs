@@ -157,7 +157,7 @@ namespace TelleTix.ViewModels.WmDebt.Credit
 
 			if (_allPurses.Count == 0)
 			{
-				// In strict mode an empty list fails the initialisation. In other modes the user
+				// In a cache-only load an empty list fails the initialisation. In other modes the user
 				// is offered to create a wallet, and this page is removed whether or not they
 				// accept.
 				if (mode == Api.Core.ApiRequestMode.CacheOnly)

@@ -14,12 +14,20 @@ namespace Api.Portable.Core
 
 		Sms = 1 << 3,
 
-		EnumSimple = 1 << 4,
+		Enum = 1 << 4,
 
 		EnumTrans = 1 << 5,
 
 		Push = 1 << 6,
 
-		SubmitButton = 1 << 7
+		Submit = 1 << 7,
+
+		CaptchaImage = 1 << 8,
+
+		ManualConfirm = 1 << 9,
+
+		PinCode = 1 << 10,
+
+		ResponseCode = 1 << 11
 	}
 }

@@ -10,12 +10,12 @@ namespace Api.Portable.Core
 	{
 		Unknown = 0,
 
-		Low = 10,
+		Red = 10,
 
-		Average = 20,
+		Yellow = 20,
 
-		High = 30,
+		Green = 30,
 
-		VeryHigh = 40
+		Blue = 40
 	}
 }

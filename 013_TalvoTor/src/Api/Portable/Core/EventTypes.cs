@@ -61,6 +61,44 @@ namespace Api.Portable.Core
 
 		CheckinSilent = 600,
 
-		CheckinRequest = 601
+		CheckinRequest = 601,
+
+		IncomeTransfer = 602,
+
+		OutgoingTransfer = 603,
+
+		IncomingTransaction = 604,
+
+		IncomingTransactionFromUnknown = 605,
+
+		NewInvoice = 606,
+
+		PaidInvoice = 607,
+
+		DeclinedInvoice = 608,
+
+		CommonMessage = 609,
+
+		SmsMessage = 610,
+
+		SmsMessageToSystemBot = 611,
+
+		ServiceNotification = 612,
+
+		Confirmation = 613,
+
+		Counters = 614,
+
+		Geo = 615,
+
+		GeoLocationRequest = 616,
+
+		Gift = 617,
+
+		VideoCall = 618,
+
+		VideoCallRefused = 619,
+
+		VideoCallReminder = 620
 	}
 }

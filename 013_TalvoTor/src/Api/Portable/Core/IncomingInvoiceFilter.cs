@@ -4,12 +4,12 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// Wmid is 2 and no member holds 1.
+	/// Correspondent is 2 and no member holds 1.
 	/// </summary>
 	public enum IncomingInvoiceFilter
 	{
-		No = 0,
+		None = 0,
 
-		Wmid = 2
+		Correspondent = 2
 	}
 }

@@ -4,13 +4,13 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// Unknown is 0 and the default. The other values are explicit, 1 to 6.
+	/// Unknown is 0 and the default. The other values are explicit.
 	/// </summary>
 	public enum KeeperTypes
 	{
 		Unknown = 0,
 
-		KeeperClassic = 1,
+		WinPro = 1,
 
 		KeeperLight = 2,
 
@@ -20,6 +20,12 @@ namespace Api.Portable.Core
 
 		Capitaller = 5,
 
-		Embedded = 6
+		Embedded = 6,
+
+		WebPro = 7,
+
+		Wncn = 8,
+
+		Firefox = 9
 	}
 }

@@ -4,12 +4,14 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// Same numbers as IncomingInvoiceFilter: No is 0 and Wmid is 2.
+	/// Same numbers as IncomingInvoiceFilter: All is 0 and Correspondent is 2.
 	/// </summary>
 	public enum MessagesFilter
 	{
-		No = 0,
+		All = 0,
 
-		Wmid = 2
+		Correspondent = 2,
+
+		Income = 1
 	}
 }

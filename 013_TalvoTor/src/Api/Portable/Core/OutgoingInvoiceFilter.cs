@@ -4,13 +4,13 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// Same numbers as TransactionsFilter: PurseId is 1 and Wmid is 2.
+	/// Same numbers as TransactionsFilter: Purse is 1 and Wmid is 2.
 	/// </summary>
 	public enum OutgoingInvoiceFilter
 	{
-		No = 0,
+		None = 0,
 
-		PurseId = 1,
+		Purse = 1,
 
 		Wmid = 2
 	}

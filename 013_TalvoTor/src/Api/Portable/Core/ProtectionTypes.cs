@@ -4,13 +4,13 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// Explicit values, with No as 0 and therefore the default.
+	/// Explicit values, with None as 0 and therefore the default.
 	/// </summary>
 	public enum ProtectionTypes
 	{
-		No = 0,
+		None = 0,
 
-		Time = 1,
+		Period = 1,
 
 		Code = 2
 	}

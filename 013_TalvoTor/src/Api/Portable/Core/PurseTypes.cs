@@ -12,19 +12,19 @@ namespace Api.Portable.Core
 
 		R = 1,
 
-		T = (int)'K',
+		PurseT = (int)'K',
 
-		F = (int)'L',
+		PurseF = (int)'L',
 
-		H = (int)'M',
+		PurseH = (int)'M',
 
-		X = (int)'N',
+		PurseX = (int)'N',
 
 		G = (int)'O',
 
 		U = (int)'P',
 
-		L = (int)']',
+		PurseL = (int)']',
 
 		V = (int)'^',
 
@@ -38,6 +38,28 @@ namespace Api.Portable.Core
 
 		C = (int)'e',
 
-		D = (int)'f'
+		D = (int)'f',
+
+		PseudoPurseSBP = 103,
+
+		PseudoPurseWmidCards = 104,
+
+		RB = 105,
+
+		RC = 106,
+
+		RD = 107,
+
+		RG = 108,
+
+		RK = 109,
+
+		RM = 110,
+
+		RR = 111,
+
+		RUB = 112,
+
+		RV = 113
 	}
 }

@@ -39,9 +39,9 @@ namespace Api.Portable.Core
 
 		OutInvoice = 100,
 
-		OutProtectedByCode = 110,
+		OutProtectedWithCode = 110,
 
-		OutProtectedByTime = 111,
+		OutProtectedWithTime = 111,
 
 		OutProtectedByCodeReturned = 112,
 
@@ -55,9 +55,9 @@ namespace Api.Portable.Core
 
 		InInvoice = 200,
 
-		InProtectedByCode = 210,
+		InProtectedWithCode = 210,
 
-		InProtectedByTime = 211,
+		InProtectedWithTime = 211,
 
 		InProtectedByCodeReturned = 212,
 
@@ -65,6 +65,14 @@ namespace Api.Portable.Core
 
 		InProtectedByCodeComplete = 214,
 
-		InProtectedByTimeComplete = 215
+		InProtectedByTimeComplete = 215,
+
+		InProtectedSale2DReturned = 216,
+
+		InProtectedSale3DReturned = 217,
+
+		OutProtectedSale2DReturned = 218,
+
+		OutProtectedSale3DReturned = 219
 	}
 }

@@ -4,14 +4,14 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// Same numbers as OutgoingInvoiceFilter: No is 0, PurseId 1, Wmid 2.
+	/// Same numbers as OutgoingInvoiceFilter: All is 0, Purse 1, Corr 2.
 	/// </summary>
 	public enum TransactionsFilter
 	{
-		No = 0,
+		All = 0,
 
-		PurseId = 1,
+		Purse = 1,
 
-		Wmid = 2
+		Corr = 2
 	}
 }

@@ -5,15 +5,29 @@ using Newtonsoft.Json;
 namespace Api.Portable.Core
 {
 	/// <summary>
-	/// This is a flag set with no zero member. All three permissions combined give 7.
+	/// A flag set; None is 0 and All combines every permission.
 	/// </summary>
 	[Flags]
 	public enum UserPermissions
 	{
-		AllowMessages = 1 << 0,
+		Messages = 1 << 0,
 
-		AllowInvoices = 1 << 1,
+		Invoices = 1 << 1,
 
-		AllowTransaction = 1 << 2
+		Transactions = 1 << 2,
+
+		None = 0,
+
+		Payments = 1 << 3,
+
+		Investments = 1 << 4,
+
+		NotifyPaymentInvoice = 1 << 5,
+
+		AllowOthersToAuthorizeMe = 1 << 6,
+
+		SendAuthorizationRequest = 1 << 7,
+
+		All = Messages | Invoices | Transactions | Payments | Investments | NotifyPaymentInvoice | AllowOthersToAuthorizeMe | SendAuthorizationRequest
 	}
 }

@@ -1,16 +1,26 @@
 namespace TalvoTor.Api.Core.Checkin
 {
     /// <summary>
-    /// Unknown is -1, so the default value 0 means LocationOnly.
+    /// None is -1, so the default value 0 means CurrentLocation.
     /// </summary>
     public enum LocationRequestType
     {
-        Unknown = -1,
+        None = -1,
 
-        LocationOnly = 0,
+        CurrentLocation = 0,
 
-        LocationAndPhoto = 1,
+        Photo = 1,
         
-        LocationAndVideo = 2
+        Video = 2,
+
+        Text = 3,
+
+        PhotoRequest = 4,
+
+        VideoRequest = 5,
+
+        Address = 6,
+
+        AddressOrPoint = 7
     }
 }

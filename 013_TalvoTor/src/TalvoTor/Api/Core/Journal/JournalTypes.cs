@@ -11,8 +11,10 @@ namespace TalvoTor.Api.Core.Journal
 
         BarCodeScan = 2,
 
-        Deeplink = 3,
+        AppOpenedFromUrl = 3,
 
-        AppSchemeLink = 4
+        AppSchemeLink = 4,
+
+        Checkpoint = 5
     }
 }

@@ -4,12 +4,12 @@ namespace TalvoTor.Api.Core.PseudoPurses
 {
     /// <summary>
     /// Flags: each feature has its own bit, so a purse's set is their OR. For example,
-    /// Invoice|Rename = 0x41. New values must use unused single bits.
+    /// CreateInvoice|Rename = 0x41. New values must use unused single bits.
     /// </summary>
     [Flags]
     public enum SupportedFeatures
     {
-        Invoice = 0x1,
+        CreateInvoice = 0x1,
 
         ProtectedTransactions = 0x2,
 
@@ -25,16 +25,22 @@ namespace TalvoTor.Api.Core.PseudoPurses
 
         DeletePurse = 0x80,
 
-        TimeProtection = 0x100,
+        ProtectPeriod = 0x100,
 
-        CodeProtection = 0x200,
+        Codeprotection = 0x200,
 
-        EmbeddedExchange = 0x400,
+        Exchange = 0x400,
 
         CalculateTransaction = 0x800,
 
         WithdrawToCard = 0x1000,
 
-        ReplenishFromCard = 0x2000
+        ReplenishFromCard = 0x2000,
+
+        CodeprotectionMandatory = 0x4000,
+
+        FreezingSolutions = 0x8000,
+
+        ReceivedReceiptCode = 0x10000
     }
 }

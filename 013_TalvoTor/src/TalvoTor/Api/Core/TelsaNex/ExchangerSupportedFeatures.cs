@@ -8,9 +8,9 @@ namespace TalvoTor.Api.Core.TelsaNex
     [Flags]
     public enum ExchangerSupportedFeatures
     {
-        TrustRequired = 1,
+        PurseTrust = 1,
 
-        MyBidHistory = 2,
+        QueryHistory = 2,
 
         BuyCounter = 4,
 
@@ -18,6 +18,18 @@ namespace TalvoTor.Api.Core.TelsaNex
 
         Split = 16,
 
-        QuickOffer = 32
+        QuickOffer = 32,
+
+        TrustedPurses = 64,
+
+        CanSplitOffers = 128,
+
+        CanUserRespondToQuery = 256,
+
+        BuyWithoutCommission = 512,
+
+        OfferExchangeFromList = 1024,
+
+        BuyAllItemsBeforeFromSearch = 2048
     }
 }

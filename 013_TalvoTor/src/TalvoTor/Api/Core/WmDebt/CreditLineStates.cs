@@ -11,6 +11,12 @@ namespace TalvoTor.Api.Core.WmDebt
 
         Active = 1,
 
-        Suggested = 2
+        Suggested = 2,
+
+        Pending = 3,
+
+        Waiting = 4,
+
+        WaitingForAccept = 5
     }
 }
