@@ -22,7 +22,7 @@ namespace TelleTix.Tests
             var resolver = CompositeResolver.Create(TalvoTor.Api.Resolvers.GeneratedResolver.Instance, NativeDateTimeResolver.Instance,
                 ListResolver.Instance, BuiltinResolver.Instance, PrimitiveObjectResolver.Instance);
             var options = MessagePackSerializerOptions.Standard.WithCompression(MessagePackCompression.Lz4BlockArray).WithResolver(resolver);
-            var serializer = new WireSerializer(options);
+            var serializer = new MsgPackApiSerializer(resolver);
 
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -43,9 +43,9 @@ namespace TelleTix.Tests
             var ctx = await incoming;
             var body = new MemoryStream();
             await ctx.Request.InputStream.CopyToAsync(body);
-            var sent = MessagePackSerializer.Deserialize<TalvoTorWebModelsPursesCreateModel>(body.ToArray(), options);
+            var sent = MessagePack.MessagePackSerializer.Deserialize<TalvoTorWebModelsPursesCreateModel>(body.ToArray(), options);
             ctx.Response.ContentType = serializer.MimeType;
-            var answer = MessagePackSerializer.Serialize(new TalvoTorWebModelsCreateResult(42), options);
+            var answer = MessagePack.MessagePackSerializer.Serialize(new TalvoTorWebModelsCreateResult(42), options);
             await ctx.Response.OutputStream.WriteAsync(answer, 0, answer.Length);
             ctx.Response.Close();
 
@@ -56,16 +56,6 @@ namespace TelleTix.Tests
             Assert.Equal(serializer.MimeType, ctx.Request.ContentType);
             Assert.Equal(TalvoTorWebModelsPursesCreateModel.TypeEnum.NUMBER_1, sent.Type);
             Assert.Equal("savings", sent.Notes);
-        }
-
-        /// <summary>The app's wire format (as MsgPackApiSerializer writes it, which is not in the build yet).</summary>
-        private class WireSerializer : Api.Core.IApiSerializer
-        {
-            private readonly MessagePackSerializerOptions _options;
-            public WireSerializer(MessagePackSerializerOptions options) => _options = options;
-            public string MimeType => "application/x-lz4-msgpack2";
-            public byte[] Serialize<T>(T obj) => MessagePackSerializer.Serialize(obj, _options);
-            public T Deserialize<T>(RestSharp.Portable.IRestResponse data) => MessagePackSerializer.Deserialize<T>(data.RawBytes, _options);
         }
     }
 }
