@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using TelleTix.Core.Ioc;
 using TelleTix.Core.Logging;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
@@ -7,7 +8,7 @@ using FlowDirection = Xamarin.Forms.FlowDirection;
 
 namespace App.Core
 {
-    public abstract class AppBase : Application
+    public abstract class AppBase : Xamarin.Forms.Application
     {
         public event EventHandler OnStartEvent;
         public event EventHandler OnSleepEvent;
@@ -17,6 +18,9 @@ namespace App.Core
         {
             // Android resizes the window for the soft keyboard, keeping inputs above it.
             Xamarin.Forms.PlatformConfiguration.AndroidSpecific.Application.UseWindowSoftInputModeAdjust(On<Xamarin.Forms.PlatformConfiguration.Android>(), WindowSoftInputModeAdjust.Resize);
+            // The app model shows the first page when the app starts and follows its sleep and
+            // resume.
+            Resolver.Resolve<Model.AppModel>().Attach(this);
         }
 
 

@@ -5,7 +5,7 @@ namespace App.Core.Caching
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Text;
-	using Api.Core;
+	using global::Api.Core;
 	using App.Core.DevicePlatform;
 	using App.Core.Security;
 	using App.Utils.Serialization;

@@ -37,7 +37,7 @@ namespace App.Core.Model
         /// Implementations fetch fresh data and publish it; the mode is passed through unchanged to
         /// the loader.
         /// </summary>
-        public abstract Task Load(ApiRequestMode mode = ApiRequestMode.None);
+        public abstract Task Load(ApiRequestMode mode = ApiRequestMode.Default);
     }
 
     /// <summary>
@@ -73,14 +73,14 @@ namespace App.Core.Model
         /// because in wp context.Post deadlocks the app.
         /// </summary>
         // ReSharper disable once MemberCanBePrivate.Global
-        public Task StartBackgroundLoad(ApiRequestMode mode = ApiRequestMode.None)
+        public Task StartBackgroundLoad(ApiRequestMode mode = ApiRequestMode.Default)
         {
             // Task.Run moves the load off the caller's context, and the wrapper swallows API
             // exceptions, so a failed background load leaves Data unchanged.
             return Task.Run(() => ApiExceptionIgnoreTaskHelper.Wrap(Load(mode)));
         }
 
-        public override async Task Load(ApiRequestMode mode = ApiRequestMode.None)
+        public override async Task Load(ApiRequestMode mode = ApiRequestMode.Default)
         {
             var data = await _func(User, mode).ConfigureAwait(false);
 
@@ -99,7 +99,7 @@ namespace App.Core.Model
         /// <summary>
         /// Loads the data and returns it.
         /// </summary>
-        public async Task<TVal> Get(ApiRequestMode mode = ApiRequestMode.None)
+        public async Task<TVal> Get(ApiRequestMode mode = ApiRequestMode.Default)
         {
             await Load(mode).ConfigureAwait(false);
             return Data;

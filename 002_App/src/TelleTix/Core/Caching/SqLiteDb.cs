@@ -62,7 +62,7 @@ namespace TelleTix.Core.Caching
                 Logger.Exception(this, e);
                 // A file that cannot be opened with this key is deleted and created again, and its
                 // cached data is lost.
-                if (e.Result == SQLite3.Result.NotADatabase)
+                if (e.Result == SQLite3.Result.NonDBFile)
                 {
                     Remove();
                     Init();

@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading.Tasks;
+using Api.Core;
+using App.Core.Exceptions;
+using TelleTix.Core.Caching;
+
+namespace App.Core.Model
+{
+    /// <summary>
+    /// A value loaded through the user's API on every load, kept in memory only.
+    /// </summary>
+    public class ItemDataSource<T> : LoadableData<T>
+    {
+        public ItemDataSource(UserModel user, Func<UserModel, ApiRequestMode, Task<T>> func) : base(user, func)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A list loaded through the user's API on every load; Items is empty until a load succeeds.
+    /// </summary>
+    public class ListDataSource<T> : LoadableData<List<T>>
+    {
+        public ListDataSource(UserModel user, Func<UserModel, ApiRequestMode, Task<List<T>>> func) : base(user, func)
+        {
+        }
+
+        public List<T> Items => Data ?? new List<T>();
+
+        protected override void SetData(List<T> data)
+        {
+            base.SetData(data);
+            NotifyPropertyChanged(nameof(Items));
+        }
+    }
+
+    /// <summary>
+    /// A value kept in the user's (or the common) cache and answered by ApiRequestMode: from the
+    /// cache, from the API, or from both.
+    /// </summary>
+    public class CacheableItemDataSource<T> : ItemDataSource<T>
+    {
+        private readonly DataSourceCache<T> _cache;
+
+        public CacheableItemDataSource(IAsyncCache cache, UserModel user, Func<UserModel, ApiRequestMode, Task<T>> func,
+            TimeSpan? validity = null, bool isCultureDependent = false)
+            : this(cache, user, null, func, validity, isCultureDependent)
+        {
+        }
+
+        /// <param name="key">The cache entry's key; without one, the key is the item type's name.</param>
+        /// <param name="isCultureDependent">The value holds texts of the UI language, so each
+        /// language has its own entry.</param>
+        public CacheableItemDataSource(IAsyncCache cache, UserModel user, string key, Func<UserModel, ApiRequestMode, Task<T>> func,
+            TimeSpan? validity = null, bool isCultureDependent = false)
+            : base(user, func)
+        {
+            _cache = new DataSourceCache<T>(cache, key ?? typeof(T).FullName, validity, isCultureDependent);
+        }
+
+        public override Task Load(ApiRequestMode mode = ApiRequestMode.Default)
+            => _cache.Load(mode, m => _func(User, m), SetData);
+
+        /// <summary>
+        /// Marks the stored value stale, so the next Default load asks the API.
+        /// </summary>
+        public virtual void InvalidateCache() => _cache.Invalidate();
+
+        /// <summary>
+        /// Stores the value as if the API had answered it, and shows it.
+        /// </summary>
+        public void AddToCache(T value)
+        {
+            _cache.Add(value);
+            SetData(value);
+        }
+    }
+
+    /// <summary>
+    /// A list kept in the user's (or the common) cache and answered by ApiRequestMode: from the
+    /// cache, from the API, or from both.
+    /// </summary>
+    public class CacheableListDataSource<T> : ListDataSource<T>
+    {
+        private readonly DataSourceCache<List<T>> _cache;
+
+        public CacheableListDataSource(IAsyncCache cache, UserModel user, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
+            TimeSpan? validity = null, bool isCultureDependent = false)
+            : this(cache, user, null, func, validity, isCultureDependent)
+        {
+        }
+
+        /// <param name="key">The cache entry's key; without one, the key is the list's item type.</param>
+        /// <param name="isCultureDependent">The list holds texts of the UI language, so each
+        /// language has its own entry.</param>
+        public CacheableListDataSource(IAsyncCache cache, UserModel user, string key, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
+            TimeSpan? validity = null, bool isCultureDependent = false)
+            : base(user, func)
+        {
+            _cache = new DataSourceCache<List<T>>(cache, key ?? "List_" + typeof(T).FullName, validity, isCultureDependent);
+        }
+
+        public override Task Load(ApiRequestMode mode = ApiRequestMode.Default)
+            => _cache.Load(mode, m => _func(User, m), SetData);
+
+        /// <summary>
+        /// Marks the stored list stale, so the next Default load asks the API.
+        /// </summary>
+        public virtual void InvalidateCache() => _cache.Invalidate();
+
+        /// <summary>
+        /// Stores the list as if the API had answered it, and shows it.
+        /// </summary>
+        public void AddToCache(List<T> value)
+        {
+            _cache.Add(value);
+            SetData(value);
+        }
+    }
+
+    /// <summary>
+    /// The cache side of a cacheable source: one entry, its validity and the rules of each mode.
+    /// </summary>
+    internal class DataSourceCache<TVal>
+    {
+        /// <summary>
+        /// Concurrent loads of one entry share one run.
+        /// </summary>
+        private static readonly App.Utils.SingletonTaskExecutor Executor = new App.Utils.SingletonTaskExecutor();
+
+        private readonly IAsyncCache _cache;
+        private readonly string _key;
+        private readonly TimeSpan _validity;
+        private readonly bool _isCultureDependent;
+
+        public DataSourceCache(IAsyncCache cache, string key, TimeSpan? validity, bool isCultureDependent)
+        {
+            _cache = cache;
+            _key = key;
+            _validity = validity ?? LoadableData.ListValidity;
+            _isCultureDependent = isCultureDependent;
+        }
+
+        private string Key => _isCultureDependent ? _key + "_" + CultureInfo.CurrentUICulture.Name : _key;
+
+        public Task Load(ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
+        {
+            var key = Key;
+            return Executor.Execute(async () =>
+            {
+                await LoadImpl(key, mode, fetch, publish).ConfigureAwait(false);
+                return true;
+            }, key + "_" + mode);
+        }
+
+        private async Task LoadImpl(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
+        {
+            var cached = mode == ApiRequestMode.Refresh ? null : await _cache.Get<TVal>(key).ConfigureAwait(false);
+            var hasCached = cached != null && cached.Item != null;
+
+            switch (mode)
+            {
+                case ApiRequestMode.CacheOnly:
+                    if (!hasCached)
+                        throw new ViewModelInitException(null);
+                    publish(cached.Item);
+                    return;
+
+                case ApiRequestMode.CacheElseWeb:
+                    if (hasCached)
+                    {
+                        publish(cached.Item);
+                        return;
+                    }
+                    break;
+
+                case ApiRequestMode.WhenFailedIfNoCache:
+                    try
+                    {
+                        await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
+                    }
+                    catch (Exception) when (hasCached)
+                    {
+                        publish(cached.Item);
+                    }
+                    return;
+
+                case ApiRequestMode.CacheAndTryToUpdate:
+                    if (hasCached)
+                    {
+                        publish(cached.Item);
+                        try
+                        {
+                            await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
+                        }
+                        catch (Exception)
+                        {
+                            // The cached value stays shown.
+                        }
+                        return;
+                    }
+                    break;
+
+                case ApiRequestMode.Refresh:
+                    break;
+
+                default:
+                    if (hasCached && cached.IsActual())
+                    {
+                        publish(cached.Item);
+                        return;
+                    }
+                    break;
+            }
+
+            await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
+        }
+
+        private async Task FetchAndStore(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
+        {
+            var data = await fetch(mode).ConfigureAwait(false);
+
+            // Nothing is stored for a failed answer.
+            if (data == null)
+                throw new ViewModelInitException(null);
+
+            await _cache.Add(key, new CachedItem<TVal>(data, _validity)).ConfigureAwait(false);
+            publish(data);
+        }
+
+        public void Invalidate() => _cache.Invalidate(Key);
+
+        public void Add(TVal value) => _cache.Add(Key, new CachedItem<TVal>(value, _validity));
+    }
+
+    /// <summary>
+    /// Sources made on demand, one per key, so every caller asking for the same key shares it.
+    /// </summary>
+    public class DataSourceBag
+    {
+        private readonly ConcurrentDictionary<string, object> _sources = new ConcurrentDictionary<string, object>();
+        private readonly IAsyncCache _cache;
+        private readonly UserModel _user;
+
+        public DataSourceBag(IAsyncCache cache, UserModel user)
+        {
+            _cache = cache;
+            _user = user;
+        }
+
+        public T GetOrCreate<T>(string key, Func<T> create)
+        {
+            return (T)_sources.GetOrAdd(key, _ => create());
+        }
+
+        /// <summary>
+        /// The key names the source and its cache entry.
+        /// </summary>
+        public CacheableItemDataSource<T> GetItemDs<T>(string key, Func<UserModel, ApiRequestMode, Task<T>> func,
+            TimeSpan? validity = null, bool isCultureDependent = false)
+        {
+            return GetOrCreate(key, () => new CacheableItemDataSource<T>(_cache, _user, key, func, validity, isCultureDependent));
+        }
+
+        public CacheableListDataSource<T> GetListDs<T>(string key, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
+            TimeSpan? validity = null, bool isCultureDependent = false)
+        {
+            return GetOrCreate(key, () => new CacheableListDataSource<T>(_cache, _user, key, func, validity, isCultureDependent));
+        }
+    }
+}
