@@ -21,7 +21,6 @@ using TelleTix.Core.Settings;
 using TelleTix.Extensions;
 using TelleTix.Push;
 using TalvoTor.Api.Core.WmDebt;
-using TalvoTor.Api.Requests.Services;
 using Xamarin.Forms;
 using Api.Core.Exceptions;
 using Api.Core.Requests;
@@ -248,14 +247,14 @@ namespace TelleTix.Core.Model
 						CaldeTorGroups = nv >= 0 ? nv : 0;
 					}
 
-					await UpdateCaldeTorGroups(ApiRequestMode.WhenFailed).ConfigureAwait(false);
+					await UpdateCaldeTorGroups(ApiRequestMode.WhenFailedIfNoCache).ConfigureAwait(false);
 					break;
 				}
 				case 131:
 				{
 					CaldeTorNotifications = 0;
 					await Task.Delay(2000);
-					await UpdateCaldeTorNotifications(ApiRequestMode.WhenFailed).ConfigureAwait(false);
+					await UpdateCaldeTorNotifications(ApiRequestMode.WhenFailedIfNoCache).ConfigureAwait(false);
 					break;
 				}
 				case 110:
@@ -369,11 +368,11 @@ namespace TelleTix.Core.Model
 
 		private async Task UpdateWmDebt(ApiRequestMode m = ApiRequestMode.WhenFailedIfNoCache)
 		{
-			_user.WmDebt.GetCreditLines()
+			_user.WmDebt.GetCreditLines(CreditOperationTypes.To, CreditLineStates.All)
 				.StartBackgroundLoad();
-			_user.WmDebt.GetMyLoansItem()
+			_user.WmDebt.GetMyLoansItem(CreditOperationTypes.To, true)
 				.StartBackgroundLoad();
-			_user.WmDebt.GetTenders()
+			_user.WmDebt.GetTenders(CreditOperationTypes.To)
 				.StartBackgroundLoad();
 		}
 

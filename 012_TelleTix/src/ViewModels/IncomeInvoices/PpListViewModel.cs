@@ -6,7 +6,6 @@ using Api.Core;
 using App.Extensions;
 using App.Utils;
 using DynamicData.Binding;
-using Mvvm;
 using Resx;
 using TelleTix.Cells;
 using TelleTix.Core.Model;
@@ -14,7 +13,6 @@ using TelleTix.Extensions;
 using TelleTix.ImageHelper;
 using TelleTix.Models.IncomeInvoices;
 using TelleTix.Pages;
-using TelleTix.Utils;
 using TelleTix.ViewModels.OutgoingInvoices;
 using TelleTix.Views;
 using Xamarin.Forms;
@@ -44,7 +42,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
             Title = SR.IncomingInvoice_List_Title;
             Icon = "assets/all/tabs/tabs_income_invoices.png";
 
-            UpdateType = AppModelBase.IncomingInvoicesDifference;
+            UpdateType = UpdateTimes.UpdateTimesIds.IncomingInvoices;
 
             AddMainAction(SR.Invoice_List_Issue, Fab.Add, new Command(async () =>
             {

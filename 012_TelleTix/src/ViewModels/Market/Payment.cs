@@ -117,7 +117,7 @@ namespace TelleTix.ViewModels.Market
 
             // Only a forced hard reload is passed on; every other mode becomes Default for the
             // wallet load.
-            mode = mode == ApiRequestMode.OnlyHard ? mode : ApiRequestMode.Default;
+            mode = mode == ApiRequestMode.Refresh ? mode : ApiRequestMode.Default;
 
             var pursesLoadTask = _user.Purses.WmPurses.Load(mode);
 
@@ -570,7 +570,7 @@ namespace TelleTix.ViewModels.Market
             // without the profile lookup.
             _sett.MarketEmail = _email.Value;
 
-            await Navigation.PushAsync<Confirm>((vm, page) =>
+            await Navigation.PushAsync<TelleTix.ViewModels.Market.Confirm>((vm, page) =>
             {
                 vm.ConfirmationMethods = res.ConfirmationMethods;
                 vm.Item = Item;

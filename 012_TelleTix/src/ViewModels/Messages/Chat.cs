@@ -38,7 +38,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using TelleTix.ViewModels.AuthRequest;
-using TelleTix.ViewModels.Files;
 using TelleTix.ViewModels.OutgoingInvoices;
 using TelleTix.ViewModels.Share;
 using TelleTix.ViewModels.WmFiles;
@@ -534,7 +533,7 @@ namespace TelleTix.ViewModels.Messages
 
             InitActivityDate();
 
-            await ApiExceptionIgnoreTaskHelper.Wrap(_user.Correspondents.Load(ApiRequestMode.CacheFirst)).ConfigureAwait(false);
+            await ApiExceptionIgnoreTaskHelper.Wrap(_user.Correspondents.Load(ApiRequestMode.CacheElseWeb)).ConfigureAwait(false);
             var src = _user.Correspondents.Items.FirstOrDefault(x => x.Wmid == DataSource.Wmid);
             if (src != null)
             {
@@ -918,7 +917,7 @@ namespace TelleTix.ViewModels.Messages
                 return;
             }
 
-            if (result.SendingState == SendingStates.Error)
+            if (result.SendingState == SendingStates.Failed)
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {

@@ -12,7 +12,6 @@ using App.Utils;
 using DynamicData;
 using DynamicData.Binding;
 using IO.Swagger.Model;
-using App.Core.Helpers;
 using Resx;
 using Xamarin.Forms;
 using TelleTix.Core;
@@ -126,7 +125,7 @@ namespace TelleTix.ViewModels.Messages
         protected override async Task LoadData(ApiRequestMode mode)
         {
             if (NavigateToChatIfOnlyOneNew)
-                mode = ApiRequestMode.Auto;
+                mode = ApiRequestMode.Default;
 
             await base.LoadData(mode).ConfigureAwait(true);
 

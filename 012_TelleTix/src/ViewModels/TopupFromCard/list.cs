@@ -8,7 +8,6 @@ using TelleTix.Models;
 using TelleTix.Cells;
 using TelleTix.Core.Model;
 using TelleTix.Core.Extensions;
-using TelleTix.Controls.Extensions;
 using IO.Swagger.Model;
 using TelleTix.ViewModels.WmToPurse;
 using DynamicData;
@@ -92,7 +91,7 @@ namespace TelleTix.ViewModels.TopupFromCard
         protected override async Task SubmitAction()
         {
             var res = await _user.Purses.GetTopupFromCardCurrencies(_number.Value)
-                 .Get(Api.Core.ApiRequestMode.Normal).ConfigureAwait(true);
+                 .Get(Api.Core.ApiRequestMode.Default).ConfigureAwait(true);
             // A null or empty currency list means top-up is not possible for this card, so the
             // user is told and stays on this page.
             if (res is null || res.Count == 0)
@@ -103,7 +102,7 @@ namespace TelleTix.ViewModels.TopupFromCard
             {
                 // The number, target purse and fetched currencies are passed on so the next page
                 // does not query the server again.
-                await Navigation.PushAsync<Index>(
+                await Navigation.PushAsync<TelleTix.ViewModels.TopupFromCard.Index>(
                     init: (vm, p) =>
                     {
                         vm.Number = _number.Value;

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using App.Utils;
-using TelleTix.Controls.ViewModels;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Core;
 using TelleTix.Core.Attributes;
@@ -199,7 +198,7 @@ namespace TelleTix.Controls.Models.FormFields
             {
                 IsCorrPursesLoading = true;
                 var source = _user.Purses.GetUserPurses(wmid);
-                await source.Load(ApiRequestMode.Normal).ConfigureAwait(false);
+                await source.Load(ApiRequestMode.Default).ConfigureAwait(false);
                 return source.ToList();
             }
             catch (Exception)

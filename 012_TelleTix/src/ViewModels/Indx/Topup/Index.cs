@@ -13,9 +13,7 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
 using TelleTix.Pages;
-using TelleTix.PlatformLibraries;
 using TelleTix.ViewModels.Purses;
-using TelleTix.ViewModels.Wallet.TopupCard;
 using TalvoTorWebModelsInitiateTransactionResult = IO.Swagger.Model.TalvoTorWebModelsInitiateTransactionResult;
 using TalvoTorWebModelsIndxTopupModel = IO.Swagger.Model.TalvoTorWebModelsIndxTopupModel;
 using TalvoTorWebModelsPayInvoiceInitiatePayInvoiceModel = IO.Swagger.Model.TalvoTorWebModelsPayInvoiceInitiatePayInvoiceModel;
@@ -93,7 +91,7 @@ namespace TelleTix.ViewModels.Indx.Topup
 		{
 			ToolId = 0;
 			// Any mode other than AlwaysCheckUpdates falls back to Auto.
-			var purses = _user.Purses.WmPurses.Load(mode == ApiRequestMode.AlwaysCheckUpdates ? mode : ApiRequestMode.Auto);
+			var purses = _user.Purses.WmPurses.Load(mode == ApiRequestMode.Refresh ? mode : ApiRequestMode.Default);
 			await Task.WhenAll(new[] {purses}).ConfigureAwait(true);
 			
 			var allItems = _user.Purses.WmPurses.ToList();

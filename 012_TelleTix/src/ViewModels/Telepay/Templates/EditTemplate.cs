@@ -1,5 +1,4 @@
 using App.Core.Exceptions;
-using App.Core.Icon;
 using App.Core.Localization;
 using App.Core.Model;
 using App.Core.Validation;
@@ -10,8 +9,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using TelleTix.Api.Telepay;
-using TelleTix.CommonDataModels.Services;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
@@ -52,8 +49,8 @@ namespace TelleTix.ViewModels.Telepay.Templates
 
             // In Cached mode only the cache is read. Every other mode is turned into Auto for both
             // requests.
-            var contractorsTask = _user.Telepay.Contractors.GetContractor(ds.ContractorId, mode == Api.Core.ApiRequestMode.Cached ? mode : Api.Core.ApiRequestMode.Auto);
-            var categoriesTask = _user.Telepay.Categories.Load(mode == Api.Core.ApiRequestMode.Cached ? mode : Api.Core.ApiRequestMode.Auto);
+            var contractorsTask = _user.Telepay.Contractors.GetContractor(ds.ContractorId, mode == Api.Core.ApiRequestMode.CacheOnly ? mode : Api.Core.ApiRequestMode.Default);
+            var categoriesTask = _user.Telepay.Categories.Load(mode == Api.Core.ApiRequestMode.CacheOnly ? mode : Api.Core.ApiRequestMode.Default);
 
             await Task.WhenAll(contractorsTask, categoriesTask).ConfigureAwait(true);
 

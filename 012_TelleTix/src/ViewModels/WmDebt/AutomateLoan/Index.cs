@@ -155,7 +155,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 			{
 				// Offline there is no way to create a purse, so page setup fails with a message
 				// instead of asking.
-				if (mode == ApiRequestMode.Offline)
+				if (mode == ApiRequestMode.CacheOnly)
 				{
 					throw new ViewModelInitException(SR.Transaction_Create_YouHaveNoAppropriatePurses);
 				}
@@ -220,7 +220,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 
 			var res = await _user.WmDebt.AutomateLoanInitiate(request).ConfigureAwait(true);
 
-			await Navigation.PushAsync<Confirm>((v, page) =>
+			await Navigation.PushAsync<TelleTix.ViewModels.WmDebt.AutomateLoan.Confirm>((v, page) =>
 			{
 				v.Details = res;
 				v.Item = Item;
