@@ -423,6 +423,13 @@ namespace Xamarin.Forms.Platform.Android
 		public static Color ToColor(this AColor color) => Color.FromRgba(color.R, color.G, color.B, color.A);
 	}
 
+	public static class PlatformConfigurationExtensions
+	{
+		public static IPlatformElementConfiguration<PlatformConfiguration.Android, T> OnThisPlatform<T>(this T element)
+			where T : Element, IElementConfiguration<T>
+			=> element.On<PlatformConfiguration.Android>();
+	}
+
 	public static class ContextExtensions
 	{
 		public static float ToPixels(this AContext self, double dp) => (float)Math.Round(dp * self.Resources.DisplayMetrics.Density);

@@ -146,6 +146,64 @@ namespace Android.Graphics
 		public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
 		public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(dstWidth, dstHeight, src.BitmapConfig);
 
+		/// <summary>Writes the pixels as a PNG (8-bit RGBA, stored without compression); other formats are not served here.</summary>
+		public bool Compress(CompressFormat format, int quality, Stream stream)
+		{
+			if (format != CompressFormat.Png)
+				return false;
+			var raw = new MemoryStream();
+			for (var y = 0; y < Height; y++)
+			{
+				raw.WriteByte(0);
+				for (var x = 0; x < Width; x++)
+				{
+					var c = _pixels[y * Width + x];
+					raw.WriteByte((byte)(c >> 16)); raw.WriteByte((byte)(c >> 8)); raw.WriteByte((byte)c); raw.WriteByte((byte)(c >> 24));
+				}
+			}
+			var data = raw.ToArray();
+			var z = new MemoryStream();
+			z.WriteByte(0x78); z.WriteByte(0x01);
+			for (var at = 0; at < data.Length || at == 0; at += 65535)
+			{
+				var n = Math.Min(65535, data.Length - at);
+				z.WriteByte((byte)(at + n >= data.Length ? 1 : 0));
+				z.WriteByte((byte)n); z.WriteByte((byte)(n >> 8)); z.WriteByte((byte)~n); z.WriteByte((byte)(~n >> 8));
+				z.Write(data, at, n);
+			}
+			uint a = 1, b = 0;
+			foreach (var d in data) { a = (a + d) % 65521; b = (b + a) % 65521; }
+			WriteBE(z, (int)((b << 16) | a));
+			stream.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
+			var ihdr = new MemoryStream();
+			WriteBE(ihdr, Width); WriteBE(ihdr, Height);
+			ihdr.Write(new byte[] { 8, 6, 0, 0, 0 }, 0, 5);
+			Chunk(stream, "IHDR", ihdr.ToArray());
+			Chunk(stream, "IDAT", z.ToArray());
+			Chunk(stream, "IEND", new byte[0]);
+			return true;
+		}
+
+		static void Chunk(Stream s, string type, byte[] data)
+		{
+			WriteBE(s, data.Length);
+			var body = new byte[4 + data.Length];
+			for (var i = 0; i < 4; i++) body[i] = (byte)type[i];
+			Array.Copy(data, 0, body, 4, data.Length);
+			s.Write(body, 0, body.Length);
+			var crc = 0xFFFFFFFFu;
+			foreach (var x in body)
+			{
+				crc ^= x;
+				for (var k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
+			}
+			WriteBE(s, (int)~crc);
+		}
+
+		static void WriteBE(Stream s, int v) { s.WriteByte((byte)(v >> 24)); s.WriteByte((byte)(v >> 16)); s.WriteByte((byte)(v >> 8)); s.WriteByte((byte)v); }
+
+		public enum CompressFormat { Jpeg = 0, Png = 1, Webp = 2 }
+
 		public sealed class Config : Java.Lang.Object
 		{
 			Config(string name) { Name = name; }

@@ -668,6 +668,13 @@ namespace Android.Widget
 		public RadioButton(Context context) : base(context) { }
 	}
 
+	public class ImageView : View
+	{
+		public ImageView(Context context) : base(context) { }
+		public Android.Graphics.ColorFilter ColorFilter { get; private set; }
+		public void SetColorFilter(Android.Graphics.Color color) => ColorFilter = new Android.Graphics.PorterDuffColorFilter(color, Android.Graphics.PorterDuff.Mode.SrcAtop);
+	}
+
 	public class SearchView : LinearLayout
 	{
 		public SearchView(Context context) : base(context) { }

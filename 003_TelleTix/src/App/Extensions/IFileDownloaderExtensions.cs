@@ -27,8 +27,8 @@ public static class IFileDownloaderExtensions
         try {
             progress.Show();
             var s=await (cache
-                            ? downloader.DownloadToCache(url,fileName,(percent) => progress.UpdateProgress(percent),size,cts.Token)
-                            : downloader.Download(url,fileName,(percent) => progress.UpdateProgress(percent),size,cts.Token)
+                            ? downloader.DownloadToCache(url,fileName,(percent) => progress.PercentComplete = percent,size,cts.Token)
+                            : downloader.Download(url,fileName,(percent) => progress.PercentComplete = percent,size,cts.Token)
                         ).ConfigureAwait(true);
             // A message in the result is shown even when the download succeeds.
             if(s?.Message!=null) {

@@ -100,7 +100,7 @@ public class FingerprintService
         }
         catch (Exception e)
         {
-            e.Report();
+            Tracker.Report(e);
         }
     }
 
@@ -150,7 +150,7 @@ public class FingerprintService
             }
         }
         catch(Exception e) {
-            e.Report();
+            Tracker.Report(e);
         }
     }
 }

@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using App.Domain.Models;
 using TelleTix.Converters;
 

@@ -101,7 +101,7 @@ namespace TelleTix.Cells
 			BackgroundColor = Colors.GroupHeaderBackgroundColor;
 
 			// An empty "Title" turns into zero height, so untitled groups take no vertical space.
-			SetBinding(HeightRequestProperty, "Title", converter: InstancedValueConverter<EmptyToZeroHeightConverter>.Instance);
+			this.SetBinding(HeightRequestProperty, "Title", converter: InstancedValueConverter<EmptyToZeroHeightConverter>.Instance);
 		}
 	}
 
@@ -120,7 +120,7 @@ namespace TelleTix.Cells
 			VerticalOptions = LayoutOptions.Start;
 
 			// The label is hidden when "FormattedDetails" is empty, so it adds no blank line.
-			SetBinding(FormattedTextProperty, "FormattedDetails");
+			this.SetBinding(FormattedTextProperty, "FormattedDetails");
             this.SetBinding(IsVisibleProperty, "FormattedDetails", converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 		}
 	}
@@ -143,7 +143,7 @@ namespace TelleTix.Cells
             FontFamily = Styling.FontFamily;
             TextColor = Colors.MenuItemTextColor;
 
-            SetBinding(FormattedTextProperty, b);
+            this.SetBinding(FormattedTextProperty, b);
         }
 	}
 
@@ -156,7 +156,7 @@ namespace TelleTix.Cells
             FontSize = Styling.ListItemTitleFontSize;
             TextColor = Colors.DetailsListItemTitleTextColor;
 
-            SetBinding(TextProperty, "Label");
+            this.SetBinding(TextProperty, "Label");
         }
 	}
 
@@ -171,10 +171,10 @@ namespace TelleTix.Cells
 
 			// Cache duration and the load-error command come from the item. Transformations get
 			// the same "ImagePath" as Source.
-			SetBinding(CacheDurationProperty, "ImageCacheDuration");
-			SetBinding(SourceProperty, "ImagePath");
-			SetBinding(ErrorCommandProperty, "ImageLoadErrorCommand");
-			SetBinding(TransformationsProperty, "ImagePath", converter: InstancedValueConverter<ListItemImageTransformationConverter>.Instance);
+			this.SetBinding(CacheDurationProperty, "ImageCacheDuration");
+			this.SetBinding(SourceProperty, "ImagePath");
+			this.SetBinding(ErrorCommandProperty, "ImageLoadErrorCommand");
+			this.SetBinding(TransformationsProperty, "ImagePath", converter: InstancedValueConverter<ListItemImageTransformationConverter>.Instance);
 		}
 	}
 
@@ -188,7 +188,7 @@ namespace TelleTix.Cells
             TextColor = Colors.ListItemDateTextColor;
 			VerticalOptions = LayoutOptions.Start;
 
-			SetBinding(TextProperty, "DateText");
+			this.SetBinding(TextProperty, "DateText");
             // Items with empty "DateText" show no date label.
             this.SetBinding(IsVisibleProperty, "DateText", converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 		}
@@ -203,7 +203,7 @@ namespace TelleTix.Cells
             FontSize = Styling.ListItemDetailFontSize;
             TextColor = Colors.ListItemDetailTextColor;
 
-			SetBinding(FormattedTextProperty, "FormattedDetails");
+			this.SetBinding(FormattedTextProperty, "FormattedDetails");
 		}
 	}
 
@@ -216,7 +216,7 @@ namespace TelleTix.Cells
 			WidthRequest = size;
 			Margin = margin;
 
-			SetBinding(SourceProperty, "ImagePath");
+			this.SetBinding(SourceProperty, "ImagePath");
 		}
 	}
 
@@ -229,7 +229,7 @@ namespace TelleTix.Cells
             FontFamily = Styling.FontFamily;
             TextColor = Colors.ListItemTitleTextColor;
 
-			SetBinding(FormattedTextProperty, "FormattedText");
+			this.SetBinding(FormattedTextProperty, "FormattedText");
 		}
 	}
 
@@ -242,9 +242,9 @@ namespace TelleTix.Cells
             HeightRequest = size;
             Margin = margin;
 
-            SetBinding(SourceProperty, "StatusImage");
+            this.SetBinding(SourceProperty, "StatusImage");
             // The status icon is hidden whenever "StatusImage" is null.
-            SetBinding(IsVisibleProperty, "StatusImage", converter: InstancedValueConverter<NotNullConverter>.Instance);
+            this.SetBinding(IsVisibleProperty, "StatusImage", converter: InstancedValueConverter<NotNullConverter>.Instance);
         }
 	}
 }

@@ -13,7 +13,7 @@ namespace TelleTix.Cells
 	{
 		protected NavigatableListItemCell()
 		{
-			this.SetBinding(CommandProperty, nameof(TargetItem.NavigateCommand));
+			this.SetBinding(CommandProperty, nameof(IHaveNavigateCommand.NavigateCommand));
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace TelleTix.Controls
         /// The frame is a circle of diameter size; the property path b defaults to the ImagePath
         /// member name and is reused by every binding below.
         /// </summary>
-        public ActionImageFrame(double size, View inner, string b = nameof(FormField.ImagePath))
+        public ActionImageFrame(double size, View inner, string b = nameof(Models.DetailsFields.ImageField.ImagePath))
         {
             _b = b;
             IsClippedToBounds = true;

@@ -13,7 +13,7 @@ namespace TelleTix.Controls
         /// <summary>
         /// Binds to the Items member by default.
         /// </summary>
-        public AppCollectionView(DataTemplate dt) : this(dt, nameof(MainApiViewModel.Items))
+        public AppCollectionView(DataTemplate dt) : this(dt, nameof(TelleTix.ViewModels.ListViewModelBase<object>.Items))
         { }
         public AppCollectionView(DataTemplate dt, string itemSourceName)
         {
@@ -21,7 +21,7 @@ namespace TelleTix.Controls
             // Every item is measured, which allows rows of differing heights at extra layout cost.
             ItemSizingStrategy = ItemSizingStrategy.MeasureAllItems;
             ItemsUpdatingScrollMode = ItemsUpdatingScrollMode.KeepItemsInView;
-            this.SetBinding(IsVisibleProperty, nameof( PageWithMainApi.IsListEmpty), converter: NotConverter.Instance);
+            this.SetBinding(IsVisibleProperty, nameof(TelleTix.ViewModels.ListViewModelBase.IsListEmpty), converter: NotConverter.Instance);
             this.SetBinding(ItemsSourceProperty, itemSourceName);
             ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical);
             ItemTemplate = dt;

@@ -34,7 +34,7 @@ namespace TelleTix.Converters
 			if(!(value is UriImageSource uriSource))
 				return null;
 
-			if (uriSource.Uri.IsAvatarUrl())
+			if (SharedApiUriHelper.IsAvatarUrl(uriSource.Uri))
 				return Circle;
 
 			return null;

@@ -2,7 +2,7 @@ using Xamarin.Forms;
 
 namespace TelleTix.Core
 {
-    public class TouchEffectHelper
+    public static class TouchEffectHelper
     {
         /// <summary>
         /// All animations last 50 ms, and hover uses the pressed colour. Scale is only set when it
@@ -31,16 +31,18 @@ namespace TelleTix.Core
 
         /// <summary>
         /// Binds the command to a property path on the BindingContext, and binds the parameter to
-        /// the context itself.
+        /// the context itself. Unless allwaysActive, the view takes no touches while disabled.
         /// </summary>
-        public static void AddTouchEffect(View v, Color bg, Color pressed, string cmd, double scale = 1.0, bool native = true)
+        public static void AddTouchEffect(this View v, Color bg, Color pressed, string commandName, double scale = 1.0, bool native = true, bool allwaysActive = true)
         {
             AddEffect(v, bg, pressed, scale, native);
-            v.SetBinding(TouchEffect.TouchEff.CommandProperty, cmd);
+            v.SetBinding(TouchEffect.TouchEff.CommandProperty, commandName);
             v.SetBinding(TouchEffect.TouchEff.CommandParameterProperty, ".");
+            if (!allwaysActive)
+                v.SetBinding(VisualElement.InputTransparentProperty, new Binding(nameof(VisualElement.IsEnabled), source: v, converter: Converters.NotConverter.Instance));
         }
 
-        public static void AddTouchEffect(View v, Color bg, Color pressed, Command cmd, double scale = 1.0, bool native = true)
+        public static void AddTouchEffect(this View v, Color bg, Color pressed, Command cmd, double scale = 1.0, bool native = true)
         {
             AddEffect(v, bg, pressed, scale, native);
             // On UWP, a Button gets the command directly and the touch-effect command is not set.

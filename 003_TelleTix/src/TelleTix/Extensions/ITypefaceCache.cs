@@ -1,7 +1,5 @@
 using Android.Content;
 using Android.Graphics;
-using TelleTix.Core.Context;
-using TelleTix.Core.Repository;
 using TelleTix.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -17,6 +17,6 @@ public class EmptyLabel : Label
         FontFamily = GuiHelper.Styling.FontFamily;
         FontSize = GuiHelper.Styling.FormLabelFontSize;
 
-        this.SetBinding(TextProperty, nameof(AppPageModelBase.ListEmptyMessage));
+        this.SetBinding(TextProperty, nameof(TelleTix.ViewModels.ListViewModelBase.ListEmptyMessage));
     }
 }

@@ -27,9 +27,9 @@ namespace TelleTix.Pages
                 Add(image);
             }
             Add(new EmptyLabel());
-            // Binds to IsListEmpty on the inherited BindingContext. The int type argument only
-            // feeds nameof, so any view model with that property works.
-            SetBinding(IsVisibleProperty, nameof(global::App.ViewModels.ModelListViewModel<int>.IsListEmpty));
+            // Binds to IsListEmpty on the inherited BindingContext; any view model with that
+            // property works.
+            this.SetBinding(IsVisibleProperty, nameof(TelleTix.ViewModels.ListViewModelBase.IsListEmpty));
         }
     }
 }

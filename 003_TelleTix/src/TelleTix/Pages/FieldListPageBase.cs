@@ -25,7 +25,7 @@ public abstract class FieldListPageBase : PageBase
         };
         // Bottom padding follows MainActionVisible, so the last field is not hidden under the main
         // action button.
-        scroll.SetBinding(Layout.PaddingProperty, nameof(ViewModels.FormViewModelBase.MainActionVisible),
+        scroll.SetBinding(Xamarin.Forms.Layout.PaddingProperty, nameof(ViewModels.FormViewModelBase.MainActionVisible),
             converter: InstancedValueConverter<FabToPaddingConverter>.Instance);
 
         var toolbar = new Frame

@@ -1,4 +1,3 @@
-using App.Core.Repository;
 using Acr.UserDialogs;
 using TelleTix.ViewModels;
 using Xamarin.Forms;

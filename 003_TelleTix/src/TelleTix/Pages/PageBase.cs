@@ -60,7 +60,7 @@ namespace TelleTix.Pages
 			}
 
 			var tv = this.BindingContext is ViewModelBase tvm ? tvm.EnableTitleView : Styling.AlwaysUseTitleView;
-			NavigationPage.SetTitleView(this, tv ? new PageTitleView() : null);
+			Xamarin.Forms.NavigationPage.SetTitleView(this, tv ? new PageTitleView() : null);
 		}
 
 		void UpdateToolbar()

@@ -15,16 +15,16 @@ public class Pager : HorizontalStack
     {
         public PagerButton(string binding)
         {
-            this.SetBinding(Button.TextProperty, nameof(TelleTix.ViewModels.BindableObject.Text));
-            this.SetBinding(Button.CommandProperty, nameof(TelleTix.ViewModels.BindableObject.Command));
-            this.SetBinding(IsVisibleProperty, nameof(TelleTix.ViewModels.BindableObject.IsVisible));
-            this.SetBinding(IsEnabledProperty, nameof(TelleTix.ViewModels.BindableObject.IsEnabled));
+            this.SetBinding(Button.TextProperty, nameof(TelleTix.ViewModels.PagerButton.Text));
+            this.SetBinding(Button.CommandProperty, nameof(TelleTix.ViewModels.PagerButton.Command));
+            this.SetBinding(IsVisibleProperty, nameof(TelleTix.ViewModels.PagerButton.IsVisible));
+            this.SetBinding(IsEnabledProperty, nameof(TelleTix.ViewModels.PagerButton.IsEnabled));
             this.SetBinding(BindingContextProperty, binding);
             // Colours follow IsEnabled through converters, so a disabled button looks different
             // from an active one.
-            this.SetBinding(BackgroundColorProperty, nameof(TelleTix.ViewModels.BindableObject.IsEnabled),
+            this.SetBinding(BackgroundColorProperty, nameof(TelleTix.ViewModels.PagerButton.IsEnabled),
                 converter: InstancedValueConverter<ButtonBackgroundColorConverter>.Instance);
-            this.SetBinding(TextColorProperty, nameof(TelleTix.ViewModels.BindableObject.IsEnabled),
+            this.SetBinding(TextColorProperty, nameof(TelleTix.ViewModels.PagerButton.IsEnabled),
                 converter: InstancedValueConverter<ButtonTextColorConverter>.Instance);
             Margin = new Thickness(2, 4);
             FontSize = Styling.FormLabelFontSize;

@@ -26,9 +26,9 @@ namespace TelleTix.Pages
                       HorizontalOptions = LayoutOptions.Center,
                       FontSize = Styling.FormTextSize
                       };
-            lbl.SetBinding(Label.TextProperty, nameof(WaitingPageModel.Text));
+            lbl.SetBinding(Label.TextProperty, nameof(global::App.ViewModels.Pos.WaitingViewModel.Text));
             // The label is hidden while Text is empty.
-            lbl.SetBinding(IsVisibleProperty, nameof(WaitingPageModel.Text), converter: NotEmptyConverter.Instance);
+            lbl.SetBinding(IsVisibleProperty, nameof(global::App.ViewModels.Pos.WaitingViewModel.Text), converter: NotEmptyConverter.Instance);
             lbl.Margin = new Thickness(0, 5, 0, 0);
             var cl = new FormButton
                      {
@@ -37,9 +37,9 @@ namespace TelleTix.Pages
                      Text = SR.Alert_Confirm_Cancel,
                      Margin = new Thickness(5, 5, 5, 15)
                      };
-            cl.SetBinding(Button.CommandProperty, nameof(WaitingPageModel.CancelCommand));
+            cl.SetBinding(Button.CommandProperty, nameof(global::App.ViewModels.Pos.WaitingViewModel.CancelCommand));
             // The cancel button is shown only when the view model supplies a CancelCommand.
-            cl.SetBinding(IsVisibleProperty, nameof(WaitingPageModel.CancelCommand), converter: NotNullConverter.Instance);
+            cl.SetBinding(IsVisibleProperty, nameof(global::App.ViewModels.Pos.WaitingViewModel.CancelCommand), converter: NotNullConverter.Instance);
 
             // The spinner and label are centred together while the cancel button sits at the
             // bottom.

@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Color = Android.Graphics.Color;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.DatePicker), typeof(TelleTix.Renderers.BorderedDatePickerRenderer))]
+
 namespace TelleTix.Renderers
 {
     /// <summary>
@@ -45,7 +47,7 @@ namespace TelleTix.Renderers
                 return;
             }
 
-            var bg = new InputBackgroundDrawable(Color.Transparent.ToAndroid());
+            var bg = new InputBackgroundDrawable(Xamarin.Forms.Color.Transparent.ToAndroid());
             bg.SetPadding(Control.PaddingLeft, Control.PaddingTop, Control.PaddingRight, Control.PaddingBottom);
             Control.Background = bg;
         }

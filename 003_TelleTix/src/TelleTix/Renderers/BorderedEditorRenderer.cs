@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Color = Android.Graphics.Color;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.Views.FormFields.MyEditor), typeof(TelleTix.Renderers.BorderedEditorRenderer))]
+
 namespace TelleTix.Renderers
 {
     /// <summary>
@@ -46,7 +48,7 @@ namespace TelleTix.Renderers
                 return;
             }
 
-            var bg = new InputBackgroundDrawable(Color.Transparent.ToAndroid());
+            var bg = new InputBackgroundDrawable(Xamarin.Forms.Color.Transparent.ToAndroid());
             Control.Background = bg;
         }
     }

@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(App.Controls.ChatFrame), typeof(TelleTix.Renderers.ChatFrameRenderer))]
+
 namespace TelleTix.Renderers
 {
     /// <summary>

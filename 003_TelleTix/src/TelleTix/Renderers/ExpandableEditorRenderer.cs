@@ -10,6 +10,8 @@ using TextView = Android.Widget.TextView;
 using App.Droid.Extensions;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Views.Messages.ExpandableEditor), typeof(TelleTix.Renderers.ExpandableEditorRenderer))]
+
 namespace TelleTix.Renderers
 {
     using Xamarin.Forms.Platform.Android;

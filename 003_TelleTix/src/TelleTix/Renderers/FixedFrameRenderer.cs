@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Frame), typeof(TelleTix.Renderers.FixedFrameRenderer))]
+
 namespace TelleTix.Renderers
 {
     using Android.Content;

@@ -7,6 +7,8 @@ using TelleTix.Core.Logging;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 using Android.OS;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Label), typeof(TelleTix.Renderers.FixedLabelRenderer))]
+
 namespace TelleTix.Renderers
 {
     public class FixedLabelRenderer : LabelRenderer

@@ -3,6 +3,8 @@ using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
 using ZXing.Net.Mobile.Forms.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ZXing.Net.Mobile.Forms.ZXingScannerView), typeof(TelleTix.Renderers.FixedZXingScannerViewRenderer))]
+
 namespace TelleTix.Renderers
 {
 	public class FixedZXingScannerViewRenderer : ZXingScannerViewRenderer

@@ -3,6 +3,8 @@ using TelleTix.Core;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.Views.FormFields.MyEntry), typeof(TelleTix.Renderers.MyExtendedEntryRenderer))]
+
 namespace TelleTix.Renderers
 {
 	/// <summary>

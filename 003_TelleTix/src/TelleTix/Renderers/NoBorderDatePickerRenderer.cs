@@ -2,6 +2,8 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.Views.FormFields.MyDatePicker), typeof(TelleTix.Renderers.NoBorderDatePickerRenderer))]
+
 namespace TelleTix.Renderers
 {
     public class NoBorderDatePickerRenderer : MyDatePickerRenderer

@@ -7,7 +7,7 @@ using LabelRenderer = Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer
 using Color = Android.Graphics.Color;
 using Rect = Android.Graphics.Rect;
 
-[assembly: ExportRenderer( typeof( AutoLabelView ), typeof( TelleTix.Renderers.NoPaddingAutoSizeLabelRenderer ) )]
+[assembly: ExportRenderer( typeof( TelleTix.Pages.NoPaddingAutoSizeLabel ), typeof( TelleTix.Renderers.NoPaddingAutoSizeLabelRenderer ) )]
 
 namespace TelleTix.Renderers
 {

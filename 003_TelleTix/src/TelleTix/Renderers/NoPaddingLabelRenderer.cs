@@ -7,7 +7,7 @@ using LabelRenderer = Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer
 using Color = Android.Graphics.Color;
 using Rect = Android.Graphics.Rect;
 
-[assembly: ExportRenderer( typeof( BoundsLabel ), typeof( TelleTix.Renderers.NoPaddingLabelRenderer ) )]
+[assembly: ExportRenderer( typeof( TelleTix.Pages.NoPaddingLabel ), typeof( TelleTix.Renderers.NoPaddingLabelRenderer ) )]
 
 namespace TelleTix.Renderers
 {

@@ -4,6 +4,8 @@ using Android.Text.Method;
 using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.Views.FormFields.NumericEntry), typeof(TelleTix.Renderers.NumericExtendedEntryRenderer))]
+
 namespace TelleTix.Renderers
 {
 	/// <summary>

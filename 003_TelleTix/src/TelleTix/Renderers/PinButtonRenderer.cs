@@ -2,7 +2,7 @@ using System;
 using Android.Animation;
 using Android.Content.Res;
 using Android.Graphics.Drawables;
-using TelleTix.Core.Renderers;
+using TelleTix.Views.PinLock;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ButtonRenderer = Xamarin.Forms.Platform.Android.FastRenderers.ButtonRenderer;

@@ -1,6 +1,6 @@
 using Android.Content;
 using Android.Text;
-using TelleTix.Core.Renderers;
+using TelleTix.Controls.Views.FormFields;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ButtonRenderer = Xamarin.Forms.Platform.Android.FastRenderers.ButtonRenderer;

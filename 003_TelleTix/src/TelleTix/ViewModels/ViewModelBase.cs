@@ -63,7 +63,7 @@ namespace TelleTix.ViewModels
 
 		protected ViewModelBase()
 		{
-			FabMenuItems.CollectionChanged += (s, e) => OnPropertyChanged(nameof(FabMenuVisible));
+			FabMenuItems.CollectionChanged += (s, e) => NotifyPropertyChanged(nameof(FabMenuVisible));
 		}
 
 		public bool ShowAllFabMenuItems

@@ -3,13 +3,15 @@ using Xamarin.Forms;
 namespace App.Core.Controls
 {
 	/// <summary>
-	/// A horizontal stack built from its children in the order given.
+	/// A horizontal stack built from its children in the order given. Its children sit without gaps
+	/// until SetSpacing or SetLegacySpacing gives it some.
 	/// </summary>
 	public class HorizontalStack : StackLayout
 	{
 		public HorizontalStack(params View[] children)
 		{
 			Orientation = StackOrientation.Horizontal;
+			Spacing = 0;
 			foreach (var child in children)
 			{
 				Children.Add(child);
@@ -19,6 +21,20 @@ namespace App.Core.Controls
 		public void Add(View view)
 		{
 			Children.Add(view);
+		}
+
+		public HorizontalStack SetSpacing(double spacing)
+		{
+			Spacing = spacing;
+			return this;
+		}
+
+		/// <summary>
+		/// The gap a plain Xamarin.Forms StackLayout puts between its children (6).
+		/// </summary>
+		public HorizontalStack SetLegacySpacing()
+		{
+			return SetSpacing((double)SpacingProperty.DefaultValue);
 		}
 	}
 }

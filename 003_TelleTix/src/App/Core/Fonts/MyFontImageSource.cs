@@ -1,3 +1,6 @@
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace App.Core.Fonts
@@ -7,5 +10,21 @@ namespace App.Core.Fonts
 	/// </summary>
 	public class MyFontImageSource : FontImageSource
 	{
+		/// <summary>
+		/// The icon as a PNG stream, for the places that take stream sources; the platform's
+		/// IFontImageRenderer draws the glyph each time the stream is asked for.
+		/// </summary>
+		public StreamImageSource AsStreamImageSource()
+		{
+			return new StreamImageSource { Stream = ct => DependencyService.Get<IFontImageRenderer>().RenderAsync(this, ct) };
+		}
+	}
+
+	/// <summary>
+	/// Draws a font glyph, in its colour and size, into a PNG; only the platform can draw text.
+	/// </summary>
+	public interface IFontImageRenderer
+	{
+		Task<Stream> RenderAsync(FontImageSource source, CancellationToken ct);
 	}
 }

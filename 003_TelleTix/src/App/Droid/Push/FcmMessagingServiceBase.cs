@@ -7,7 +7,6 @@ using App.Core.DevicePlatform;
 using App.Core.Model;
 using App.Core.Push;
 using Firebase.Messaging;
-using TelleTix.Badging;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Logging;
 using TelleTix.Core.Tracking;

@@ -11,6 +11,8 @@ using ViewGroup = Android.Views.ViewGroup;
 using Resource=App.Core.Styles.ColorDictionary;
 
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.ActionImageFrame), typeof(App.Droid.Renderers.ActionImageFrameRenderer))]
+
 namespace App.Droid.Renderers
 {
     public class ActionImageFrameRenderer : ChatFrameRenderer

@@ -23,8 +23,6 @@ using Android.Graphics.Drawables;
 using TelleTix;
 using TelleTix.Views.Layout;
 using AndroidX.AppCompat.App;
-using CategoryOfGoodsFilters;
-using TelleTix.ContentPage;
 using Android.Views;
 using static TelleTix.GuiHelper;
 using TelleTix.Extensions;
@@ -38,6 +36,8 @@ using PorterDuff = Android.Graphics.PorterDuff;
 
 using Object = Java.Lang.Object;
 using App.Droid.Extensions;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.NavigationPage), typeof(App.Droid.renderers.BadgeNavigationPageRenderer))]
 
 namespace App.Droid.renderers
 {

@@ -8,6 +8,8 @@ using AButton = Android.Widget.Button;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.CheckBox), typeof(App.Droid.Renderers.FixedCheckBoxRenderer))]
+
 namespace App.Droid.Renderers
 {
     public class FixedCheckBoxRenderer : CheckBoxRenderer

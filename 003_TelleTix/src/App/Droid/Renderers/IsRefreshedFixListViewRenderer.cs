@@ -18,6 +18,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Essentials;
 using App.Droid.Extensions;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.ListView), typeof(App.Droid.Renderers.IsRefreshedFixListViewRenderer))]
+
 namespace App.Droid.Renderers
 {
     public class IsRefreshedFixListViewRenderer : ListViewRenderer

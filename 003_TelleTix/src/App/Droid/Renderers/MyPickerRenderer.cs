@@ -15,6 +15,8 @@ using Color = Xamarin.Forms.Color;
 using Exception = System.Exception;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Picker), typeof(App.Droid.Renderers.MyPickerRenderer))]
+
 namespace App.Droid.Renderers
 {
     /// <summary>

@@ -7,6 +7,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using FontAttributes = Xamarin.Forms.FontAttributes;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Pages.MyRadioButton), typeof(App.Droid.Renderers.MyRadioButtonRenderer))]
+
 namespace App.Droid.Renderers
 {
     /// <summary>

@@ -7,6 +7,8 @@ using Xamarin.Forms.Platform.Android;
 using TelleTix.Core.Logging;
 using Exception = System.Exception;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.SearchBar), typeof(App.Droid.Renderers.MySearchBarRenderer))]
+
 namespace App.Droid.Renderers
 {
     public partial class MySearchBarRenderer: SearchBarRenderer

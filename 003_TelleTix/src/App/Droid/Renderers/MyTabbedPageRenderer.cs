@@ -16,6 +16,8 @@ using Math = System.Math;
 using ViewGroup = Android.Views.ViewGroup;
 
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.TabbedPage), typeof(App.Droid.Renderers.MyTabbedPageRenderer))]
+
 namespace App.Droid.Renderers
 {
 	/// <summary>

@@ -12,6 +12,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using App.Droid.Renderers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(App.Controls.PullToRefreshLayout), typeof(App.Droid.Renderers.PullToRefreshLayoutRenderer))]
+
 namespace App.Droid.Renderers
 {
     /// <summary>

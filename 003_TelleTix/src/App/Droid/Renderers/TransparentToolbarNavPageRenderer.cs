@@ -16,6 +16,8 @@ using AndroidXNavigationPageRenderer = AndroidX.AppCompat.Widget.Toolbar;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;
 using Color = Xamarin.Forms.Color;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Views.Layout.TransparentToolbarNavPage), typeof(App.Droid.renderers.TransparentToolbarNavPageRenderer))]
+
 namespace App.Droid.renderers
 {
     /// <summary>

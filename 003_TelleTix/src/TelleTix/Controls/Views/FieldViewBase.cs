@@ -21,7 +21,7 @@ namespace TelleTix.Controls.Views {
             // Every binding here and in the created children resolves against the inherited
             // BindingContext, so the context must be a field model exposing "Visible", "IsValid",
             // "Value" and the other paths used below.
-            SetBinding(IsVisibleProperty, "Visible");
+            this.SetBinding(IsVisibleProperty, "Visible");
             // With zero spacing, the gaps between label, input and validation come only from
             // explicit margins such as LeftSpacing and RightSpacing.
             Spacing = 0;

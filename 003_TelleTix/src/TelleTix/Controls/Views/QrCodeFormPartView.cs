@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.DetailsFields;
 using App.Core.Controls;
 using App.Droid;
 using TelleTix.Converters;
@@ -14,7 +15,7 @@ namespace TelleTix.Controls.Views {
             var img = Create();
             // The paths in these bindings resolve against the BindingContext, so renaming a member
             // changes the path being looked up.
-            img.SetBinding(ZXingBarcodeImageView.BarcodeValueProperty, nameof(QrCodeValue));
+            img.SetBinding(ZXingBarcodeImageView.BarcodeValueProperty, nameof(QrCodeFormPart.QrCodeValue));
             var label = new Label { Margin = new Thickness(0, 5, 0, 0) };
             label.SetBinding(Label.TextProperty, nameof(Label));
             // The caption follows Label through NotEmptyConverter rather than leaving an empty

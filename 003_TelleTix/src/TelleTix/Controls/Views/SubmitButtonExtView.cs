@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models;
 using App.Core.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Converters;
@@ -16,12 +17,12 @@ namespace TelleTix.Controls.Views {
         public SubmitButtonExtView() {
             FormButton btn = new() { Padding = 10 };
             btn.SetBinding(BackgroundColorProperty, nameof(BackgroundColor));
-            btn.SetBinding(Button.BorderColorProperty, nameof(BorderColor));
-            btn.SetBinding(Button.TextColorProperty,nameof(TextColor));
-            btn.SetBinding(Button.TextProperty, nameof(Text));
+            btn.SetBinding(Button.BorderColorProperty, nameof(SubmitButtonExt.BorderColor));
+            btn.SetBinding(Button.TextColorProperty,nameof(SubmitButtonExt.TextColor));
+            btn.SetBinding(Button.TextProperty, nameof(SubmitButtonExt.Text));
             btn.SetBinding(Button.CommandProperty, nameof(Command));
-            btn.SetBinding(Button.IsEnabledProperty, nameof(Enabled));
-            btn.SetBinding(Button.FontFamilyProperty, nameof(FontFamily));
+            btn.SetBinding(Button.IsEnabledProperty, nameof(SubmitButtonExt.Enabled));
+            btn.SetBinding(Button.FontFamilyProperty, nameof(SubmitButtonExt.FontFamily));
             // The button's margin is taken from the context's Margin path, not from this view's
             // own Margin.
             btn.SetBinding(MarginProperty, nameof(Margin));

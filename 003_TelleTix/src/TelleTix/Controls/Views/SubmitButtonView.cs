@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models;
 using App.Core.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Converters;
@@ -14,9 +15,9 @@ namespace TelleTix.Controls.Views {
         /// </summary>
         public SubmitButtonView() {
             var btn = new FormButton();
-            btn.SetBinding(Button.TextProperty, nameof(Text));
+            btn.SetBinding(Button.TextProperty, nameof(SubmitButton.Text));
             btn.SetBinding(Button.CommandProperty, nameof(Command));
-            btn.SetBinding(IsEnabledProperty, nameof(Enabled));
+            btn.SetBinding(IsEnabledProperty, nameof(SubmitButton.Enabled));
             Children.Add(btn);
         }
     }

@@ -97,7 +97,7 @@ namespace TelleTix.Core.Messages
 
             protected CodeSpan(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
             public CodeSpan(Parcel src) : base(src) { }
-            public CodeSpan() : base(Color.Gray, 5, 5)
+            public CodeSpan() : base(Android.Graphics.Color.Gray, 5, 5)
             {
             }
 

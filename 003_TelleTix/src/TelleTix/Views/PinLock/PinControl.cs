@@ -3,8 +3,6 @@ using App.Core.Controls;
 using App.Effects;
 using static TelleTix.GuiHelper;
 using Resx;
-using TelleTix.Graphics;
-using TelleTix.Resources;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.PinLock

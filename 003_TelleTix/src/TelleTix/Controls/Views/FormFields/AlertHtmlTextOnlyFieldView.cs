@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using LabelHtml.Forms.Plugin.Abstractions;
 using static TelleTix.GuiHelper;
 using Xamarin.Forms;
@@ -19,9 +20,9 @@ namespace TelleTix.Controls.Views.FormFields {
 
             // The Label path holds the HTML markup that is rendered.
             textLabel.SetBinding(Label.TextProperty, nameof(Label));
-            textLabel.SetBinding(Label.FontSizeProperty, nameof(FontSize));
-            textLabel.SetBinding(Label.TextColorProperty, nameof(TextColor));
-            textLabel.SetBinding(Label.HorizontalTextAlignmentProperty, nameof(HorizontalTextAlignment));
+            textLabel.SetBinding(Label.FontSizeProperty, nameof(AlertHtmlTextOnlyField.FontSize));
+            textLabel.SetBinding(Label.TextColorProperty, nameof(AlertHtmlTextOnlyField.TextColor));
+            textLabel.SetBinding(Label.HorizontalTextAlignmentProperty, nameof(AlertHtmlTextOnlyField.HorizontalTextAlignment));
 
             Children.Add(new AlertHintWrapper(textLabel));
         }

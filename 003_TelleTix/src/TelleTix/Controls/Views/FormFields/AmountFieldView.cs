@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using TelleTix;
 using TelleTix.Controls.Views;

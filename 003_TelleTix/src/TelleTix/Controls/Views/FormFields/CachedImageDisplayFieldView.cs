@@ -3,10 +3,6 @@ using FFImageLoading.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Core;
-using TelleTix.Core.Bll;
-using TelleTix.Core.Main;
-using TelleTix.Core.RichContent;
-using TelleTix.Core.SysConfig;
 using TelleTix.Extensions;
 using Xamarin.Forms;
 
@@ -24,7 +20,7 @@ namespace TelleTix.Controls.Views.FormFields {
 
             Label.SetBinding(IsVisibleProperty, new Binding(nameof(Label), converter: InstancedValueConverter<NotEmptyConverter>.Instance));
             _image = new MyCachedImage { Aspect = Aspect.AspectFit, HorizontalOptions = LayoutOptions.Center };
-            _image.SetBinding(MyCachedImage.SourceProperty, nameof(Source));
+            _image.SetBinding(MyCachedImage.SourceProperty, nameof(Models.FormFields.CachedImageDisplayField.Source));
             _image.SetBinding(MarginProperty,nameof(Margin));
             // Both events are handled so the size is recalculated when either the image or this
             // view is resized.
@@ -32,7 +28,7 @@ namespace TelleTix.Controls.Views.FormFields {
             SizeChanged += CachedImageDisplayFieldView_SizeChanged;
 
             var imageTapGestureRecognizer = new TapGestureRecognizer();
-            imageTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(RefreshCommand));
+            imageTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(Models.FormFields.CachedImageDisplayField.RefreshCommand));
             _image.GestureRecognizers.Add(imageTapGestureRecognizer);
 
             Children.Add(_image);

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using System.Collections.Generic;
 using Resx;
 using Xamarin.Forms;
@@ -34,7 +35,7 @@ namespace TelleTix.Controls.Views.FormFields
             // same item instances that Months and Years contain, or the selection won't match.
             monthInput.SetBinding(Picker.ItemsSourceProperty, nameof(CardExpiryInputField.Months));
             monthInput.SetBinding(Picker.SelectedItemProperty, nameof(CardExpiryInputField.Month));
-            monthInput.ItemDisplayBinding = new Binding(nameof(IDropdown.Text));
+            monthInput.ItemDisplayBinding = new Binding(nameof(PickerItem.Text));
             // The picker title is right-padded to six characters, so a very short localized prompt
             // still gives the picker a minimum width.
             monthInput.Title = FillTo(SR.Card_Attach_Expiry_SelectMonth, 6);
@@ -53,7 +54,7 @@ namespace TelleTix.Controls.Views.FormFields
             };
             yearInput.SetBinding(Picker.ItemsSourceProperty, nameof(CardExpiryInputField.Years));
             yearInput.SetBinding(Picker.SelectedItemProperty, nameof(CardExpiryInputField.Year));
-            yearInput.ItemDisplayBinding = new Binding(nameof(IDropdown.Text));
+            yearInput.ItemDisplayBinding = new Binding(nameof(PickerItem.Text));
             yearInput.Title = FillTo(SR.Card_Attach_Expiry_SelectYear, 6);
             yearInput.SetBinding(IsEnabledProperty, "Enabled");
 

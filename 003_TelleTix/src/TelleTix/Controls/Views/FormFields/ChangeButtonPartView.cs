@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models;
 using App.Controls;
 using Xamarin.Forms;
 using App.Core.Controls;
@@ -14,15 +15,15 @@ namespace TelleTix.Controls.Views.FormFields
         public ChangeButtonPartView()
         {
             var label = CreateLabel();
-            label.SetBinding(Label.TextProperty, nameof(ChangeButtonPartField.Label));
+            label.SetBinding(Label.TextProperty, nameof(ChangeButtonPart.Label));
             var labelAndHints = new VerticalStack(label, CreateHint(false, true))
             {
                 VerticalOptions = LayoutOptions.Center
             };
 
             var button = new FormButton();
-            button.SetBinding(Button.TextProperty, nameof(ChangeButtonPartField.BtnText));
-            button.SetBinding(Button.CommandProperty, nameof(ChangeButtonPartField.Command));
+            button.SetBinding(Button.TextProperty, nameof(ChangeButtonPart.BtnText));
+            button.SetBinding(Button.CommandProperty, nameof(ChangeButtonPart.Command));
             button.VerticalOptions = LayoutOptions.Center;
 
             // The star column takes the remaining width and the auto column is sized to the

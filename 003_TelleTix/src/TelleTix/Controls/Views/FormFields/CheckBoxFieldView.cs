@@ -1,3 +1,5 @@
+using App.Controls;
+using TelleTix.Controls.Models.FormFields;
 using App.Core.Controls;
 using App.Utils;
 using static TelleTix.GuiHelper;

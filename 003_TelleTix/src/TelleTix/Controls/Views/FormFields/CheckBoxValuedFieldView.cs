@@ -1,3 +1,6 @@
+using App.Controls;
+using Xamarin.Forms;
+using TelleTix.Controls.Models.FormFields;
 using App.Core.Controls;
 using App.Utils;
 using TelleTix.Converters;

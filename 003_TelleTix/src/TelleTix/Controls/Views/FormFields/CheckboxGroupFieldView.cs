@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using App.Core.Controls;
 using Xamarin.Forms;
 using static TelleTix.GuiHelper;
@@ -6,7 +7,7 @@ using static Xamarin.Forms.Grid;
 namespace TelleTix.Controls.Views.FormFields
 {
     /// <summary>
-    /// Row template for one CheckboxGroupValueItem: a checkbox and its text, with a single tap
+    /// Row template for one CheckboxGroupItem: a checkbox and its text, with a single tap
     /// target over the whole row.
     /// </summary>
     public class CheckboxGroupFieldViewCell : VerticalStack
@@ -17,7 +18,7 @@ namespace TelleTix.Controls.Views.FormFields
             bLabel.VerticalTextAlignment = TextAlignment.Center;
             bLabel.VerticalOptions = LayoutOptions.Center;
             bLabel.FontSize = Styling.FormTextSize;
-            bLabel.SetBinding(Label.TextProperty, nameof(CheckboxGroupValueItem.Text));
+            bLabel.SetBinding(Label.TextProperty, nameof(CheckboxGroupItem.Text));
 
             // The checkbox is input-transparent, so taps reach the grid's recognizer, and
             // selection always goes through OnSelectCommand instead of toggling IsChecked
@@ -27,13 +28,13 @@ namespace TelleTix.Controls.Views.FormFields
                 Color = Colors.Accent,
                 InputTransparent = true
             };
-            cb.SetBinding(Xamarin.Forms.CheckBox.IsCheckedProperty, nameof(CheckboxGroupValueItem.IsChecked));
+            cb.SetBinding(Xamarin.Forms.CheckBox.IsCheckedProperty, nameof(CheckboxGroupItem.IsChecked));
             cb.SetBinding(IsEnabledProperty, "Enabled");
             cb.VerticalOptions = LayoutOptions.Center;
             cb.BackgroundColor = Colors.LayoutBackgroundColor;
             
             var tapRec = new TapGestureRecognizer();
-            tapRec.SetBinding(TapGestureRecognizer.CommandProperty, nameof(CheckboxGroupValueItem.OnSelectCommand));
+            tapRec.SetBinding(TapGestureRecognizer.CommandProperty, nameof(CheckboxGroupItem.OnSelectCommand));
 
             // The five-unit padding widens the tappable area around the box and text.
             var checkboxWithItem = new Grid();

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using App.Controls;
 using TelleTix.Cells;
 using static TelleTix.GuiHelper;
@@ -12,7 +13,7 @@ namespace TelleTix.Controls.Views.FormFields {
         public CreditCardNumberFieldView() {
 
 
-            var img = new TextFieldImage(Styling.ValidationImageSize);
+            var img = new TextFieldImage(Styling.ValidationImageSize, nameof(CreditCardNumberField.Source));
 
 
             var l = CreateLabel();
@@ -34,12 +35,12 @@ namespace TelleTix.Controls.Views.FormFields {
 
             // The hint button is disabled along with the field and shown only when HintVisible is
             // set.
-            testBtn.SetBinding(IsEnabledProperty, nameof(Enabled));
-            testBtn.SetBinding(IsVisibleProperty, nameof(HintVisible));
-            testBtn.SetBinding(RoundBtn.SourceProperty, nameof(ButtonImage));
-            testBtn.SetBinding(TappableRoundBtn.CommandProperty, nameof(ButtonCommand));
+            testBtn.SetBinding(IsEnabledProperty, nameof(CreditCardNumberField.Enabled));
+            testBtn.SetBinding(IsVisibleProperty, nameof(CreditCardNumberField.HintVisible));
+            testBtn.SetBinding(RoundBtn.SourceProperty, nameof(CreditCardNumberField.ButtonImage));
+            testBtn.SetBinding(TappableRoundBtn.CommandProperty, nameof(CreditCardNumberField.ButtonCommand));
 
-            var inputLayout = new HorizontalStack(frame, CreateTextInput(nameof(Value)), testBtn);
+            var inputLayout = new HorizontalStack(frame, CreateTextInput(nameof(CreditCardNumberField.Value)), testBtn);
             // The validation image is appended after the hint button, so it always ends the row.
             if (Styling.UseFieldValidationImage) {
                 inputLayout.Add(CreateValidationImage(true));

@@ -11,10 +11,10 @@ namespace TelleTix.Controls.Views.FormFields
         public CvvFieldView()
         {
             var label = CreateLabel();
-            label.SetBinding(Label.TextProperty, nameof(TelleTix.Controls.Models.FormFields.CvvInputField.Label));
+            label.SetBinding(Label.TextProperty, nameof(TelleTix.Controls.Models.FormFields.CvvField.Label));
             Children.Add(label);
 
-            var stack = new HorizontalStack(CreateTextInput(nameof(TelleTix.Controls.Models.FormFields.CvvInputField.Value)));
+            var stack = new HorizontalStack(CreateTextInput(nameof(TelleTix.Controls.Models.FormFields.CvvField.Value)));
 
             if (Styling.UseFieldValidationImage)
             {

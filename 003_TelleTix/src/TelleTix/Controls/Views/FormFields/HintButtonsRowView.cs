@@ -1,3 +1,4 @@
+using App.Core.Controls;
 using App.Controls;
 using TelleTix.Controls.Views;
 using TelleTix.Controls.Models;
@@ -82,8 +83,8 @@ namespace TelleTix.Controls.Views.FormFields
 				Margin = new Thickness(0, 0, 5, 5);
 				HasShadow = false;
 				CornerRadius = 5;
-				SetBinding(VisualElement.BackgroundColorProperty, nameof(SubmitButtonExt.BackgroundColor));
-				SetBinding(Button.BorderColorProperty, nameof(SubmitButtonExt.BorderColor));
+				this.SetBinding(VisualElement.BackgroundColorProperty, nameof(SubmitButtonExt.BackgroundColor));
+				this.SetBinding(Button.BorderColorProperty, nameof(SubmitButtonExt.BorderColor));
 
 				var label = new Label
 				{

@@ -1,3 +1,5 @@
+using Xamarin.Forms;
+using TelleTix.Controls.Models.FormFields;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
 

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using App.Controls;
 using LabelHtml.Forms.Plugin.Abstractions;
 using TelleTix.Controls;
@@ -23,7 +24,7 @@ namespace TelleTix.Controls.Views.FormFields
 				TextColor = GuiHelper.Colors.FormLabelFontColor,
 				FontFamily = GuiHelper.Styling.FontFamily
 			};
-			labelFormPresenter.SetBinding(Label.TextProperty, nameof(TextInput.Label));
+			labelFormPresenter.SetBinding(Label.TextProperty, nameof(HtmlSwitchField.Label));
 
 			var switchControl = new Switch();
 			var focusTrigger = new DataTrigger(typeof(View))
@@ -37,8 +38,8 @@ namespace TelleTix.Controls.Views.FormFields
 			focusTrigger.ExitActions.Add(new ViewFocusTriggerAction());
 			switchControl.Triggers.Add(focusTrigger);
 			switchControl.OnColor = GuiHelper.Colors.Accent;
-			switchControl.SetBinding(Switch.IsToggledProperty, nameof(TextInput.Value));
-			switchControl.SetBinding(VisualElement.IsEnabledProperty, nameof(TextInput.Enabled));
+			switchControl.SetBinding(Switch.IsToggledProperty, nameof(HtmlSwitchField.Value));
+			switchControl.SetBinding(VisualElement.IsEnabledProperty, nameof(HtmlSwitchField.Enabled));
 			switchControl.VerticalOptions = LayoutOptions.Center;
 
 			var grid = new CompressedGrid();

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using System;
 using Xamarin.Forms;
 using TelleTix.Controls.Views;
@@ -21,12 +22,12 @@ namespace TelleTix.Controls.Views.FormFields
 				VerticalOptions = LayoutOptions.Center,
 				FontFamily = GuiHelper.Styling.FontFamily
 			};
-			label.SetBinding(Label.TextProperty, nameof(TextInput.Label));
+			label.SetBinding(Label.TextProperty, nameof(HtmlTextOnlyField.Label));
 			// Font size, colour and alignment come from the model per field instead of the shared
 			// form styling.
-			label.SetBinding(Label.FontSizeProperty, nameof(TextInput.FontSize));
-			label.SetBinding(Label.TextColorProperty, nameof(TextInput.TextColor));
-			label.SetBinding(Label.HorizontalTextAlignmentProperty, nameof(TextInput.HorizontalTextAlignment));
+			label.SetBinding(Label.FontSizeProperty, nameof(HtmlTextOnlyField.FontSize));
+			label.SetBinding(Label.TextColorProperty, nameof(HtmlTextOnlyField.TextColor));
+			label.SetBinding(Label.HorizontalTextAlignmentProperty, nameof(HtmlTextOnlyField.HorizontalTextAlignment));
 			Children.Add(label);
 		}
 	}

@@ -2,10 +2,6 @@ using App.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Core;
-using TelleTix.Core.Bll;
-using TelleTix.Core.Main;
-using TelleTix.Core.RichContent;
-using TelleTix.Core.SysConfig;
 using TelleTix.Extensions;
 using Xamarin.Forms;
 
@@ -18,12 +14,12 @@ namespace TelleTix.Controls.Views.FormFields {
             var image = new Image {
                 Aspect = Aspect.AspectFit
              };
-            image.SetBinding(Image.SourceProperty, nameof(Source));
+            image.SetBinding(Image.SourceProperty, nameof(Models.FormFields.ImageDisplayField.Source));
             // The height request comes from the context's Height path, not this view's laid-out
             // Height.
             image.SetBinding(HeightRequestProperty,nameof(Height));
             var imageTapGestureRecognizer = new TapGestureRecognizer();
-            imageTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(ImageTapCommand));
+            imageTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(Models.FormFields.ImageDisplayField.ImageTapCommand));
             image.GestureRecognizers.Add(imageTapGestureRecognizer);
             Children.Add(image);
         }

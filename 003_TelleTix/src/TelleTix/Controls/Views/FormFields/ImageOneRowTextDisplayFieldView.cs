@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using App.Controls;
 using App.Core.Controls;
 using FFImageLoading.Forms;
@@ -33,10 +34,10 @@ namespace TelleTix.Controls.Views.FormFields {
                 VerticalTextAlignment = TextAlignment.Center,
                 LineBreakMode = LineBreakMode.WordWrap,
             };
-            lblText.SetBinding(Label.TextProperty, nameof(Value));
+            lblText.SetBinding(Label.TextProperty, nameof(ImageOneRowTextDisplayField.Value));
             // This binding overrides the constant TextColor above whenever the context supplies
             // one.
-            lblText.SetBinding(Label.TextColorProperty, nameof(TextColor));
+            lblText.SetBinding(Label.TextColorProperty, nameof(ImageOneRowTextDisplayField.TextColor));
             var lblDetails = new Label {
                 LineBreakMode = LineBreakMode.WordWrap,
                 FontSize = Styling.SubdetailsFontSize,
@@ -44,10 +45,10 @@ namespace TelleTix.Controls.Views.FormFields {
                 FontFamily = Styling.FontFamilyLight,
                 TextColor = Colors.ListItemSubdetailsTextColor,
             };
-            lblDetails.SetBinding(Label.TextProperty, nameof(Details));
+            lblDetails.SetBinding(Label.TextProperty, nameof(ImageOneRowTextDisplayField.Details));
             // Details shows only when NotEmptyConverter accepts it, leaving no empty line under
             // the text.
-            lblDetails.SetBinding(IsVisibleProperty, nameof(Details), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
+            lblDetails.SetBinding(IsVisibleProperty, nameof(ImageOneRowTextDisplayField.Details), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
 
 
@@ -56,11 +57,11 @@ namespace TelleTix.Controls.Views.FormFields {
             int imageSize = 30;
             tapImage.HeightRequest = imageSize;
             tapImage.WidthRequest = imageSize;
-            tapImage.SetBinding(CachedImage.SourceProperty, nameof(RightImageSource));
-            tapImage.SetBinding(TappableImage.TapCommandProperty, nameof(RightImageTap));
+            tapImage.SetBinding(CachedImage.SourceProperty, nameof(ImageOneRowTextDisplayField.RightImageSource));
+            tapImage.SetBinding(TappableImage.TapCommandProperty, nameof(ImageOneRowTextDisplayField.RightImageTap));
             // The icon appears only when NotNullConverter accepts RightImageSource, so with no
             // source its Auto column takes no width.
-            tapImage.SetBinding(IsVisibleProperty, nameof(RightImageSource), converter: InstancedValueConverter<NotNullConverter>.Instance);
+            tapImage.SetBinding(IsVisibleProperty, nameof(ImageOneRowTextDisplayField.RightImageSource), converter: InstancedValueConverter<NotNullConverter>.Instance);
 
             var textLayout = new VerticalStack(lblText, lblDetails) { VerticalOptions = LayoutOptions.Center };
             // Auto, Star, Auto: both images keep their own width and the text takes the rest, so

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using Xamarin.Forms;
 using TelleTix.Controls.Views;
 using TelleTix.Converters;
@@ -28,14 +29,14 @@ namespace TelleTix.Controls.Views.FormFields
 
 			trigger.ExitActions.Add(new ViewFocusTriggerAction());
 			imageRoot.Triggers.Add(trigger);
-			imageRoot.SetBinding(Image.SourceProperty, nameof(TextInput.Image));
+			imageRoot.SetBinding(Image.SourceProperty, nameof(ImagePicker.Image));
     
 			// The height comes from the model; with AspectFit the image scales to fit that height
 			// without being cropped.
-			imageRoot.SetBinding(VisualElement.HeightRequestProperty, nameof(TextInput.Height));
+			imageRoot.SetBinding(VisualElement.HeightRequestProperty, nameof(ImagePicker.Height));
 
 			var tapGestureRecognizer = new TapGestureRecognizer();
-			tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(TextInput.TapCommand));
+			tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(ImagePicker.TapCommand));
 			imageRoot.GestureRecognizers.Add(tapGestureRecognizer);
 			Children.Add(imageRoot);
 

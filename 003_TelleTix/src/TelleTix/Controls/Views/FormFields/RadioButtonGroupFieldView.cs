@@ -10,7 +10,7 @@ namespace TelleTix.Controls.Views.FormFields
     public class RadioButtonGroupFieldView : FieldViewBase
     {
         /// <summary>
-        /// One radio option, bound to a RadioButtonItem. The button ignores input, so the tap on
+        /// One radio option, bound to a CheckboxGroupItem. The button ignores input, so the tap on
         /// the whole row runs the item's select command.
         /// </summary>
         public class RadioButtonGroupFieldViewCell : Grid
@@ -18,7 +18,7 @@ namespace TelleTix.Controls.Views.FormFields
             public RadioButtonGroupFieldViewCell()
             {
                 var tapper = new TapGestureRecognizer();
-                tapper.SetBinding(TapGestureRecognizer.CommandProperty, $"{nameof(TelleTix.Controls.Models.FormFields.RadioButtonItem.OnSelectCommand)}");
+                tapper.SetBinding(TapGestureRecognizer.CommandProperty, $"{nameof(TelleTix.Controls.Models.FormFields.CheckboxGroupItem.OnSelectCommand)}");
 
                 var picker = new MyRadioButton
                 {
@@ -35,7 +35,7 @@ namespace TelleTix.Controls.Views.FormFields
                 // Checked state comes from the item, so selection logic stays in the model rather
                 // than the button.
                 picker.SetBinding(RadioButton.IsCheckedProperty, $"{nameof(RadioButton.IsChecked)}");
-                picker.SetBinding(IsEnabledProperty, nameof(TelleTix.Controls.Models.FormFields.RadioButtonItem.Enabled));
+                picker.SetBinding(IsEnabledProperty, nameof(TelleTix.Controls.Models.FormFields.CheckboxGroupItem.Enabled));
                 picker.SetBinding(RadioButton.ContentProperty, "Text");
                 GestureRecognizers.Add(tapper);
                 Padding = new Thickness(5, 3, 5, 0);
@@ -48,7 +48,7 @@ namespace TelleTix.Controls.Views.FormFields
                 {
                     Width = new GridLength(1, GridUnitType.Star)
                 });
-                Add(picker, 0, 0);
+                this.Add(picker, 0, 0);
             }
         }
 

@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
 

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using Xamarin.Forms;
 using TelleTix.Controls.Views;
 using TelleTix.Converters;
@@ -48,9 +49,9 @@ namespace TelleTix.Controls.Views.FormFields
 
 		/// <summary>
 		/// The Text binding path defaults to the field's Value but can be pointed at another
-		/// property; every other binding is fixed to TextInput member names.
+		/// property; every other binding is fixed to SmsOtpInputField member names.
 		/// </summary>
-		protected static Entry CreateSmsOtpInput(string valueBinding = nameof(TextInput.Value))
+		protected static Entry CreateSmsOtpInput(string valueBinding = nameof(SmsOtpInputField.Value))
 		{
             var entry = new OtpEntry
             {
@@ -60,20 +61,20 @@ namespace TelleTix.Controls.Views.FormFields
 				HeightRequest = Styling.FormInputHeight,
 			};
 			entry.SetBinding(Entry.TextProperty, valueBinding);
-			entry.SetBinding(VisualElement.IsEnabledProperty, nameof(TextInput.Enabled));
-			entry.SetBinding(Entry.IsPasswordProperty, nameof(TextInput.IsPassword));
-			entry.SetBinding(InputView.KeyboardProperty, nameof(TextInput.KeyboardType));
-			entry.SetBinding(Entry.PlaceholderProperty, nameof(TextInput.Placeholder));
-			entry.SetBinding(VisualElement.IsFocusedProperty, nameof(TextInput.IsFocused));
-			entry.SetBinding(Entry.HorizontalTextAlignmentProperty, nameof(TextInput.HorizontalTextAlignment));
-			entry.SetBinding(InputView.MaxLengthProperty, nameof(TextInput.MaxLength));
+			entry.SetBinding(VisualElement.IsEnabledProperty, nameof(SmsOtpInputField.Enabled));
+			entry.SetBinding(Entry.IsPasswordProperty, nameof(SmsOtpInputField.IsPassword));
+			entry.SetBinding(InputView.KeyboardProperty, nameof(SmsOtpInputField.KeyboardType));
+			entry.SetBinding(Entry.PlaceholderProperty, nameof(SmsOtpInputField.Placeholder));
+			entry.SetBinding(VisualElement.IsFocusedProperty, nameof(SmsOtpInputField.IsFocused));
+			entry.SetBinding(Entry.HorizontalTextAlignmentProperty, nameof(SmsOtpInputField.HorizontalTextAlignment));
+			entry.SetBinding(InputView.MaxLengthProperty, nameof(SmsOtpInputField.MaxLength));
 
 			// Text and placeholder colours both follow IsValid, so an invalid code is shown in the
 			// validation colour even before the user types.
 			entry.SetBinding(Entry.TextColorProperty,
-				new Binding(nameof(TextInput.IsValid), converter: InstancedValueConverter<ValidationTextColorConverter>.Instance));
+				new Binding(nameof(SmsOtpInputField.IsValid), converter: InstancedValueConverter<ValidationTextColorConverter>.Instance));
 			entry.SetBinding(Entry.PlaceholderColorProperty,
-				new Binding(nameof(TextInput.IsValid), converter: InstancedValueConverter<PlaceholderValidationTextColorConverter>.Instance));
+				new Binding(nameof(SmsOtpInputField.IsValid), converter: InstancedValueConverter<PlaceholderValidationTextColorConverter>.Instance));
 
 			// The trigger matches when IsFocused becomes false; its exit actions run when focus is
 			// regained, i.e. when the condition stops holding.
@@ -89,7 +90,7 @@ namespace TelleTix.Controls.Views.FormFields
 			entry.Triggers.Add(focusTrigger);
 
 			// Bound after the triggers; the return key runs the model's ReturnCommand, if any.
-			entry.SetBinding(Entry.ReturnCommandProperty, nameof(TextInput.ReturnCommand));
+			entry.SetBinding(Entry.ReturnCommandProperty, nameof(SmsOtpInputField.ReturnCommand));
 
 			return entry;
 		}

@@ -1,3 +1,4 @@
+using TelleTix.Controls.Models.FormFields;
 using App.Controls;
 using App.Core.Controls;
 using TelleTix.Cells;
@@ -15,15 +16,15 @@ namespace TelleTix.Controls.Views.FormFields
 	{
 		public SwitchFieldView()
 		{
-			var img = new TextFieldImage(GuiHelper.Styling.ListItemImageSize, nameof(TextInput.Image), nameof(TextInput.ImageLoadErrorCommand));
+			var img = new TextFieldImage(GuiHelper.Styling.ListItemImageSize, nameof(SwitchField.Image), nameof(SwitchField.ImageLoadErrorCommand));
 			// The image column is Auto, so hiding the image when no Image is set collapses the
 			// column and the label starts at the left edge.
-			img.SetBinding(VisualElement.IsVisibleProperty, nameof(TextInput.Image), converter: InstancedValueConverter<NotNullConverter>.Instance);
+			img.SetBinding(VisualElement.IsVisibleProperty, nameof(SwitchField.Image), converter: InstancedValueConverter<NotNullConverter>.Instance);
 
 			var labelFormPresenter = CreateLabel();
 			labelFormPresenter.VerticalTextAlignment = TextAlignment.Center;
 			labelFormPresenter.VerticalOptions = LayoutOptions.Center;
-			labelFormPresenter.SetBinding(Label.TextProperty, nameof(TextInput.Label));
+			labelFormPresenter.SetBinding(Label.TextProperty, nameof(SwitchField.Label));
 
 			var labelHintPresenter = new VerticalStack(labelFormPresenter, CreateHint())
 			{
@@ -34,8 +35,8 @@ namespace TelleTix.Controls.Views.FormFields
 			switchControl.OnColor = GuiHelper.Colors.Accent;
 			// Value is bound straight to IsToggled, so the bound Value must be a bool for the
 			// switch to reflect it.
-			switchControl.SetBinding(Switch.IsToggledProperty, nameof(TextInput.Value));
-			switchControl.SetBinding(VisualElement.IsEnabledProperty, nameof(TextInput.Enabled));
+			switchControl.SetBinding(Switch.IsToggledProperty, nameof(SwitchField.Value));
+			switchControl.SetBinding(VisualElement.IsEnabledProperty, nameof(SwitchField.Enabled));
 			switchControl.VerticalOptions = LayoutOptions.Center;
 
 			var grid = new CompressedGrid { ColumnSpacing = 0 };

@@ -1,0 +1,20 @@
+using Xamarin.Forms;
+
+namespace TelleTix.Controls
+{
+	/// <summary>
+	/// A label whose shown text the platform builds from SourceText, parsing its markup (links,
+	/// tags, avatars) into spans.
+	/// </summary>
+	public class ParseableTextLabel : MyLabel
+	{
+		public static readonly BindableProperty SourceTextProperty =
+			BindableProperty.Create(nameof(SourceText), typeof(FormattedString), typeof(ParseableTextLabel));
+
+		public FormattedString SourceText
+		{
+			get => (FormattedString)GetValue(SourceTextProperty);
+			set => SetValue(SourceTextProperty, value);
+		}
+	}
+}
