@@ -2,7 +2,6 @@ using System;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using App.Core.Exceptions;
-using App.Core.Requests;
 using Api.Core;
 using System.Threading.Tasks;
 using DynamicData;
@@ -32,7 +31,7 @@ namespace TelleTix.Models.CommonCorrespondents
         {
             var correspTask = _user.Correspondents.Load(mode);
             var ds = _user.GetCommonCorrespondents(Wmid);
-            var ccorrespTask = ds.Load(ApiRequestMode.Force);
+            var ccorrespTask = ds.Load(ApiRequestMode.Refresh);
 
             await Task.WhenAll(correspTask, ccorrespTask).ConfigureAwait(true);
 

@@ -77,7 +77,7 @@ namespace TelleTix.ViewModels.Messages
             // user has chosen.
             _isInitRequest = false;
 
-            if (Filter?.Type == MessagesFilter.CorrWmid)
+            if (Filter?.Type == MessagesFilter.Correspondent)
             {
                 AddMainAction(SR.Correspondent_List_Chat, Fab.Chat, new Command(async () =>
                 {
@@ -89,7 +89,7 @@ namespace TelleTix.ViewModels.Messages
             // shows the newest messages.
             if (To == DateTime.Today && Filter == null && PageNumber == 1)
             {
-                _model.Notifications.Reset(NotificationService.Targets.Messages);
+                _model.Notifications.Reset(101);
             }
         }
 

@@ -11,7 +11,6 @@ using Rg.Plugins.Popup.Services;
 using TalvoTor.Api.Core.WmDebt;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
-using TelleTix.Core.Model.WmDebt;
 using TelleTix.Core.Popup;
 using TelleTix.Core.Validation;
 using TelleTix.Extensions;
@@ -156,10 +155,10 @@ namespace TelleTix.ViewModels.WmDebt.Credit
 
 			if (_allPurses.Count == 0)
 			{
-				// In strict mode an empty list fails the initialisation. In other modes the user
+				// In a cache-only load an empty list fails the initialisation. In other modes the user
 				// is offered to create a wallet, and this page is removed whether or not they
 				// accept.
-				if (mode == Api.Core.ApiRequestMode.Strict)
+				if (mode == Api.Core.ApiRequestMode.CacheOnly)
 				{
 					throw new ViewModelInitException(SR.Transaction_Create_YouHaveNoAppropriatePurses);
 				}
