@@ -4,7 +4,6 @@ using System;
 using System.Threading.Tasks;
 using TelleTix.Core.Initialization;
 using TelleTix.Core.Logging;
-using TelleTix.Core.Persistence;
 using TelleTix.Core.Tracking;
 
 namespace TelleTix

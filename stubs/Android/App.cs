@@ -151,6 +151,8 @@ namespace Android.Content
 		public const string ActionMediaButton = "android.intent.action.MEDIA_BUTTON";
 		public const string ExtraKeyEvent = "android.intent.extra.KEY_EVENT";
 		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
+		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 
 		Bundle _extras;
 
@@ -188,6 +190,7 @@ namespace Android.Content
 		public Intent PutExtra(string name, IParcelable value) { Own.PutParcelable(name, value); return this; }
 		public string GetStringExtra(string name) => _extras?.GetString(name);
 		public bool GetBooleanExtra(string name, bool defaultValue) => _extras?.GetBoolean(name, defaultValue) ?? defaultValue;
+		public int GetIntExtra(string name, int defaultValue) => _extras?.GetInt(name, defaultValue) ?? defaultValue;
 		public bool HasExtra(string name) => _extras?.ContainsKey(name) ?? false;
 		public void RemoveExtra(string name) => _extras?.Remove(name);
 		public Java.Lang.Object GetParcelableExtra(string name) => _extras?.GetParcelable(name);
@@ -506,6 +509,11 @@ namespace Android.App
 
 		public virtual void Finish() => IsFinishing = true;
 
+		/// <summary>The result the activity hands back to whoever started it for one, once it finishes.</summary>
+		public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
+		public Result ResultCode { get; private set; } = Result.Canceled;
+		public Intent ResultData { get; private set; }
+
 		public void RunOnUiThread(Action action)
 		{
 			if (Looper.MainLooper.IsCurrentThread) action();
@@ -801,5 +809,16 @@ namespace Android.Content
 		public bool Enabled { get; set; }
 		public bool Exported { get; set; }
 		public string Label { get; set; }
+	}
+}
+
+namespace Android.Appwidget
+{
+	/// <summary>The home screen's widget host: the intent it starts to configure a new widget.</summary>
+	public static class AppWidgetManager
+	{
+		public const string ActionAppwidgetConfigure = "android.appwidget.action.APPWIDGET_CONFIGURE";
+		public const string ExtraAppwidgetId = "appWidgetId";
+		public const int InvalidAppwidgetId = 0;
 	}
 }

@@ -35,10 +35,15 @@ namespace TelleTix.Core
 		}
 
 		/// <summary>
-		/// The beta setting switches every API call to the alternative host.
+		/// A base address set in the settings comes first; otherwise the beta setting switches
+		/// every API call to the alternative host.
 		/// </summary>
 		private string GetUrl()
 		{
+			if (!string.IsNullOrEmpty(_cs.ApiUrl))
+			{
+				return _cs.ApiUrl;
+			}
 			if (!_cs.BetaUrl)
 			{
 				return "https://proapi.keeper.example/";

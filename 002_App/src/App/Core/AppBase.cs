@@ -7,7 +7,7 @@ using FlowDirection = Xamarin.Forms.FlowDirection;
 
 namespace App.Core
 {
-    public abstract class AppBase : Application
+    public abstract class AppBase : Xamarin.Forms.Application
     {
         public event EventHandler OnStartEvent;
         public event EventHandler OnSleepEvent;

@@ -20,6 +20,10 @@ namespace App.Core.Settings {
         bool DevMode { get; set; }
         bool BetaUrl { get; set; }
         /// <summary>
+        /// The API's base address; empty means the address built into the API client.
+        /// </summary>
+        string ApiUrl { get; set; }
+        /// <summary>
         /// A method, not a stored setting like its neighbours.
         /// </summary>
         bool GridSupported();

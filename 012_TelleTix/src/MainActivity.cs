@@ -1,0 +1,159 @@
+using System;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Appwidget;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using App.Core.DevicePlatform;
+using App.Core.IncomingEvents;
+using App.Core.Model;
+using App.Droid.Push;
+using TelleTix.Core.IncomingEvents;
+using TelleTix.Core.Initialization;
+using TelleTix.Core.Ioc;
+using TelleTix.Core.Logging;
+
+namespace TelleTix
+{
+    /// <summary>
+    /// The launcher activity: it hands itself to the init queue, waits for the queue, loads the
+    /// Forms app and turns the intents it is opened with into the app's incoming events.
+    /// </summary>
+    [Activity(
+        MainLauncher = true,
+        Label = "TelleTix",
+        Icon = "@mipmap/light_ant",
+        Theme = "@style/MyTheme.Splash",
+        Name = "ru.dorvato.telletix.MainActivity",
+        LaunchMode = LaunchMode.SingleTask,
+        ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ColorMode,
+        HardwareAccelerated = true)]
+    [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "quaritro")]
+    [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "telepay")]
+    [IntentFilter(new[] { Intent.ActionSend }, Categories = new[] { Intent.CategoryDefault }, DataMimeType = "text/plain")]
+    [IntentFilter(new[] { AppWidgetManager.ActionAppwidgetConfigure })]
+    public class MainActivity : AppMainActivity
+    {
+        /// <summary>
+        /// The init queue runs once per process; an activity created again awaits the same run.
+        /// </summary>
+        private static Task _init;
+
+        /// <summary>
+        /// Intents that arrive before the app is loaded wait for it.
+        /// </summary>
+        private readonly TaskCompletionSource<bool> _loaded = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+        /// <summary>
+        /// Deep links of this host on the app's scheme are voice commands (type and text in the
+        /// query), as the assistant opens them.
+        /// </summary>
+        private const string VoiceCommandHost = "voice";
+
+        protected override async void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            try
+            {
+                var context = (AndroidInitContext)AppInitManager.Context;
+                context.SetActivity(this);
+                ProcessIntent(Intent);
+
+                await (_init ??= context.Execute());
+
+                LoadApplication(new App());
+                _loaded.TrySetResult(true);
+            }
+            catch (Exception ex)
+            {
+                Logger.Exception(this, ex);
+                _loaded.TrySetException(ex);
+                throw;
+            }
+        }
+
+        protected override async void ProcessIntentImpl(Intent intent, bool fromNew = false)
+        {
+            try
+            {
+                await _loaded.Task;
+
+                if (HandleNfcTag(intent))
+                {
+                    return;
+                }
+
+                // A tapped push notification carries the push's JSON.
+                var push = intent.GetStringExtra(NotificationHelperBase.PushExtrasKey);
+                if (!string.IsNullOrEmpty(push))
+                {
+                    intent.RemoveExtra(NotificationHelperBase.PushExtrasKey);
+                    AppModel.Instance.OnIncomingEvent(new QuaritroPushOpenIncomingEvent(push));
+                    return;
+                }
+
+                if (intent.Action == Intent.ActionSend)
+                {
+                    var text = intent.GetStringExtra(Intent.ExtraText);
+                    if (!string.IsNullOrEmpty(text))
+                    {
+                        AppModel.Instance.OnIncomingEvent(new ShareIncomingEvent(text));
+                    }
+                    return;
+                }
+
+                if (intent.Action == AppWidgetManager.ActionAppwidgetConfigure)
+                {
+                    await ConfigureWidget(intent.GetIntExtra(AppWidgetManager.ExtraAppwidgetId, AppWidgetManager.InvalidAppwidgetId));
+                    return;
+                }
+
+                if (Uri.TryCreate(intent.DataString, UriKind.Absolute, out var uri)
+                    && uri.Host == VoiceCommandHost && Resolver.Resolve<IAppInfo>().IsSupportedScheme(uri))
+                {
+                    AppModel.Instance.OnIncomingEvent(new VoiceCommandIncomingEvent(uri));
+                    return;
+                }
+
+                HandleUriEvent(intent);
+            }
+            catch (Exception ex)
+            {
+                Logger.Exception(this, ex);
+            }
+        }
+
+        /// <summary>
+        /// The widget host waits for the activity's result: OK with the widget's id once its
+        /// settings are saved, cancelled otherwise.
+        /// </summary>
+        private async Task ConfigureWidget(int id)
+        {
+            var tcs = new TaskCompletionSource<bool>();
+            AppModel.Instance.OnIncomingEvent(new WidgetConfigEvent(tcs, id));
+
+            var saved = await tcs.Task;
+            var result = new Intent();
+            result.PutExtra(AppWidgetManager.ExtraAppwidgetId, id);
+            SetResult(saved ? Result.Ok : Result.Canceled, result);
+            Finish();
+        }
+
+        /// <summary>
+        /// Links on the app's own schemes and site links the app opens itself become link events;
+        /// any other link is not the app's.
+        /// </summary>
+        protected override UriIncomingEvent TryGetEventFromUri(string data, EventSource src)
+        {
+            if (!Uri.TryCreate(data, UriKind.Absolute, out var uri))
+            {
+                return null;
+            }
+
+            var app = Resolver.Resolve<IAppInfo>();
+            return app.IsSupportedScheme(uri) || app.IsSupportedSiteUri(uri) ? new UriIncomingEvent(data, src) : null;
+        }
+    }
+}

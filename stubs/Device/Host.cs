@@ -1,0 +1,88 @@
+// Stands in for the Android device: the system's part of starting the app. It finds the
+// application class and the launcher activity by their manifest attributes, as Android reads the
+// manifest, creates them and runs their lifecycle on the UI loop of the Android stand-in.
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using TelleTix.Core.Initialization;
+
+namespace TelleTix.DeviceStandIn
+{
+	public sealed class Host
+	{
+		static readonly TimeSpan InitTimeout = TimeSpan.FromSeconds(60);
+		readonly Instrumentation _inst = new Instrumentation();
+
+		Host(Application app) { Application = app; }
+
+		public Application Application { get; }
+		public Activity Activity { get; private set; }
+
+		/// <summary>The launcher of the app's own task (a launcher with a task affinity of its own is a side entry).</summary>
+		public static Type FindLauncher() => AppTypes().FirstOrDefault(t =>
+			t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher && a.TaskAffinity == null));
+
+		static Type FindApplication() => AppTypes().FirstOrDefault(t => t.IsDefined(typeof(ApplicationAttribute), false));
+
+		static Type[] AppTypes() => typeof(AppInitManager).Assembly.GetTypes().Where(t => !t.IsAbstract).ToArray();
+
+		/// <summary>
+		/// Starts the app on the calling thread, which becomes the UI thread: the device's data
+		/// lives in <paramref name="dataDirectory"/>; a given <paramref name="apiUrl"/> is stored in
+		/// the app's client settings before any activity exists.
+		/// </summary>
+		public static Host Start(string dataDirectory, string apiUrl)
+		{
+			Directory.CreateDirectory(dataDirectory);
+			Application.DataDirectory = Path.GetFullPath(dataDirectory);
+			Looper.PrepareMainLooper();
+
+			var appType = FindApplication() ?? throw new InvalidOperationException("The app has no application class in its build.");
+			var launcher = FindLauncher() ?? throw new InvalidOperationException("The app has no launcher activity in its build.");
+
+			var host = new Host((Application)Activator.CreateInstance(appType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+			host._inst.CallApplicationOnCreate(host.Application);
+
+			if (!string.IsNullOrEmpty(apiUrl))
+			{
+				// The client settings come with the init queue's first steps, before the launcher.
+				if (!Looper.MainLooper.PumpUntil(() => AppInitManager.Context?.ClientSettings != null, InitTimeout))
+					throw new TimeoutException("The app's client settings did not come up.");
+				AppInitManager.Context.ClientSettings.ApiUrl = apiUrl;
+			}
+
+			host.Activity = (Activity)Activator.CreateInstance(launcher);
+			host.Activity.Intent = new Intent(Intent.ActionMain);
+			host._inst.CallActivityOnCreate(host.Activity, null);
+			host._inst.CallActivityOnStart(host.Activity);
+			host._inst.CallActivityOnResume(host.Activity);
+			return host;
+		}
+
+		/// <summary>Hands a link to the running activity, as the system does for a single-task launcher.</summary>
+		public void Open(string uri)
+		{
+			_inst.CallActivityOnPause(Activity);
+			_inst.CallActivityOnNewIntent(Activity, new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri)));
+			_inst.CallActivityOnResume(Activity);
+		}
+
+		/// <summary>The device's back button; returns false once the activity has finished.</summary>
+		public bool Back()
+		{
+			Activity.OnBackPressed();
+			return !Activity.IsFinishing;
+		}
+
+		public void Stop()
+		{
+			_inst.CallActivityOnPause(Activity);
+			_inst.CallActivityOnStop(Activity);
+			_inst.CallActivityOnDestroy(Activity);
+		}
+	}
+}

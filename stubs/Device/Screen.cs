@@ -1,0 +1,213 @@
+// Stands in for the Android device: its screen. It reads what the app shows from the
+// Xamarin.Forms visual tree (the visible page of the main page, modal pages and open popups) as
+// lines of text, and taps and types into it as a user's finger would.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+
+namespace TelleTix.DeviceStandIn
+{
+	public sealed class Screen
+	{
+		readonly StringBuilder _text = new StringBuilder();
+		readonly List<(string text, Action tap)> _taps = new List<(string, Action)>();
+		readonly List<InputView> _inputs = new List<InputView>();
+		string _line;
+
+		/// <summary>What the app shows now: the main page's visible page, then the modal and popup pages over it.</summary>
+		public static Screen Read()
+		{
+			var screen = new Screen();
+			var main = Application.Current?.MainPage;
+			if (main == null)
+				return screen.Add("(no page yet)");
+			screen.ReadPage(main);
+			foreach (var modal in main.Navigation.ModalStack)
+				screen.ReadPage(modal);
+			foreach (var popup in PopupNavigation.Instance.PopupStack)
+				screen.Add("--- popup ---").ReadPage(popup);
+			return screen;
+		}
+
+		public override string ToString() => _text.ToString();
+
+		/// <summary>Taps what shows this text: exactly, else the first that contains it.</summary>
+		public bool Tap(string text)
+		{
+			var t = _taps.FirstOrDefault(x => string.Equals(x.text, text, StringComparison.OrdinalIgnoreCase)).tap
+				?? _taps.FirstOrDefault(x => x.text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).tap;
+			t?.Invoke();
+			return t != null;
+		}
+
+		/// <summary>Types into the numbered entry: its text becomes this, then it completes.</summary>
+		public bool Type(int number, string text)
+		{
+			if (number < 1 || number > _inputs.Count)
+				return false;
+			var input = _inputs[number - 1];
+			input.Text = text;
+			(input as Entry)?.SendCompleted();
+			return true;
+		}
+
+		Screen Add(string line)
+		{
+			_text.AppendLine(line);
+			return this;
+		}
+
+		void ReadPage(Page page)
+		{
+			var shown = new List<Page> { page };
+			while (Inner(shown[shown.Count - 1]) is Page inner)
+				shown.Add(inner);
+			var visible = shown[shown.Count - 1];
+
+			Add($"== {shown.Select(p => p.Title).LastOrDefault(t => !string.IsNullOrEmpty(t)) ?? visible.GetType().Name} ==");
+			var toolbar = shown.SelectMany(p => p.ToolbarItems).Where(t => !string.IsNullOrEmpty(t.Text)).ToList();
+			if (toolbar.Count > 0)
+			{
+				Add("toolbar: " + string.Join("  ", toolbar.Select(t => $"[{t.Text}]")));
+				foreach (var t in toolbar)
+					_taps.Add((t.Text, ((IMenuItemController)t).Activate));
+			}
+			Read(visible, null);
+		}
+
+		/// <summary>The page a container page shows.</summary>
+		static Page Inner(Page page) => page switch
+		{
+			NavigationPage n => n.CurrentPage,
+			FlyoutPage f => f.IsPresented ? f.Flyout : f.Detail,
+			TabbedPage t => t.CurrentPage,
+			_ => null,
+		};
+
+		void Read(Element element, Action tap)
+		{
+			if (element is VisualElement ve && !ve.IsVisible)
+				return;
+			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
+				tap = () => g.SendTapped(view);
+
+			switch (element)
+			{
+				case Label label:
+					Text(label.FormattedText?.ToString() ?? label.Text, tap);
+					return;
+				case Button button:
+					Add($"[ {button.Text} ]");
+					_taps.Add((button.Text ?? "", button.SendClicked));
+					return;
+				case Entry entry:
+					Input(entry, entry.Placeholder, entry.IsPassword);
+					return;
+				case Editor editor:
+					Input(editor, editor.Placeholder, false);
+					return;
+				case SearchBar search:
+					Input(search, search.Placeholder, false);
+					return;
+				case ListView list:
+					ReadList(list);
+					return;
+				case ItemsView items:
+					ReadItems(items);
+					return;
+			}
+
+			foreach (var child in ((IElementController)element).LogicalChildren)
+				Read(child, tap);
+		}
+
+		void Text(string text, Action tap)
+		{
+			if (string.IsNullOrWhiteSpace(text))
+				return;
+			if (_line != null)
+				_line += (_line.Length > 4 ? " | " : "") + text;
+			else
+				Add(text);
+			if (tap != null)
+				_taps.Add((text, tap));
+		}
+
+		void Input(InputView input, string placeholder, bool password)
+		{
+			_inputs.Add(input);
+			var text = password ? new string('*', input.Text?.Length ?? 0) : input.Text;
+			Add($"[{_inputs.Count}] {placeholder}: {text}");
+		}
+
+		/// <summary>Each row on one line; a tap on any of its texts taps the row.</summary>
+		void ReadList(ListView list)
+		{
+			var rows = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+			if (!list.IsGroupingEnabled)
+			{
+				for (var i = 0; i < rows.Count; i++)
+				{
+					var index = i;
+					Row(rows[i], () => list.NotifyRowTapped(index, null));
+				}
+				return;
+			}
+			for (var g = 0; g < rows.Count; g++)
+			{
+				var group = rows.GetGroup(g);
+				if (group.HeaderContent != null)
+					Row(group.HeaderContent, null);
+				for (var i = 0; i < group.Count; i++)
+				{
+					int gi = g, ii = i;
+					Row(group[i], () => list.NotifyRowTapped(gi, ii, null));
+				}
+			}
+		}
+
+		void ReadItems(ItemsView items)
+		{
+			foreach (var item in items.ItemsSource ?? Array.Empty<object>())
+			{
+				var template = items.ItemTemplate is DataTemplateSelector s ? s.SelectTemplate(item, items) : items.ItemTemplate;
+				var content = template?.CreateContent();
+				if (content is BindableObject b)
+					b.BindingContext = item;
+				Action select = items is SelectableItemsView sv && sv.SelectionMode != SelectionMode.None ? () => sv.SelectedItem = item : (Action)null;
+				if (content is View v)
+					Row(v, select);
+				else
+					Row(item?.ToString(), select);
+			}
+		}
+
+		void Row(object row, Action tap)
+		{
+			_line = "  • ";
+			switch (row)
+			{
+				case TextCell cell:
+					Text(cell.Text, tap);
+					Text(cell.Detail, tap);
+					break;
+				case ViewCell cell:
+					Read(cell.View, tap);
+					break;
+				case Element element:
+					Read(element, tap);
+					break;
+				case string text:
+					Text(text, tap);
+					break;
+			}
+			if (_line.Length > 4)
+				Add(_line);
+			_line = null;
+		}
+	}
+}
