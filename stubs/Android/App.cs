@@ -561,8 +561,13 @@ namespace Android.App
 		public bool IsShowing { get; private set; }
 		public event EventHandler ShowEvent;
 		public event EventHandler DismissEvent;
-		public virtual void Show() { IsShowing = true; ShowEvent?.Invoke(this, EventArgs.Empty); }
-		public virtual void Dismiss() { if (!IsShowing) return; IsShowing = false; DismissEvent?.Invoke(this, EventArgs.Empty); }
+		static readonly List<Dialog> Open = new List<Dialog>();
+
+		/// <summary>The dialogs on the screen, oldest first.</summary>
+		public static IReadOnlyList<Dialog> Showing { get { lock (Open) return Open.ToArray(); } }
+
+		public virtual void Show() { lock (Open) if (!Open.Contains(this)) Open.Add(this); IsShowing = true; ShowEvent?.Invoke(this, EventArgs.Empty); }
+		public virtual void Dismiss() { if (!IsShowing) return; lock (Open) Open.Remove(this); IsShowing = false; DismissEvent?.Invoke(this, EventArgs.Empty); }
 		public void Cancel() => Dismiss();
 		public View FindViewById(int id) => null;
 	}
@@ -587,6 +592,13 @@ namespace Android.App
 
 		public void SetButton(int whichButton, string text, IDialogInterfaceOnClickListener listener)
 			=> Buttons[whichButton] = (text, (s, e) => listener?.OnClick(this, e.Which));
+
+		/// <summary>Taps a list item as a user would: runs the list's handler and closes the dialog.</summary>
+		public void PerformItemClick(int which)
+		{
+			ItemClick?.Invoke(this, new DialogClickEventArgs(which));
+			Dismiss();
+		}
 
 		/// <summary>Clicks a button as a user would: runs its handler and closes the dialog.</summary>
 		public void PerformClick(int whichButton)

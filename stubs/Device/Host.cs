@@ -71,9 +71,14 @@ namespace TelleTix.DeviceStandIn
 			_inst.CallActivityOnResume(Activity);
 		}
 
-		/// <summary>The device's back button; returns false once the activity has finished.</summary>
+		/// <summary>The device's back button (it closes an open dialog first); returns false once the activity has finished.</summary>
 		public bool Back()
 		{
+			if (Dialog.Showing.LastOrDefault() is Dialog dialog)
+			{
+				dialog.Cancel();
+				return true;
+			}
 			Activity.OnBackPressed();
 			return !Activity.IsFinishing;
 		}

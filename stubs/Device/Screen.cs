@@ -30,6 +30,8 @@ namespace TelleTix.DeviceStandIn
 				screen.ReadPage(modal);
 			foreach (var popup in PopupNavigation.Instance.PopupStack)
 				screen.Add("--- popup ---").ReadPage(popup);
+			foreach (var dialog in Android.App.Dialog.Showing.OfType<Android.App.AlertDialog>())
+				screen.Add("--- dialog ---").ReadDialog(dialog);
 			return screen;
 		}
 
@@ -77,6 +79,27 @@ namespace TelleTix.DeviceStandIn
 					_taps.Add((t.Text, ((IMenuItemController)t).Activate));
 			}
 			Read(visible, null);
+		}
+
+		void ReadDialog(Android.App.AlertDialog dialog)
+		{
+			if (dialog.Title != null)
+				Add($"== {dialog.Title} ==");
+			var items = dialog.Items ?? Array.Empty<Java.Lang.ICharSequence>();
+			for (var i = 0; i < items.Length; i++)
+			{
+				var which = i;
+				Add("  • " + items[i]);
+				_taps.Add((items[i].ToString(), () => dialog.PerformItemClick(which)));
+			}
+			foreach (var which in new[] { Android.Content.DialogButtonType.Positive, Android.Content.DialogButtonType.Neutral, Android.Content.DialogButtonType.Negative })
+			{
+				if (dialog.GetButton((int)which) is Android.Widget.Button button)
+				{
+					Add($"[ {button.Text} ]");
+					_taps.Add((button.Text ?? "", () => dialog.PerformClick((int)which)));
+				}
+			}
 		}
 
 		/// <summary>The page a container page shows.</summary>

@@ -4,7 +4,10 @@ namespace TelleTix.Core.Tracking {
     public enum Levels {
         Error,
         Warning,
-        Info
+        Info,
+        Fatal,
+        Normal,
+        IMPORTANT
     }
 
     public interface ITracker {
