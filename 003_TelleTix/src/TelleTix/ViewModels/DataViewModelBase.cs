@@ -125,7 +125,7 @@ namespace TelleTix.ViewModels
 
 		private async Task Preload()
 		{
-			await DoInitImpl( ApiRequestMode.Preload ).ConfigureAwait( false );
+			await DoInitImpl( ApiRequestMode.CacheOnly ).ConfigureAwait( false );
 		}
 		
 
@@ -217,7 +217,7 @@ namespace TelleTix.ViewModels
 				{
 					await LoadData( mode );
 
-					// Preload loads cached data, so it does not move the last update time.
+					// A cache-only load reads cached data, so it does not move the last update time.
 					if (mode == ApiRequestMode.Default || mode == ApiRequestMode.Refresh )
 						_dataLoadTime = DateTime.Now;//set last update time
 
@@ -227,15 +227,15 @@ namespace TelleTix.ViewModels
 				}
 				catch ( AggregateException ex ) when ( ex.InnerExceptions.Single() is ApiCallException ace )
 				{
-					// Preload failures are ignored silently; the default load reports errors.
-					if ( mode == ApiRequestMode.Preload )
+					// Cache-only load failures are ignored silently; the default load reports errors.
+					if ( mode == ApiRequestMode.CacheOnly )
 						return;
 
 					await HandleInitException( ace ).ConfigureAwait( false );
 				}
 				catch ( ApiCallException ex )
 				{
-					if ( mode == ApiRequestMode.Preload )
+					if ( mode == ApiRequestMode.CacheOnly )
 						return;
 
 					await HandleInitException( ex ).ConfigureAwait( false );

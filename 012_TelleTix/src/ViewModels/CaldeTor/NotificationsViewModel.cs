@@ -11,7 +11,6 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Popup;
 using TelleTix.Core.Tracking;
 using TelleTix.Core.WmFiles;
-using TelleTix.ModelLight;
 using TelleTix.Pages;
 using TalvoTor.Api.Core.CaldeTor;
 using TelleTix.Extensions;
@@ -50,7 +49,7 @@ namespace TelleTix.ViewModels.CaldeTor
 				}
 			});
 
-			UpdateType = GlobalUpdateResponseType.Notifications;
+			UpdateType = Api.Core.UpdateTimes.UpdateTimesIds.CaldeTorNotifications;
 			PopOnInitException = true;
 			BottomMenuItems.AddRange(bm.GetEventsBottomMenu(selected: BottomMenuHelper.EventsMenuSelected.Notifications), replace: true);
 		}

@@ -139,9 +139,9 @@ namespace TelleTix.ViewModels.WmMerchant
 			}
 			catch (ViewModelInitException exception)
 			{
-				// A QR scan or an instant load passes the error on; otherwise the user may open
+				// A QR scan or a cache-only load passes the error on; otherwise the user may open
 				// the scanned URL outside the app and this page is removed.
-				if (IsQrScan || mode == ApiRequestMode.Instant)
+				if (IsQrScan || mode == ApiRequestMode.CacheOnly)
 				{
 					throw;
 				}
@@ -267,7 +267,7 @@ namespace TelleTix.ViewModels.WmMerchant
             };
 
 			var res = await _user.WmMerchant.Initiate(model, ScannedUrl).ConfigureAwait(true);
-            await Navigation.PushAsync<Confirm>((vm, page) =>
+            await Navigation.PushAsync<TelleTix.ViewModels.WmMerchant.Confirm>((vm, page) =>
             {
                 vm.PaymentDetails = _details;
                 vm.ConfirmationMethods = res.ConfirmationMethods;

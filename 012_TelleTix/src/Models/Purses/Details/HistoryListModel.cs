@@ -41,10 +41,10 @@ namespace TelleTix.Models.Purses.Details
 		    
             var ds = _user.Transactions.ByPurse(Purse.PurseName, 0);
             
-            // Send-action failures are swallowed by the wrapper so history still loads; Fast mode
+            // Send-action failures are swallowed by the wrapper so history still loads; Refresh mode
             // is replaced by Default for this request.
             var actionsTask = ApiExceptionIgnoreTaskHelper.Wrap(_user
-                .Purses.GetPurseSendActions(Purse.PurseName, 0).Get(mode == Api.Core.ApiRequestMode.Fast ? Api.Core.ApiRequestMode.Default : mode));
+                .Purses.GetPurseSendActions(Purse.PurseName, 0).Get(mode == Api.Core.ApiRequestMode.Refresh ? Api.Core.ApiRequestMode.Default : mode));
             
             await Task.WhenAll(ds.Load(mode), actionsTask).ConfigureAwait(true);
 

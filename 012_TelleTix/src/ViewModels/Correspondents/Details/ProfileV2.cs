@@ -23,7 +23,6 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
 using TelleTix.ViewModels.AuthRequest;
 using TelleTix.ViewModels.CommonCorrespondents;
-using TelleTix.ViewModels.Eco.IdCard;
 using TelleTix.ViewModels.OutgoingInvoices;
 using TelleTix.ViewModels.Messages;
 using TelleTix.ViewModels.Transactions;
@@ -31,10 +30,8 @@ using TelleTix.ViewModels.WmDebt;
 using TelleTix.ViewModels.WmDebt.Tender;
 using TelleTix.ViewModels.CaldeTor;
 using TelleTix.ViewModels.WmToPurse;
-using TelleTix.ViewModels.WmVideos;
 using TelleTix.Pages;
 using TelleTix.Pages.Correspondents;
-using TelleTix.Utils.Controls;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;
 using Command = Xamarin.Forms.Command;
@@ -242,8 +239,8 @@ public class ProfileV2 : DataViewModelBase
     protected override async Task LoadData(ApiRequestMode mode)
     {
         // The forced mode reaches only the user, correspondent list and authorization loads;
-        // files, links, events and common correspondents fall back to Automatic.
-        var m = mode == ApiRequestMode.Force_206_Active ? ApiRequestMode.Automatic : mode;
+        // files, links, events and common correspondents fall back to Default.
+        var m = mode == ApiRequestMode.Refresh ? ApiRequestMode.Default : mode;
 
         Avatar = ImageExtensions.GetCorrBigIcon(Wmid);
 
