@@ -140,6 +140,28 @@ namespace Xamarin.Essentials
 		public string PostalCode { get; set; }
 	}
 
+	public class AppAction
+	{
+		public AppAction(string id, string title, string subtitle = null, string icon = null) { Id = id; Title = title; Subtitle = subtitle; Icon = icon; }
+		public string Id { get; }
+		public string Title { get; }
+		public string Subtitle { get; }
+		public string Icon { get; }
+	}
+
+	public class AppActionEventArgs : EventArgs
+	{
+		public AppActionEventArgs(AppAction appAction) { AppAction = appAction; }
+		public AppAction AppAction { get; }
+	}
+
+	/// <summary>The launcher's shortcuts to the app. This device's launcher shows none, so setting them does nothing and none is ever tapped.</summary>
+	public static class AppActions
+	{
+		public static event EventHandler<AppActionEventArgs> OnAppAction;
+		public static Task SetAsync(params AppAction[] actions) => Task.CompletedTask;
+	}
+
 	public class FeatureNotSupportedException : NotSupportedException
 	{
 		public FeatureNotSupportedException() { }
