@@ -79,6 +79,12 @@ namespace App.Core.Settings
             set => _storage.Set(nameof(BetaUrl), value);
         }
 
+        public string ApiUrl
+        {
+            get => _storage.GetString(nameof(ApiUrl));
+            set => _storage.Set(nameof(ApiUrl), value);
+        }
+
         /// <summary>
         /// Lists are shown as grids on tablets only.
         /// </summary>
