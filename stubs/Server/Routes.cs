@@ -1,0 +1,333 @@
+// Stands in for the TelleTix back end's web API: the route table, (verb, path template) →
+// handler, for the paths the app's API classes (013 IO.Swagger.Api) call on the jobs' way.
+// Handlers read and answer with the app's own models; a refused call throws Refusal.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IO.Swagger.Model;
+
+namespace TelleTix.ServerStandIn
+{
+	public static class Routes
+	{
+		public delegate object Handler(Call c);
+
+		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
+
+		static void Get(string t, Handler h, bool open = false) => All.Add(("GET", t, h, open));
+		static void Post(string t, Handler h, bool open = false) => All.Add(("POST", t, h, open));
+		static void Put(string t, Handler h) => All.Add(("PUT", t, h, false));
+		static void Delete(string t, Handler h) => All.Add(("DELETE", t, h, false));
+
+		static List<T> Page<T>(IEnumerable<T> items, int count) => items.Take(count > 0 ? count : int.MaxValue).ToList();
+
+		static Routes()
+		{
+			// Sign-in
+			Post("/login/findUserByLoginPass", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsLoginFindUserByLoginPassModel>();
+				return new TalvoTorWebModelsLoginFindUserByLoginPassResult(false, c.Store.SignIn(m.Login, m.Password)
+					.Select(u => new TalvoTorWebModelsRegistrationRegistrationUser { Wmid = u.Wmid, Nick = u.Nick, BL = u.BL, TL = u.TL }).ToList());
+			}, true);
+			Post("/login/loginPass", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsLoginLoginPassModel>();
+				var user = c.Store.SignIn(m.Wmid, m.Password).First(u => u.Wmid == m.Wmid || u.Login == m.Wmid);
+				var t = c.Store.NewTokens(user.Wmid);
+				return new TalvoTorWebModelsLoginLoginResult { Wmid = user.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
+			}, true);
+			Post("/login/refreshToken", c => c.Store.Refresh(c.Body<TalvoTorWebModelsLoginRefreshTokenModel>().RefreshToken), true);
+			Delete("/login", c => { c.Store.SignOff(c.User.Wmid); return null; });
+
+			// Purses home
+			Get("/purses", c => c.User.Purses);
+			Get("/purses/{id}", c => c.User.Purses.FirstOrDefault(p => p.Id == c.Int("id")) ?? throw new Refusal(404, "No such purse"));
+			Get("/purses/pseudoPurses", c => c.User.PseudoPurses);
+			Get("/purses/pseudoPurseSystems", c => new List<TalvoTorWebModelsPursesPseudoPurseSystem>());
+			Post("/purses", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsPursesCreateModel>();
+				var type = c.Store.PurseTypes.FirstOrDefault(t => (int)t.Id == (int)m.Type) ?? throw new Refusal(400, "No such purse type");
+				var id = c.Store.NextId();
+				c.User.Purses.Add(new TalvoTorWebModelsPursesPurse
+				{
+					Type = (TalvoTorWebModelsPursesPurse.TypeEnum)m.Type, Id = (int)id, Notes = m.Notes, DateBegin = DateTime.UtcNow,
+					PurseName = type.Prefix + (900000000000 + id), Currency = "WM" + type.Prefix, MaxSendAmount = 1000000, MinSendAmount = 0.01m, CanDelete = true,
+				});
+				return new TalvoTorWebModelsCreateResult(id);
+			});
+			Put("/purses/{id}", c =>
+			{
+				(c.User.Purses.FirstOrDefault(p => p.Id == c.Int("id")) ?? throw new Refusal(404, "No such purse")).Notes =
+					c.Body<TalvoTorWebModelsPursesSaveModel>().Notes;
+				return null;
+			});
+			Delete("/purses/{id}", c =>
+			{
+				var p = c.User.Purses.FirstOrDefault(x => x.Id == c.Int("id")) ?? throw new Refusal(404, "No such purse");
+				if (p.Amount != 0)
+					throw new Refusal(400, "Only an empty purse can be deleted");
+				c.User.Purses.Remove(p);
+				return null;
+			});
+			Get("/cards", c => c.User.Cards);
+			Get("/indx/balance", c => new TalvoTorWebModelsIndxBalanceModel { IsRegistered = false });
+			Get("/purseTypes", c => c.Store.PurseTypes);
+			Get("/purseTypes/defaultTypes", c => new List<TalvoTorWebModelsPurseTypesDefaultPurseType>());
+			Post("/purseTypes/default", c => c.Store.PurseTypes.FirstOrDefault());
+			Get("/comissions", c => c.Store.Comissions);
+
+			// Counters and notifications
+			Get("/notifications/counters", c => c.Store.Counters(c.User));
+			Get("/notifications/{startId}/{take}/{skip}", c => c.User.Notifications.Where(n => c.Long("startId") == 0 || n.Id < c.Long("startId"))
+				.OrderByDescending(n => n.Id).Skip(c.Int("skip")).Take(c.Int("take")).ToList());
+			Get("/notifications/recent/{startId}/{take}", c => Page(c.User.Notifications.Where(n => n.Id > c.Long("startId"))
+				.OrderByDescending(n => n.Id), c.Int("take")));
+			Get("/notifications/byId/{id}", c => c.User.Notifications.FirstOrDefault(n => n.Id == c.Long("id")) ?? throw new Refusal(404, "No such notification"));
+			Put("/notifications/markAsRead/{id}", c =>
+			{
+				c.User.Notifications.Where(n => n.Id == c.Long("id")).ToList().ForEach(n => n.IsNew = false);
+				return null;
+			});
+			Put("/notifications/markAsReadByIds", c =>
+			{
+				var ids = c.Body<TalvoTorWebModelsNotificationsMarkAsReadModel>().Ids ?? new List<long?>();
+				c.User.Notifications.Where(n => ids.Contains(n.Id)).ToList().ForEach(n => n.IsNew = false);
+				return null;
+			});
+			Delete("/notifications/{id}", c => { c.User.Notifications.RemoveAll(n => n.Id == c.Long("id")); return null; });
+
+			// Menus, features and settings
+			Get("/menuActions/menuActions/{key}", c => Menu(c, c["key"]));
+			Post("/menuActions/purseSend/{purse}", c => Menu(c, "purseSend"));
+			Post("/menuActions/purseTopup/{purse}", c => Menu(c, "purseTopup"));
+			Post("/menuActions/transactions", c => Menu(c, "transactions"));
+			Get("/availableFeatures", c => c.Store.Features);
+			Get("/settings", c => c.User.Settings);
+			Put("/settings/save", c =>
+			{
+				c.User.Settings.NotCorrespondentPermissions = (TalvoTorWebModelsSettingsSettingsModel.NotCorrespondentPermissionsEnum)
+					(int)c.Body<TalvoTorWebModelsSettingsSaveSettingsModel>().NotCorrespondentPermissions;
+				return null;
+			});
+			Get("/settings/creditSettings", c => c.User.CreditSettings);
+			Put("/settings/saveCreditSettings", c => { c.User.CreditSettings = c.Body<TalvoTorWebModelsSettingsCreditSettingsModel>(); return null; });
+
+			// Correspondents and users
+			Get("/correspondents", c => c.User.Correspondents.Select(x => (u: c.Store.FindUser(x.Key), nick: x.Value)).Where(x => x.u != null)
+				.Select(x => new TalvoTorWebModelsCorrespondentsCorrespondent { Wmid = x.u.Wmid, Nick = x.nick ?? x.u.Nick, BL = x.u.BL, TL = x.u.TL }).ToList());
+			Post("/correspondents/add", c =>
+			{
+				var wmid = c.Body<TalvoTorWebModelsCorrespondentsAddModel>().Wmid;
+				if (c.Store.FindUser(wmid) == null)
+					throw new Refusal(404, "No such WMID");
+				c.User.Correspondents.TryAdd(wmid, null);
+				return null;
+			});
+			Put("/correspondents/save/{wmid}", c =>
+			{
+				if (!c.User.Correspondents.ContainsKey(c["wmid"]))
+					throw new Refusal(404, "Not in the list");
+				c.User.Correspondents[c["wmid"]] = c.Body<TalvoTorWebModelsCorrespondentsSaveModel>().Nick;
+				return null;
+			});
+			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
+			Get("/users", c => (c["wmids"] ?? "").Split(',').Select(c.Store.FindUser).Where(u => u != null).Select(UserView).ToList());
+			Get("/users/details/{wmid}", c => UserView(Known(c, c["wmid"])));
+			Get("/users/details/purse/{purse}", c => UserView(Known(c, c.Store.OwnerOf(c["purse"]))));
+			Get("/usersPurses/{wmid}", c => Known(c, c["wmid"]).Purses.Select(p => p.PurseName).ToList());
+			Get("/userPassport/{wmid}", c => Passport(Known(c, c["wmid"])));
+			Get("/userPassport/purse/{purse}", c => Passport(Known(c, c.Store.OwnerOf(c["purse"]))));
+
+			// Transfers: initiate, read the details, complete
+			Handler initiate = c =>
+			{
+				var m = c.Body<TalvoTorWebModelsWmTransactionInitiateTransactionModel>();
+				return Started(c.Store.Initiate(c.User, m.FromPurse, m.ToPurse, m.Amount, m.Notes));
+			};
+			Post("/wmTransaction/initiate", initiate);
+			Post("/wmTransaction/initiate/{systemId}", initiate);
+			Get("/wmTransaction/{operationId}", c =>
+			{
+				var op = c.Store.GetOperation(c.User, c.Guid("operationId"));
+				return new TalvoTorWebModelsWmTransactionTransDetailsModel { FromPurse = op.From, ToPurse = op.To, Amount = op.Amount, Notes = op.Notes };
+			});
+			Put("/wmTransaction/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.Complete(c.User, c.Guid("operationId")).Id));
+
+			// Transactions history
+			Get("/transactions/{id}", c => c.Store.History(c.User).FirstOrDefault(t => t.Id == c.Long("id")) ?? throw new Refusal(404, "No such transaction"));
+			Get("/transactions/{date}/{count}", c => Page(c.Store.History(c.User)
+				.Where(t => t.CreateDate < c.Date("date") && (c["wmid"] == null || t.CorrWmid == c["wmid"])), c.Int("count")));
+			Get("/transactions/{systemId}/{purse}/{date}/{count}", c => Page(c.Store.History(c.User)
+				.Where(t => t.Purse == c["purse"] && t.CreateDate < c.Date("date")), c.Int("count")));
+			Get("/transactions/{wmid}/{date}/new", c => c.Store.History(c.User).Where(t => t.CorrWmid == c["wmid"] && t.CreateDate > c.Date("date")).ToList());
+			Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}", c => TransPage(c));
+			Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}/{filterType}/{filterValue}", c => TransPage(c));
+
+			// Invoices: issue, incoming, outgoing, pay, refuse
+			Handler create = c =>
+			{
+				var m = c.Body<TalvoTorWebModelsOutgoingInvoicesCreateInvoiceModel>();
+				if (!c.User.Purses.Any(p => p.PurseName == m.Purse))
+					throw new Refusal(400, "The purse is not yours");
+				if (c.Store.FindUser(m.Wmid) == null)
+					throw new Refusal(404, "No such WMID");
+				if (m.Amount <= 0)
+					throw new Refusal(400, "The amount must be above zero");
+				var b = new Store.Bill
+				{
+					Id = c.Store.NextId(), Issuer = c.User.Wmid, Purse = m.Purse, Payer = m.Wmid, Amount = m.Amount,
+					Description = m.Description, Address = m.Address, IssueDate = DateTime.UtcNow,
+				};
+				c.Store.Invoices.Add(b);
+				return new TalvoTorWebModelsCreateResult(b.Id);
+			};
+			Post("/outgoingInvoices/create", create);
+			Post("/outgoingInvoices/create/{systemId}", create);
+			foreach (var incoming in new[] { true, false })
+			{
+				var root = incoming ? "/incomingInvoices" : "/outgoingInvoices";
+				Get(root + "/{id}", c => c.Store.Bills(c.User, incoming).FirstOrDefault(b => b.Id == c.Long("id")) ?? throw new Refusal(404, "No such invoice"));
+				Get(root + "/listAll/{date}/{count}", c => Page(c.Store.Bills(c.User, incoming)
+					.Where(b => b.IssueDate < c.Date("date") && (c["wmid"] == null || b.CorrWmid == c["wmid"])), c.Int("count")));
+				Post(root + "/new/{wmid}/{date}", c => c.Store.Bills(c.User, incoming).Where(b => b.CorrWmid == c["wmid"] && b.IssueDate > c.Date("date")).ToList());
+			}
+			Get("/incomingInvoices/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}", c =>
+				BillPage(c, true, (d, n) => new TalvoTorWebModelsIncomingInvoicesIncomingInvoicesListPage { Data = d, Total = n }));
+			Get("/outgoingInvoices/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}", c =>
+				BillPage(c, false, (d, n) => new TalvoTorWebModelsOutgoingInvoicesOutgoingInvoicesListPage { Data = d, Total = n }));
+			Delete("/incomingInvoices/{id}", c =>
+			{
+				var b = c.Store.Invoices.FirstOrDefault(x => x.Id == c.Long("id") && x.Payer == c.User.Wmid) ?? throw new Refusal(404, "No such invoice");
+				if (b.State != 0)
+					throw new Refusal(400, "The invoice is closed");
+				b.State = 2;
+				return null;
+			});
+			Handler pay = c =>
+			{
+				var m = c.Body<TalvoTorWebModelsPayInvoiceInitiatePayInvoiceModel>();
+				var b = c.Store.Invoices.FirstOrDefault(x => x.Id == m.InvoiceId && x.Payer == c.User.Wmid) ?? throw new Refusal(404, "No such invoice");
+				if (b.State != 0)
+					throw new Refusal(400, "The invoice is closed");
+				return Started(c.Store.Initiate(c.User, m.FromPurse, b.Purse, b.Amount, b.Description, b.Id));
+			};
+			Post("/payInvoice/initiate", pay);
+			Post("/payInvoice/initiate/{systemId}", pay);
+			Get("/payInvoice/{operationId}", c =>
+			{
+				var op = c.Store.GetOperation(c.User, c.Guid("operationId"));
+				return new TalvoTorWebModelsWmTransactionPayInvoiceDetailsModel
+				{
+					InvoiceId = op.InvoiceId, FromPurse = op.From, ToPurse = op.To, Amount = op.Amount, Notes = op.Notes,
+				};
+			});
+			Put("/payInvoice/complete/{operationId}", c =>
+			{
+				var t = c.Store.Complete(c.User, c.Guid("operationId"));
+				var b = c.Store.Invoices.First(x => x.Id == t.InvoiceId);
+				b.State = 1;
+				b.PayDate = t.Date;
+				b.TransId = t.Id;
+				return new TalvoTorWebModelsCreateResult(t.Id);
+			});
+
+			// Messages and chats
+			Post("/messages/create", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsMessagesCreateModel>();
+				if (c.Store.FindUser(m.Wmid) == null)
+					throw new Refusal(404, "No such WMID");
+				var msg = new Store.Message { Id = c.Store.NextId(), From = c.User.Wmid, To = m.Wmid, Text = m.Message, Date = DateTime.UtcNow };
+				c.Store.Messages.Add(msg);
+				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
+			});
+			Put("/messages/edit/{id}", c =>
+			{
+				var msg = c.Store.Messages.FirstOrDefault(x => x.Id == c.Long("id") && x.From == c.User.Wmid) ?? throw new Refusal(404, "No such message");
+				msg.Text = c.Body<TalvoTorWebModelsMessagesEditMessageModel>().Message;
+				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
+			});
+			Get("/messages/{id}", c => c.Store.View(c.Store.Messages.FirstOrDefault(x => x.Id == c.Long("id") && (x.From == c.User.Wmid || x.To == c.User.Wmid))
+				?? throw new Refusal(404, "No such message"), c.User));
+			Post("/messages/history/{wmid}/{id}/{count}", c => c.Store.Chat(c.User, c["wmid"]).Where(m => c.Long("id") <= 0 || m.Id < c.Long("id"))
+				.Reverse().Take(c.Int("count")).Reverse().Select(m => c.Store.View(m, c.User)).ToList());
+			Post("/messages/new/{wmid}/{id}", c => c.Store.Chat(c.User, c["wmid"]).Where(m => m.Id > c.Long("id")).Select(m => c.Store.View(m, c.User)).ToList());
+			Get("/messages/recent/{count}", c => Page(c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
+				.GroupBy(m => m.From == c.User.Wmid ? m.To : m.From).Select(g => g.OrderBy(m => m.Id).Last())
+				.OrderByDescending(m => m.Id).Select(m => c.Store.View(m, c.User)), c.Int("count")));
+			Get("/messages/state/{wmid}", c => new TalvoTorWebModelsMessagesChatStateModel
+			{
+				MaxReadMsgId = c.Store.Chat(c.User, c["wmid"]).Where(m => m.From == c.User.Wmid && m.Read).Select(m => m.Id).DefaultIfEmpty(0).Max(),
+			});
+			Put("/messages/{wmid}/{id}", c => MarkRead(c, m => m.From == c["wmid"] && m.Id <= c.Long("id")));
+			Put("/messages/{id}", c => MarkRead(c, m => m.Id == c.Long("id")));
+			Put("/messages", c => MarkRead(c, m => (c["ids"] ?? "").Split(',').Contains(m.Id.ToString())));
+			Delete("/messages/{wmid}/{all}", c =>
+			{
+				c.Store.Messages.RemoveAll(m => (m.From == c.User.Wmid && m.To == c["wmid"]) || (m.From == c["wmid"] && m.To == c.User.Wmid));
+				return null;
+			});
+			Get("/recent/recentItems/{count}", c => new TalvoTorWebModelsRecentRecentItemsModel
+			{
+				Messages = (List<TalvoTorWebModelsMessagesMessage>)All.First(r => r.Template == "/messages/recent/{count}").Handler(c),
+				Transactions = Page(c.Store.History(c.User), c.Int("count")),
+				IncomingInvoices = Page(c.Store.Bills(c.User, true), c.Int("count")),
+				OutgoingInvoices = Page(c.Store.Bills(c.User, false), c.Int("count")),
+				Counters = new List<TalvoTorWebModelsRecentCounter>(),
+			});
+			Put("/recent/markRead", c =>
+			{
+				var ids = c.Body<TalvoTorWebModelsRecentMarkReadModel>().MsgIds ?? new List<long?>();
+				return MarkRead(c, m => ids.Contains(m.Id));
+			});
+		}
+
+		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>
+			c.Store.Menus.TryGetValue(key ?? "", out var menu) ? menu : new TalvoTorWebModelsPurseActionsMenuActionsModel { Items = new List<TalvoTorWebModelsPurseActionsActionMenuItemModel>() };
+
+		static Store.User Known(Call c, string wmid) => c.Store.FindUser(wmid) ?? throw new Refusal(404, "No such WMID");
+
+		static TalvoTorWebModelsUsersUser UserView(Store.User u) => new TalvoTorWebModelsUsersUser
+		{
+			Wmid = u.Wmid, Nick = u.Nick, BL = u.BL, TL = u.TL, RegistrationDate = u.RegistrationDate,
+		};
+
+		static TalvoTorWebModelsUserPassportUserPassportData Passport(Store.User u) => new TalvoTorWebModelsUserPassportUserPassportData
+		{
+			Wmid = u.Wmid, BL = u.BL, TL = u.TL, RegisterDate = u.RegistrationDate.ToString("yyyy-MM-dd"),
+		};
+
+		/// <summary>Every started operation is confirmed by the user's submit alone.</summary>
+		static TalvoTorWebModelsInitiateTransactionResult Started(Guid id) => new TalvoTorWebModelsInitiateTransactionResult
+		{
+			OperationId = id, ConfirmationMethods = TalvoTorWebModelsInitiateTransactionResult.ConfirmationMethodsEnum.NUMBER_128,
+		};
+
+		static TalvoTorWebModelsTransactionsTransactionsListPage TransPage(Call c)
+		{
+			DateTime from = c.Date("from"), to = c.Date("to");
+			var all = c.Store.History(c.User).Where(t => t.CreateDate >= from && t.CreateDate <= to && (c["filterValue"] == null || t.CorrWmid == c["filterValue"] || t.Purse == c["filterValue"])).ToList();
+			return new TalvoTorWebModelsTransactionsTransactionsListPage
+			{
+				Data = all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), Total = all.Count, From = from, To = to,
+			};
+		}
+
+		/// <summary>Pages count from 1.</summary>
+		static T BillPage<T>(Call c, bool incoming, Func<List<TalvoTorWebModelsInvoice>, int, T> page)
+		{
+			DateTime from = c.Date("from"), to = c.Date("to");
+			var all = c.Store.Bills(c.User, incoming).Where(b => b.IssueDate >= from && b.IssueDate <= to).ToList();
+			return page(all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), all.Count);
+		}
+
+		static object MarkRead(Call c, Func<Store.Message, bool> which)
+		{
+			foreach (var m in c.Store.Messages.Where(m => m.To == c.User.Wmid).Where(which))
+				m.Read = true;
+			return null;
+		}
+	}
+}

@@ -1,0 +1,292 @@
+// Stands in for the TelleTix back end's data: users, purses, transfers, invoices and messages in
+// memory, seeded from seed.json (read as the app's own models). What a call creates or changes
+// is what later calls read; nothing is written back to the file.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using IO.Swagger.Model;
+using Newtonsoft.Json;
+
+namespace TelleTix.ServerStandIn
+{
+	public class Store
+	{
+		public class User
+		{
+			public string Login { get; set; }
+			public string Password { get; set; }
+			public string Wmid { get; set; }
+			public string Nick { get; set; }
+			public int BL { get; set; }
+			public int TL { get; set; }
+			public DateTime RegistrationDate { get; set; }
+			public List<TalvoTorWebModelsPursesPurse> Purses { get; set; } = new List<TalvoTorWebModelsPursesPurse>();
+			public List<TalvoTorWebModelsPursesPseudoPurse> PseudoPurses { get; set; } = new List<TalvoTorWebModelsPursesPseudoPurse>();
+			public List<TalvoTorWebModelsCardsCard> Cards { get; set; } = new List<TalvoTorWebModelsCardsCard>();
+			/// <summary>Correspondents' WMIDs and the nick this user gave each (null: their own).</summary>
+			public Dictionary<string, string> Correspondents { get; set; } = new Dictionary<string, string>();
+			public List<TalvoTorWebModelsNotificationsNotificationModel> Notifications { get; set; } = new List<TalvoTorWebModelsNotificationsNotificationModel>();
+			public TalvoTorWebModelsSettingsSettingsModel Settings { get; set; } = new TalvoTorWebModelsSettingsSettingsModel();
+			public TalvoTorWebModelsSettingsCreditSettingsModel CreditSettings { get; set; } = new TalvoTorWebModelsSettingsCreditSettingsModel();
+		}
+
+		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
+		public class Transfer
+		{
+			public long Id { get; set; }
+			public string From { get; set; }
+			public string To { get; set; }
+			public decimal Amount { get; set; }
+			public string Notes { get; set; }
+			public DateTime Date { get; set; }
+			public long InvoiceId { get; set; }
+			public decimal FromBalance { get; set; }
+			public decimal ToBalance { get; set; }
+		}
+
+		/// <summary>An invoice that Issuer sends Payer, to be paid into Issuer's Purse.</summary>
+		public class Bill
+		{
+			public long Id { get; set; }
+			public string Issuer { get; set; }
+			public string Purse { get; set; }
+			public string Payer { get; set; }
+			public decimal Amount { get; set; }
+			public string Description { get; set; }
+			public string Address { get; set; }
+			public DateTime IssueDate { get; set; }
+			public DateTime? PayDate { get; set; }
+			public int State { get; set; }
+			public long TransId { get; set; }
+		}
+
+		public class Message
+		{
+			public long Id { get; set; }
+			public string From { get; set; }
+			public string To { get; set; }
+			public string Text { get; set; }
+			public DateTime Date { get; set; }
+			public bool Read { get; set; }
+		}
+
+		/// <summary>A started operation (a transfer or an invoice's payment) waiting to be completed.</summary>
+		public class Operation
+		{
+			public string Wmid { get; set; }
+			public string From { get; set; }
+			public string To { get; set; }
+			public decimal Amount { get; set; }
+			public string Notes { get; set; }
+			public long InvoiceId { get; set; }
+		}
+
+		public List<User> Users { get; set; } = new List<User>();
+		public List<Transfer> Transactions { get; set; } = new List<Transfer>();
+		public List<Bill> Invoices { get; set; } = new List<Bill>();
+		public List<Message> Messages { get; set; } = new List<Message>();
+		public Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel> Menus { get; set; } = new Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel>();
+		public TalvoTorWebModelsAvailableFeaturesAvailableFeaturesModel Features { get; set; } = new TalvoTorWebModelsAvailableFeaturesAvailableFeaturesModel();
+		public List<TalvoTorWebModelsPurseTypesPurseType> PurseTypes { get; set; } = new List<TalvoTorWebModelsPurseTypesPurseType>();
+		public List<TalvoTorWebModelsComissionsComission> Comissions { get; set; } = new List<TalvoTorWebModelsComissionsComission>();
+
+		readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
+		readonly Dictionary<string, string> _refreshTokens = new Dictionary<string, string>();
+		readonly Dictionary<Guid, Operation> _operations = new Dictionary<Guid, Operation>();
+		long _lastId;
+
+		public static Store Load(string file)
+		{
+			var store = JsonConvert.DeserializeObject<Store>(File.ReadAllText(file));
+			store._lastId = store.Transactions.Select(t => t.Id + 1).Concat(store.Invoices.Select(i => i.Id))
+				.Concat(store.Messages.Select(m => m.Id)).Concat(store.Users.SelectMany(u => u.Purses).Select(p => (long)p.Id))
+				.DefaultIfEmpty(0).Max();
+			return store;
+		}
+
+		public long NextId() => ++_lastId;
+
+		public User UserOfToken(string token) => token != null && _tokens.TryGetValue(token, out var wmid) ? FindUser(wmid) : null;
+
+		public User FindUser(string wmid) => Users.FirstOrDefault(u => u.Wmid == wmid);
+
+		/// <summary>
+		/// The users whose login or WMID is given, with that password; refused as the sign-in
+		/// service refuses a wrong pair.
+		/// </summary>
+		public List<User> SignIn(string login, string password)
+		{
+			var users = Users.Where(u => (u.Login == login || u.Wmid == login) && u.Password == password).ToList();
+			if (users.Count == 0)
+				throw new Refusal(400, "Invalid login or password");
+			return users;
+		}
+
+		public TalvoTorWebModelsLoginTokensResult NewTokens(string wmid)
+		{
+			var t = new TalvoTorWebModelsLoginTokensResult(Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N"));
+			_tokens[t.Token] = wmid;
+			_refreshTokens[t.RefreshToken] = wmid;
+			return t;
+		}
+
+		public TalvoTorWebModelsLoginTokensResult Refresh(string refreshToken)
+		{
+			if (refreshToken == null || !_refreshTokens.Remove(refreshToken, out var wmid))
+				throw new Refusal(401, "Sign-in required");
+			return NewTokens(wmid);
+		}
+
+		public void SignOff(string wmid)
+		{
+			foreach (var t in _tokens.Where(t => t.Value == wmid).Select(t => t.Key).ToList())
+				_tokens.Remove(t);
+		}
+
+		public (User Owner, TalvoTorWebModelsPursesPurse Purse) FindPurse(string name)
+		{
+			var owner = Users.FirstOrDefault(u => u.Purses.Any(p => p.PurseName == name));
+			return (owner, owner?.Purses.First(p => p.PurseName == name));
+		}
+
+		public string OwnerOf(string purse) => FindPurse(purse).Owner?.Wmid;
+
+		/// <summary>
+		/// Checks a transfer the user starts from one of its purses and keeps it until completed.
+		/// </summary>
+		public Guid Initiate(User user, string from, string to, decimal amount, string notes, long invoiceId = 0)
+		{
+			var source = user.Purses.FirstOrDefault(p => p.PurseName == from) ?? throw new Refusal(400, "The purse is not yours");
+			var target = FindPurse(to).Purse ?? throw new Refusal(404, "No such purse");
+			if (source.Type != target.Type || source == target)
+				throw new Refusal(400, "Money goes only to another purse of the same type");
+			if (amount <= 0 || amount > source.Amount)
+				throw new Refusal(400, "Not enough money in the purse");
+			var id = Guid.NewGuid();
+			_operations[id] = new Operation { Wmid = user.Wmid, From = from, To = to, Amount = amount, Notes = notes, InvoiceId = invoiceId };
+			return id;
+		}
+
+		public Operation GetOperation(User user, Guid id) =>
+			_operations.TryGetValue(id, out var op) && op.Wmid == user.Wmid ? op : throw new Refusal(404, "No such operation");
+
+		/// <summary>
+		/// Moves the money of a started operation; the outgoing side's transaction is the answer
+		/// (the incoming side's is the next id).
+		/// </summary>
+		public Transfer Complete(User user, Guid id)
+		{
+			var op = GetOperation(user, id);
+			var source = FindPurse(op.From).Purse;
+			var target = FindPurse(op.To).Purse;
+			if (op.Amount > source.Amount)
+				throw new Refusal(400, "Not enough money in the purse");
+			_operations.Remove(id);
+			source.Amount -= op.Amount;
+			target.Amount += op.Amount;
+			var t = new Transfer
+			{
+				Id = NextId(), From = op.From, To = op.To, Amount = op.Amount, Notes = op.Notes, Date = DateTime.UtcNow,
+				InvoiceId = op.InvoiceId, FromBalance = source.Amount, ToBalance = target.Amount,
+			};
+			NextId();
+			Transactions.Add(t);
+			return t;
+		}
+
+		/// <summary>
+		/// The user's transactions, newest first: one per side the user is on.
+		/// </summary>
+		public IEnumerable<TalvoTorWebModelsTransactionsTransaction> History(User user)
+		{
+			var mine = user.Purses.Select(p => p.PurseName).ToHashSet();
+			foreach (var t in Transactions.OrderByDescending(t => t.Date).ThenByDescending(t => t.Id))
+			{
+				if (mine.Contains(t.To))
+					yield return View(t, true);
+				if (mine.Contains(t.From))
+					yield return View(t, false);
+			}
+		}
+
+		TalvoTorWebModelsTransactionsTransaction View(Transfer t, bool income)
+		{
+			var corr = FindUser(OwnerOf(income ? t.From : t.To));
+			return new TalvoTorWebModelsTransactionsTransaction
+			{
+				Id = income ? t.Id + 1 : t.Id,
+				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(t.InvoiceId != 0 ? (income ? 200 : 100) : (income ? 11 : 4)),
+				Amount = t.Amount,
+				Balance = income ? t.ToBalance : t.FromBalance,
+				Purse = income ? t.To : t.From,
+				CorrPurse = income ? t.From : t.To,
+				CorrWmid = corr?.Wmid,
+				CorrNick = corr?.Nick,
+				CreateDate = t.Date,
+				UpdateDate = t.Date,
+				UpdateStamp = t.Date.Ticks,
+				InvoiceId = t.InvoiceId,
+				Purpose = t.Notes,
+				IsIncome = income,
+				IsCopyable = !income,
+				IsBackSendable = income,
+			};
+		}
+
+		public TalvoTorWebModelsInvoice View(Bill b, bool incoming)
+		{
+			var corr = FindUser(incoming ? b.Issuer : b.Payer);
+			return new TalvoTorWebModelsInvoice
+			{
+				Id = b.Id,
+				State = (TalvoTorWebModelsInvoice.StateEnum)b.State,
+				IssueDate = b.IssueDate,
+				PayDate = b.PayDate,
+				TransId = b.TransId,
+				Amount = b.Amount,
+				Address = b.Address,
+				Description = b.Description,
+				IssuerPurse = b.Purse,
+				CorrWmid = corr?.Wmid,
+				CorrNick = corr?.Nick,
+				UpdateStamp = (b.PayDate ?? b.IssueDate).Ticks,
+			};
+		}
+
+		public IEnumerable<TalvoTorWebModelsInvoice> Bills(User user, bool incoming) => Invoices
+			.Where(b => (incoming ? b.Payer : b.Issuer) == user.Wmid)
+			.OrderByDescending(b => b.IssueDate).Select(b => View(b, incoming));
+
+		public TalvoTorWebModelsMessagesMessage View(Message m, User viewer)
+		{
+			var income = m.To == viewer.Wmid;
+			var corr = FindUser(income ? m.From : m.To);
+			return new TalvoTorWebModelsMessagesMessage
+			{
+				Id = m.Id,
+				CorrWmid = corr?.Wmid,
+				CorrNick = corr?.Nick,
+				SentDate = m.Date,
+				Text = m.Text,
+				HtmlUnsafeText = m.Text,
+				IsIncome = income,
+				IsNew = income && !m.Read,
+				IsActive = true,
+				IsEditable = !income,
+			};
+		}
+
+		/// <summary>The messages between the user and a correspondent, oldest first.</summary>
+		public IEnumerable<Message> Chat(User user, string wmid) => Messages
+			.Where(m => (m.From == user.Wmid && m.To == wmid) || (m.From == wmid && m.To == user.Wmid))
+			.OrderBy(m => m.Id);
+
+		public TalvoTorWebModelsNotificationsNotificationsModel Counters(User user) => new TalvoTorWebModelsNotificationsNotificationsModel
+		{
+			Messages = Messages.Count(m => m.To == user.Wmid && !m.Read),
+			IncomingInvoices = Invoices.Count(b => b.Payer == user.Wmid && b.State == 0),
+			Notifications = user.Notifications.Count(n => n.IsNew),
+		};
+	}
+}

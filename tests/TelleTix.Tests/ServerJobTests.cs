@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Api.Core.Requests;
+using IO.Swagger.Api;
+using IO.Swagger.Client;
+using IO.Swagger.Model;
+using TalvoTor.Api.Requests.Login;
+using TalvoTor.Api.Requests.Transactions;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+    /// <summary>
+    /// The jobs' calls, through the app's request classes and API client, against the server
+    /// stand-in and its seed.json.
+    /// </summary>
+    public class ServerJobTests
+    {
+        private static async Task<string> SignIn(StandInServer server, string login, string password)
+        {
+            var api = new LoginApi(server.Config());
+            var found = await new FindUserByLoginPassRequest(login, password).Execute(api);
+            var result = await new LoginPasswordRequest(found.Users.Single().Wmid, password).Execute(api);
+            return result.Token;
+        }
+
+        [Fact]
+        public async Task A_seed_user_signs_in_and_reads_the_seed_balances_and_a_wrong_password_is_refused()
+        {
+            await using var server = new StandInServer();
+
+            var purses = await new GetPursesRequest().Execute(new PursesApi(server.Config(await SignIn(server, "alpha", "alpha-pass-1"))));
+
+            Assert.Equal(150.00m, purses.Single(p => p.PurseName == "Z100000000011").Amount);
+            Assert.Equal(5000.00m, purses.Single(p => p.PurseName == "R100000000012").Amount);
+            var refused = await Assert.ThrowsAsync<ApiException>(() => new FindUserByLoginPassRequest("alpha", "wrong").Execute(new LoginApi(server.Config())));
+            Assert.Equal(400, refused.ErrorCode);
+        }
+
+        [Fact]
+        public async Task A_transfer_moves_the_money_and_shows_in_both_histories()
+        {
+            await using var server = new StandInServer();
+            string alpha = await SignIn(server, "alpha", "alpha-pass-1"), beta = await SignIn(server, "beta", "beta-pass-2");
+            var wm = new WmTransactionApi(server.Config(alpha));
+
+            var started = await new WmTransactionInitiateRequest(new TalvoTorWebModelsWmTransactionInitiateTransactionModel(
+                Amount: 25m, ToPurse: "Z100000000021", FromPurse: "Z100000000011", Notes: "books")).Execute(wm);
+            var done = await new WmTransactionCompleteRequest(started.OperationId).Execute(wm);
+
+            var sent = (await new GetTransactionsBeforeRequest(DateTime.Now.AddMinutes(1), 10).Execute(new TransactionsApi(server.Config(alpha)))).First();
+            var received = (await new GetTransactionsBeforeRequest(DateTime.Now.AddMinutes(1), 10).Execute(new TransactionsApi(server.Config(beta)))).First();
+            Assert.Equal((done.Id, false, 25m, "books", 125m), (sent.Id, sent.IsIncome, sent.Amount, sent.Purpose, sent.Balance));
+            Assert.Equal((true, 25m, "Z100000000011", 65m), (received.IsIncome, received.Amount, received.CorrPurse, received.Balance));
+            var betaPurses = await new GetPursesRequest().Execute(new PursesApi(server.Config(beta)));
+            Assert.Equal(65m, betaPurses.Single(p => p.PurseName == "Z100000000021").Amount);
+        }
+    }
+}
