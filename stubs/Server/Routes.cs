@@ -87,7 +87,7 @@ namespace TelleTix.ServerStandIn
 			Get("/notifications/byId/{id}", c => c.User.Notifications.FirstOrDefault(n => n.Id == c.Long("id")) ?? throw new Refusal(404, "No such notification"));
 			Put("/notifications/markAsRead/{id}", c =>
 			{
-				c.User.Notifications.Where(n => n.Id == c.Long("id")).ToList().ForEach(n => n.IsNew = false);
+				c.User.Notifications.Where(n => n.Id <= c.Long("id")).ToList().ForEach(n => n.IsNew = false);
 				return null;
 			});
 			Put("/notifications/markAsReadByIds", c =>
@@ -96,7 +96,13 @@ namespace TelleTix.ServerStandIn
 				c.User.Notifications.Where(n => ids.Contains(n.Id)).ToList().ForEach(n => n.IsNew = false);
 				return null;
 			});
-			Delete("/notifications/{id}", c => { c.User.Notifications.RemoveAll(n => n.Id == c.Long("id")); return null; });
+			Delete("/notifications/byIds", c =>
+			{
+				var ids = (c["ids"] ?? "").Split(',');
+				c.User.Notifications.RemoveAll(n => ids.Contains(n.Id.ToString()));
+				return null;
+			});
+			Delete("/notifications/{id}", c => { c.User.Notifications.RemoveAll(n => n.Id <= c.Long("id")); return null; });
 
 			// Menus, features and settings
 			Get("/menuActions/menuActions/{key}", c => Menu(c, c["key"]));
@@ -135,10 +141,11 @@ namespace TelleTix.ServerStandIn
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
 			Get("/users", c => (c["wmids"] ?? "").Split(',').Select(c.Store.FindUser).Where(u => u != null).Select(UserView).ToList());
 			Get("/users/details/{wmid}", c => UserView(Known(c, c["wmid"])));
-			Get("/users/details/purse/{purse}", c => UserView(Known(c, c.Store.OwnerOf(c["purse"]))));
+			// The app's GetUserRequest and GetUserPassportRequest send a WMID where these take a purse.
+			Get("/users/details/purse/{purse}", c => UserView(Known(c, c.Store.OwnerOf(c["purse"]) ?? c["purse"])));
 			Get("/usersPurses/{wmid}", c => Known(c, c["wmid"]).Purses.Select(p => p.PurseName).ToList());
 			Get("/userPassport/{wmid}", c => Passport(Known(c, c["wmid"])));
-			Get("/userPassport/purse/{purse}", c => Passport(Known(c, c.Store.OwnerOf(c["purse"]))));
+			Get("/userPassport/purse/{purse}", c => Passport(Known(c, c.Store.OwnerOf(c["purse"]) ?? c["purse"])));
 
 			// Transfers: initiate, read the details, complete
 			Handler initiate = c =>
@@ -155,6 +162,22 @@ namespace TelleTix.ServerStandIn
 			});
 			Put("/wmTransaction/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.Complete(c.User, c.Guid("operationId")).Id));
 
+			// Confirmation of a started operation (the app's submit confirmation: ManualConfirm)
+			Post("/confirmation", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsConfirmationConfirmationInitiateRequest>();
+				c.Store.GetOperation(c.User, m.OperationId);
+				var r = new TalvoTorWebModelsConfirmationConfirmationInitiateResult { ConfirmationId = Guid.NewGuid(), Account = c.User.Wmid, AnswerLength = 5 };
+				c.Store.Confirmations[r.ConfirmationId] = r;
+				return r;
+			});
+			Get("/confirmation/{confirmationId}", c => c.Store.Confirmations.TryGetValue(c.Guid("confirmationId"), out var r) ? r : throw new Refusal(404, "No such confirmation"));
+			Put("/confirmation/{confirmationId}", c => c.Store.Confirmations.ContainsKey(c.Guid("confirmationId")) ? null : throw new Refusal(404, "No such confirmation"));
+
+			// The device's push registration and the app's journal are taken and kept nowhere: no pushes go out.
+			Post("/push/addRegistrationId", c => null);
+			Post("/journal/write", c => null);
+
 			// Transactions history
 			Get("/transactions/{id}", c => c.Store.History(c.User).FirstOrDefault(t => t.Id == c.Long("id")) ?? throw new Refusal(404, "No such transaction"));
 			Get("/transactions/{date}/{count}", c => Page(c.Store.History(c.User)
@@ -162,8 +185,11 @@ namespace TelleTix.ServerStandIn
 			Get("/transactions/{systemId}/{purse}/{date}/{count}", c => Page(c.Store.History(c.User)
 				.Where(t => t.Purse == c["purse"] && t.CreateDate < c.Date("date")), c.Int("count")));
 			Get("/transactions/{wmid}/{date}/new", c => c.Store.History(c.User).Where(t => t.CorrWmid == c["wmid"] && t.CreateDate > c.Date("date")).ToList());
-			Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}", c => TransPage(c));
-			Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}/{filterType}/{filterValue}", c => TransPage(c));
+			Post("/transactions/{wmid}/new", c => c.Store.History(c.User).Where(t => t.CorrWmid == c["wmid"] && t.UpdateStamp > Stamp(c)).ToList());
+			foreach (var filter in new[] { "", "/{filterType}/{filterValue}" })
+				Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}" + filter, c => ListPage(c, c.Store.History(c.User), t => t.CreateDate,
+					t => t.CorrWmid, (d, n) => new TalvoTorWebModelsTransactionsTransactionsListPage { Data = d, Total = n, From = c.Date("from"), To = c.Date("to") }));
+			Delete("/transactions/{id}", c => { c.Store.Return(c.User, c.Long("id")); return null; });
 
 			// Invoices: issue, incoming, outgoing, pay, refuse
 			Handler create = c =>
@@ -192,11 +218,19 @@ namespace TelleTix.ServerStandIn
 				Get(root + "/listAll/{date}/{count}", c => Page(c.Store.Bills(c.User, incoming)
 					.Where(b => b.IssueDate < c.Date("date") && (c["wmid"] == null || b.CorrWmid == c["wmid"])), c.Int("count")));
 				Post(root + "/new/{wmid}/{date}", c => c.Store.Bills(c.User, incoming).Where(b => b.CorrWmid == c["wmid"] && b.IssueDate > c.Date("date")).ToList());
+				Post(root + "/new/{wmid}", c => c.Store.Bills(c.User, incoming).Where(b => b.CorrWmid == c["wmid"] && b.UpdateStamp > Stamp(c)).ToList());
 			}
-			Get("/incomingInvoices/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}", c =>
-				BillPage(c, true, (d, n) => new TalvoTorWebModelsIncomingInvoicesIncomingInvoicesListPage { Data = d, Total = n }));
-			Get("/outgoingInvoices/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}", c =>
-				BillPage(c, false, (d, n) => new TalvoTorWebModelsOutgoingInvoicesOutgoingInvoicesListPage { Data = d, Total = n }));
+			foreach (var filter in new[] { "", "/{filterType}/{filterValue}" })
+			{
+				const string paged = "/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}";
+				Get("/incomingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, true), b => b.IssueDate, b => b.CorrWmid,
+					(d, n) => new TalvoTorWebModelsIncomingInvoicesIncomingInvoicesListPage { Data = d, Total = n }));
+				Get("/outgoingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, false), b => b.IssueDate, b => b.CorrWmid,
+					(d, n) => new TalvoTorWebModelsOutgoingInvoicesOutgoingInvoicesListPage { Data = d, Total = n }));
+				Get("/messages" + paged + filter, c => ListPage(c, c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
+					.OrderByDescending(m => m.Id).Select(m => c.Store.View(m, c.User)), m => m.SentDate, m => m.CorrWmid,
+					(d, n) => new TalvoTorWebModelsMessagesMessagesListPage { Data = d, Total = n }));
+			}
 			Delete("/incomingInvoices/{id}", c =>
 			{
 				var b = c.Store.Invoices.FirstOrDefault(x => x.Id == c.Long("id") && x.Payer == c.User.Wmid) ?? throw new Refusal(404, "No such invoice");
@@ -305,21 +339,18 @@ namespace TelleTix.ServerStandIn
 			OperationId = id, ConfirmationMethods = TalvoTorWebModelsInitiateTransactionResult.ConfirmationMethodsEnum.NUMBER_128,
 		};
 
-		static TalvoTorWebModelsTransactionsTransactionsListPage TransPage(Call c)
-		{
-			DateTime from = c.Date("from"), to = c.Date("to");
-			var all = c.Store.History(c.User).Where(t => t.CreateDate >= from && t.CreateDate <= to && (c["filterValue"] == null || t.CorrWmid == c["filterValue"] || t.Purse == c["filterValue"])).ToList();
-			return new TalvoTorWebModelsTransactionsTransactionsListPage
-			{
-				Data = all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), Total = all.Count, From = from, To = to,
-			};
-		}
+		/// <summary>
+		/// The stamp of the chat state the app sends (its main, not pseudo-purse, system): what is
+		/// newer is new. Stamps are the items' dates as ticks.
+		/// </summary>
+		static long Stamp(Call c) => c.Body<TalvoTorWebModelsChatChatStatesModel>()?.Items?
+			.Where(i => i.PseudoPurseSystemId == 0).Select(i => i.Stamp.ToUniversalTime().Ticks).DefaultIfEmpty(0).Max() ?? 0;
 
-		/// <summary>Pages count from 1.</summary>
-		static T BillPage<T>(Call c, bool incoming, Func<List<TalvoTorWebModelsInvoice>, int, T> page)
+		/// <summary>A list page of a date range, pages counted from 1, filtered by correspondent.</summary>
+		static T ListPage<TItem, T>(Call c, IEnumerable<TItem> items, Func<TItem, DateTime> date, Func<TItem, string> corr, Func<List<TItem>, int, T> page)
 		{
 			DateTime from = c.Date("from"), to = c.Date("to");
-			var all = c.Store.Bills(c.User, incoming).Where(b => b.IssueDate >= from && b.IssueDate <= to).ToList();
+			var all = items.Where(x => date(x) >= from && date(x) <= to && (c["filterValue"] == null || corr(x) == c["filterValue"])).ToList();
 			return page(all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), all.Count);
 		}
 

@@ -91,6 +91,9 @@ namespace TelleTix.ServerStandIn
 		public List<TalvoTorWebModelsPurseTypesPurseType> PurseTypes { get; set; } = new List<TalvoTorWebModelsPurseTypesPurseType>();
 		public List<TalvoTorWebModelsComissionsComission> Comissions { get; set; } = new List<TalvoTorWebModelsComissionsComission>();
 
+		[JsonIgnore]
+		public Dictionary<Guid, TalvoTorWebModelsConfirmationConfirmationInitiateResult> Confirmations { get; } = new Dictionary<Guid, TalvoTorWebModelsConfirmationConfirmationInitiateResult>();
+
 		readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
 		readonly Dictionary<string, string> _refreshTokens = new Dictionary<string, string>();
 		readonly Dictionary<Guid, Operation> _operations = new Dictionary<Guid, Operation>();
@@ -193,6 +196,15 @@ namespace TelleTix.ServerStandIn
 			NextId();
 			Transactions.Add(t);
 			return t;
+		}
+
+		/// <summary>
+		/// Sends the money of a transaction the user received back to its sender.
+		/// </summary>
+		public Transfer Return(User user, long id)
+		{
+			var t = Transactions.FirstOrDefault(x => x.Id + 1 == id && OwnerOf(x.To) == user.Wmid) ?? throw new Refusal(404, "No such incoming transaction");
+			return Complete(user, Initiate(user, t.To, t.From, t.Amount, $"Return of transaction {t.Id}"));
 		}
 
 		/// <summary>
