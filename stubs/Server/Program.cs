@@ -99,7 +99,10 @@ namespace TelleTix.ServerStandIn
 			{
 				lock (store)
 				{
-					call.User = store.UserOfToken(ctx.Request.Headers.Authorization.ToString().Split(' ').Last());
+					call.Session = store.SessionOfToken(ctx.Request.Headers.Authorization.ToString().Split(' ').Last());
+					call.User = store.FindUser(call.Session?.Wmid);
+					if (call.Session != null)
+						call.Session.LastActive = DateTime.UtcNow;
 					if (call.User == null && !route.Open)
 						throw new Refusal(401, "Sign-in required");
 					result = route.Handler(call);
@@ -159,6 +162,7 @@ namespace TelleTix.ServerStandIn
 
 		public Store Store { get; }
 		public Store.User User { get; set; }
+		public Store.Session Session { get; set; }
 
 		/// <summary>
 		/// A value of the path, else of the query; null when neither has it.

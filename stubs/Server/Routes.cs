@@ -16,7 +16,7 @@ namespace TelleTix.ServerStandIn
 
 		static void Get(string t, Handler h, bool open = false) => All.Add(("GET", t, h, open));
 		static void Post(string t, Handler h, bool open = false) => All.Add(("POST", t, h, open));
-		static void Put(string t, Handler h) => All.Add(("PUT", t, h, false));
+		static void Put(string t, Handler h, bool open = false) => All.Add(("PUT", t, h, open));
 		static void Delete(string t, Handler h) => All.Add(("DELETE", t, h, false));
 
 		static List<T> Page<T>(IEnumerable<T> items, int count) => items.Take(count > 0 ? count : int.MaxValue).ToList();
@@ -38,7 +38,44 @@ namespace TelleTix.ServerStandIn
 				return new TalvoTorWebModelsLoginLoginResult { Wmid = user.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
 			}, true);
 			Post("/login/refreshToken", c => c.Store.Refresh(c.Body<TalvoTorWebModelsLoginRefreshTokenModel>().RefreshToken), true);
-			Delete("/login", c => { c.Store.SignOff(c.User.Wmid); return null; });
+			Delete("/login", c => { c.Store.Sessions.Remove(c.Session); return null; });
+
+			// Registration: a phone gets a code (written to the log in place of an SMS), then a password and a new WMID
+			Post("/registration/initiate", c =>
+			{
+				var phone = c.Body<TalvoTorWebModelsRegistrationRegistrationInitiateModel>().Phone;
+				var r = new TalvoTorWebModelsRegistrationInitiateResult { OperationId = Guid.NewGuid(), AnswerLength = 5 };
+				var code = Random.Shared.Next(10000, 100000).ToString();
+				c.Store.Registrations[r.OperationId] = (phone, code, false);
+				Console.WriteLine($"SMS to {phone}: the registration code is {code}");
+				return r;
+			}, true);
+			Post("/registration/confirm/{operationId}", c =>
+			{
+				var (phone, code, _) = Registration(c);
+				if (c.Body<TalvoTorWebModelsRegistrationRegistrationConfirmModel>().Answer != code)
+					throw new Refusal(400, "Wrong code");
+				c.Store.Registrations[c.Guid("operationId")] = (phone, code, true);
+				return new TalvoTorWebModelsRegistrationRegistrationConfirmResult
+				{
+					CanRegister = true, Agreements = new List<string>(),
+					Users = c.Store.Users.Where(u => u.Login == phone).Select(u => new TalvoTorWebModelsRegistrationRegistrationUser { Wmid = u.Wmid, Nick = u.Nick }).ToList(),
+				};
+			}, true);
+			Put("/registration/setPassword/{operationId}", c =>
+			{
+				var (phone, _, confirmed) = Registration(c);
+				if (!confirmed)
+					throw new Refusal(400, "The phone is not confirmed");
+				c.Store.Registrations.Remove(c.Guid("operationId"));
+				var user = new Store.User
+				{
+					Login = phone, Password = c.Body<TalvoTorWebModelsRegistrationRegistrationSetPasswordModel>().Password,
+					Wmid = (200000000000 + c.Store.NextId()).ToString(), RegistrationDate = DateTime.UtcNow,
+				};
+				c.Store.Users.Add(user);
+				return new TalvoTorWebModelsRegistrationRegistrationResult { Wmid = user.Wmid };
+			}, true);
 
 			// Purses home
 			Get("/purses", c => c.User.Purses);
@@ -139,6 +176,39 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
+			Get("/correspondentPermissions/{wmid}", c => c.User.Permissions.TryGetValue(c["wmid"], out var p) ? p
+				: new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions());
+			Put("/correspondentPermissions/{wmid}", c =>
+			{
+				Known(c, c["wmid"]);
+				if (!c.User.Permissions.TryGetValue(c["wmid"], out var p))
+					c.User.Permissions[c["wmid"]] = p = new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions();
+				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)
+					(int)c.Body<TalvoTorWebModelsCorrespondentPermissionsSavePermissionsModel>().Permissions;
+				return null;
+			});
+			Get("/usersAuthorization/{wmid}", c =>
+			{
+				var other = Known(c, c["wmid"]);
+				return new TalvoTorWebModelsCorrespondentAuthorizationsCorrespondentAuthorizations
+				{
+					IsInCorrespondentList = other.Correspondents.ContainsKey(c.User.Wmid),
+					Permissions = (TalvoTorWebModelsCorrespondentAuthorizationsCorrespondentAuthorizations.PermissionsEnum)
+						(int)(other.Permissions.TryGetValue(c.User.Wmid, out var p) ? p.Permissions : default),
+				};
+			});
+			Get("/notificationsCorrPush/{wmid}", c => c.User.CorrPush.TryGetValue(c["wmid"], out var p) ? p
+				: new TalvoTorWebModelsNotificationsCorrPushSettingModel(true, true, true, true));
+			Put("/notificationsCorrPush/{wmid}", c => { c.User.CorrPush[c["wmid"]] = c.Body<TalvoTorWebModelsNotificationsCorrPushSettingModel>(); return null; });
+			Get("/emailNotifications", c => c.User.EmailNotifications);
+			Put("/emailNotifications/set", c => { c.User.EmailNotifications = c.Body<TalvoTorWebModelsEmailNotificationsEmailNotificationsModel>(); return null; });
+			Get("/userDevices", c => c.Store.Sessions.Where(x => x.Wmid == c.User.Wmid).Select(x => new TalvoTorWebModelsUserDevicesDeviceInfo
+			{
+				Id = x.Id, App = "TelleTix", AppId = 1, DeviceId = x.Id.ToString(), Created = x.Created, LastActive = x.LastActive,
+				IsCurrent = x == c.Session, CanDelete = x != c.Session,
+			}).ToList());
+			Delete("/userDevices/{id}", c => { c.Store.Sessions.RemoveAll(x => x.Wmid == c.User.Wmid && x.Id == c.Long("id")); return null; });
+			Delete("/userDevices/{appid}/{deviceid}", c => { c.Store.Sessions.RemoveAll(x => x.Wmid == c.User.Wmid && x.Id.ToString() == c["deviceid"]); return null; });
 			Get("/users", c => (c["wmids"] ?? "").Split(',').Select(c.Store.FindUser).Where(u => u != null).Select(UserView).ToList());
 			Get("/users/details/{wmid}", c => UserView(Known(c, c["wmid"])));
 			// The app's GetUserRequest and GetUserPassportRequest send a WMID where these take a purse.
@@ -320,6 +390,9 @@ namespace TelleTix.ServerStandIn
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>
 			c.Store.Menus.TryGetValue(key ?? "", out var menu) ? menu : new TalvoTorWebModelsPurseActionsMenuActionsModel { Items = new List<TalvoTorWebModelsPurseActionsActionMenuItemModel>() };
+
+		static (string Phone, string Code, bool Confirmed) Registration(Call c) =>
+			c.Store.Registrations.TryGetValue(c.Guid("operationId"), out var r) ? r : throw new Refusal(404, "No such registration");
 
 		static Store.User Known(Call c, string wmid) => c.Store.FindUser(wmid) ?? throw new Refusal(404, "No such WMID");
 

@@ -29,6 +29,9 @@ namespace TelleTix.ServerStandIn
 			public List<TalvoTorWebModelsNotificationsNotificationModel> Notifications { get; set; } = new List<TalvoTorWebModelsNotificationsNotificationModel>();
 			public TalvoTorWebModelsSettingsSettingsModel Settings { get; set; } = new TalvoTorWebModelsSettingsSettingsModel();
 			public TalvoTorWebModelsSettingsCreditSettingsModel CreditSettings { get; set; } = new TalvoTorWebModelsSettingsCreditSettingsModel();
+			public Dictionary<string, TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions> Permissions { get; set; } = new Dictionary<string, TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions>();
+			public Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel> CorrPush { get; set; } = new Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel>();
+			public TalvoTorWebModelsEmailNotificationsEmailNotificationsModel EmailNotifications { get; set; } = new TalvoTorWebModelsEmailNotificationsEmailNotificationsModel();
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
@@ -94,8 +97,23 @@ namespace TelleTix.ServerStandIn
 		[JsonIgnore]
 		public Dictionary<Guid, TalvoTorWebModelsConfirmationConfirmationInitiateResult> Confirmations { get; } = new Dictionary<Guid, TalvoTorWebModelsConfirmationConfirmationInitiateResult>();
 
-		readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
-		readonly Dictionary<string, string> _refreshTokens = new Dictionary<string, string>();
+		/// <summary>A signed-in device: its tokens, as the user's devices list shows it.</summary>
+		public class Session
+		{
+			public long Id { get; set; }
+			public string Wmid { get; set; }
+			public string Token { get; set; }
+			public string RefreshToken { get; set; }
+			public DateTime Created { get; set; }
+			public DateTime LastActive { get; set; }
+		}
+
+		/// <summary>Registrations under way: the phone, the code sent to it, whether it was confirmed.</summary>
+		[JsonIgnore]
+		public Dictionary<Guid, (string Phone, string Code, bool Confirmed)> Registrations { get; } = new Dictionary<Guid, (string, string, bool)>();
+
+		[JsonIgnore]
+		public List<Session> Sessions { get; } = new List<Session>();
 		readonly Dictionary<Guid, Operation> _operations = new Dictionary<Guid, Operation>();
 		long _lastId;
 
@@ -110,7 +128,7 @@ namespace TelleTix.ServerStandIn
 
 		public long NextId() => ++_lastId;
 
-		public User UserOfToken(string token) => token != null && _tokens.TryGetValue(token, out var wmid) ? FindUser(wmid) : null;
+		public Session SessionOfToken(string token) => Sessions.FirstOrDefault(x => x.Token == token);
 
 		public User FindUser(string wmid) => Users.FirstOrDefault(u => u.Wmid == wmid);
 
@@ -128,24 +146,21 @@ namespace TelleTix.ServerStandIn
 
 		public TalvoTorWebModelsLoginTokensResult NewTokens(string wmid)
 		{
-			var t = new TalvoTorWebModelsLoginTokensResult(Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N"));
-			_tokens[t.Token] = wmid;
-			_refreshTokens[t.RefreshToken] = wmid;
-			return t;
+			var session = new Session { Id = NextId(), Wmid = wmid, Created = DateTime.UtcNow };
+			Sessions.Add(session);
+			return Renew(session);
 		}
 
-		public TalvoTorWebModelsLoginTokensResult Refresh(string refreshToken)
+		TalvoTorWebModelsLoginTokensResult Renew(Session session)
 		{
-			if (refreshToken == null || !_refreshTokens.Remove(refreshToken, out var wmid))
-				throw new Refusal(401, "Sign-in required");
-			return NewTokens(wmid);
+			session.Token = Guid.NewGuid().ToString("N");
+			session.RefreshToken = Guid.NewGuid().ToString("N");
+			session.LastActive = DateTime.UtcNow;
+			return new TalvoTorWebModelsLoginTokensResult(session.Token, session.RefreshToken);
 		}
 
-		public void SignOff(string wmid)
-		{
-			foreach (var t in _tokens.Where(t => t.Value == wmid).Select(t => t.Key).ToList())
-				_tokens.Remove(t);
-		}
+		public TalvoTorWebModelsLoginTokensResult Refresh(string refreshToken) =>
+			Renew(Sessions.FirstOrDefault(x => refreshToken != null && x.RefreshToken == refreshToken) ?? throw new Refusal(401, "Sign-in required"));
 
 		public (User Owner, TalvoTorWebModelsPursesPurse Purse) FindPurse(string name)
 		{
