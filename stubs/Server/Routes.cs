@@ -37,6 +37,33 @@ namespace TelleTix.ServerStandIn
 				var t = c.Store.NewTokens(user.Wmid);
 				return new TalvoTorWebModelsLoginLoginResult { Wmid = user.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
 			}, true);
+			// A signed-in device shows a one-time QR token; another device signs in with it
+			Get("/userDevices/qrToken", c =>
+			{
+				var t = new TalvoTorWebModelsUserDevicesQrTokenModel { Token = Guid.NewGuid(), StateToken = Guid.NewGuid(), LifeTimeSeconds = 300 };
+				t.ValidTillUtc = DateTime.UtcNow.AddSeconds(t.LifeTimeSeconds);
+				t.Link = "quaritro://qrtoken?token=" + t.Token;
+				c.Store.QrTokens.Add((t, c.User.Wmid));
+				return t;
+			});
+			Get("/userDevices/qrTokenState/{id}", c =>
+			{
+				var t = c.Store.QrTokens.FirstOrDefault(x => x.Token.StateToken == c.Guid("id")).Token ?? throw new Refusal(404, "No such token");
+				return new TalvoTorWebModelsUserDevicesQrTokenStateModel
+				{
+					LifeTimeSeconds = t.LifeTimeSeconds, ValidTillUtc = t.ValidTillUtc, IsValid = t.ValidTillUtc > DateTime.UtcNow,
+				};
+			});
+			Post("/login/tokenLogin", c =>
+			{
+				var token = c.Body<TalvoTorWebModelsLoginTokenLoginModel>().Token;
+				var qr = c.Store.QrTokens.FirstOrDefault(x => x.Token.Token == token && x.Token.ValidTillUtc > DateTime.UtcNow);
+				if (qr.Token == null)
+					throw new Refusal(400, "The token is not valid");
+				qr.Token.ValidTillUtc = DateTime.UtcNow;
+				var t = c.Store.NewTokens(qr.Wmid);
+				return new TalvoTorWebModelsLoginLoginResult { Wmid = qr.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
+			}, true);
 			Post("/login/refreshToken", c => c.Store.Refresh(c.Body<TalvoTorWebModelsLoginRefreshTokenModel>().RefreshToken), true);
 			Delete("/login", c => { c.Store.Sessions.Remove(c.Session); return null; });
 
@@ -176,6 +203,27 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
+			Get("/correspondentGroup/list", c => c.User.Groups);
+			Post("/correspondentGroup/create", c =>
+			{
+				var g = new TalvoTorWebModelsCorrespondentGroupGroup
+				{
+					Id = Guid.NewGuid(), Name = c.Body<TalvoTorWebModelsCorrespondentGroupCreateGroupModel>().Name, CanDelete = true, Wmids = new List<string>(),
+				};
+				c.User.Groups.Add(g);
+				return new TalvoTorWebModelsCorrespondentGroupCreateResult(g.Id);
+			});
+			Put("/correspondentGroup/{groupId}", c =>
+			{
+				var g = c.User.Groups.FirstOrDefault(x => x.Id == c.Guid("groupId")) ?? throw new Refusal(404, "No such group");
+				var m = c.Body<TalvoTorWebModelsCorrespondentGroupMoveToGroupModel>();
+				foreach (var other in c.User.Groups)
+					other.Wmids?.RemoveAll(w => m.Wmids?.Contains(w) == true);
+				(g.Wmids ??= new List<string>()).AddRange(m.Wmids ?? new List<string>());
+				g.Expanded = m.Expanded ?? g.Expanded;
+				return null;
+			});
+			Delete("/correspondentGroup/{groupId}", c => { c.User.Groups.RemoveAll(x => x.Id == c.Guid("groupId") && x.CanDelete); return null; });
 			Get("/correspondentPermissions/{wmid}", c => c.User.Permissions.TryGetValue(c["wmid"], out var p) ? p
 				: new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions());
 			Put("/correspondentPermissions/{wmid}", c =>

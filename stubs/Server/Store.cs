@@ -31,6 +31,7 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsSettingsCreditSettingsModel CreditSettings { get; set; } = new TalvoTorWebModelsSettingsCreditSettingsModel();
 			public Dictionary<string, TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions> Permissions { get; set; } = new Dictionary<string, TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions>();
 			public Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel> CorrPush { get; set; } = new Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel>();
+			public List<TalvoTorWebModelsCorrespondentGroupGroup> Groups { get; set; } = new List<TalvoTorWebModelsCorrespondentGroupGroup>();
 			public TalvoTorWebModelsEmailNotificationsEmailNotificationsModel EmailNotifications { get; set; } = new TalvoTorWebModelsEmailNotificationsEmailNotificationsModel();
 		}
 
@@ -111,6 +112,10 @@ namespace TelleTix.ServerStandIn
 		/// <summary>Registrations under way: the phone, the code sent to it, whether it was confirmed.</summary>
 		[JsonIgnore]
 		public Dictionary<Guid, (string Phone, string Code, bool Confirmed)> Registrations { get; } = new Dictionary<Guid, (string, string, bool)>();
+
+		/// <summary>One-time sign-in tokens shown as a QR code, and whose devices they sign in.</summary>
+		[JsonIgnore]
+		public List<(TalvoTorWebModelsUserDevicesQrTokenModel Token, string Wmid)> QrTokens { get; } = new List<(TalvoTorWebModelsUserDevicesQrTokenModel, string)>();
 
 		[JsonIgnore]
 		public List<Session> Sessions { get; } = new List<Session>();
