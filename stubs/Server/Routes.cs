@@ -296,6 +296,31 @@ namespace TelleTix.ServerStandIn
 			Post("/push/addRegistrationId", c => null);
 			Post("/journal/write", c => null);
 
+			// Exchange between two of the user's purses at the data file's rates, without commission
+			Get("/exchange/rates/{from}/{to}", c =>
+			{
+				var rate = c.Store.Rate(c["from"], c["to"]);
+				return new TalvoTorWebModelsExchangeRates { DirectRates = rate, InverseRates = 1 / rate, MaxAmount = 100000 };
+			});
+			Post("/exchange/initiate", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsExchangeInitiateModel>();
+				var rate = (decimal)c.Store.Rate(m.FromPurse?.Substring(0, 1), m.ToPurse?.Substring(0, 1));
+				// Buy (0) names the amount to receive, Sell (1) the amount to give.
+				var (give, get) = (int)m.Mode == 0 ? (Math.Round(m.Amount / rate, 2), m.Amount) : (m.Amount, Math.Round(m.Amount * rate, 2));
+				return Started(c.Store.Initiate(c.User, m.FromPurse, m.ToPurse, give, "Exchange", 0, get));
+			});
+			Get("/exchange/details/{operationId}", c =>
+			{
+				var op = c.Store.GetOperation(c.User, c.Guid("operationId"));
+				var rate = c.Store.Rate(op.From.Substring(0, 1), op.To.Substring(0, 1));
+				return new TalvoTorWebModelsExchangeDetailsModel
+				{
+					FromPurse = op.From, ToPurse = op.To, Amount = op.Amount, AmountToReceive = op.Received, DirectRates = rate, InverseRates = 1 / rate,
+				};
+			});
+			Put("/exchange/complete/{operationId}", c => { c.Store.Complete(c.User, c.Guid("operationId")); return null; });
+
 			// Transactions history
 			Get("/transactions/{id}", c => c.Store.History(c.User).FirstOrDefault(t => t.Id == c.Long("id")) ?? throw new Refusal(404, "No such transaction"));
 			Get("/transactions/{date}/{count}", c => Page(c.Store.History(c.User)

@@ -45,6 +45,8 @@ namespace TelleTix.ServerStandIn
 			public string Notes { get; set; }
 			public DateTime Date { get; set; }
 			public long InvoiceId { get; set; }
+			/// <summary>What the receiving purse got when it differs from Amount (an exchange); else 0.</summary>
+			public decimal Received { get; set; }
 			public decimal FromBalance { get; set; }
 			public decimal ToBalance { get; set; }
 		}
@@ -84,12 +86,15 @@ namespace TelleTix.ServerStandIn
 			public decimal Amount { get; set; }
 			public string Notes { get; set; }
 			public long InvoiceId { get; set; }
+			public decimal Received { get; set; }
 		}
 
 		public List<User> Users { get; set; } = new List<User>();
 		public List<Transfer> Transactions { get; set; } = new List<Transfer>();
 		public List<Bill> Invoices { get; set; } = new List<Bill>();
 		public List<Message> Messages { get; set; } = new List<Message>();
+		/// <summary>Exchange rates by the purse letters of the pair, "ZR": how many R one Z buys.</summary>
+		public Dictionary<string, double> Rates { get; set; } = new Dictionary<string, double>();
 		public Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel> Menus { get; set; } = new Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel>();
 		public TalvoTorWebModelsAvailableFeaturesAvailableFeaturesModel Features { get; set; } = new TalvoTorWebModelsAvailableFeaturesAvailableFeaturesModel();
 		public List<TalvoTorWebModelsPurseTypesPurseType> PurseTypes { get; set; } = new List<TalvoTorWebModelsPurseTypesPurseType>();
@@ -176,20 +181,27 @@ namespace TelleTix.ServerStandIn
 		public string OwnerOf(string purse) => FindPurse(purse).Owner?.Wmid;
 
 		/// <summary>
-		/// Checks a transfer the user starts from one of its purses and keeps it until completed.
+		/// Checks a transfer the user starts from one of its purses and keeps it until completed;
+		/// an exchange (received given) goes between two of the user's purses of different types.
 		/// </summary>
-		public Guid Initiate(User user, string from, string to, decimal amount, string notes, long invoiceId = 0)
+		public Guid Initiate(User user, string from, string to, decimal amount, string notes, long invoiceId = 0, decimal received = 0)
 		{
 			var source = user.Purses.FirstOrDefault(p => p.PurseName == from) ?? throw new Refusal(400, "The purse is not yours");
 			var target = FindPurse(to).Purse ?? throw new Refusal(404, "No such purse");
-			if (source.Type != target.Type || source == target)
-				throw new Refusal(400, "Money goes only to another purse of the same type");
+			if (received == 0 ? source.Type != target.Type || source == target : source.Type == target.Type || !user.Purses.Contains(target))
+				throw new Refusal(400, received == 0 ? "Money goes only to another purse of the same type" : "An exchange goes between two of your purses of different types");
 			if (amount <= 0 || amount > source.Amount)
 				throw new Refusal(400, "Not enough money in the purse");
 			var id = Guid.NewGuid();
-			_operations[id] = new Operation { Wmid = user.Wmid, From = from, To = to, Amount = amount, Notes = notes, InvoiceId = invoiceId };
+			_operations[id] = new Operation { Wmid = user.Wmid, From = from, To = to, Amount = amount, Notes = notes, InvoiceId = invoiceId, Received = received };
 			return id;
 		}
+
+		/// <summary>
+		/// How many units of the purse letter to one unit of from buys; refused for a pair with no rate.
+		/// </summary>
+		public double Rate(string from, string to) => Rates.TryGetValue(from + to, out var r) ? r
+			: Rates.TryGetValue(to + from, out r) ? 1 / r : throw new Refusal(404, "No exchange between these purses");
 
 		public Operation GetOperation(User user, Guid id) =>
 			_operations.TryGetValue(id, out var op) && op.Wmid == user.Wmid ? op : throw new Refusal(404, "No such operation");
@@ -207,11 +219,11 @@ namespace TelleTix.ServerStandIn
 				throw new Refusal(400, "Not enough money in the purse");
 			_operations.Remove(id);
 			source.Amount -= op.Amount;
-			target.Amount += op.Amount;
+			target.Amount += op.Received != 0 ? op.Received : op.Amount;
 			var t = new Transfer
 			{
 				Id = NextId(), From = op.From, To = op.To, Amount = op.Amount, Notes = op.Notes, Date = DateTime.UtcNow,
-				InvoiceId = op.InvoiceId, FromBalance = source.Amount, ToBalance = target.Amount,
+				InvoiceId = op.InvoiceId, Received = op.Received, FromBalance = source.Amount, ToBalance = target.Amount,
 			};
 			NextId();
 			Transactions.Add(t);
@@ -249,7 +261,7 @@ namespace TelleTix.ServerStandIn
 			{
 				Id = income ? t.Id + 1 : t.Id,
 				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(t.InvoiceId != 0 ? (income ? 200 : 100) : (income ? 11 : 4)),
-				Amount = t.Amount,
+				Amount = income && t.Received != 0 ? t.Received : t.Amount,
 				Balance = income ? t.ToBalance : t.FromBalance,
 				Purse = income ? t.To : t.From,
 				CorrPurse = income ? t.From : t.To,
