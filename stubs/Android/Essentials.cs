@@ -146,6 +146,13 @@ namespace Xamarin.Essentials
 		public FeatureNotSupportedException(string message) : base(message) { }
 	}
 
+	/// <summary>A feature the device has but the user turned off (such as location).</summary>
+	public class FeatureNotEnabledException : InvalidOperationException
+	{
+		public FeatureNotEnabledException() { }
+		public FeatureNotEnabledException(string message) : base(message) { }
+	}
+
 	public static class Launcher
 	{
 		public static Task OpenAsync(Uri uri)

@@ -9,6 +9,7 @@ using IO.Swagger.Client;
 using IO.Swagger.Model;
 using MessagePack;
 using MessagePack.Resolvers;
+using MessagePackSerializer = MessagePack.MessagePackSerializer;
 using TalvoTor.Api.Requests.Purses;
 using Xunit;
 

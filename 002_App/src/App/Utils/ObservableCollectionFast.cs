@@ -11,13 +11,22 @@ namespace App.Utils
     /// </summary>
     public class ObservableCollectionFast<T> : ObservableCollection<T>
     {
-        public void AddRange(IEnumerable<T> items)
+        public void AddRange(IEnumerable<T> items) => AddRange(items, true);
+
+        /// <summary>
+        /// Without notify the items are added silently; the list learns of them with the next
+        /// notification.
+        /// </summary>
+        public void AddRange(IEnumerable<T> items, bool notify)
         {
             CheckReentrancy();
             foreach (var item in items)
             {
                 Items.Add(item);
             }
+
+            if (!notify)
+                return;
 
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
             OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));

@@ -17,7 +17,7 @@ namespace App.Core.DevicePlatform {
         Task OpenFile(string path);
         Task OpenNotificationSettings();
         /// <summary>
-        /// MapLaunchOptions comes from Xamarin.Essentials, not from this module's NavigationMode.
+        /// MapLaunchOptions is this module's, with its NavigationMode.
         /// </summary>
         Task OpenMaps(double latitude, double longitude, MapLaunchOptions options);
         int GetScreenHeight();

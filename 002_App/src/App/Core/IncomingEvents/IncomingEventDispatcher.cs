@@ -42,7 +42,7 @@ namespace App.Core.IncomingEvents
             catch (Exception ex)
             {
                 // Every failure is swallowed here, so callers never observe handler errors.
-                Tracker.Report(ex, nameContext: e.GetType().Name);
+                Tracker.Report(ex, data: e.GetType().Name);
                 Logger.Exception(this, ex);
             }
         }

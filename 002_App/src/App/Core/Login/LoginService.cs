@@ -188,7 +188,7 @@ namespace App.Core.Login
             {
                 await _pushService.Unregister().ConfigureAwait(false);
             }
-            catch (Api.Core.Exceptions.ApiCallException)
+            catch (global::Api.Core.Exceptions.ApiCallException)
             {}
         }
 

@@ -2,8 +2,6 @@ namespace App.Core.Popup {
     using System;
     using System.Threading.Tasks;
     using global::Api.Core;
-    using TelleTix.Messages;
-    using TelleTix.Pickers;
     using TelleTix.ViewModels;
 
     public interface IPopupDialogs {

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using App.Utils.Extensions;
-using TelleTix.Resources;
 
 namespace TelleTix.Core.Mvvm
 {
