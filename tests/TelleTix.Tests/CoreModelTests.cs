@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Api.Core;
+using Api.Core.Exceptions;
+using Api.Core.Handlers;
+using App.Core;
+using App.Core.Api.Handlers;
+using App.Core.Exceptions;
+using App.Core.Model;
+using App.Core.Settings;
+using MessagePack.Resolvers;
+using TelleTix.Core;
+using TelleTix.Core.Caching;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+    public class CoreModelTests
+    {
+        [Fact]
+        public async Task A_cached_source_answers_each_mode_from_the_cache_the_api_or_both()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var cache = new SingletonAsyncCacheWrapper(new AsyncSqLiteCache(new SqLiteDb(path),
+                new App.Core.Serialization.MessagePackSerializer(StandardResolver.Instance)));
+            var user = new UserModel(UserData.NoUser, true);
+            var calls = 0;
+            var fail = false;
+            var ds = new CacheableItemDataSource<string>(cache, user, "k", (u, m) =>
+            {
+                calls++;
+                return fail ? throw new ApiCallException(503, "down") : Task.FromResult("v" + calls);
+            }, TimeSpan.FromHours(1));
+
+            await Assert.ThrowsAsync<ViewModelInitException>(() => ds.Load(ApiRequestMode.CacheOnly));
+            Assert.Equal("v1", await ds.Get());
+            Assert.Equal("v1", await ds.Get());
+            Assert.Equal(1, calls);
+            Assert.Equal("v2", await ds.Get(ApiRequestMode.Refresh));
+
+            ds.InvalidateCache();
+            Assert.Equal("v3", await ds.Get());
+            Assert.Equal("v3", await ds.Get(ApiRequestMode.CacheElseWeb));
+
+            fail = true;
+            Assert.Equal("v3", await ds.Get(ApiRequestMode.WhenFailedIfNoCache));
+            await Assert.ThrowsAsync<ApiCallException>(() => ds.Load(ApiRequestMode.Refresh));
+        }
+
+        [Fact]
+        public void Settings_are_kept_in_the_preferences_and_the_language_falls_back_to_a_supported_one()
+        {
+            Android.App.Application.DataDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            var caps = new TelleTixAppCapabilities();
+            var cs = new CommonClientSettings(new SettingsStorage(), caps);
+            Assert.Equal(20, cs.ListPageSize);
+            Assert.Contains(cs.CurrentCulture.TwoLetterISOLanguageName, caps.SupportedCultures);
+
+            cs.ListPageSize = 50;
+            cs.CurrentLanguage = "ru";
+            cs.LastUpdateRequestTime = new DateTime(2024, 5, 6, 7, 8, 9);
+
+            var again = new CommonClientSettings(new SettingsStorage(), caps);
+            Assert.Equal(50, again.ListPageSize);
+            Assert.Equal("ru", again.CurrentCulture.Name);
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), again.LastUpdateRequestTime);
+        }
+
+        private class Retriable : ApiRequestContext<int, object>, IRetriableRequest
+        {
+            public override Task<int> Execute(object api) => Task.FromResult(0);
+        }
+
+        private class Failing : IApiRequestHandler
+        {
+            public int Calls;
+            public Func<int, Exception> Error;
+
+            public Task Apply<TResult, TApi>(ApiRequestContext<TResult, TApi> ctx) where TApi : class
+            {
+                var e = Error(++Calls);
+                return e == null ? Task.CompletedTask : Task.FromException(e);
+            }
+        }
+
+        [Fact]
+        public async Task Network_errors_are_retried_twice_and_final_client_errors_not_at_all()
+        {
+            var flaky = new Failing { Error = n => n < 3 ? new NetworkErrorException(new Exception("net")) : null };
+            await new RetryCallHandler(flaky).Apply(new Retriable());
+            Assert.Equal(3, flaky.Calls);
+
+            var missing = new Failing { Error = n => new ApiCallException(404, "none") };
+            await Assert.ThrowsAsync<ApiCallException>(() => new RetryCallHandler(missing).Apply(new Retriable()));
+            Assert.Equal(1, missing.Calls);
+
+            var down = new Failing { Error = n => new NetworkErrorException(new Exception("net")) };
+            await Assert.ThrowsAsync<NetworkErrorException>(() => new RetryCallHandler(down).Apply(new Retriable { DisableRetry = true }));
+            Assert.Equal(1, down.Calls);
+        }
+    }
+}
