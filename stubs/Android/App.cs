@@ -151,6 +151,8 @@ namespace Android.Content
 		public const string ActionMediaButton = "android.intent.action.MEDIA_BUTTON";
 		public const string ExtraKeyEvent = "android.intent.extra.KEY_EVENT";
 		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
+		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 
 		Bundle _extras;
 
@@ -188,6 +190,7 @@ namespace Android.Content
 		public Intent PutExtra(string name, IParcelable value) { Own.PutParcelable(name, value); return this; }
 		public string GetStringExtra(string name) => _extras?.GetString(name);
 		public bool GetBooleanExtra(string name, bool defaultValue) => _extras?.GetBoolean(name, defaultValue) ?? defaultValue;
+		public int GetIntExtra(string name, int defaultValue) => _extras?.GetInt(name, defaultValue) ?? defaultValue;
 		public bool HasExtra(string name) => _extras?.ContainsKey(name) ?? false;
 		public void RemoveExtra(string name) => _extras?.Remove(name);
 		public Java.Lang.Object GetParcelableExtra(string name) => _extras?.GetParcelable(name);
@@ -506,6 +509,11 @@ namespace Android.App
 
 		public virtual void Finish() => IsFinishing = true;
 
+		/// <summary>The result the activity hands back to whoever started it for one, once it finishes.</summary>
+		public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
+		public Result ResultCode { get; private set; } = Result.Canceled;
+		public Intent ResultData { get; private set; }
+
 		public void RunOnUiThread(Action action)
 		{
 			if (Looper.MainLooper.IsCurrentThread) action();
@@ -553,8 +561,13 @@ namespace Android.App
 		public bool IsShowing { get; private set; }
 		public event EventHandler ShowEvent;
 		public event EventHandler DismissEvent;
-		public virtual void Show() { IsShowing = true; ShowEvent?.Invoke(this, EventArgs.Empty); }
-		public virtual void Dismiss() { if (!IsShowing) return; IsShowing = false; DismissEvent?.Invoke(this, EventArgs.Empty); }
+		static readonly List<Dialog> Open = new List<Dialog>();
+
+		/// <summary>The dialogs on the screen, oldest first.</summary>
+		public static IReadOnlyList<Dialog> Showing { get { lock (Open) return Open.ToArray(); } }
+
+		public virtual void Show() { lock (Open) if (!Open.Contains(this)) Open.Add(this); IsShowing = true; ShowEvent?.Invoke(this, EventArgs.Empty); }
+		public virtual void Dismiss() { if (!IsShowing) return; lock (Open) Open.Remove(this); IsShowing = false; DismissEvent?.Invoke(this, EventArgs.Empty); }
 		public void Cancel() => Dismiss();
 		public View FindViewById(int id) => null;
 	}
@@ -579,6 +592,13 @@ namespace Android.App
 
 		public void SetButton(int whichButton, string text, IDialogInterfaceOnClickListener listener)
 			=> Buttons[whichButton] = (text, (s, e) => listener?.OnClick(this, e.Which));
+
+		/// <summary>Taps a list item as a user would: runs the list's handler and closes the dialog.</summary>
+		public void PerformItemClick(int which)
+		{
+			ItemClick?.Invoke(this, new DialogClickEventArgs(which));
+			Dismiss();
+		}
 
 		/// <summary>Clicks a button as a user would: runs its handler and closes the dialog.</summary>
 		public void PerformClick(int whichButton)
@@ -801,5 +821,16 @@ namespace Android.Content
 		public bool Enabled { get; set; }
 		public bool Exported { get; set; }
 		public string Label { get; set; }
+	}
+}
+
+namespace Android.Appwidget
+{
+	/// <summary>The home screen's widget host: the intent it starts to configure a new widget.</summary>
+	public static class AppWidgetManager
+	{
+		public const string ActionAppwidgetConfigure = "android.appwidget.action.APPWIDGET_CONFIGURE";
+		public const string ExtraAppwidgetId = "appWidgetId";
+		public const int InvalidAppwidgetId = 0;
 	}
 }

@@ -1,10 +1,8 @@
-namespace App.Core.Share
-{
+namespace App.Core.Share {
     /// <summary>
-    /// Text handed to the platform's share sheet.
+    /// What IShare hands to the platform's share sheet.
     /// </summary>
-    public class ShareMessage
-    {
+    public class ShareMessage {
         public string Text { get; set; }
     }
 }

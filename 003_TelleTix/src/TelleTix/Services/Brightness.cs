@@ -1,9 +1,10 @@
 namespace TelleTix.Core
 {
     /// <summary>
-    /// A screen brightness from 0 to 1; -1 means the system's brightness.
+    /// A screen brightness from 0 (darkest) to 1 (brightest); a negative value means the screen
+    /// follows the system's brightness.
     /// </summary>
-    public class Brightness
+    public readonly struct Brightness
     {
         public Brightness(double value)
         {
@@ -14,7 +15,7 @@ namespace TelleTix.Core
     }
 
     /// <summary>
-    /// A brightness set over another, which is restored when the override stops.
+    /// A brightness set over the one in force before, which StopOverride brings back.
     /// </summary>
     public class BrightnessOverride
     {
@@ -25,7 +26,6 @@ namespace TelleTix.Core
         }
 
         public Brightness OldBrightness { get; }
-
         public Brightness NewBrightness { get; }
     }
 }
