@@ -19,11 +19,10 @@ namespace TelleTix.Core.Model
 
         public DonateDataSource(IAsyncCache cache, QuaritroUserModel user) : base(cache, user,
             (a, m) => a.Execute(new GetLinksRequest()), LoadableData.ListValidity, true) {
-            // Link options are cached separately and raise no item-changed events, so loading them
-            // never notifies list subscribers.
+            // Link options are cached separately, under one entry for every language.
             LinkOptions = new CacheableItemDataSource<TalvoTorWebModelsWmDonateLinkOptionsModel>(cache, user,
                 (a, m) => a.Execute(new GetLinkOptionsRequest()), validity: LoadableData.ListValidity,
-                raiseItemChanged: false);
+                isCultureDependent: false);
         }
 
         public async Task<List<TalvoTorWebModelsWmDonatePaymentMethodModel>> GetPaymentMethods() {
