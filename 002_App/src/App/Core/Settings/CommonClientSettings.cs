@@ -79,12 +79,6 @@ namespace App.Core.Settings
             set => _storage.Set(nameof(BetaUrl), value);
         }
 
-        public string ApiUrl
-        {
-            get => _storage.GetString(nameof(ApiUrl));
-            set => _storage.Set(nameof(ApiUrl), value);
-        }
-
         /// <summary>
         /// Empty (the API client's own address) until set.
         /// </summary>
