@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Api.Core;
-using App.Core.Utils;
 using App.Utils;
 using IO.Swagger.Model;
 using TelleTix.Core.Model;

@@ -41,15 +41,15 @@ namespace TelleTix.Core.Chat
 				var lastInvoice = DateTime.MinValue;
 				foreach (var item in items)
 				{
-					if (item.IsMatch(TalvoTor.Api.Core.MsgRemType.Invoice))
+					if (item.IsMatch(TalvoTor.Api.Core.MsgRemType.Invoices))
 						if (item.DateLast > lastInvoice)
 							lastInvoice = item.DateLast;
 
-					if (item.IsMatch(TalvoTor.Api.Core.MsgRemType.Tranfer))
+					if (item.IsMatch(TalvoTor.Api.Core.MsgRemType.Trans))
 						if (item.DateLast > lastTrans)
 							lastTrans = item.DateLast;
 
-					if (item.IsMatch(TalvoTor.Api.Core.MsgRemType.Message))
+					if (item.IsMatch(TalvoTor.Api.Core.MsgRemType.Messages))
 					{
 						if (state.Messages.TryGetValue(item.CorrWmid, out var dt))
 						{

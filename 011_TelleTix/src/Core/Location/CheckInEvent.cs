@@ -49,7 +49,7 @@ namespace TelleTix.Core.Location
             // conversion, not the time of the event.
             return new TalvoTorWebModelsWmCheckInCheckPoint
             {
-                Type = Type,
+                Type = (TalvoTorWebModelsWmCheckInCheckPoint.TypeEnum)Type,
                 IsFake = IsFromMockProvider,
                 Accuracy = Accuracy.GetValueOrDefault(),
                 Latitude = Latitude,

@@ -16,6 +16,7 @@ using App.Core.Model;
 using App.Extensions;
 using IO.Swagger.Model;
 using TelleTix.Core.Caching;
+using TelleTix.Core.Chat;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Journal;
 using TelleTix.Core.Logging;
@@ -384,9 +385,9 @@ namespace TelleTix.Core.Model
 
                         foreach (var info in newItems)
                         {
-                            // Only records matching MsgRemType.ChatRemove add a WMID; other
+                            // Only records matching MsgRemType.Messages add a WMID; other
                             // removal kinds are read but change nothing here.
-                            if (info.IsMatch(MsgRemType.ChatRemove))
+                            if (info.IsMatch(MsgRemType.Messages))
                             {
                                 wmids.Add(info.CorrWmid);
                             }

@@ -169,8 +169,8 @@ namespace TelleTix.Core.Settings
 
         public StartPages StartPage
         {
-            // When nothing is stored the start page defaults to Amusements.
-            get { return (StartPages)_storage.GetInt(StartPageKey, (int)StartPages.Amusements); }
+            // When nothing is stored the start page defaults to Purses.
+            get { return (StartPages)_storage.GetInt(StartPageKey, (int)StartPages.Purses); }
             set { _storage.Set(StartPageKey, (int)value); }
         }
 
