@@ -175,7 +175,7 @@ namespace TelleTix.Extensions
 
         public static string GetShortCryptoCurrencyName(this TalvoTorWebModelsPursesPurse purse)
         {
-            return purse.Type.GetShortCryptoCurrencyName();
+            return ((PurseTypes)purse.Type).GetShortCryptoCurrencyName();
         }
 
         public static string GetCryptoCurrencyName(this PurseTypes pt)

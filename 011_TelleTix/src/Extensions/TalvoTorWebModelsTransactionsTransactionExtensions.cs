@@ -59,7 +59,7 @@ namespace TelleTix.Extensions
             // A description sent by the server takes priority over the local text for the state.
             if (!string.IsNullOrEmpty(t.StateDescription)) return t.StateDescription;
 
-            switch (t.State)
+            switch ((TransactionStates)t.State)
             {
                 case TransactionStates.InCompleted:
                     return SR.Transaction_stateInCompleted;

@@ -110,12 +110,12 @@ namespace TelleTix.Extensions
 
 		public static CreditLevel GetCreditLevel(this TalvoTorWebModelsUsersUser user)
 		{
-			return user.CreditLevel;
+			return (CreditLevel)user.CreditLevel;
 		}
 
 		public static CreditLevel GetCreditLevel(this TalvoTorWebModelsRegistrationRegistrationUser user)
 		{
-			return user.CreditLevel;
+			return (CreditLevel)user.CreditLevel;
 		}
 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace TelleTix.Extensions
 		/// </summary>
 		public static string GetKeeperType(this TalvoTorWebModelsRegistrationRegistrationUser user)
 		{
-			var keeper = user.KeeperType;
+			var keeper = (KeeperTypes)user.KeeperType;
 			switch (keeper)
 			{
 				case KeeperTypes.WinPro: return "WinPro";

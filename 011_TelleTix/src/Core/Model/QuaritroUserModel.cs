@@ -472,7 +472,7 @@ namespace TelleTix.Core.Model
         {
             BackgroundWork.TryEnqueue(() =>
             {
-                Resolver.Resolve<JournalWriter>().Write(this, JournalOpType.Logon, force, msg);
+                Resolver.Resolve<JournalWriter>().Write(this, (int)JournalTypes.Launch, force, msg);
                 return Task.CompletedTask;
             },100);
         }

@@ -284,7 +284,7 @@ namespace TelleTix.Core.Notifications
 
 			if (count > 0)
 			{
-				var data = await this._user.Execute(new GetNotificationsRequest(oldest, count)).ConfigureAwait(false);
+				var data = await this._user.Execute(new GetNotificationsRequest(oldest, count, 0)).ConfigureAwait(false);
 				if (data.Any())
 				{
 					// Part may be null here, in which case AddToPart starts a new part for the
