@@ -103,6 +103,8 @@ namespace TelleTix.ViewModels
 		public const int NotificationLevelDefault = 0;
 		private int _notifications;
 		private int _notificationsLevel;
+		private ImageSource _rightImagePath;
+		private Command _rightImageCommand;
 
 		public ActionListItem(string text, ImageSource icon, Command command)
 		{
@@ -145,6 +147,22 @@ namespace TelleTix.ViewModels
 		{
 			set => SetProperty(ref _notificationsLevel, value);
 			get => _notificationsLevel;
+		}
+
+		/// <summary>
+		/// An icon at the row's right end with its own action (as signing off an account in the
+		/// login start's list); shown only while the command is set.
+		/// </summary>
+		public ImageSource RightImagePath
+		{
+			set => SetProperty(ref _rightImagePath, value);
+			get => _rightImagePath;
+		}
+
+		public Command RightImageCommand
+		{
+			set => SetProperty(ref _rightImageCommand, value);
+			get => _rightImageCommand;
 		}
 	}
 }

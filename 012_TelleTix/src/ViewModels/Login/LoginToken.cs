@@ -110,7 +110,7 @@ namespace TelleTix.ViewModels.Login
                 await Navigation.PushAsync<LoginConfirmation>((vm, p) =>
                 {
                     vm.WmidValue = _res.Wmid;
-                    vm.ConfirmationMethods = _res.ConfirmationMethods;
+                    vm.ConfirmationMethods = (Api.Portable.Core.ConfirmationMethods)_res.ConfirmationMethods;
                     vm.OperationId = _res.ConfirmationCtxId;
                     vm.Reason = _res.ConfirmationReason;
                     vm.TokenType = "Token";

@@ -202,7 +202,7 @@ namespace TelleTix.ViewModels.Login
                 await Navigation.PushAsync<LoginConfirmation>((vm, p) =>
                 {
                     vm.WmidValue = lr.Wmid;
-                    vm.ConfirmationMethods = lr.ConfirmationMethods;
+                    vm.ConfirmationMethods = (Api.Portable.Core.ConfirmationMethods)lr.ConfirmationMethods;
                     vm.OperationId = lr.ConfirmationCtxId;
                     vm.Reason = lr.ConfirmationReason;
                     vm.TokenType = "Token";
