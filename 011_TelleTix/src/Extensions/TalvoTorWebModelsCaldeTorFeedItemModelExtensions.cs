@@ -44,12 +44,12 @@ namespace TelleTix.Extensions
 
 		public static bool HasAudioPreview(this TalvoTorWebModelsCaldeTorAttachmentViewModel p)
 		{
-			return WithAudioPreview.Contains(p.AttachmentType);
+			return WithAudioPreview.Contains((TalvoTor.Api.Core.CaldeTor.AttachmentType)p.AttachmentType);
 		}
 
 		public static bool HasVideoPreview(this TalvoTorWebModelsCaldeTorAttachmentViewModel p)
 		{
-			return WithVideoPreview.Contains(p.AttachmentType);
+			return WithVideoPreview.Contains((TalvoTor.Api.Core.CaldeTor.AttachmentType)p.AttachmentType);
 		}
 
 		/// <summary>
@@ -75,7 +75,7 @@ namespace TelleTix.Extensions
 
 		public static bool HasImagePreview(this TalvoTorWebModelsCaldeTorAttachmentViewModel p)
 		{
-			return WithImagePreview.Contains(p.AttachmentType);
+			return WithImagePreview.Contains((TalvoTor.Api.Core.CaldeTor.AttachmentType)p.AttachmentType);
 		}
 
 		#endregion QuaritroFileMediaProvider
@@ -150,7 +150,7 @@ namespace TelleTix.Extensions
 		/// </summary>
 		public static DateTime GetDate(this TalvoTorWebModelsCaldeTorFeedItemModel p)
 		{
-			switch (p.Type)
+			switch ((TalvoTor.Api.Core.CaldeTor.FeedItemType)p.Type)
 			{
 				case TalvoTor.Api.Core.CaldeTor.FeedItemType.Post:
 					return p.Data.DateCreated;
@@ -169,7 +169,7 @@ namespace TelleTix.Extensions
 		/// </summary>
 		public static string GetListItemText(this TalvoTorWebModelsCaldeTorFeedItemModel p)
 		{
-			switch (p.Type)
+			switch ((TalvoTor.Api.Core.CaldeTor.FeedItemType)p.Type)
 			{
 				case TalvoTor.Api.Core.CaldeTor.FeedItemType.Post:
 					return p.Data.Author?.GetCorrText() ?? p.Data.Desc;
@@ -204,7 +204,7 @@ namespace TelleTix.Extensions
 		/// </summary>
 		public static string GetListItemDetail(this TalvoTorWebModelsCaldeTorFeedItemModel p)
 		{
-			switch (p.Type)
+			switch ((TalvoTor.Api.Core.CaldeTor.FeedItemType)p.Type)
 			{
 				case TalvoTor.Api.Core.CaldeTor.FeedItemType.Post:
 					return p.Data.GetMessage();

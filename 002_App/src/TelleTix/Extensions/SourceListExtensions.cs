@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using DynamicData;
+using DynamicData.Aggregation;
 
 namespace TelleTix.Extensions
 {
@@ -16,5 +18,10 @@ namespace TelleTix.Extensions
 				x.AddRange(items);
 			});
 		}
+
+		/// <summary>
+		/// The total of a list of numbers, again on each change.
+		/// </summary>
+		public static IObservable<int> Sum(this IObservable<IChangeSet<int>> source) => source.Sum(x => x);
 	}
 }

@@ -7,10 +7,12 @@ namespace App.Core.Exceptions
     /// <summary>
     /// Runs work whose API failures (ApiCallException, NetworkErrorException) may be ignored:
     /// such a failure ends the work quietly, with the default result. Other exceptions pass.
+    /// A value loaded as a task also gives the default when there is none to give (an empty
+    /// answer, or a cache-only read of an empty cache).
     /// </summary>
     public static class ApiExceptionIgnoreTaskHelper
     {
-        public static async Task Wrap(Task task)
+        public static async Task Wrap(this Task task)
         {
             try
             {
@@ -24,11 +26,15 @@ namespace App.Core.Exceptions
             }
         }
 
-        public static async Task<T> Wrap<T>(Task<T> task)
+        public static async Task<T> Wrap<T>(this Task<T> task)
         {
             try
             {
                 return await task.ConfigureAwait(false);
+            }
+            catch (ViewModelInitException)
+            {
+                return default;
             }
             catch (ApiCallException)
             {

@@ -2,10 +2,14 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Exceptions;
+using App.Extensions;
+using DynamicData;
 using TelleTix.Core.Caching;
+using TelleTix.Extensions;
 
 namespace App.Core.Model
 {
@@ -24,15 +28,47 @@ namespace App.Core.Model
     /// </summary>
     public class ListDataSource<T> : LoadableData<List<T>>
     {
-        public ListDataSource(UserModel user, Func<UserModel, ApiRequestMode, Task<List<T>>> func) : base(user, func)
+        private readonly SourceList<T> _list = new SourceList<T>();
+        private readonly bool _canStartAsBackground;
+
+        /// <param name="canStartAsBackground">The first subscriber to a source that holds no
+        /// list yet starts its load in the background.</param>
+        public ListDataSource(UserModel user, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
+            bool canStartAsBackground = false) : base(user, func)
         {
+            _canStartAsBackground = canStartAsBackground;
         }
 
         public List<T> Items => Data ?? new List<T>();
 
+        public int Count => Items.Count;
+
+        /// <summary>
+        /// The list's changes: the current items first, then each list a load publishes.
+        /// </summary>
+        public IObservable<IChangeSet<T>> Connect()
+        {
+            if (_canStartAsBackground && Data == null)
+                StartBackgroundLoad();
+            return _list.Connect();
+        }
+
+        /// <summary>
+        /// As Connect(), for as long as the owner lives: the source does not keep it alive.
+        /// </summary>
+        public IObservable<IChangeSet<T>> Connect(object owner) => Connect().ToWeakObservable(owner);
+
+        public List<T> ToList(Func<T, bool> predicate) => Items.Where(predicate).ToList();
+
+        /// <summary>
+        /// Whether a list is held that can be shown without a load.
+        /// </summary>
+        public virtual bool IsDataValid() => Data != null;
+
         protected override void SetData(List<T> data)
         {
             base.SetData(data);
+            _list.Update(data);
             NotifyPropertyChanged(nameof(Items));
         }
     }
@@ -88,8 +124,8 @@ namespace App.Core.Model
         private readonly DataSourceCache<List<T>> _cache;
 
         public CacheableListDataSource(IAsyncCache cache, UserModel user, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
-            TimeSpan? validity = null, bool isCultureDependent = false)
-            : this(cache, user, null, func, validity, isCultureDependent)
+            TimeSpan? validity = null, bool isCultureDependent = false, bool canStartAsBackground = false)
+            : this(cache, user, null, func, validity, isCultureDependent, canStartAsBackground)
         {
         }
 
@@ -97,8 +133,8 @@ namespace App.Core.Model
         /// <param name="isCultureDependent">The list holds texts of the UI language, so each
         /// language has its own entry.</param>
         public CacheableListDataSource(IAsyncCache cache, UserModel user, string key, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
-            TimeSpan? validity = null, bool isCultureDependent = false)
-            : base(user, func)
+            TimeSpan? validity = null, bool isCultureDependent = false, bool canStartAsBackground = false)
+            : base(user, func, canStartAsBackground)
         {
             _cache = new DataSourceCache<List<T>>(cache, key ?? "List_" + typeof(T).FullName, validity, isCultureDependent);
         }
@@ -110,6 +146,11 @@ namespace App.Core.Model
         /// Marks the stored list stale, so the next Default load asks the API.
         /// </summary>
         public virtual void InvalidateCache() => _cache.Invalidate();
+
+        /// <summary>
+        /// A list is held and has not expired or been invalidated since.
+        /// </summary>
+        public override bool IsDataValid() => base.IsDataValid() && _cache.IsValid;
 
         /// <summary>
         /// Stores the list as if the API had answered it, and shows it.
@@ -144,6 +185,19 @@ namespace App.Core.Model
             _isCultureDependent = isCultureDependent;
         }
 
+        private DateTime _validUntil = DateTime.MinValue;
+
+        /// <summary>
+        /// The value last shown has not expired and was not invalidated since.
+        /// </summary>
+        public bool IsValid => DateTime.Now < _validUntil;
+
+        private void Show(CachedItem<TVal> item, Action<TVal> publish)
+        {
+            _validUntil = item.Expires;
+            publish(item.Item);
+        }
+
         private string Key => _isCultureDependent ? _key + "_" + CultureInfo.CurrentUICulture.Name : _key;
 
         public Task Load(ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
@@ -166,13 +220,13 @@ namespace App.Core.Model
                 case ApiRequestMode.CacheOnly:
                     if (!hasCached)
                         throw new ViewModelInitException(null);
-                    publish(cached.Item);
+                    Show(cached, publish);
                     return;
 
                 case ApiRequestMode.CacheElseWeb:
                     if (hasCached)
                     {
-                        publish(cached.Item);
+                        Show(cached, publish);
                         return;
                     }
                     break;
@@ -184,14 +238,14 @@ namespace App.Core.Model
                     }
                     catch (Exception) when (hasCached)
                     {
-                        publish(cached.Item);
+                        Show(cached, publish);
                     }
                     return;
 
                 case ApiRequestMode.CacheAndTryToUpdate:
                     if (hasCached)
                     {
-                        publish(cached.Item);
+                        Show(cached, publish);
                         try
                         {
                             await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
@@ -210,7 +264,7 @@ namespace App.Core.Model
                 default:
                     if (hasCached && cached.IsActual())
                     {
-                        publish(cached.Item);
+                        Show(cached, publish);
                         return;
                     }
                     break;
@@ -227,13 +281,23 @@ namespace App.Core.Model
             if (data == null)
                 throw new ViewModelInitException(null);
 
-            await _cache.Add(key, new CachedItem<TVal>(data, _validity)).ConfigureAwait(false);
-            publish(data);
+            var item = new CachedItem<TVal>(data, _validity);
+            await _cache.Add(key, item).ConfigureAwait(false);
+            Show(item, publish);
         }
 
-        public void Invalidate() => _cache.Invalidate(Key);
+        public void Invalidate()
+        {
+            _validUntil = DateTime.MinValue;
+            _cache.Invalidate(Key);
+        }
 
-        public void Add(TVal value) => _cache.Add(Key, new CachedItem<TVal>(value, _validity));
+        public void Add(TVal value)
+        {
+            var item = new CachedItem<TVal>(value, _validity);
+            _validUntil = item.Expires;
+            _cache.Add(Key, item);
+        }
     }
 
     /// <summary>

@@ -207,7 +207,11 @@ namespace IO.Swagger.Model
             /// Enum NUMBER_1 for value: 1
             /// </summary>
             [EnumMember(Value = "1")]
-            NUMBER_1 = 1
+            NUMBER_1 = 1,
+            /// <summary>
+            /// The HTML (Markdown) editor's text; read from "1" as NUMBER_1 (no EnumMember: the names must stay distinct)
+            /// </summary>
+            Html = NUMBER_1
         }
         /// <summary>
         /// Gets or Sets EditorMode

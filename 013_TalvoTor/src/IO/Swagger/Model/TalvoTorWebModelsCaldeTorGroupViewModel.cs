@@ -37,7 +37,11 @@ namespace IO.Swagger.Model
             /// Enum NUMBER_2 for 2
             /// </summary>
             [EnumMember(Value = "2")]
-            NUMBER_2 = 2        }
+            NUMBER_2 = 2,
+            /// <summary>
+            /// Hidden from the groups panel; read from "2" as NUMBER_2 (no EnumMember: the names must stay distinct)
+            /// </summary>
+            Invisible = NUMBER_2        }
 
         /// <summary>
         /// Gets or Sets ShowOption

@@ -9,6 +9,13 @@ namespace TalvoTor.Api.Core.CaldeTor
 
         GroupedEvent,
         
-        Service
+        Service,
+
+        // The names the feed's callers give the first two.
+        Single = SingleEvent,
+
+        Post = SingleEvent,
+
+        Grouped = GroupedEvent
     }
 }

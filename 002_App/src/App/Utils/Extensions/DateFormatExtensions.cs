@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace App.Utils.Extensions
 {
-    public static class DateTimeExtensions
+    public static class DateFormatExtensions
     {
         /// <summary>
         /// A server time (UTC, or unmarked and taken as UTC) in the device's time zone, as

@@ -1,0 +1,13 @@
+namespace TelleTix.Extensions
+{
+	public static class PurseNameExtensions
+	{
+		/// <summary>
+		/// The currency of a purse by its name's letter, e.g. "Z100000000011" gives "WMZ".
+		/// </summary>
+		public static string GetCurrency(this string purse)
+		{
+			return string.IsNullOrEmpty(purse) ? string.Empty : "WM" + char.ToUpperInvariant(purse[0]);
+		}
+	}
+}
