@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using App.Domain.Models;
 using TelleTix.Converters;
 
 namespace TelleTix.Cells
@@ -12,12 +11,12 @@ namespace TelleTix.Cells
 			WidthRequest = size;
 			HeightRequest = size;
 			Margin = margin;
-			// Binding paths are names of TargetItem members, so renaming StatusImage there breaks
+			// Binding paths are names of DetailsListItemBase members, so renaming StatusImage there breaks
 			// the binding silently instead of at compile time.
-			this.SetBinding(SourceProperty, $"{nameof(TargetItem.StatusImage)}");
+			this.SetBinding(SourceProperty, $"{nameof(TelleTix.ViewModels.DetailsListItemBase.StatusImage)}");
 			// The image is hidden whenever StatusImage is null, so a cell without a status takes
 			// no visible space.
-			this.SetBinding(IsVisibleProperty, $"{nameof(TargetItem.StatusImage)}", converter: InstancedValueConverter<NotNullConverter>.Instance);
+			this.SetBinding(IsVisibleProperty, $"{nameof(TelleTix.ViewModels.DetailsListItemBase.StatusImage)}", converter: InstancedValueConverter<NotNullConverter>.Instance);
 		}
 	}
 }

@@ -10,7 +10,6 @@ using App.Core.Settings;
 using Resx;
 using App.Extensions;
 using App.Utils.Diagnostics;
-using Api.Core.Models;
 using Api.Core;
 
 namespace TelleTix.ViewModels

@@ -8,7 +8,6 @@ using App.Droid.Extensions;
 using static App.Core.Resource.ClrString;
 using View = Android.Views.View;
 using ViewGroup = Android.Views.ViewGroup;
-using Resource=App.Core.Styles.ColorDictionary;
 
 
 [assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.ActionImageFrame), typeof(App.Droid.Renderers.ActionImageFrameRenderer))]
