@@ -274,6 +274,7 @@ namespace AndroidX.Biometric
 	public class BiometricPrompt : Java.Lang.Object
 	{
 		public const int ErrorHwUnavailable = 1;
+		public const int ErrorUnableToProcess = 2;
 		public const int ErrorCanceled = 5;
 		public const int ErrorLockout = 7;
 		public const int ErrorUserCanceled = 10;
@@ -333,7 +334,33 @@ namespace AndroidX.Biometric
 
 namespace Javax.Crypto
 {
-	public class Cipher : Java.Lang.Object { }
+	/// <summary>AES in CBC mode with PKCS7 padding, the one transformation the app asks for, done by .NET.</summary>
+	public class Cipher : Java.Lang.Object
+	{
+		System.Security.Cryptography.Aes _aes;
+		CipherMode _mode;
+
+		Cipher() { }
+
+		public static Cipher GetInstance(string transformation)
+			=> transformation == "AES/CBC/PKCS7Padding" ? new Cipher() : throw new Java.Security.NoSuchAlgorithmException("Cannot find any provider supporting " + transformation);
+
+		public byte[] GetIV() => _aes?.IV;
+
+		public void Init(CipherMode opmode, Java.Security.IKey key)
+		{
+			_mode = opmode;
+			_aes = System.Security.Cryptography.Aes.Create();
+			_aes.Key = key.GetEncoded();
+			_aes.GenerateIV();
+		}
+
+		public byte[] DoFinal(byte[] input)
+		{
+			using (var t = _mode == CipherMode.EncryptMode ? _aes.CreateEncryptor() : _aes.CreateDecryptor())
+				return t.TransformFinalBlock(input, 0, input.Length);
+		}
+	}
 }
 
 namespace Google.Android.Material.Snackbar

@@ -204,6 +204,11 @@ namespace Java.Security
 		public NoSuchAlgorithmException(string message) : base(message) { }
 	}
 
+	public class InvalidKeyException : Java.Lang.Exception
+	{
+		public InvalidKeyException(string message) : base(message) { }
+	}
+
 	/// <summary>
 	/// A key store of secret-key entries. Its file holds the entries encrypted with a key derived
 	/// from the store password; loading with another password fails as on a device.
@@ -211,19 +216,28 @@ namespace Java.Security
 	public sealed class KeyStore : Java.Lang.Object
 	{
 		static readonly byte[] Magic = Encoding.ASCII.GetBytes("TTKS1");
-		readonly Dictionary<string, byte[]> _entries = new Dictionary<string, byte[]>();
+		/// <summary>The device's own store ("AndroidKeyStore"): keys the keystore service keeps for the app.</summary>
+		internal static readonly Dictionary<string, byte[]> DeviceEntries = new Dictionary<string, byte[]>();
+		readonly Dictionary<string, byte[]> _entries;
+		readonly bool _device;
 		bool _loaded;
 
-		KeyStore() { }
+		KeyStore(bool device) { _device = device; _entries = device ? DeviceEntries : new Dictionary<string, byte[]>(); }
 
 		public static string DefaultType => "BKS";
 
-		public static KeyStore GetInstance(string type) => new KeyStore();
+		public static KeyStore GetInstance(string type) => new KeyStore(type == "AndroidKeyStore");
+
+		public void Load(Java.Security.KeyStore.ILoadStoreParameter param) => Load(null, null);
+
+		public IKey GetKey(string alias, char[] password) { Check(); return _entries.TryGetValue(alias, out var b) ? new RawKey(b) : null; }
 
 		public void Load(Stream stream, char[] password)
 		{
-			_entries.Clear();
 			_loaded = true;
+			if (_device)
+				return;
+			_entries.Clear();
 			if (stream == null)
 				return;
 			var all = new MemoryStream();
@@ -319,7 +333,7 @@ namespace Java.Security
 			public Java.Lang.Object NextElement() => new Java.Lang.String(_items[_at++]);
 		}
 
-		sealed class RawKey : Java.Lang.Object, Javax.Crypto.ISecretKey
+		internal sealed class RawKey : Java.Lang.Object, Javax.Crypto.ISecretKey
 		{
 			readonly byte[] _bytes;
 			public RawKey(byte[] bytes) { _bytes = bytes; }
@@ -328,6 +342,7 @@ namespace Java.Security
 			public byte[] GetEncoded() => (byte[])_bytes.Clone();
 		}
 
+		public interface ILoadStoreParameter : IJavaObject { }
 		public interface IEntry : IJavaObject { }
 		public interface IProtectionParameter : IJavaObject { }
 
@@ -380,9 +395,81 @@ namespace Java.Security.Cert
 	}
 }
 
+namespace Java.Security.Spec
+{
+	public interface IAlgorithmParameterSpec : IJavaObject { }
+}
+
 namespace Javax.Crypto
 {
 	public interface ISecretKey : Java.Security.IKey { }
+
+	public enum CipherMode { EncryptMode = 1, DecryptMode = 2 }
+
+	/// <summary>
+	/// Makes AES keys; a key made from a KeyGenParameterSpec is kept in the device's key store
+	/// under the spec's alias, as the AndroidKeyStore provider does.
+	/// </summary>
+	public sealed class KeyGenerator : Java.Lang.Object
+	{
+		readonly string _algorithm;
+		Android.Security.Keystore.KeyGenParameterSpec _spec;
+
+		KeyGenerator(string algorithm) { _algorithm = algorithm; }
+
+		public static KeyGenerator GetInstance(string algorithm, string provider)
+			=> algorithm == "AES" ? new KeyGenerator(algorithm) : throw new Java.Security.NoSuchAlgorithmException(algorithm + " KeyGenerator not available");
+
+		public void Init(Java.Security.Spec.IAlgorithmParameterSpec spec) => _spec = spec as Android.Security.Keystore.KeyGenParameterSpec;
+
+		public ISecretKey GenerateKey()
+		{
+			var bytes = new byte[32];
+			using (var rng = RandomNumberGenerator.Create())
+				rng.GetBytes(bytes);
+			if (_spec != null)
+				Java.Security.KeyStore.DeviceEntries[_spec.KeystoreAlias] = bytes;
+			return new Java.Security.KeyStore.RawKey(bytes);
+		}
+	}
+}
+
+namespace Android.Security.Keystore
+{
+	[Flags]
+	public enum KeyStorePurpose { Encrypt = 1, Decrypt = 2 }
+
+	public static class KeyProperties
+	{
+		public const string KeyAlgorithmAes = "AES";
+		public const string BlockModeCbc = "CBC";
+		public const string EncryptionPaddingPkcs7 = "PKCS7Padding";
+	}
+
+	/// <summary>Raised when the biometrics a key is bound to changed since the key was made.</summary>
+	public class KeyPermanentlyInvalidatedException : Java.Security.InvalidKeyException
+	{
+		public KeyPermanentlyInvalidatedException(string message) : base(message) { }
+	}
+
+	public sealed class KeyGenParameterSpec : Java.Lang.Object, Java.Security.Spec.IAlgorithmParameterSpec
+	{
+		KeyGenParameterSpec() { }
+		public string KeystoreAlias { get; private set; }
+		public KeyStorePurpose Purposes { get; private set; }
+		public bool IsUserAuthenticationRequired { get; private set; }
+
+		public sealed class Builder : Java.Lang.Object
+		{
+			readonly KeyGenParameterSpec _spec = new KeyGenParameterSpec();
+			public Builder(string keystoreAlias, KeyStorePurpose purposes) { _spec.KeystoreAlias = keystoreAlias; _spec.Purposes = purposes; }
+			public Builder SetBlockModes(params string[] blockModes) => this;
+			public Builder SetEncryptionPaddings(params string[] paddings) => this;
+			public Builder SetUserAuthenticationRequired(bool required) { _spec.IsUserAuthenticationRequired = required; return this; }
+			public Builder SetInvalidatedByBiometricEnrollment(bool invalidate) => this;
+			public KeyGenParameterSpec Build() => _spec;
+		}
+	}
 }
 
 namespace Org.Json

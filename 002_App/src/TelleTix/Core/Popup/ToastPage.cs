@@ -2,7 +2,6 @@ using System;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 using Resx;
-using TelleTix.Resources;
 
 namespace TelleTix.Core.Popup
 {
