@@ -38,7 +38,7 @@ namespace TelleTix.Pages
             var indexVal = GetIndex(item, container);
             // A negative index, meaning the item was not found, never counts; otherwise indices 1,
             // 3, 5 give true.
-            return indexVal.Index >= 0 && (indexVal.Index % 2) == 1;
+            return indexVal.index >= 0 && (indexVal.index % 2) == 1;
         }
     }
 

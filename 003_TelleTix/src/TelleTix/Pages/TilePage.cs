@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using App.Core;
-using App.Core.Converters;
 using App.Pages;
 using TelleTix.Converters;
 using TelleTix.Core;
@@ -194,7 +193,7 @@ namespace TelleTix.Pages
 			cv.ItemSizingStrategy = ItemSizingStrategy.MeasureAllItems;
 			cv.IsGrouped = true;
 			cv.GroupHeaderTemplate = TileGroupHeaderTemplate;
-			cv.SetBinding(ItemsView.ItemsSourceProperty, nameof(ListViewModelBase.Groups));
+			cv.SetBinding(ItemsView.ItemsSourceProperty, nameof(ListViewModelBase<object>.Groups));
 			return cv;
 		}
 
@@ -203,7 +202,7 @@ namespace TelleTix.Pages
 			var lv = CreateCollectionView();
 			// Ungrouped tiles are taken to share one size, so only the first item is measured.
 			lv.ItemSizingStrategy = ItemSizingStrategy.MeasureFirstItem;
-			lv.SetBinding(ItemsView.ItemsSourceProperty, nameof(ListViewModelBase.Items));
+			lv.SetBinding(ItemsView.ItemsSourceProperty, nameof(ListViewModelBase<object>.Items));
 			return lv;
 		}
 	}

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using DynamicData.Binding;
 using App.Extensions;
-using TelleTix.DataSource;
 using TelleTix.Extensions;
 using Resx;
 using App.Utils;
@@ -83,6 +82,23 @@ namespace TelleTix.ViewModels
 		public string ListEmptyMessage
 		{
 			get => listEmptyMessage; set => SetProperty(ref listEmptyMessage, value);
+		}
+
+		private string loadingMessage;
+
+		/// <summary>
+		/// Text under the spinner while the list loads; LoadingImage, when set, replaces the spinner.
+		/// </summary>
+		public string LoadingMessage
+		{
+			get => loadingMessage; set => SetProperty(ref loadingMessage, value);
+		}
+
+		private ImageSource loadingImage;
+
+		public ImageSource LoadingImage
+		{
+			get => loadingImage; set => SetProperty(ref loadingImage, value);
 		}
 	}
 

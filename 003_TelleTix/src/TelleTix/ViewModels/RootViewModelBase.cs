@@ -16,12 +16,12 @@ namespace TelleTix.ViewModels
 		public TabModel(RootViewModelBase root, Type t, Action<IViewModel, Xamarin.Forms.Page> initAction = null, string title = null)
 		{
 			Type = t;
-			// ViewModel stays null until this initializer runs. RootTitle is set after initAction,
+			// ViewModel stays null until this initializer runs. Title is set after initAction,
 			// so it overrides any title set there, and vm must be a ViewModelBase.
 			Initializer = (vm, p) =>
 				{
 					initAction?.Invoke(vm, p);
-					((ViewModelBase)vm).RootTitle = title;
+					((ViewModelBase)vm).Title = title;
 					if (vm is DataViewModelBase d) d.Parent = root;
 					ViewModel = vm;
 				};

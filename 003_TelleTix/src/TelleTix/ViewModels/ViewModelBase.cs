@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
@@ -32,7 +33,8 @@ namespace TelleTix.ViewModels
 		private bool _mainActionEnabled = true;
 		private bool _mainActionVisible;
 		private ImageSource _mainActionIcon;
-		private ICommand _mainActionCommand;
+		private Command _mainActionCommand;
+		private readonly List<IDisposable> _subscriptions = new List<IDisposable>();
 		private bool _showAllFabMenuItems;
 
 		public static IUserDialog Dialogs => Resolver.Resolve<IUserDialog>();
@@ -105,7 +107,7 @@ namespace TelleTix.ViewModels
 			set => SetProperty(ref _mainActionIcon, value);
 		}
 
-		public ICommand MainActionCommand
+		public Command MainActionCommand
 		{
 			get => _mainActionCommand;
 			set
@@ -113,6 +115,94 @@ namespace TelleTix.ViewModels
 				SetProperty(ref _mainActionCommand, value);
 				MainActionVisible = value != null;
 			}
+		}
+
+		/// <summary>
+		/// Shows the floating main action button with image, running command; detail is the
+		/// action's text, which the round button has no room to show.
+		/// </summary>
+		public void AddMainAction(string detail, ImageSource image, Command command)
+		{
+			MainActionIcon = image;
+			MainActionCommand = command;
+			MainActionEnabled = true;
+		}
+
+		/// <summary>
+		/// Toolbar items that go into the overflow menu rather than onto the bar.
+		/// </summary>
+		protected static ToolbarItemOrder GetSecondaryItemOrder()
+		{
+			return ToolbarItemOrder.Secondary;
+		}
+
+		public void AddToolbarItem(ToolbarItem item)
+		{
+			InsertToolbarItem(ToolbarItems.Count, item);
+		}
+
+		public ToolbarItem AddToolbarItem(string text, ImageSource icon, ICommand command)
+		{
+			return AddToolbarItem(ToolbarItems.Count, text, icon, command);
+		}
+
+		public ToolbarItem AddToolbarItem(int index, string text, ImageSource icon, ICommand command)
+		{
+			var item = new ToolbarItem { Text = text, IconImageSource = icon, Command = command };
+			InsertToolbarItem(index, item);
+			return item;
+		}
+
+		/// <summary>
+		/// An item already on the toolbar is not added twice; an index past the end appends.
+		/// </summary>
+		public void InsertToolbarItem(int index, ToolbarItem item)
+		{
+			if (!ToolbarItems.Contains(item))
+			{
+				ToolbarItems.Insert(Math.Min(index, ToolbarItems.Count), item);
+			}
+		}
+
+		public void RemoveToolbarItemIfAdded(ToolbarItem item)
+		{
+			ToolbarItems.Remove(item);
+		}
+
+		/// <summary>
+		/// Keeps the subscriptions alive until the view model is detached from its page.
+		/// </summary>
+		protected void RegisterSubscriptions(params IDisposable[] subscriptions)
+		{
+			_subscriptions.AddRange(subscriptions);
+		}
+
+		/// <summary>
+		/// Whether the page of this view model is on screen, between its appearing and
+		/// disappearing.
+		/// </summary>
+		public bool IsVisible { get; private set; }
+
+		public override void OnViewAppearing()
+		{
+			base.OnViewAppearing();
+			IsVisible = true;
+		}
+
+		public override void OnViewDisappearing()
+		{
+			IsVisible = false;
+			base.OnViewDisappearing();
+		}
+
+		public override void OnDetached()
+		{
+			base.OnDetached();
+			foreach (var subscription in _subscriptions)
+			{
+				subscription?.Dispose();
+			}
+			_subscriptions.Clear();
 		}
 
 		public FabMenuItem AddFabMenuItem(string detail, ImageSource image, ICommand command)

@@ -12,5 +12,9 @@ namespace TelleTix.Views.Messages {
         Top, // 0x00000001
         /// <summary>Enum Middle for value: Middle</summary>
         Middle, // 0x00000002
+        /// <summary>A list scrolled to its first item.</summary>
+        First,
+        /// <summary>A list scrolled to its last item.</summary>
+        Last,
     }
 }

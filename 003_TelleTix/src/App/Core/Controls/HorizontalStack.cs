@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace App.Core.Controls
@@ -6,7 +8,7 @@ namespace App.Core.Controls
 	/// A horizontal stack built from its children in the order given. Its children sit without gaps
 	/// until SetSpacing or SetLegacySpacing gives it some.
 	/// </summary>
-	public class HorizontalStack : StackLayout
+	public class HorizontalStack : StackLayout, IEnumerable<View>
 	{
 		public HorizontalStack(params View[] children)
 		{
@@ -22,6 +24,10 @@ namespace App.Core.Controls
 		{
 			Children.Add(view);
 		}
+
+		public IEnumerator<View> GetEnumerator() => Children.GetEnumerator();
+
+		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
 		public HorizontalStack SetSpacing(double spacing)
 		{

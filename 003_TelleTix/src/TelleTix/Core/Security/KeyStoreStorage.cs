@@ -116,7 +116,7 @@ namespace TelleTix.Core.Security
 			}
 			catch (System.Exception e)
 			{
-				Tracker.Report(e, filename);
+				Tracker.Report(e, data: filename);
 				Logger.Exception(this, e);
 			}
 

@@ -30,8 +30,8 @@ namespace TelleTix.ViewModels.Diagnostics
 
 		protected void AddItem<T>(string text, string group, Xamarin.Forms.ImageSource image = null) where T : ViewModel
 		{
-			// Each tap pushes a new page for view model T, with popOld set to false.
-			AddItem(text, group, async () => await Navigation.PushAsync<T>(popOld: false), image);
+			// Each tap pushes a new page for view model T.
+			AddItem(text, group, async () => await Navigation.PushAsync<T>(), image);
 		}
 	}
 }

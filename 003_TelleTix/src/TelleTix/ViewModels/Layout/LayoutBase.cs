@@ -94,11 +94,11 @@ namespace TelleTix.ViewModels.Layout
 
 			if (init == null)
 			{
-				await Navigation.PushAsync<T>(popOld: false);
+				await Navigation.PushAsync<T>();
 			}
 			else
 			{
-				await Navigation.PushAsync<T>(init, popOld: false);
+				await Navigation.PushAsync<T>(init);
 			}
 		}
 

@@ -257,7 +257,7 @@ namespace TelleTix.ViewModels.PinLock
 			StopFingerprint();
 
 			// Start the fingerprint reader
-			_fingerprint = Ioc.Resolver.Resolve<FingerprintService>();
+			_fingerprint = Core.Ioc.Resolver.Resolve<FingerprintService>();
 			// Fingerprint stays off while ForcePinToAllowFingerpint is set. Only a correct PIN
 			// clears it.
 			if (await _fingerprint.IsAvailable() && !_pinLock.ForcePinToAllowFingerpint)

@@ -1,4 +1,5 @@
 using TelleTix.Controls.Models.FormFields;
+using App.Core.Controls;
 using App.Controls;
 using TelleTix.Cells;
 using static TelleTix.GuiHelper;
