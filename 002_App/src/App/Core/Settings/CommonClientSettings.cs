@@ -80,6 +80,15 @@ namespace App.Core.Settings
         }
 
         /// <summary>
+        /// Empty (the API client's own address) until set.
+        /// </summary>
+        public string ApiUrl
+        {
+            get => _storage.GetString(nameof(ApiUrl));
+            set => _storage.Set(nameof(ApiUrl), value);
+        }
+
+        /// <summary>
         /// Lists are shown as grids on tablets only.
         /// </summary>
         public bool GridSupported() => Device.Idiom == TargetIdiom.Tablet;
