@@ -406,6 +406,20 @@ namespace Xamarin.Google.Android.Play.Core.Tasks
 	{
 		void OnSuccess(Java.Lang.Object result);
 	}
+
+	/// <summary>A finished Play Core task: success listeners get its result on the UI loop.</summary>
+	public class Task : Java.Lang.Object
+	{
+		readonly Java.Lang.Object _result;
+		Task(Java.Lang.Object result) { _result = result; }
+		public static Task FromResult(Java.Lang.Object result) => new Task(result);
+
+		public Task AddOnSuccessListener(IOnSuccessListener listener)
+		{
+			new global::Android.OS.Handler(global::Android.OS.Looper.MainLooper).Post(() => listener.OnSuccess(_result));
+			return this;
+		}
+	}
 }
 
 namespace Xamarin.Google.Android.Play.Core.Install.Model
@@ -466,8 +480,24 @@ namespace Xamarin.Google.Android.Play.Core.AppUpdate
 		public bool IsUpdateTypeAllowed(int appUpdateType) => false;
 	}
 
+	/// <summary>The store's update service. This device has no store: the update info says no update is available.</summary>
+	public static class AppUpdateManagerFactory
+	{
+		public static IAppUpdateManager Create(global::Android.Content.Context context) => new NoStoreAppUpdateManager();
+
+		sealed class NoStoreAppUpdateManager : Java.Lang.Object, IAppUpdateManager
+		{
+			public Xamarin.Google.Android.Play.Core.Tasks.Task AppUpdateInfo => Xamarin.Google.Android.Play.Core.Tasks.Task.FromResult(new AppUpdateInfo());
+			public void RegisterListener(IInstallStateUpdatedListener listener) { }
+			public void UnregisterListener(IInstallStateUpdatedListener listener) { }
+			public bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode) => false;
+			public void CompleteUpdate() { }
+		}
+	}
+
 	public interface IAppUpdateManager : IJavaObject
 	{
+		Xamarin.Google.Android.Play.Core.Tasks.Task AppUpdateInfo { get; }
 		void RegisterListener(IInstallStateUpdatedListener listener);
 		void UnregisterListener(IInstallStateUpdatedListener listener);
 		bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode);

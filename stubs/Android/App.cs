@@ -19,7 +19,7 @@ namespace Android.Content
 	public enum FileCreationMode { Private = 0, Append = 32768, MultiProcess = 4 }
 
 	[Flags]
-	public enum ActivityFlags { NewTask = 268435456, ClearTop = 67108864, SingleTop = 536870912, LaunchedFromHistory = 1048576, ClearTask = 32768 }
+	public enum ActivityFlags { GrantReadUriPermission = 1, NewTask = 268435456, ClearTop = 67108864, SingleTop = 536870912, LaunchedFromHistory = 1048576, ClearTask = 32768 }
 
 	public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
 
@@ -47,6 +47,8 @@ namespace Android.Content
 		public const string DownloadService = "download";
 		public const string WindowService = "window";
 		public const string InputMethodService = "input_method";
+		public const string VibratorService = "vibrator";
+		public const string WifiService = "wifi";
 
 		protected Context() { }
 		protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
@@ -148,6 +150,10 @@ namespace Android.Content
 		public const string ActionView = "android.intent.action.VIEW";
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionSend = "android.intent.action.SEND";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+		public const string ExtraSubject = "android.intent.extra.SUBJECT";
+		public const string ExtraStream = "android.intent.extra.STREAM";
+		public const string CategoryHome = "android.intent.category.HOME";
 		public const string ActionMediaButton = "android.intent.action.MEDIA_BUTTON";
 		public const string ExtraKeyEvent = "android.intent.extra.KEY_EVENT";
 		public const string ExtraText = "android.intent.extra.TEXT";
@@ -164,6 +170,7 @@ namespace Android.Content
 		{
 			Action = other.Action; Data = other.Data; Flags = other.Flags; Component = other.Component; Type = other.Type;
 			_extras = other._extras == null ? null : new Bundle(other._extras);
+			foreach (var c in other.Categories) Categories.Add(c);
 		}
 
 		public string Action { get; set; }
@@ -182,6 +189,8 @@ namespace Android.Content
 		public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
 		public Intent SetComponent(ComponentName component) { Component = component; return this; }
 		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+		public System.Collections.Generic.ICollection<string> Categories { get; } = new System.Collections.Generic.List<string>();
+		public Intent AddCategory(string category) { Categories.Add(category); return this; }
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 		public Intent PutExtras(Bundle extras) { Own.PutAll(extras); return this; }
 		public Intent PutExtra(string name, string value) { Own.PutString(name, value); return this; }
@@ -363,6 +372,13 @@ namespace Android.Content.PM
 	/// <summary>Knows this one installed package and no other.</summary>
 	public class PackageManager : Java.Lang.Object
 	{
+		public const string FeatureCamera = "android.hardware.camera";
+		public const string FeatureCameraFront = "android.hardware.camera.front";
+		public const string FeatureTelephony = "android.hardware.telephony";
+
+		/// <summary>This device has no camera and no telephony.</summary>
+		public bool HasSystemFeature(string name) => false;
+
 		public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
 		{
 			if (packageName != Android.App.Application.PackageNameValue)

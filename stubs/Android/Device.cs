@@ -129,6 +129,12 @@ namespace Android.Content
 
 namespace Android.Provider
 {
+	public static class Settings
+	{
+		public const string ActionAppNotificationSettings = "android.settings.APP_NOTIFICATION_SETTINGS";
+		public const string ExtraAppPackage = "android.provider.extra.APP_PACKAGE";
+	}
+
 	public static class ContactsContract
 	{
 		public static class Contacts

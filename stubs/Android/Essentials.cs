@@ -181,6 +181,23 @@ namespace Xamarin.Essentials
 	{
 		public static Task OpenAsync(Location location)
 			=> Launcher.OpenAsync(new Uri(FormattableString.Invariant($"geo:{location.Latitude},{location.Longitude}?q={location.Latitude},{location.Longitude}")));
+
+		/// <summary>A route opens as a navigation link; a place opens as a geo link under its name.</summary>
+		public static Task OpenAsync(Location location, MapLaunchOptions options)
+		{
+			if (options?.NavigationMode > NavigationMode.None)
+				return Launcher.OpenAsync(new Uri(FormattableString.Invariant($"google.navigation:q={location.Latitude},{location.Longitude}&mode={options.NavigationMode.ToString().ToLowerInvariant()[0]}")));
+			var name = string.IsNullOrEmpty(options?.Name) ? "" : "(" + Uri.EscapeDataString(options.Name) + ")";
+			return Launcher.OpenAsync(new Uri(FormattableString.Invariant($"geo:{location.Latitude},{location.Longitude}?q={location.Latitude},{location.Longitude}") + name));
+		}
+	}
+
+	public enum NavigationMode { None = 0, Default = 1, Bicycling = 2, Driving = 3, Transit = 4, Walking = 5 }
+
+	public class MapLaunchOptions
+	{
+		public string Name { get; set; }
+		public NavigationMode NavigationMode { get; set; }
 	}
 
 	public static class DeviceInfo
@@ -242,5 +259,74 @@ namespace Xamarin.Essentials
 	{
 		public static Task<FileResult> PickAsync(PickOptions options = null) => Task.FromResult<FileResult>(null);
 		public static Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => Task.FromResult<IEnumerable<FileResult>>(null);
+	}
+	/// <summary>Shares through a send intent the host sees in Application.StartedIntents.</summary>
+	public static class Share
+	{
+		public static Task RequestAsync(ShareTextRequest request)
+		{
+			var intent = new Intent(Intent.ActionSend) { Type = "text/plain", Flags = ActivityFlags.NewTask }.PutExtra(Intent.ExtraText, request.Text);
+			global::Android.App.Application.Context.StartActivity(intent);
+			return Task.CompletedTask;
+		}
+
+		public static Task RequestAsync(ShareFileRequest request)
+		{
+			var intent = new Intent(Intent.ActionSend) { Type = request.File.ContentType, Flags = ActivityFlags.NewTask | ActivityFlags.GrantReadUriPermission }
+				.PutExtra(Intent.ExtraStream, global::Android.Net.Uri.Parse("file://" + request.File.FullPath));
+			global::Android.App.Application.Context.StartActivity(intent);
+			return Task.CompletedTask;
+		}
+	}
+
+	public class ShareTextRequest
+	{
+		public string Text { get; set; }
+	}
+
+	public class ShareFileRequest
+	{
+		public ShareFile File { get; set; }
+	}
+
+	public class ShareFile
+	{
+		public ShareFile(string fullPath) { FullPath = fullPath; }
+		public string FullPath { get; }
+		public string ContentType => "application/octet-stream";
+	}
+
+	public enum GeolocationAccuracy { Default = 0, Lowest = 1, Low = 2, Medium = 3, High = 4, Best = 5 }
+
+	public class GeolocationRequest
+	{
+		public GeolocationRequest(GeolocationAccuracy accuracy) { DesiredAccuracy = accuracy; }
+		public GeolocationRequest(GeolocationAccuracy accuracy, TimeSpan timeout) { DesiredAccuracy = accuracy; Timeout = timeout; }
+		public GeolocationAccuracy DesiredAccuracy { get; set; }
+		public TimeSpan Timeout { get; set; }
+	}
+
+	/// <summary>This device has no location provider: there is never a fix.</summary>
+	public static class Geolocation
+	{
+		public static Task<Location> GetLastKnownLocationAsync() => Task.FromResult<Location>(null);
+		public static Task<Location> GetLocationAsync(GeolocationRequest request, System.Threading.CancellationToken cancelToken) => Task.FromResult<Location>(null);
+	}
+
+	/// <summary>No geocoding service on the host: nothing is found.</summary>
+	public static class Geocoding
+	{
+		public static Task<IEnumerable<Location>> GetLocationsAsync(string address) => Task.FromResult(Enumerable.Empty<Location>());
+		public static Task<IEnumerable<Placemark>> GetPlacemarksAsync(Location location) => Task.FromResult(Enumerable.Empty<Placemark>());
+	}
+
+	public static class AppInfo
+	{
+		/// <summary>Opens the app's page in the system settings.</summary>
+		public static void ShowSettingsUI()
+		{
+			var context = global::Android.App.Application.Context;
+			context.StartActivity(new Intent("android.settings.APPLICATION_DETAILS_SETTINGS", global::Android.Net.Uri.Parse("package:" + context.PackageName)) { Flags = ActivityFlags.NewTask });
+		}
 	}
 }

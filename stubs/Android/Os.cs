@@ -15,6 +15,12 @@ namespace Android.OS
 		Lollipop = 21, LollipopMr1 = 22, M = 23, N = 24, NMr1 = 25, O = 26, OMr1 = 27, P = 28, Q = 29, R = 30, S = 31, SV2 = 32, Tiramisu = 33,
 	}
 
+	/// <summary>The vibrator service; this device has none, so Context.GetSystemService gives null for it.</summary>
+	public abstract class Vibrator : Java.Lang.Object
+	{
+		public abstract void Vibrate(long milliseconds);
+	}
+
 	public static class Build
 	{
 		public static string Manufacturer => "TelleTix";
@@ -224,5 +230,20 @@ namespace Android.OS
 
 		public static Java.IO.File GetExternalStoragePublicDirectory(string type)
 			=> new Java.IO.File(Path.Combine(Android.App.Application.DataDirectory, "external", type));
+	}
+}
+
+namespace Android.Net.Wifi
+{
+	/// <summary>The Wi-Fi service; this device reports no Wi-Fi details, so Context.GetSystemService gives null for it.</summary>
+	public abstract class WifiManager : Java.Lang.Object
+	{
+		public abstract WifiInfo ConnectionInfo { get; }
+	}
+
+	public abstract class WifiInfo : Java.Lang.Object
+	{
+		public abstract string SSID { get; }
+		public abstract string BSSID { get; }
 	}
 }

@@ -67,7 +67,12 @@ namespace Android.Content.Res
 	public class Configuration : Java.Lang.Object
 	{
 		public Java.Util.Locale Locale { get; set; } = Java.Util.Locale.Default;
+		/// <summary>The device runs in the light (day) mode.</summary>
+		public UiMode UiMode { get; set; } = UiMode.TypeNormal | UiMode.NightNo;
 	}
+
+	[System.Flags]
+	public enum UiMode { TypeNormal = 1, NightNo = 16, NightYes = 32, NightMask = 48 }
 
 	public class ColorStateList : Java.Lang.Object
 	{
@@ -228,13 +233,15 @@ namespace Android.Util
 
 namespace Android.Net
 {
-	public class Uri : Java.Lang.Object
+	public class Uri : Java.Lang.Object, Android.OS.IParcelable
 	{
 		readonly string _value;
 		Uri(string value) { _value = value; }
 		public static Uri Parse(string uriString) => new Uri(uriString);
 		public string Scheme => _value.IndexOf(':') is var i && i > 0 ? _value.Substring(0, i) : null;
 		public override string ToString() => _value;
+		public int DescribeContents() => 0;
+		public void WriteToParcel(Android.OS.Parcel dest, Android.OS.ParcelableWriteFlags flags) { }
 	}
 }
 

@@ -1,0 +1,43 @@
+using Android.App;
+using App.Core.Contacts;
+using App.Core.DevicePlatform;
+using App.Core.FilePicker;
+using App.Core.Fonts;
+using App.Droid.Contacts;
+using App.Droid.Gui;
+using App.Droid.Services;
+using RestSharp.Portable.HttpClient;
+using TinyIoC;
+using TelleTix.Core;
+using TelleTix.Core.Caching;
+using TelleTix.Core.Dialogs;
+using TelleTix.Core.WmFiles;
+using TelleTix.Http;
+using TelleTix.Services;
+
+namespace TelleTix.App_Start
+{
+	/// <summary>
+	/// The Android host's services. UnityConfig runs this last, so a type registered here replaces
+	/// the shared registration.
+	/// </summary>
+	public static class PlatformUnityConfig
+	{
+		public static void Configure(TinyIoCContainer container)
+		{
+			var context = Application.Context;
+			container.Register<IDevicePlatform>(new AndroidDevicePlatform(context));
+			container.Register<IQuaritroPlatform, AndroidQuaritroPlatform>().AsSingleton();
+			container.Register<IPlatformCache, AndroidCache>().AsSingleton();
+			// The SQLite files live in the app's files folder.
+			container.Register(new SqliteDbFactory(context.FilesDir.AbsolutePath));
+			container.Register<IHttpClientFactory, AndroidHttpClientFactory>().AsSingleton();
+			container.Register<IUserDialog, AndroidUserDialog>().AsSingleton();
+			container.Register<IScreenBrightnessService, ScreenBrightnessService>().AsSingleton();
+			container.Register<IFontImageRenderer, FontImageRenderer>().AsSingleton();
+			container.Register<IFilePicker, EssentialsFilePicker>();
+			container.Register<IFileDownloader, FileDownloader>();
+			container.Register<IContactService, DroidContactService>().AsSingleton();
+		}
+	}
+}
