@@ -122,6 +122,8 @@ namespace Xamarin.Essentials
 		public double Longitude { get; set; }
 		public double? Altitude { get; set; }
 		public double? Accuracy { get; set; }
+		public double? VerticalAccuracy { get; set; }
+		public bool IsFromMockProvider { get; set; }
 		public DateTimeOffset Timestamp { get; set; }
 		public double? Speed { get; set; }
 		public double? Course { get; set; }
