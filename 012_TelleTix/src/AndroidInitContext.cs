@@ -46,7 +46,7 @@ namespace TelleTix
 			queue.Add(droidTracker);
 
 			// ---
-			var activityItem = new TaskInitItem(_ => _tcs.Task, runAsMainThread: false)
+			var activityItem = new TaskInitItem(_ => _tcs.Task, mainThread: false)
 			{
 				Name = "activity"
 			};

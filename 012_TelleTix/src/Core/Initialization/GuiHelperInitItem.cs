@@ -40,8 +40,9 @@ namespace TelleTix.Core.Initialization
 
 		public static void SetTheme( TelleTixThemes theme )
 		{
-			// Auto follows the OS dark-mode setting and becomes only Dark or Light, never Black.
-			if( theme == TelleTixThemes.Auto ) {
+			// No (shown as "System") follows the OS dark-mode setting and becomes only Dark or Light,
+			// never Black.
+			if( theme == TelleTixThemes.No ) {
 				theme = Ioc.Resolver.Resolve< global::App.Core.DevicePlatform.IDevicePlatform >().IsOsDarkTheme() ? TelleTixThemes.Dark : TelleTixThemes.Light;
 			}
 			var colors = GetTheme(theme);
