@@ -79,6 +79,9 @@ namespace App.Core.Settings
             set => _storage.Set(nameof(BetaUrl), value);
         }
 
+        /// <summary>
+        /// Empty (the API client's own address) until set.
+        /// </summary>
         public string ApiUrl
         {
             get => _storage.GetString(nameof(ApiUrl));
