@@ -14,7 +14,6 @@ using TelleTix.ViewModels;
 using Xamarin.Forms;
 using Label = Xamarin.Forms.Label;
 using static Xamarin.Forms.GridLength;
-using static TelleTix.GuiHelper.Styling;
 
 namespace TelleTix.Core.Popup
 {
@@ -50,14 +49,14 @@ namespace TelleTix.Core.Popup
 
             GestureRecognizers.Add(gestureRecognizer);
 
-            var size = (int) ListItemActionFrameImageSize;
+            var size = (int) GuiHelper.Styling.ListItemActionFrameImageSize;
             var image = new ListItemCachedImage(size);
             var templateImage = new ActionImageFrame(size, image);
             templateImage.Margin = TappableViewCell.ListImageMargin;
             var titleLabel = new ActionListItemTitleLabel() {LineBreakMode = LineBreakMode.WordWrap, FontFamily = TelleTixFonts.FontFamilyBold};
             var details = new ActionListItemDetailsLabel()
             {
-                FontSize = ListItemDetailFontSize, FontFamily = FontFamily, TextColor = GuiHelper.Colors.ListItemDetailTextColor,
+                FontSize = GuiHelper.Styling.ListItemDetailFontSize, FontFamily = GuiHelper.Styling.FontFamily, TextColor = GuiHelper.Colors.ListItemDetailTextColor,
                 LineBreakMode = LineBreakMode.WordWrap
             };
             var notification = new TelleTix.Controls.TelleTixNotificationLayout();

@@ -14,7 +14,6 @@ using TelleTix.Core.Ioc;
 using TelleTix.Pages;
 using TelleTix.Views.Messages;
 using Xamarin.Forms;
-using static TelleTix.GuiHelper.Styling;
 
 namespace TelleTix.Core.Popup
 {
@@ -107,7 +106,7 @@ namespace TelleTix.Core.Popup
             }
             entry.ClearButtonVisibility = ClearButtonVisibility.WhileEditing;
             entry.BackgroundColor = Color.Transparent;
-            entry.HeightRequest = FormInputHeight;
+            entry.HeightRequest = GuiHelper.Styling.FormInputHeight;
 
             entry.TextColor = GuiHelper.Colors.InputTextColor;
             _text = entry;
@@ -118,8 +117,8 @@ namespace TelleTix.Core.Popup
         {
             var editor = new ExpandableEditor {HorizontalOptions = LayoutOptions.FillAndExpand, Text = val};
             
-            editor.FontFamily = FormInputFontFamily;
-            editor.FontSize = FormInputTextSize;
+            editor.FontFamily = GuiHelper.Styling.FormInputFontFamily;
+            editor.FontSize = GuiHelper.Styling.FormInputTextSize;
 
             editor.CtrlEnterCommand = _submitCmd;
             editor.TextChanged += Input_TextChanged;
@@ -184,8 +183,8 @@ namespace TelleTix.Core.Popup
         {
             var label = new Label()
             {
-                FontSize = ValidationMessageTextSize,
-                FontFamily = FormInputValidationTextFontFamily,
+                FontSize = GuiHelper.Styling.ValidationMessageTextSize,
+                FontFamily = GuiHelper.Styling.FormInputValidationTextFontFamily,
                 HorizontalOptions = LayoutOptions.StartAndExpand
             };
             _validationLabel = label;
