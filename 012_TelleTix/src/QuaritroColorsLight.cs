@@ -34,9 +34,9 @@ namespace TelleTix
 
         public QuaritroColorsLight()
         {
-            AndroidToolbarPupupThemeResourceId = StyleResource.popup_light;
-            AndroidDropdownArrowResourceId = ImageResource.icon_dropdownarrow_light;
-            AndroidSearchBarIconResourceId = ImageResource.searchbar_icon_light;
+            // The toolbar keeps its own (light) popup theme: the resources hold only a dark overlay.
+            AndroidDropdownArrowResourceId = Resource.Drawable.light__dropdownarrow;
+            AndroidSearchBarIconResourceId = Resource.Drawable.light__searchbar_icon;
             IosDropdownArrow = "assets/light/light__dropdownarrow.png";
             IosSearchbarIcon = "assets/light/light__searchbar_icon.png";
             ThemeName = "light";
