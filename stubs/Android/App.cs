@@ -355,6 +355,8 @@ namespace Android.Content.PM
 	{
 		public ApplicationInfo(string packageName) { PackageName = packageName; }
 		public string PackageName { get; }
+		/// <summary>The launcher icon's resource id; 0: this host has no resources.</summary>
+		public int Icon { get; set; }
 		public Java.Lang.ICharSequence LoadLabel(PackageManager pm) => new Java.Lang.String(Android.App.Application.Label);
 	}
 

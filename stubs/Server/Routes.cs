@@ -292,9 +292,29 @@ namespace TelleTix.ServerStandIn
 			Get("/confirmation/{confirmationId}", c => c.Store.Confirmations.TryGetValue(c.Guid("confirmationId"), out var r) ? r : throw new Refusal(404, "No such confirmation"));
 			Put("/confirmation/{confirmationId}", c => c.Store.Confirmations.ContainsKey(c.Guid("confirmationId")) ? null : throw new Refusal(404, "No such confirmation"));
 
-			// The device's push registration and the app's journal are taken and kept nowhere: no pushes go out.
-			Post("/push/addRegistrationId", c => null);
+			// The device's push registration is kept per user (no pushes go out); the app's journal is kept nowhere.
+			Post("/push/addRegistrationId", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsPushAddRegistrationIdModel>();
+				c.User.PushRegIds.RemoveAll(x => x.RegId == m.RegId);
+				c.User.PushRegIds.Add(m);
+				return null;
+			});
 			Post("/journal/write", c => null);
+
+			// Check-in: the points a device sends and its settings are kept per user
+			Post("/wmCheckIn/addCheckPoints", c => { c.User.CheckPoints.AddRange(c.Body<TalvoTorWebModelsWmCheckInAddCheckPointsModel>().Points ?? new List<TalvoTorWebModelsWmCheckInCheckPoint>()); return null; });
+			Put("/wmCheckIn/setClientSettings", c => { c.User.CheckInSettings = c.Body<TalvoTorWebModelsWmCheckInSetClientSettingsModel>(); return null; });
+
+			// A link to one of the service's own sites (*.example) opens signed in: it comes back with a one-time token
+			Get("/outerLink/{url}", c =>
+			{
+				var url = Uri.UnescapeDataString(c["url"]);
+				if (!Uri.TryCreate(url, UriKind.Absolute, out var u) || !u.Host.EndsWith(".example"))
+					throw new Refusal(404, "Not a link of this service");
+				var token = Guid.NewGuid().ToString("N");
+				return new TalvoTorWebModelsOuterLinkOuterLinkModel(url + (u.Query.Length > 0 ? "&" : "?") + "token=" + token, token);
+			});
 
 			// Exchange between two of the user's purses at the data file's rates, without commission
 			Get("/exchange/rates/{from}/{to}", c =>

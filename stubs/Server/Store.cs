@@ -33,6 +33,10 @@ namespace TelleTix.ServerStandIn
 			public Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel> CorrPush { get; set; } = new Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel>();
 			public List<TalvoTorWebModelsCorrespondentGroupGroup> Groups { get; set; } = new List<TalvoTorWebModelsCorrespondentGroupGroup>();
 			public TalvoTorWebModelsEmailNotificationsEmailNotificationsModel EmailNotifications { get; set; } = new TalvoTorWebModelsEmailNotificationsEmailNotificationsModel();
+			/// <summary>The devices' push registration ids, the check-in points they sent and their last check-in settings.</summary>
+			public List<TalvoTorWebModelsPushAddRegistrationIdModel> PushRegIds { get; set; } = new List<TalvoTorWebModelsPushAddRegistrationIdModel>();
+			public List<TalvoTorWebModelsWmCheckInCheckPoint> CheckPoints { get; set; } = new List<TalvoTorWebModelsWmCheckInCheckPoint>();
+			public TalvoTorWebModelsWmCheckInSetClientSettingsModel CheckInSettings { get; set; }
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
