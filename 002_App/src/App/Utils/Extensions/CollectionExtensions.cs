@@ -23,16 +23,24 @@ namespace App.Utils.Extensions
 
         public static bool Contains<T>(this IReadOnlyList<T> items, T value)
         {
+            return items.IndexOf(value) >= 0;
+        }
+
+        /// <summary>
+        /// The position of the first item equal to the value, or -1 when none is.
+        /// </summary>
+        public static int IndexOf<T>(this IReadOnlyList<T> items, T value)
+        {
             var comparer = EqualityComparer<T>.Default;
             for (var i = 0; i < items.Count; i++)
             {
                 if (comparer.Equals(items[i], value))
                 {
-                    return true;
+                    return i;
                 }
             }
 
-            return false;
+            return -1;
         }
     }
 }
