@@ -10,6 +10,7 @@ using Xunit;
 
 namespace TelleTix.Tests
 {
+    [Collection("Resolver")]
     public class StartTests
     {
         [StartFact]
