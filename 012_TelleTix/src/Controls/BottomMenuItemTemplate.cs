@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using App.Core.Fonts;
 using TelleTix.ImageHelper;
-using App.Core.Shared;
 using Xamarin.Forms;
 using Binding = Xamarin.Forms.Binding;
 

@@ -1,6 +1,5 @@
 using App.Controls;
 using App.Core.Controls;
-using App.Core.Shared;
 using App.Utils;
 using FFImageLoading.Work;
 using TelleTix.Core.Theming;

@@ -14,7 +14,6 @@ using App.Utils.Extensions;
 using Api.Core;
 using TelleTix.Core.Dialogs;
 using App.Core.DevicePlatform;
-using App.Core.Commands;
 using Xamarin.Forms;
 using System.Reactive.Linq;
 using TelleTix.Extensions;

@@ -14,7 +14,6 @@ using App.Utils;
 using System.Linq;
 using TelleTix.ViewModels.QrCode;
 using App.Utils.Extensions;
-using App.Core.Commands;
 using Api.Core;
 using App.Core.DevicePlatform;
 using TelleTix.Core.Dialogs;

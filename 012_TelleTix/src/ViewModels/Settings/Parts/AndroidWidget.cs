@@ -10,7 +10,6 @@ using Api.Core;
 using App.Core.Security;
 using System.Collections.ObjectModel;
 using TelleTix.Core;
-using App.Core.Utils;
 using App.Utils;
 using TelleTix.Core.IncomingEvents;
 using TelleTix.Core.Model;
