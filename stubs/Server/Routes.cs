@@ -264,6 +264,16 @@ namespace TelleTix.ServerStandIn
 			Get("/usersPurses/{wmid}", c => Known(c, c["wmid"]).Purses.Select(p => p.PurseName).ToList());
 			Get("/userPassport/{wmid}", c => Passport(Known(c, c["wmid"])));
 			Get("/userPassport/purse/{purse}", c => Passport(Known(c, c.Store.OwnerOf(c["purse"]) ?? c["purse"])));
+			Get("/passport", c => { c.User.Passport.RegisterDate = c.User.RegistrationDate; return c.User.Passport; });
+			Get("/passport/countries", c => Countries);
+			Post("/passport/requestFormalPassport", c => { c.User.FormalPassportRequest = c.Body<TalvoTorWebModelsPassportRequestFormalPassportModel>(); return null; });
+			Post("/passport/uploadDocument", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsPassportUploadDocumentModel>();
+				if (m?.Data == null || m.Data.Length == 0) throw new Refusal(400, "No document");
+				if (m.Type == TalvoTorWebModelsPassportUploadDocumentModel.TypeEnum.NUMBER_2) c.User.Passport.PhotoId = true;
+				return null;
+			});
 
 			// Transfers: initiate, read the details, complete
 			Handler initiate = c =>
@@ -466,6 +476,12 @@ namespace TelleTix.ServerStandIn
 
 		static (string Phone, string Code, bool Confirmed) Registration(Call c) =>
 			c.Store.Registrations.TryGetValue(c.Guid("operationId"), out var r) ? r : throw new Refusal(404, "No such registration");
+
+		static readonly List<TalvoTorWebModelsTelepayCountry> Countries = new List<TalvoTorWebModelsTelepayCountry>
+		{
+			new TalvoTorWebModelsTelepayCountry { Id = 26, Code = "BY", Name = "Belarus" },
+			new TalvoTorWebModelsTelepayCountry { Id = 195, Code = "RU", Name = "Russia" },
+		};
 
 		static Store.User Known(Call c, string wmid) => c.Store.FindUser(wmid) ?? throw new Refusal(404, "No such WMID");
 

@@ -33,6 +33,10 @@ namespace TelleTix.ServerStandIn
 			public Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel> CorrPush { get; set; } = new Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel>();
 			public List<TalvoTorWebModelsCorrespondentGroupGroup> Groups { get; set; } = new List<TalvoTorWebModelsCorrespondentGroupGroup>();
 			public TalvoTorWebModelsEmailNotificationsEmailNotificationsModel EmailNotifications { get; set; } = new TalvoTorWebModelsEmailNotificationsEmailNotificationsModel();
+			/// <summary>The user's own passport: its level and whether a photo ID is on file.</summary>
+			public TalvoTorWebModelsPassportPassportModel Passport { get; set; } = new TalvoTorWebModelsPassportPassportModel { Passport = TalvoTorWebModelsPassportPassportModel.PassportEnum.NUMBER_100 };
+			/// <summary>The last formal passport request, waiting for the back office.</summary>
+			public TalvoTorWebModelsPassportRequestFormalPassportModel FormalPassportRequest { get; set; }
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>

@@ -9,11 +9,49 @@ namespace TelleTix.ViewModels
 		private ImageSource _statusImage;
 		private FormattedString _formattedDetails;
 		private FormattedString _formattedFuncDetails;
+		private FormattedString _formattedText;
+		private FormattedString _formattedFuncText;
+		private Func<FormattedString> _ftFunc;
 
 		public ImageSource StatusImage
 		{
 			get => _statusImage;
 			set => SetProperty(ref _statusImage, value);
+		}
+
+		/// <summary>
+		/// The row's title (what the title label binds), by the same precedence as FormattedDetails:
+		/// an explicitly set value, then FormattedTextFunc (run once and cached), then Text.
+		/// </summary>
+		public FormattedString FormattedText
+		{
+			get
+			{
+				if (_formattedText != null) return _formattedText;
+				if (_formattedFuncText != null) return _formattedFuncText;
+				if (_ftFunc != null)
+				{
+					_formattedFuncText = _ftFunc();
+					return _formattedFuncText;
+				}
+
+				return Text;
+			}
+			set => SetProperty(ref _formattedText, value);
+		}
+
+		public Func<FormattedString> FormattedTextFunc
+		{
+			get => _ftFunc;
+			set
+			{
+				if (_ftFunc != value)
+				{
+					_formattedFuncText = null;
+					_ftFunc = value;
+					NotifyPropertyChanged(nameof(FormattedText));
+				}
+			}
 		}
 
 		/// <summary>

@@ -8,6 +8,7 @@ namespace TelleTix.Core.Settings
     public enum PurseListSorting { 
         Notes,
         Balance,
-        Number
+        Number,
+        DescendingBalance
     }
 }

@@ -17,14 +17,14 @@ namespace TelleTix.ViewModels.Correspondents
     /// A collapsible contact group whose visible children track Open: collapsed leaves the group
     /// empty, expanded holds every item of _items.
     /// </summary>
-    public class CorrGroup : Group<ListItem>
+    public class CorrGroup : Group<CorrListItem>
     {
-        public CorrGroup(TalvoTorWebModelsCorrespondentGroupGroup g, System.Collections.Generic.List<ListItem> items, QuaritroUserModel user)
+        public CorrGroup(TalvoTorWebModelsCorrespondentGroupGroup g, System.Collections.Generic.List<CorrListItem> items, QuaritroUserModel user)
         {
             Item = g;
             _items = items;
             // Sorts the caller's list in place by nick, so the caller's list order changes too.
-            _items.Sort(SortExpressionComparer<ListItem>.Ascending(x => x.Item.Nick));
+            _items.Sort(SortExpressionComparer<CorrListItem>.Ascending(x => x.Item.Nick));
             IsVisible = true;
             ToggleCommand = new Command(() =>
             {
@@ -43,7 +43,7 @@ namespace TelleTix.ViewModels.Correspondents
             });
         }
 
-        private readonly System.Collections.Generic.List<ListItem> _items;
+        private readonly System.Collections.Generic.List<CorrListItem> _items;
 
         private bool isVisible;
         public bool IsVisible

@@ -278,7 +278,7 @@ namespace TelleTix.ViewModels.FormalPassport
             if (Context.PassportPhoto != null)
             {
                 return _user.UserPassport.UploadDocument(
-                    Context.PassportPhoto, "photo.jpg", UploadDocumentType.Photo);
+                    Context.PassportPhoto, "photo.jpg", UploadDocumentType.Document);
             }
 
             return Task.CompletedTask;

@@ -1,11 +1,16 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Windows.Input;
+using App.Extensions;
+using App.Utils.Extensions;
 using Resx;
 using TelleTix.Core;
 using TelleTix.Core.Settings;
 using TelleTix.Extensions;
-using TelleTix.ViewModels.Purses.Index;
+using TelleTix.ViewModels.Purses.IndexPartWidget;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Purses
@@ -111,6 +116,54 @@ namespace TelleTix.ViewModels.Purses
         #region Constructor & Method
 
         /// <summary>
+        /// A group of the purses home: the purses of one currency (key = the currency), the
+        /// attached cards or the services. The items are sorted by the group's order; the header
+        /// shows the count and, for a currency, the total and its WMZ estimate. Whether it is open
+        /// lives in state, which the home keeps per key, so a refresh keeps it; a closed group
+        /// holds no rows.
+        /// </summary>
+        public PurseGroup(string key, string title, List<PurseIndexListItem> items, PurseGroupState state)
+        {
+            Key = key;
+            Title = title;
+            _state = state;
+            _items = items;
+            _items.Sort(GetComparer(key));
+
+            var isCurrency = key != CardsGroupName && key != ServicesGroupName;
+            Detail = key == CardsGroupName ? GetCardCountText(items.Count) : isCurrency ? GetPurseCountText(items.Count) : null;
+            HideBalance = items.Any(x => x.HideBalance);
+            ShowWmz = isCurrency && items.Any(x => x.ShowWmz);
+            Amount = items.Sum(x => x.Amount);
+            WmzAmount = items.Sum(x => x.WmzAmount);
+            WmzText = ShowWmz ? "~" + WmzAmount.FormatDecimal() + " WMZ" : null;
+
+            var fs = new FormattedString();
+            fs.Spans.Add(new Span { Text = title, FontAttributes = FontAttributes.Bold });
+            if (isCurrency && !HideBalance)
+                fs.Spans.Add(new Span { Text = "  " + Amount.FormatDecimal() + " " + key });
+            FormattedTitle = fs;
+            IsVisible = items.Count > 0;
+
+            ToggleCommand = new Command(() => _state.Open = !_state.Open);
+            _state.MyWhenAnyPropertyChanged(nameof(PurseGroupState.Open))
+                .ToWeakObservable(this)
+                .Subscribe(x => SetOpen(x.Open));
+            SetOpen(_state.Open);
+        }
+
+        public ICommand ToggleCommand { get; }
+
+        private void SetOpen(bool value)
+        {
+            Open = value;
+            Clear();
+            if (value)
+                AddRange(_items);
+            SizePropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Open)));
+        }
+
+        /// <summary>
         /// Shared by every ordinary purse group so that purses are always sorted by balance,
         /// largest first.
         /// </summary>
@@ -181,7 +234,7 @@ namespace TelleTix.ViewModels.Purses
 
         public const string ServicesGroupName = "services";
 
-        private List<PurseIndexListItem> _items;
+        private readonly List<PurseIndexListItem> _items;
 
         #endregion
 

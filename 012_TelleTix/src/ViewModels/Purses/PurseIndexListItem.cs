@@ -1,6 +1,7 @@
 using System;
 using App.Utils.Extensions;
 using IO.Swagger.Model;
+using TalvoTor.Api.Core;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using TelleTix.Core;

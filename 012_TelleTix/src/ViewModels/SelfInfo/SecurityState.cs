@@ -45,7 +45,7 @@ namespace TelleTix.ViewModels.SelfInfo
     /// <summary>
     /// One security check: its state, what it checks and how to fix it, with the site's links.
     /// </summary>
-    [RegisterViewAttribite(typeof(DetailsListPage))]
+    [RegisterViewAttribite(typeof(DetailsListPage<TelleTixDetailsListPageCellTemplateSelector>))]
     public class SecurityStateDetails : DetailsViewModelBase
     {
         public TalvoTorWebModelsSecurityStateItem Item { get; set; }

@@ -2,7 +2,7 @@ using IO.Swagger.Model;
 using TelleTix.Core.Model;
 using TelleTix.ViewModels.Purses.Details;
 
-namespace TelleTix.ViewModels.Purses.Index
+namespace TelleTix.ViewModels.Purses
 {
     public class PseudoPurseCardListItem : PurseIndexListItem
     {
