@@ -37,6 +37,10 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsPassportPassportModel Passport { get; set; } = new TalvoTorWebModelsPassportPassportModel { Passport = TalvoTorWebModelsPassportPassportModel.PassportEnum.NUMBER_100 };
 			/// <summary>The last formal passport request, waiting for the back office.</summary>
 			public TalvoTorWebModelsPassportRequestFormalPassportModel FormalPassportRequest { get; set; }
+			/// <summary>The devices' push registration ids, the check-in points they sent and their last check-in settings.</summary>
+			public List<TalvoTorWebModelsPushAddRegistrationIdModel> PushRegIds { get; set; } = new List<TalvoTorWebModelsPushAddRegistrationIdModel>();
+			public List<TalvoTorWebModelsWmCheckInCheckPoint> CheckPoints { get; set; } = new List<TalvoTorWebModelsWmCheckInCheckPoint>();
+			public TalvoTorWebModelsWmCheckInSetClientSettingsModel CheckInSettings { get; set; }
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
