@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Api.Core;
-using App.Core.IO.Swagger.ViewModels;
 using App.Core.Model;
 using App.Utils.Extensions;
 using DynamicData;

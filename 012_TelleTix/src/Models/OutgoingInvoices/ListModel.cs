@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Api.Core;
 using Api.Core.Requests;
-using App.Core.IO.Swagger.ViewModels;
 using App.Core.Model;
 using DynamicData;
 using IO.Swagger.Model;

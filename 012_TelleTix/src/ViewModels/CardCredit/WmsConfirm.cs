@@ -1,4 +1,5 @@
 using App.Core.Model;
+using TelleTix.Core.Model;
 using IO.Swagger.Model;
 using System.Threading.Tasks;
 using TelleTix.Controls.Models.FormFields;

@@ -11,7 +11,7 @@ using TelleTix.Cells;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models;
 using TelleTix.Models.IncomeInvoices;
 using TelleTix.Pages;

@@ -8,7 +8,7 @@ using App.Extensions;
 using DynamicData.Binding;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.IncomeInvoices;
 using TelleTix.Pages;
 using TelleTix.ViewModels.OutgoingInvoices;

@@ -10,7 +10,7 @@ using Resx;
 using TelleTix.Cells;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.IncomeInvoices;
 using TelleTix.Pages;
 using TelleTix.ViewModels.OutgoingInvoices;

@@ -5,6 +5,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using App.Core;
+using Api.Core;
 using DynamicData;
 using DynamicData.Binding;
 using Resx;

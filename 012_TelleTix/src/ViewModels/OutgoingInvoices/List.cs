@@ -3,7 +3,7 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Api.Core.Core;
-using Api.Core.Portable.Filters;
+using Api.Core;
 using Api.Portable.Core;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
@@ -25,7 +25,6 @@ using TelleTix.Pages;
 using TelleTix.Views.OutgoingInvoices;
 using SR = Resx.SR;
 using TelleTix.Core.Model;
-using Api.Core.Core.Filters.Factories;
 
 namespace TelleTix.ViewModels.OutgoingInvoices
 {

@@ -12,7 +12,6 @@ using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.Core.Model;
 using System.Threading.Tasks;
-using Api.Core.Portable.Model;
 using Api.Portable.Core;
 using Api.Core.Core;
 using TalvoTor.Api.Core.PseudoPurses;

@@ -11,7 +11,6 @@ using TelleTix.ViewModels.Purses;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using App.Core.Model;
-using App.Core.Utils;
 using App.Utils;
 using Newtonsoft.Json;
 using Resx;

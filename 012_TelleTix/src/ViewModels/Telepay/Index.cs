@@ -26,7 +26,7 @@ using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Pay;

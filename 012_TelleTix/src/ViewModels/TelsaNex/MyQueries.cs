@@ -15,7 +15,7 @@ using TelleTix.Core.Dialogs;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.TelsaNex;
 using TelleTix.Pages;
 using TelleTix.ViewModels.TelsaNex.BuyCounter;

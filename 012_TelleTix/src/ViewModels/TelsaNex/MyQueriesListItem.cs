@@ -8,10 +8,9 @@ using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.TelsaNex
 {
-    using global::App.Repositories.Localization;
     using Core;
     using Core.Extensions;
-    using ImageHelper;
+    using static TelleTix.ImageHelper;
     using Resx;
     using TelleTix.Core.Model;
     using Xamarin.Essentials;

@@ -8,7 +8,7 @@ using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
 using TelleTix.Core.Popup;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.TelsaNex;
 using TelleTix.ViewModels.TelsaNex.ChangeRate;
 using TelleTix.ViewModels.TelsaNex.Create;

@@ -10,7 +10,7 @@ using IO.Swagger.Model;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.Transactions;
 using TelleTix.Pages;
 using TelleTix.ViewModels.WmToPurse;

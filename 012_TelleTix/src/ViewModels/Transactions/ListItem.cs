@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using IO.Swagger.Model;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.Transactions;
 using TelleTix.ViewModels.Transactions.Details;
 using TelleTix.ViewModels.Credit;

@@ -8,7 +8,7 @@ using DynamicData.Binding;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Models.Transactions;
 using TelleTix.Pages;
 using TelleTix.ViewModels.WmToPurse;

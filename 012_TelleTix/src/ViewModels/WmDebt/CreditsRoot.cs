@@ -5,7 +5,6 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Models;
 using TelleTix.Cells;
 using Resx;
-using CreditsAdapter = IO.Swagger.Api.ApiAdapter<IO.Swagger.Api.CreditsApi>;
 using TelleTix.Pages;
 
 namespace TelleTix.ViewModels.WmDebt

@@ -8,7 +8,6 @@ using TelleTix.Cells;
 using TelleTix.Core.Mvvm;
 using TelleTix.Models;
 using TelleTix.Pages;
-using CreditsAdapter = IO.Swagger.Api.ApiAdapter<IO.Swagger.Api.CreditsApi>;
 
 namespace TelleTix.ViewModels.WmDebt
 {

@@ -1,4 +1,3 @@
-using App.Core.Converters;
 using TelleTix.Cells;
 using Resx;
 using TelleTix.Pages;

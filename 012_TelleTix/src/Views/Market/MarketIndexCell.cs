@@ -3,8 +3,6 @@ using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
-using TelleTix.GuiHelper.Commands;
-using TelleTix.GuiHelper.Extensions;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Market

@@ -4,7 +4,6 @@ using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
-using TelleTix.GuiHelper.Extensions;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Market

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Api.Core;
+using App.Core.Model;
 using IO.Swagger.Model;
 using Resx;
 using TelleTix.Controls.Models;
@@ -12,7 +13,6 @@ using TelleTix.Extensions;
 using TelleTix.Models.PayInvoice;
 using TelleTix.Pages;
 using Task = System.Threading.Tasks.Task;
-using TalvoTorWebModelsPayInvoiceComplete = IO.Swagger.Model.TalvoTorWebModelsPayInvoiceComplete;
 
 namespace TelleTix.ViewModels.Indx.Topup
 {

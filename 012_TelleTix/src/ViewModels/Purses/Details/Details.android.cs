@@ -13,7 +13,7 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.Core.Popup;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.OutgoingInvoices;
 using TelleTix.ViewModels.WmToPurse;

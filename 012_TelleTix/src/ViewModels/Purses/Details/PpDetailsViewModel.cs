@@ -5,7 +5,7 @@ using Resx;
 using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Core;
 using TelleTix.Core.Model;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.OutgoingInvoices;
 using TelleTix.ViewModels.WmToPurse;

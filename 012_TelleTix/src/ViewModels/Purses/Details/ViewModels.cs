@@ -52,9 +52,8 @@ namespace TelleTix.ViewModels.Purses.Details
             Title = SR.Purse_Details_Title;
             UseCached = true;
 
-            // Limits which kinds of updates this list responds to to the caught and intercepted
-            // types.
-            UpdateType = UpdateType.Caught | UpdateType.Intercepted;
+            // The list reloads when operations have changed since it loaded.
+            UpdateType = UpdateTimes.UpdateTimesIds.Transactions;
 
             var goTransact = new Command(async()=>{
                                                 // Every menu command returns without navigating

@@ -1,8 +1,6 @@
 using App.Core.Exceptions;
-using App.Core.Localization;
 using App.Core.Model;
 using App.Core.Validation;
-using Api.IO.Messangers;
 using IO.Swagger.Model;
 using Resx;
 using System;
@@ -17,7 +15,6 @@ using TelleTix.Extensions;
 using TelleTix.Pages;
 using Xamarin.CommunityToolkit.Helpers;
 using App.Utils;
-using DateTime = TelleTix.CommonDataModels.Services.DateTime;
 using Device = Xamarin.Forms.Device;
 
 namespace TelleTix.ViewModels.Telepay.Templates

@@ -25,3 +25,19 @@ namespace TelleTix.ViewModels.Telepay.Templates
         }
     }
 }
+
+namespace TelleTix.ViewModels.Telepay.Templates
+{
+    /// <summary>
+    /// A provider row of the template wizard: it opens the template form for that provider.
+    /// </summary>
+    public class CreateTemplateOperatorListItem : OperatorListItemBase
+    {
+        public CreateTemplateOperatorListItem(TalvoTor.Api.Core.Telepay.ShortContractor p) : base(p)
+        {
+        }
+
+        protected override System.Threading.Tasks.Task Navigate() =>
+            Navigation.PushAsync<CreateTemplate>((vm, page) => vm.DataSource = new TemplateDataSource(Contractor));
+    }
+}

@@ -1,5 +1,4 @@
 using App.Core.Exceptions;
-using App.Core.Localization;
 using App.Core.Model;
 using App.Core.Validation;
 using IO.Swagger.Model;

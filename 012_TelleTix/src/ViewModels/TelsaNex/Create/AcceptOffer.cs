@@ -19,7 +19,6 @@ using TelleTix.ViewModels.WmToPurse;
 using TalvoTor.Api.Core.PseudoPurses;
 using TalvoTor.Api.Core.TelsaNex;
 using AmountField = TelleTix.Controls.Models.FormFields.AmountField;
-using DateTimeField = TelleTix.Controls.Models.FormFields.DateTimeField;
 
 namespace TelleTix.ViewModels.TelsaNex.Create
 {

@@ -1,5 +1,4 @@
 using Api.Core;
-using Api.Core.Model;
 using App.Core.Model;
 using IO.Swagger.Model;
 using Resx;
