@@ -274,6 +274,7 @@ namespace AndroidX.Biometric
 	public class BiometricPrompt : Java.Lang.Object
 	{
 		public const int ErrorHwUnavailable = 1;
+		public const int ErrorUnableToProcess = 2;
 		public const int ErrorCanceled = 5;
 		public const int ErrorLockout = 7;
 		public const int ErrorUserCanceled = 10;
@@ -333,7 +334,33 @@ namespace AndroidX.Biometric
 
 namespace Javax.Crypto
 {
-	public class Cipher : Java.Lang.Object { }
+	/// <summary>AES in CBC mode with PKCS7 padding, the one transformation the app asks for, done by .NET.</summary>
+	public class Cipher : Java.Lang.Object
+	{
+		System.Security.Cryptography.Aes _aes;
+		CipherMode _mode;
+
+		Cipher() { }
+
+		public static Cipher GetInstance(string transformation)
+			=> transformation == "AES/CBC/PKCS7Padding" ? new Cipher() : throw new Java.Security.NoSuchAlgorithmException("Cannot find any provider supporting " + transformation);
+
+		public byte[] GetIV() => _aes?.IV;
+
+		public void Init(CipherMode opmode, Java.Security.IKey key)
+		{
+			_mode = opmode;
+			_aes = System.Security.Cryptography.Aes.Create();
+			_aes.Key = key.GetEncoded();
+			_aes.GenerateIV();
+		}
+
+		public byte[] DoFinal(byte[] input)
+		{
+			using (var t = _mode == CipherMode.EncryptMode ? _aes.CreateEncryptor() : _aes.CreateDecryptor())
+				return t.TransformFinalBlock(input, 0, input.Length);
+		}
+	}
 }
 
 namespace Google.Android.Material.Snackbar
@@ -406,6 +433,20 @@ namespace Xamarin.Google.Android.Play.Core.Tasks
 	{
 		void OnSuccess(Java.Lang.Object result);
 	}
+
+	/// <summary>A finished Play Core task: success listeners get its result on the UI loop.</summary>
+	public class Task : Java.Lang.Object
+	{
+		readonly Java.Lang.Object _result;
+		Task(Java.Lang.Object result) { _result = result; }
+		public static Task FromResult(Java.Lang.Object result) => new Task(result);
+
+		public Task AddOnSuccessListener(IOnSuccessListener listener)
+		{
+			new global::Android.OS.Handler(global::Android.OS.Looper.MainLooper).Post(() => listener.OnSuccess(_result));
+			return this;
+		}
+	}
 }
 
 namespace Xamarin.Google.Android.Play.Core.Install.Model
@@ -466,8 +507,24 @@ namespace Xamarin.Google.Android.Play.Core.AppUpdate
 		public bool IsUpdateTypeAllowed(int appUpdateType) => false;
 	}
 
+	/// <summary>The store's update service. This device has no store: the update info says no update is available.</summary>
+	public static class AppUpdateManagerFactory
+	{
+		public static IAppUpdateManager Create(global::Android.Content.Context context) => new NoStoreAppUpdateManager();
+
+		sealed class NoStoreAppUpdateManager : Java.Lang.Object, IAppUpdateManager
+		{
+			public Xamarin.Google.Android.Play.Core.Tasks.Task AppUpdateInfo => Xamarin.Google.Android.Play.Core.Tasks.Task.FromResult(new AppUpdateInfo());
+			public void RegisterListener(IInstallStateUpdatedListener listener) { }
+			public void UnregisterListener(IInstallStateUpdatedListener listener) { }
+			public bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode) => false;
+			public void CompleteUpdate() { }
+		}
+	}
+
 	public interface IAppUpdateManager : IJavaObject
 	{
+		Xamarin.Google.Android.Play.Core.Tasks.Task AppUpdateInfo { get; }
 		void RegisterListener(IInstallStateUpdatedListener listener);
 		void UnregisterListener(IInstallStateUpdatedListener listener);
 		bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode);
