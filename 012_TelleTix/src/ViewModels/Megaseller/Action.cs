@@ -7,6 +7,7 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
 using TelleTix.Pages;
 using Resx;
+using TelleTix.Views;
 using App.Core;
 using App.Core.Model;
 using App.Utils;
