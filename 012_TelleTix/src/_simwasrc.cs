@@ -15,7 +15,7 @@ namespace TelleTix
     /// <summary>
     /// RegisterViewAttribite pairs this screen model with the Profile page.
     /// </summary>
-    [RegisterViewAttribite(typeof(Profile))]
+    [RegisterViewAttribite(typeof(Pages.Correspondents.Profile))]
     public class CorrDetailsIndex : ProfileV2
     {
         public CorrDetailsIndex(QuaritroUserModel model, IDevicePlatform quaritro) : base(model, quaritro)
@@ -24,7 +24,7 @@ namespace TelleTix
     }
 
     [RegisterViewAttribite(typeof(IndexListPage))]
-    public class MesagesIndexType : Index
+    public class MesagesIndexType : ViewModels.Messages.Index
     {
         /// <summary>
         /// Arguments go through in the base constructor's order, with device last.

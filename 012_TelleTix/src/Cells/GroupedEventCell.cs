@@ -2,7 +2,7 @@ using Xamarin.Forms;
 using TelleTix.Converters;
 using App.Controls;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Controls;
 
 namespace TelleTix.Cells

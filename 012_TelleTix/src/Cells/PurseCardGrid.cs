@@ -2,7 +2,7 @@ using App.Core.Controls;
 using FFImageLoading;
 using FFImageLoading.Forms;
 using FFImageLoading.Transformations;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Controls;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Converters;

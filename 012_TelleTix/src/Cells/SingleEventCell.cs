@@ -4,7 +4,7 @@ using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 
 namespace TelleTix.Cells
 {

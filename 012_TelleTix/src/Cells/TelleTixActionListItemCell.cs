@@ -2,7 +2,7 @@ using TelleTix.Controls;
 using Xamarin.Forms;
 using static TelleTix.GuiHelper;
 using TelleTix.Converters;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using App.Core.Controls;
 using TelleTix;
 using TelleTix.Pages;

@@ -1,8 +1,6 @@
 using App.Core;
-using App.Core.Converters;
 using App.Core.Controls;
 using App.Core.Extensions;
-using App.Core.Services;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using TelleTix.Cells;

@@ -1,5 +1,5 @@
 using App.Extensions;
-using App.Models;
+using App.Core.Controls;
 using App.Services;
 using System;
 using System.Collections.Specialized;

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 using TelleTix.Controls;
 using App.Core.Controls;
 using App.Controls;
-using App.Models;
 
 namespace TelleTix.Cells
 {

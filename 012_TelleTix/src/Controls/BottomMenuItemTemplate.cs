@@ -7,8 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using App.Core.Fonts;
-using TelleTix.ImageHelper;
-using App.Core.Shared;
+using static TelleTix.ImageHelper;
 using Xamarin.Forms;
 using Binding = Xamarin.Forms.Binding;
 

@@ -1,11 +1,10 @@
 using App.Controls;
 using App.Core.Controls;
-using App.Core.Shared;
 using App.Utils;
 using FFImageLoading.Work;
 using TelleTix.Core.Theming;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.ViewModels.Messages;
 using TelleTix.Views.Messages;
 using System;

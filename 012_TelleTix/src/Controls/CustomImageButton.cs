@@ -1,5 +1,4 @@
 using App.Core.Controls;
-using App.Core.Shared;
 using static TelleTix.GuiHelper;
 
 namespace TelleTix.Controls

@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using App.Controls;
-using App.Helpers;
 using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Core.Api;
 using TelleTix.Core.Theming;

@@ -1,6 +1,6 @@
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using System;
 

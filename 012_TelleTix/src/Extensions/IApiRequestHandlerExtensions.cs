@@ -1,4 +1,3 @@
-using Api.Http.Http;
 using IO.Swagger.Model;
 using System;
 using System.Threading.Tasks;
@@ -9,9 +8,7 @@ using ValidationResult = App.Core.Validation.ValidationResult;
 using ValidationRule = App.Core.Validation.ValidationRule<string>;
 using System.Threading.Tasks;
 using Resx;
-using App.Core.Navigation;
 using TelleTix.Core.Dialogs;
-using App.Core.XamForms.StateButtons;
 using TelleTix.Extensions;
 using TelleTix.Core.Model;
 using TelleTix.Services;

@@ -11,11 +11,9 @@ using ValidationResult = App.Core.Validation.ValidationResult;
 using ValidationRule = App.Core.Validation.ValidationRule<string>;
 using StringValidator = App.Core.Validation.StringValidator;
 using Resx;
-using App.Core.Navigation;
 using Xamarin.Forms;
 using TelleTix.Core.Dialogs;
 using Api.Portable.Core;
-using App.Core.XamForms.StateButtons;
 using TelleTix.Extensions;
 
 namespace TelleTix.Extensions

@@ -5,7 +5,7 @@ using TelleTix.Core.WmFiles;
 
 namespace TelleTix.Extensions
 {
-    public static class TalvoTorWebModelsWmFilesFolderContentModelExtensions
+    public static partial class TalvoTorWebModelsWmFilesFolderContentModelExtensions
     {
         /// <summary>
         /// Content types containing either fragment never count as previewable, whatever preview

@@ -1,5 +1,4 @@
 using Api.Portable.Core;
-using Api.Portable.Core.Account;
 using TelleTix.Core;
 
 namespace TelleTix.ViewModels

@@ -11,7 +11,6 @@ using Xamarin.Forms;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using Xamarin.Essentials;
-using IWCardListModel = IO.Swagger.Model.TalvoTorWebModelsCardListCardListModel;
 
 namespace TelleTix.Models.Transactions
 {

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Model;
-using App.Core.IO.Swagger.ViewModels;
 using DynamicData;
 using IO.Swagger.Model;
 using TelleTix.Core.Model;

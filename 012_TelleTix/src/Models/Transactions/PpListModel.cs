@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Model;
-using App.Core.IO.Swagger.ViewModels;
 using App.Utils.Extensions;
 using DynamicData;
 using IO.Swagger.Model;

@@ -6,7 +6,6 @@ using TelleTix.Services;
 using TelleTix.Models;
 using TelleTix.Core;
 using DynamicData;
-using App.Core.Services;
 using BarcodeScanner.Mobile.XamarinForms;
 using TelleTix.Views.Correspondents;
 using App.Core;

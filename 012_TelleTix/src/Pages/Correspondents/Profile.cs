@@ -1,6 +1,5 @@
 using App.Controls;
 using App.Core;
-using App.Core.Commands;
 using App.Core.Controls;
 using App.Core.Extensions;
 using App.Droid;

@@ -19,7 +19,7 @@ using TelleTix.Models.CaldeTor;
 namespace TelleTix.ViewModels.CaldeTor
 {
 	[RegisterViewAttribite(typeof(InfiniteScrollListPage< Views.CaldeTor.NotificationsTemplateSelector>))]
-	public class NotificationsViewModel : ListViewModelBase<FeedListItem, NotificationsModel>, IInfiniteScrollListViewModel
+	public class NotificationsViewModel : ListViewModelBase<FeedListItem, Models.CaldeTor.NotificationsModel>, IInfiniteScrollListViewModel
 	{
 		private readonly QuaritroUserModel _user;
 		private readonly int _pageSize = 40;

@@ -1,5 +1,3 @@
-using App.Core.Commands;
-using App.Presentation.Models;
 using DynamicData;
 using TelleTix.Cells;
 using TelleTix.Core;

@@ -3,7 +3,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using App.Core;
-using App.Core.Commands;
 using App.Core.Model;
 using App.Utils;
 using App.Utils.Extensions;

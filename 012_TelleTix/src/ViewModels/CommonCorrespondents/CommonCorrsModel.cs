@@ -1,7 +1,5 @@
 using System;
 using System.Reactive.Linq;
-using App.Core.Commands;
-using App.Presentation.Models;
 using DynamicData;
 using DynamicData.Binding;
 using TelleTix.Cells;

@@ -9,6 +9,7 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core;
 using TelleTix.Core.Attributes;
 using TelleTix.Core.Security;
+using TelleTix.Core.Model;
 using Keyboard = Xamarin.Forms.Keyboard;
 
 namespace TelleTix.ViewModels.Confirmation

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using App.Core.Validation;
-using App.Core.ViewModels;
 using App.Utils;
 using Api.Core;
 using Resx;

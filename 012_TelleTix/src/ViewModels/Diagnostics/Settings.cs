@@ -8,7 +8,6 @@ namespace TelleTix.ViewModels.Diagnostics
     using FFImageLoading.Cache;
     using System;
     using System.Threading.Tasks;
-    using TelleTix.Controls.Indicators;
     using TelleTix.Controls.Models;
     using TelleTix.Controls.Models.FormFields;
     using TelleTix.Core.Caching;

@@ -1,3 +1,4 @@
+using Api.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -45,7 +45,7 @@ using TelleTix.ViewModels.WmToPurse;
 using TelleTix.Views.Messages;
 using TalvoTor.Api.Core.Checkin;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using Xamarin.Forms;
 using Api.Core.Exceptions;
 using Api.Core;

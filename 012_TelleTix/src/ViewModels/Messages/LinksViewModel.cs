@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using Api.Portable.Core.Messages;
 using IO.Swagger.Model;
 using TelleTix.Core;
 using TelleTix.Extensions;

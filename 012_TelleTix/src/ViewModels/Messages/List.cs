@@ -10,7 +10,7 @@ using Api.Portable.Core;
 using IO.Swagger.Model;
 using Resx;
 using TelleTix.Cells;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Extensions;
 using TelleTix.Pages;
 using Xamarin.Forms;

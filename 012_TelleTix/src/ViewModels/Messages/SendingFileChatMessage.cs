@@ -1,6 +1,5 @@
 using TelleTix.Core.Model;
 using TelleTix.Core.Messages;
-using TelleTix.Core.WebRtc;
 using TelleTix.Core;
 using TelleTix.Core.Chat;
 

@@ -8,7 +8,6 @@ using DynamicData.Binding;
 using Xamarin.Forms;
 using Xamarin.CommunityToolkit.Extensions;
 using global::App.Core.Model;
-using global::App.Core.Utils;
 using global::App.Utils;
 using global::App.Utils.Extensions;
 using global::App.ViewModels;

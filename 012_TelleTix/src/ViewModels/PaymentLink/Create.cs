@@ -1,3 +1,4 @@
+using Api.Core;
 using App.Core.Model;
 using App.Core.Validation;
 using App.Utils;

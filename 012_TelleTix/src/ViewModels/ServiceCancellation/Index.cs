@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Model;
-using App.Core.ViewModels;
 using IO.Swagger.Model;
 using Resx;
 using TelleTix.Controls;

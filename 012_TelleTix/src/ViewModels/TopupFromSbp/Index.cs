@@ -9,7 +9,6 @@ using App.Core.Validation;
 using App.Utils;
 using App.Utils.Extensions;
 using Api.Core;
-using Api.Core.Models;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using TalvoTor.Api.Core.PseudoPurses;

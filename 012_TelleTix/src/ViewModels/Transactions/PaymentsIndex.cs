@@ -31,7 +31,7 @@ namespace TelleTix.ViewModels.Transactions
     /// Tiled menu of payment actions grouped into sections, with the shared bottom menu.
     /// </summary>
     [RegisterViewAttribite(typeof(TelleTixTilePage))]
-    public class PaymentsIndex : Controls.ActionsBase
+    public class PaymentsIndex : ActionsBase
     {
         private readonly TelleTix.Core.Model.QuaritroUserModel _user;
 

@@ -4,7 +4,7 @@ using Api.Core.Requests.WmFiles;
 using IO.Swagger.Model;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using Uri = System.Uri;

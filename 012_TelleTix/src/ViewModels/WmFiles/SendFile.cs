@@ -1,4 +1,3 @@
-using Api.Core.Requests.Messages;
 using System;
 using System.Threading.Tasks;
 using TelleTix.Cells;

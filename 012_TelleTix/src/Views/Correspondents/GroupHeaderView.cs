@@ -1,8 +1,6 @@
 using App.Core.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
-using TelleTix.GuiHelper.Controls;
-using TelleTix.GuiHelper.Extensions;
 using Xamarin.Forms;
 
 namespace TelleTix.Views.Correspondents

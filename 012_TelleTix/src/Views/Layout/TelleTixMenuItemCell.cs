@@ -8,7 +8,7 @@ using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using ImageHelp = FFImageLoading.Forms;
 
 namespace TelleTix.Views.Layout

@@ -5,7 +5,6 @@ using TelleTix.Controls.Views.FormFields;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Login;
 using Xamarin.Forms;
-using static TelleTix.GuiHelper.Styling;
 using StartViewModel = TelleTix.ViewModels.Login.Start;
 
 namespace TelleTix.Views.Login

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using App.Core.Controls;
 using App.Core.Fonts;
 using App.Controls;
-using App.Misc;
 using App.Utils;
 using FFImageLoading.Forms;
 using FFImageLoading.Transformations;

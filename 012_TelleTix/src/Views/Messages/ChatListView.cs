@@ -1,5 +1,4 @@
 using System;
-using App.Misc;
 using TelleTix.Core.Logging;
 using TelleTix.Core.Tracking;
 using TelleTix.ViewModels.Messages;

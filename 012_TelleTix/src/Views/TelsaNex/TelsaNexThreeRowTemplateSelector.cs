@@ -6,7 +6,6 @@ using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
 using TelleTix.Pages;
-using static TelleTix.Cells.ListItemCellBase;
 
 namespace TelleTix.Views.TelsaNex
 {

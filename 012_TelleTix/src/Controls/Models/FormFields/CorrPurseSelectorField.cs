@@ -25,7 +25,6 @@ using IO.Swagger.Model;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
-using static TelleTix.Controls.Extensions.BindingExtensions;
 using static TelleTix.Extensions.PickerListItemExtensions;
 
 namespace TelleTix.Controls.Models.FormFields

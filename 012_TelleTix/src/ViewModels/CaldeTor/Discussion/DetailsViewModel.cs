@@ -19,7 +19,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
     /// Shows a discussion's author, group, creation time, comment count and link.
     /// </summary>
     [RegisterViewAttribite(typeof(DetailsListPage<TelleTixDetailsListPageCellTemplateSelector>))]
-    public class DetailsViewModel : Controls.DetailsViewModelBase
+    public class DetailsViewModel : DetailsViewModelBase
     {
         public FeedEvent Item { get; set; }
 

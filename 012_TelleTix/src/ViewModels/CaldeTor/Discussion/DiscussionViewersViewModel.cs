@@ -23,7 +23,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
     /// Lists who has seen an event or a single comment, searchable and ordered by most recent view.
     /// </summary>
     [RegisterViewAttribite(typeof(Pages.ListPage<TelleTixAvatarThreeRowTemplateSelector>))]
-    public class DiscussionViewersViewModel : Controls.ListViewModelBase<ListItem, TelleTix.Models.CaldeTor.DiscussionViewersModel>
+    public class DiscussionViewersViewModel : ListViewModelBase<ListItem, TelleTix.Models.CaldeTor.DiscussionViewersModel>
     {
        private int eventId;
         public int EventId { get => eventId; set => SetProperty(ref eventId, value); }
@@ -84,7 +84,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
     /// <summary>
     /// One viewer, searchable by Wmid and by upper-cased nickname.
     /// </summary>
-    public class ListItem : Controls.Models.DetailsFields.DetailsListItemBase
+    public class ListItem : DetailsListItemBase
     {
         private readonly string[] _searchables;
 

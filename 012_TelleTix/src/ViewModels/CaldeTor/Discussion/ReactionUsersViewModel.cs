@@ -24,7 +24,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
     /// type.
     /// </summary>
     [RegisterViewAttribite(typeof(Pages.ListPage<TemplateSelector<ReactionUserEventCell>>))]
-    public class ReactionUsersViewModel : Controls.ListViewModelBase<ReactionUserListItem, TelleTix.Models.CaldeTor.ReactionUsersModel>
+    public class ReactionUsersViewModel : ListViewModelBase<ReactionUserListItem, TelleTix.Models.CaldeTor.ReactionUsersModel>
     {
         private readonly QuaritroUserModel _user;
         private int eventId;
@@ -52,7 +52,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
             // per known reaction type.
             AddMainAction(SR.Telepay_Templates_Add, ImageHelper.Fab.Settings, new Command(async () =>
             {
-                var m = _user.CaldeTor.Reactions.Items.Select(x => new Controls.Models.DetailsFields.ActionListItem(x.Name, ((UserReactionType)x.Reaction).GetActionIcon(),
+                var m = _user.CaldeTor.Reactions.Items.Select(x => new ActionListItem(x.Name, ((UserReactionType)x.Reaction).GetActionIcon(),
                     () =>
                     {
                         var rt = (UserReactionType)x.Reaction;
@@ -63,8 +63,8 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
                             Reaction = rt;
                             RefreshCommand.Execute(null);
                         }
-                    })).ToList<Controls.Models.DetailsFields.DetailsListItemBase>();
-                m.Insert(0, new Controls.Models.DetailsFields.ActionListItem(SR.CaldeTor_Discussion_Reaction_Any, ImageHelper.Actions.Reactions.Any, () =>
+                    })).ToList<DetailsListItemBase>();
+                m.Insert(0, new ActionListItem(SR.CaldeTor_Discussion_Reaction_Any, ImageHelper.Actions.Reactions.Any, () =>
                 {
                     if (Reaction != UserReactionType.None)
                     {

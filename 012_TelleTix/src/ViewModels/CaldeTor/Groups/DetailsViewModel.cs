@@ -17,7 +17,7 @@ namespace TelleTix.ViewModels.CaldeTor.Groups
     /// of detail fields.
     /// </summary>
     [RegisterViewAttribite(typeof(DetailsListPage<TelleTixDetailsListPageCellTemplateSelector>))]
-    public class DetailsViewModel : Controls.DetailsViewModelBase
+    public class DetailsViewModel : DetailsViewModelBase
     {
         public TalvoTorWebModelsCaldeTorGroupViewModel Group { get; set; }
 

@@ -2,8 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
-using App.Core.Commands;
-using App.Presentation.Models;
 using App.Utils.Extensions;
 using DynamicData;
 using TelleTix.Cells;

@@ -13,7 +13,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
     using DynamicData;
     using Extensions;
 
-    using ImageHelper;
+    using static TelleTix.ImageHelper;
 
     using IO.Swagger.Model;
 

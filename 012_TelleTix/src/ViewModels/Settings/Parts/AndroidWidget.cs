@@ -1,3 +1,4 @@
+using TelleTix.Pages;
 using System;
 using System.Collections.Generic;
 using IO.Swagger.Model;
@@ -10,7 +11,6 @@ using Api.Core;
 using App.Core.Security;
 using System.Collections.ObjectModel;
 using TelleTix.Core;
-using App.Core.Utils;
 using App.Utils;
 using TelleTix.Core.IncomingEvents;
 using TelleTix.Core.Model;

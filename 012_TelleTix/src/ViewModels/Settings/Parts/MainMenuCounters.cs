@@ -1,3 +1,4 @@
+using TelleTix.Pages;
 using System;
 using TelleTix.Controls.Models;
 using TelleTix.Controls.Models.FormFields;

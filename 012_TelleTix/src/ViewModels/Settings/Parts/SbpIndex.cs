@@ -1,3 +1,4 @@
+using TelleTix.Pages;
 using System;
 using System.Linq;
 using Api.Core;

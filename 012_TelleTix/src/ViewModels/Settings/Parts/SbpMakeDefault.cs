@@ -1,3 +1,4 @@
+using TelleTix.Pages;
 using System;
 using Api.Core;
 using Api.Core.Exceptions;

@@ -1,6 +1,5 @@
 using App.Controls;
 using App.Core.Controls;
-using App.Core.Utils;
 using FFImageLoading.Transformations;
 using TelleTix.Controls;
 using TelleTix.Converters;

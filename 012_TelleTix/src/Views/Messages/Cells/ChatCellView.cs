@@ -1,7 +1,6 @@
 using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
-using TelleTix.Pages.Correspondents.Profile;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using TelleTix;

@@ -19,11 +19,10 @@ using TelleTix.Core;
 using TelleTix.Core.Theming;
 using TelleTix.Extensions;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.Services;
 using TelleTix.ViewModels.Messages;
-using TelleTix.Views.Messages.Chat;
 using Xamarin.Forms;
 using App.Controls;
 

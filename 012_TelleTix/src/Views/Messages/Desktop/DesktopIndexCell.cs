@@ -8,6 +8,7 @@ using static TelleTix.GuiHelper;
 using TelleTix.Models;
 using TelleTix.Views;
 using Xamarin.Forms;
+using IndexCellViewModel = TelleTix.ViewModels.RecentListItem;
 
 namespace TelleTix.Views.Messages.Desktop;
 

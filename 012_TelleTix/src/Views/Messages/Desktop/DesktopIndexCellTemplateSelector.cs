@@ -4,7 +4,6 @@ using IO.Swagger.Model;
 using TelleTix.Core;
 using Resx;
 using System.Reactive.Disposables;
-using Api.Core.Core.Helpers;
 using TelleTix.Extensions;
 
 namespace TelleTix.Views.Messages.Desktop
