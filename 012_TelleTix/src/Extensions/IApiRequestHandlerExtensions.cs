@@ -1,4 +1,3 @@
-using Api.Http.Http;
 using IO.Swagger.Model;
 using System;
 using System.Threading.Tasks;
