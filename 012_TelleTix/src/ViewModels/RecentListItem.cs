@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using App;
 using App.Extensions;
 using App.Utils.Extensions;
 using App.ViewModels;
