@@ -28,9 +28,19 @@ using Xunit;
 
 namespace TelleTix.Tests
 {
-    [Collection("Resolver")]
-    public class UserRequestTests
+    /// <summary>
+    /// Tests that set the app-wide resolver run alone, after the others; they leave it unset.
+    /// </summary>
+    [CollectionDefinition("Resolver", DisableParallelization = true)]
+    public class ResolverCollection
     {
+    }
+
+    [Collection("Resolver")]
+    public class UserRequestTests : IDisposable
+    {
+        public void Dispose() => Resolver.SetResolver(null);
+
         private class Accounts : ISecureAccountStorage
         {
             private readonly ConcurrentDictionary<string, UserData> _users = new ConcurrentDictionary<string, UserData>();
