@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resx;
 
 namespace TelleTix.Extensions
@@ -6,8 +7,9 @@ namespace TelleTix.Extensions
 	public static class CountTextExtensions
 	{
 		/// <summary>
-		/// The count in the text of its plural form: one (1, 21, 31 …), few (2-4, 22-24 …) or many
-		/// (0, 5-20, 25-30 …); each form holds {0} for the count.
+		/// The count in the text of its plural form; each form holds {0} for the count. Russian has
+		/// one (1, 21, 31 …), few (2-4, 22-24 …) and many (0, 5-20, 25-30 …); English one (1) and
+		/// many (any other).
 		/// </summary>
 		public static string GetCountText(this int count, string one, string few, string many)
 		{
@@ -26,6 +28,8 @@ namespace TelleTix.Extensions
 
 		private static string GetForm(int count, string one, string few, string many)
 		{
+			if (CultureInfo.CurrentUICulture.TwoLetterISOLanguageName != "ru")
+				return Math.Abs(count) == 1 ? one : many;
 			var n = Math.Abs(count) % 100;
 			if (n >= 11 && n <= 14) return many;
 			switch (n % 10)
