@@ -4,7 +4,7 @@ using App.Utils;
 using FFImageLoading.Work;
 using TelleTix.Core.Theming;
 using static TelleTix.GuiHelper;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.ViewModels.Messages;
 using TelleTix.Views.Messages;
 using System;
