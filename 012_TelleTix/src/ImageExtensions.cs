@@ -1,5 +1,10 @@
 using System;
+using Api.Core.Core.WmEscrow;
+using App.Core.Fonts;
 using IO.Swagger.Model;
+using TalvoTor.Api.Core.TelsaNex;
+using TalvoTor.Api.Core.WmDebt;
+using TelleTix.Controls;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
 
@@ -118,6 +123,215 @@ namespace TelleTix
 		public static string GetBackground(this TalvoTorWebModelsCardsCard card)
 		{
 			return ImageHelper.PurseCards.BankCard;
+		}
+
+		/// <summary>
+		/// An icon drawn on the white icon background (ActionImageFrame's white-bg class).
+		/// </summary>
+		public static ImageSource WhiteBg(this ImageSource source)
+		{
+			return source.AddClass(ActionImageFrame.BackgroundColorConverter.WhiteBgClass);
+		}
+
+		/// <summary>
+		/// An icon drawn at the frame's reduced size.
+		/// </summary>
+		public static ImageSource SmallSize(this ImageSource source)
+		{
+			return source.AddClass(ActionImageFrame.UrlImageEqualSizeConverter.SmallSizeClass);
+		}
+
+		/// <summary>
+		/// An icon filling the whole frame.
+		/// </summary>
+		public static ImageSource FullSize(this ImageSource source)
+		{
+			return source.AddClass(ActionImageFrame.UrlImageEqualSizeConverter.FullSizeClass);
+		}
+
+		public static ImageSource SmallSizeWhitBg(this ImageSource source)
+		{
+			return source.SmallSize().WhiteBg();
+		}
+
+		public static ImageSource FullSizeWhitBg(this ImageSource source)
+		{
+			return source.FullSize().WhiteBg();
+		}
+
+		/// <summary>
+		/// The packed (.webp) form of a bundled .png picture, e.g. "assets/all/a.png" gives
+		/// "assets/all/a.webp"; other paths stay as they are.
+		/// </summary>
+		public static string Webpify(this string path)
+		{
+			return path != null && path.EndsWith(".png", StringComparison.OrdinalIgnoreCase)
+				? path.Substring(0, path.Length - ".png".Length) + ".webp"
+				: path;
+		}
+
+		/// <summary>
+		/// The black-and-white passport badge of a passport level (100, 110, 120, 130, ...).
+		/// </summary>
+		public static ImageSource GetCorrPassportBwIcon(this int level)
+		{
+			return "assets/all/wmpassport/wmpassport_bw_nat" + level + ".png";
+		}
+
+		/// <summary>
+		/// The flag of a purse currency, "WMZ" or "Z" alike.
+		/// </summary>
+		public static ImageSource GetPurseIcon(this string currency)
+		{
+			if (string.IsNullOrEmpty(currency))
+			{
+				return null;
+			}
+
+			var code = currency.StartsWith("WM", StringComparison.OrdinalIgnoreCase) ? currency : "WM" + currency;
+			return "assets/all/purses_flags/purses_flags_" + code.ToLowerInvariant() + ".png";
+		}
+
+		public static ImageSource GetFromIcon(this TalvoTorWebModelsTelsaNexExchangeTypeModel tool)
+		{
+			return tool.InPurseType.GetPurseIcon();
+		}
+
+		public static ImageSource GetToIcon(this TalvoTorWebModelsTelsaNexExchangeTypeModel tool)
+		{
+			return tool.OutPurseType.GetPurseIcon();
+		}
+
+		public static ImageSource GetCorrIcon(this TalvoTorWebModelsEscrowDeal deal)
+		{
+			return deal.CorrWmid.GetCorrIcon();
+		}
+
+		public static ImageSource GetCorrIcon(this TalvoTorWebModelsEscrowContract contract)
+		{
+			return contract.CorrWmid.GetCorrIcon();
+		}
+
+		/// <summary>
+		/// A deal: active while new, then succeeded, in arbitration or failed.
+		/// </summary>
+		public static ImageSource GetStatusIcon(this TalvoTorWebModelsEscrowDeal deal)
+		{
+			switch ((DealState)(int)deal.State)
+			{
+				case DealState.Success: return ImageHelper.Escrow.Deal_Succeeded;
+				case DealState.Arbitrage: return ImageHelper.Escrow.Deal_Arbitrage;
+				case DealState.Fail: return ImageHelper.Escrow.Deal_Failed;
+				default: return ImageHelper.Escrow.Deal_Active;
+			}
+		}
+
+		/// <summary>
+		/// A contract: accepted, declined, or new - incoming while it waits for this user's
+		/// acceptance, outgoing while it waits for the other side's.
+		/// </summary>
+		public static ImageSource GetStatusIcon(this TalvoTorWebModelsEscrowContract contract)
+		{
+			switch ((ContractState)(int)contract.State)
+			{
+				case ContractState.Agree: return ImageHelper.Escrow.Contract_Accept;
+				case ContractState.Canceled: return ImageHelper.Escrow.Contract_Decline;
+				default: return contract.CanAccept ? ImageHelper.Escrow.Contract_NewIncome : ImageHelper.Escrow.Contract_NewOutgo;
+			}
+		}
+
+		/// <summary>
+		/// An offer of the exchange: done when completed or merged, refused when deleted; an
+		/// offer still open has no status image.
+		/// </summary>
+		public static ImageSource GetStatusImage(this TalvoTorWebModelsTelsaNexMyQueryModel query)
+		{
+			switch ((MyQueryState)(int)query.State)
+			{
+				case MyQueryState.Completed:
+				case MyQueryState.Merged:
+					return CommonImageHelper.Icons.Invoices.Paid;
+				case MyQueryState.DeletedMoneyNotReturned:
+				case MyQueryState.DeletedMoneyReturned:
+					return CommonImageHelper.Icons.Invoices.Rejected;
+				default:
+					return null;
+			}
+		}
+
+		/// <summary>
+		/// A credit line: in force, closed, or waiting (suggested, pending, to be accepted).
+		/// </summary>
+		public static ImageSource GetStatusImage(this TalvoTorWebModelsWmDebtCreditLine line)
+		{
+			switch ((CreditLineStates)line.State)
+			{
+				case CreditLineStates.Active: return CommonImageHelper.Icons.Invoices.Paid;
+				case CreditLineStates.Closed: return CommonImageHelper.Icons.Invoices.Rejected;
+				default: return CommonImageHelper.Icons.Invoices.New;
+			}
+		}
+
+		/// <summary>
+		/// A payment: done once completed (status 0 with a completion date), else in progress -
+		/// as its status text tells it.
+		/// </summary>
+		public static ImageSource GetStatusImage(this TalvoTorWebModelsTelepayPayment payment)
+		{
+			return payment.Status == 0 && payment.Completed > DateTime.MinValue
+				? CommonImageHelper.Icons.Invoices.Paid
+				: CommonImageHelper.Icons.Invoices.New;
+		}
+
+		/// <summary>
+		/// A coupon: activated, expired, or still to be used.
+		/// </summary>
+		public static FileImageSource GetStatusImage(this TalvoTorWebModelsMegasellerCouponModel coupon)
+		{
+			if (coupon.Activated)
+			{
+				return CommonImageHelper.Icons.Invoices.Paid;
+			}
+
+			return coupon.ExpirationDate < DateTime.UtcNow
+				? CommonImageHelper.Icons.Invoices.Rejected
+				: CommonImageHelper.Icons.Invoices.New;
+		}
+
+		/// <summary>
+		/// A device's system (Android, iOS, Windows, WPF, macOS); another system has none.
+		/// </summary>
+		public static ImageSource GetOsIcon(this TalvoTorWebModelsUserDevicesDeviceInfo device)
+		{
+			var os = device.Os?.ToLowerInvariant() ?? string.Empty;
+			if (os.Contains("android")) return ImageHelper.Platforms.Android;
+			if (os.Contains("ios") || os.Contains("iphone") || os.Contains("ipad")) return ImageHelper.Platforms.Ios;
+			if (os.Contains("wpf")) return ImageHelper.Platforms.Wpf;
+			if (os.Contains("windows") || os.Contains("uwp")) return ImageHelper.Platforms.Uwp;
+			if (os.Contains("mac")) return ImageHelper.Platforms.Macos;
+			return null;
+		}
+
+		/// <summary>
+		/// The icon of the device's app, when the server gives one.
+		/// </summary>
+		public static ImageSource GetAppIcon(this TalvoTorWebModelsUserDevicesDeviceInfo device)
+		{
+			return string.IsNullOrEmpty(device.AppIcon) ? null : ImageSource.FromUri(new Uri(device.AppIcon));
+		}
+
+		/// <summary>
+		/// The file-type icon of a file name by its extension; an unknown type gets the default.
+		/// </summary>
+		public static ImageSource GetIconFromFileName(string fileName)
+		{
+			var ext = System.IO.Path.GetExtension(fileName ?? string.Empty).TrimStart('.');
+			return ImageHelper.Files.GetFontIconByExtension(ext) ?? ImageHelper.Files.Default;
+		}
+
+		public static ImageSource GetFileTypeIcon(this TalvoTorWebModelsWmFilesFolderContentModel file)
+		{
+			return GetIconFromFileName(file.Name);
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace TelleTix.Cells
         {
             var size = TelleTix.GuiHelper.Styling.ListItemImageSize;
             var image = new ListItemCachedImage(size, 0);
-            var imageFrame = new ActionImageFrame(size, image, nameof(TelleTixAvatarListItemViewModel.ImagePath))
+            var imageFrame = new ActionImageFrame(size, image, nameof(DetailsListItemBase.ImagePath))
             {
                 VerticalOptions = LayoutOptions.Start
             };

@@ -41,7 +41,7 @@ namespace TelleTix.Cells
             // image size and margin to the padding set above.
             double size = TelleTix.GuiHelper.Styling.ListItemImageSize;
             var image = new ListItemCachedImage(size, 0);
-            var imageFrame = new ActionImageFrame(size, image, nameof(TelleTixAvatarListItemViewModel.ImagePath))
+            var imageFrame = new ActionImageFrame(size, image, nameof(DetailsListItemBase.ImagePath))
             {
                 VerticalOptions = LayoutOptions.Start
             };
@@ -59,7 +59,7 @@ namespace TelleTix.Cells
             // the title remains.
             var imageStatusContainer = new HorizontalStack(imageStatus, detailLabel);
             imageStatusContainer
-                .SetBinding(IsVisibleProperty, nameof(TelleTixAvatarListItemViewModel.FormattedDetails),
+                .SetBinding(IsVisibleProperty, nameof(DetailsListItemBase.FormattedDetails),
                     converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
             var detailContainer = new VerticalStack(titleLabel, imageStatusContainer)

@@ -12,5 +12,10 @@ namespace TelleTix.Extensions
         /// </summary>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static Span GetCorrLevelsSpan(this TalvoTorWebModelsRegistrationRegistrationUser x, SpanStyle style, bool desc = false) => x.BL.GetCorrLevelsSpan(x.TL, x.GetCreditLevel(), style, desc);
+
+        /// <summary>
+        /// The text as a plain span, in the look of the label it is shown in.
+        /// </summary>
+        public static Span CreateSpan(this string text) => new Span { Text = text };
     }
 }

@@ -8,7 +8,7 @@ namespace TelleTix.Extensions
         /// <summary>
         /// A nick of "n/a" or a blank nick counts as missing, and the WMID is shown in its place.
         /// </summary>
-        public static string  GetCorrListItemTitleString(string wmid, string nick)
+        public static string  GetCorrListItemTitleString(this string wmid, string nick)
         {
             if (nick == "n/a") nick = null;
             if (string.IsNullOrWhiteSpace(nick)) return wmid;

@@ -202,7 +202,8 @@ namespace TelleTix.ViewModels
 
 		protected IObservable<Func<T, bool>> CreateSearchFilter(Func<T, bool> f)
 		{
-			return CreateSearchObservable().Select(x => f);
+			// The filter is given at once, so the list shows its items before any search.
+			return CreateSearchObservable().Select(x => f).StartWith(f);
 		}
 
 		protected IObservable<string> CreateSearchObservable()

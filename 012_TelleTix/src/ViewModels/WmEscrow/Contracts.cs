@@ -6,7 +6,7 @@ using Xamarin.Forms;
 using App.Core.Model;
 using System.Linq;
 using App.Core.Extensions;
-using static TelleTix.Extensions.TransformExtensions;
+using static TelleTix.Extensions.MyReactiveListEx;
 using App.Core;
 using Resx;
 
