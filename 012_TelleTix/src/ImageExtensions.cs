@@ -202,6 +202,11 @@ namespace TelleTix
 			return tool.OutPurseType.GetPurseIcon();
 		}
 
+		public static ImageSource GetCorrIcon(this TalvoTorWebModelsMessagesMessage message)
+		{
+			return message.CorrWmid.GetCorrIcon();
+		}
+
 		public static ImageSource GetCorrIcon(this TalvoTorWebModelsEscrowDeal deal)
 		{
 			return deal.CorrWmid.GetCorrIcon();
@@ -317,7 +322,7 @@ namespace TelleTix
 		/// </summary>
 		public static ImageSource GetAppIcon(this TalvoTorWebModelsUserDevicesDeviceInfo device)
 		{
-			return string.IsNullOrEmpty(device.AppIcon) ? null : ImageSource.FromUri(new Uri(device.AppIcon));
+			return FromUrl(device.AppIcon);
 		}
 
 		/// <summary>
@@ -332,6 +337,144 @@ namespace TelleTix
 		public static ImageSource GetFileTypeIcon(this TalvoTorWebModelsWmFilesFolderContentModel file)
 		{
 			return GetIconFromFileName(file.Name);
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsUsersUser user)
+		{
+			return user.Wmid.GetCorrIcon();
+		}
+
+		/// <summary>
+		/// A folder's icon, a file's own preview icon from the server, else its file-type icon.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsWmFilesFolderContentModel file)
+		{
+			if (file.IsDir)
+			{
+				return ImageHelper.Files.Folder;
+			}
+
+			return string.IsNullOrEmpty(file.Icon) ? file.GetFileTypeIcon() : FromUrl(file.Icon);
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsMarketSectionModel section)
+		{
+			return FromUrl(section.ImageUrl);
+		}
+
+		/// <summary>
+		/// A link's picture from its page, else the link icon.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsMessagesChatLinkModel link)
+		{
+			return string.IsNullOrEmpty(link.ImageUrl) ? link.GetDefaultIcon() : FromUrl(link.ImageUrl);
+		}
+
+		public static ImageSource GetDefaultIcon(this TalvoTorWebModelsMessagesChatLinkModel link)
+		{
+			return ImageHelper.Icons.Link;
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsCaldeTorIconViewModel icon)
+		{
+			return FromUrl(icon.Normal ?? icon.Small ?? icon.Large);
+		}
+
+		/// <summary>
+		/// A group's picture (its default one first), else the groups icon.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsCaldeTorGroupViewModel group)
+		{
+			return GetGroupIcon(group.Icons);
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsCaldeTorGroupInviteInfoModel invite)
+		{
+			return GetGroupIcon(invite.Icons);
+		}
+
+		public static ImageSource GetBigIconUrl(this TalvoTorWebModelsCaldeTorGroupViewModel group)
+		{
+			return GetGroupBigIcon(group.Icons);
+		}
+
+		public static ImageSource GetBigIconUrl(this TalvoTorWebModelsCaldeTorGroupInviteInfoModel invite)
+		{
+			return GetGroupBigIcon(invite.Icons);
+		}
+
+		private static TalvoTorWebModelsCaldeTorIconViewModel MainIcon(System.Collections.Generic.List<TalvoTorWebModelsCaldeTorIconViewModel> icons)
+		{
+			return icons?.Find(x => x.IsDefault) ?? (icons?.Count > 0 ? icons[0] : null);
+		}
+
+		private static ImageSource GetGroupIcon(System.Collections.Generic.List<TalvoTorWebModelsCaldeTorIconViewModel> icons)
+		{
+			return MainIcon(icons)?.GetIcon() ?? ImageHelper.Actions.CaldeTor_Groups;
+		}
+
+		private static ImageSource GetGroupBigIcon(System.Collections.Generic.List<TalvoTorWebModelsCaldeTorIconViewModel> icons)
+		{
+			var icon = MainIcon(icons);
+			return icon == null ? GetGroupIcon(icons) : FromUrl(icon.Large ?? icon.Normal ?? icon.Small);
+		}
+
+		/// <summary>
+		/// A campaign's picture at full size (the list one when there is no big one).
+		/// </summary>
+		public static ImageSource GetIconUrl(this TalvoTorWebModelsMegasellerCampaignModel campaign)
+		{
+			return FromUrl(campaign.BigImageUrl ?? campaign.UserImageUrl);
+		}
+
+		public static ImageSource GetIconUrl(this TalvoTorWebModelsMegasellerCouponModel coupon)
+		{
+			return coupon.Campaign?.GetIconUrl();
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsMegasellerCouponModel coupon)
+		{
+			return FromUrl(coupon.Campaign?.UserImageUrl ?? coupon.Campaign?.BigImageUrl);
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsWmBonusCampaign campaign)
+		{
+			var image = campaign.Image;
+			return FromUrl(image?.Small ?? image?.Thumb ?? image?.Medium ?? image?.Large);
+		}
+
+		/// <summary>
+		/// A payment category's picture by its id, where the app has one; else the "all
+		/// categories" picture.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsTelepayCategory category)
+		{
+			var path = CommonImageHelper.GetThemed("assets/telepay/categories/telepay_categories_" + category.Id + ".png");
+			return CommonImageExtensions.Exists(path) ? path : ImageHelper.Telepay.OtherCategory;
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsNotificationsNotificationModel notification)
+		{
+			return ImageHelper.Notification;
+		}
+
+		/// <summary>
+		/// A remote picture, kept in the image cache like the other list images; none for an
+		/// empty link.
+		/// </summary>
+		private static ImageSource FromUrl(string url)
+		{
+			if (string.IsNullOrEmpty(url) || !Uri.TryCreate(url, UriKind.Absolute, out var uri))
+			{
+				return null;
+			}
+
+			return new UriImageSource
+			{
+				Uri = uri,
+				CachingEnabled = true,
+				CacheValidity = ListItemBase.DefaultImageCacheDuration
+			};
 		}
 	}
 }

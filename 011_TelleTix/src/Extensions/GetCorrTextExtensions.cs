@@ -1,0 +1,37 @@
+using IO.Swagger.Model;
+
+namespace TelleTix.Extensions
+{
+	/// <summary>
+	/// The name a correspondent is shown under: the nick when there is one, else the WMID.
+	/// </summary>
+	public static class GetCorrTextExtensions
+	{
+		public static string GetCorrText(this string wmid, string nick)
+		{
+			// "n/a" is the server's placeholder for an unset nick.
+			return string.IsNullOrWhiteSpace(nick) || nick == "n/a" ? wmid : nick;
+		}
+
+		public static string GetCorrText(this TalvoTorWebModelsCaldeTorUserFriendPublicDataViewModel p)
+			=> p.Wmid.GetCorrText(p.Nickname);
+
+		public static string GetCorrText(this TalvoTorWebModelsEscrowContract p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsEscrowDeal p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsCorrespondentsCorrespondent p) => p.Wmid.GetCorrText(p.Nick);
+
+		public static string GetCorrText(this TalvoTorWebModelsUsersUser p) => p.Wmid.GetCorrText(p.Nick);
+
+		public static string GetCorrText(this TalvoTorWebModelsInvoice p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsMessagesMessage p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsTransactionsTransaction p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsWmDebtCreditLine p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsWmDebtDebtTender p) => p.Wmid.GetCorrText(p.WmidNick);
+	}
+}
