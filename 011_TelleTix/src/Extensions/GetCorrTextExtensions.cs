@@ -19,5 +19,19 @@ namespace TelleTix.Extensions
 		public static string GetCorrText(this TalvoTorWebModelsEscrowContract p) => p.CorrWmid.GetCorrText(p.CorrNick);
 
 		public static string GetCorrText(this TalvoTorWebModelsEscrowDeal p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsCorrespondentsCorrespondent p) => p.Wmid.GetCorrText(p.Nick);
+
+		public static string GetCorrText(this TalvoTorWebModelsUsersUser p) => p.Wmid.GetCorrText(p.Nick);
+
+		public static string GetCorrText(this TalvoTorWebModelsInvoice p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsMessagesMessage p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsTransactionsTransaction p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsWmDebtCreditLine p) => p.CorrWmid.GetCorrText(p.CorrNick);
+
+		public static string GetCorrText(this TalvoTorWebModelsWmDebtDebtTender p) => p.Wmid.GetCorrText(p.WmidNick);
 	}
 }

@@ -11,6 +11,12 @@ namespace TelleTix.Extensions
 
 	public static class TalvoTorWebModelsCaldeTorFeedItemModelExtensions
 	{
+		public static string GetGroupPrivacyDesc(this TalvoTorWebModelsCaldeTorGroupViewModel.VisibilityEnum v)
+			=> ((GroupOptionVisibility)(int)v).GetGroupPrivacyDesc();
+
+		public static string GetGroupPrivacyDesc(this TalvoTorWebModelsCaldeTorGroupInviteInfoModel.VisibilityEnum v)
+			=> ((GroupOptionVisibility)(int)v).GetGroupPrivacyDesc();
+
 		/// <summary>
 		/// Unknown visibility values are shown as their numeric value rather than throwing.
 		/// </summary>
