@@ -1,3 +1,6 @@
+using System;
+using Api.Portable.Core;
+
 namespace TelleTix.Extensions
 {
     public static class ConfirmationExtensions
@@ -11,6 +14,15 @@ namespace TelleTix.Extensions
             return string.Format(
                 len >= 5 ? Resx.SR.Confirmation_Sms_Answer_PlaceholderTemplate5AndMore : Resx.SR.Confirmation_Sms_Answer_PlaceholderTemplate,
                 len);
+        }
+
+        /// <summary>
+        /// The server's results each carry their own copy of the confirmation flags (a nested
+        /// ConfirmationMethodsEnum) with the values of ConfirmationMethods, e.g. 8 is Sms in both.
+        /// </summary>
+        public static ConfirmationMethods ToConfirmationMethods(this Enum methods)
+        {
+            return (ConfirmationMethods)Convert.ToInt32(methods);
         }
     }
 }

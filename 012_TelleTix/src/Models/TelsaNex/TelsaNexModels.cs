@@ -62,7 +62,7 @@ namespace TelleTix.Models.TelsaNex
         {
             // A non-empty PurseFilter must be a decimal integer. Otherwise int.Parse throws a
             // FormatException before any request starts.
-            var type = OnlyActive ? TalvoTor.Api.Core.TelsaNex.QueryTypes.Actives : TalvoTor.Api.Core.TelsaNex.QueryTypes.All;
+            var type = OnlyActive ? TalvoTor.Api.Core.TelsaNex.QueryTypes.PaidButNotRedeemed : TalvoTor.Api.Core.TelsaNex.QueryTypes.All;
             int? id = !string.IsNullOrEmpty(PurseFilter) ? int.Parse(PurseFilter) : (int?)null;
             var ds = _user.TelsaNex.GetMyQueries(id, type);
 

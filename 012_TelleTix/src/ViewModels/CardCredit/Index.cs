@@ -285,7 +285,7 @@ namespace TelleTix.ViewModels.CardCredit
 
                 await Navigation.PushAsync<ViewModels.CardCredit.Confirm>((vm, page) =>
                 {
-                    vm.ConfirmationMethods = invoiceRes.ConfirmationMethods;
+                    vm.ConfirmationMethods = invoiceRes.ConfirmationMethods.ToConfirmationMethods();
                     vm.Card = card;
                     vm.InvoiceId = res.Id;
                     vm.OperationId = invoiceRes.OperationId;

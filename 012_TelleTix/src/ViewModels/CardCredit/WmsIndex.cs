@@ -11,6 +11,7 @@ using TalvoTor.Api.Core.PseudoPurses;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
+using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.ViewModels.WmToPurse;
 using Xamarin.Forms;
@@ -134,7 +135,7 @@ namespace TelleTix.ViewModels.CardCredit
                 vm.Card = _number.Value;
                 vm.InvoiceId = res.Id;
                 vm.SystemId = res.SystemId;
-                vm.ConfirmationMethods = pay.ConfirmationMethods;
+                vm.ConfirmationMethods = pay.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = pay.OperationId;
                 vm.PushRegIdSent = !string.IsNullOrEmpty(model.SecurityData?.PushRegId);
                 vm.AddSuccessCallback(() => Navigation.RemoveAsync(this, false));

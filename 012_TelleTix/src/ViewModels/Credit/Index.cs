@@ -216,7 +216,7 @@ namespace TelleTix.ViewModels.Credit
 			var res = await _user.CreditReturn.Initiate(model).ConfigureAwait(true);
 			await Navigation.PushAsync<Confirm>((vm, page) =>
 			{
-				vm.ConfirmationMethods = res.ConfirmationMethods;
+				vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
 				vm.OperationId = res.OperationId;
 				// This flag tells the confirm screen whether a push registration id was sent with
 				// the request.

@@ -539,7 +539,7 @@ namespace TelleTix.ViewModels.Exchange
             var res = await _user.Exchange.Initiate(req).ConfigureAwait(true);
             await Navigation.PushAsync<Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
                 // The exchange form is removed from the navigation stack only after a successful
                 // confirmation.

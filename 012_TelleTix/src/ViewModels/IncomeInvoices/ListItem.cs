@@ -45,7 +45,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
 
             // Only invoices still in the first state get actions; paid or rejected rows open
             // details only.
-            if (p.State == TalvoTorWebModelsInvoice.StateEnum._0)
+            if (p.State == TalvoTorWebModelsInvoice.StateEnum.NUMBER_0)
             {
                 AddContextAction(new MenuItem
                 {
@@ -61,7 +61,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
                             // list.
                             vm.AddSuccessCallback(() =>
                             {
-                                p.State = TalvoTorWebModelsInvoice.StateEnum._1;
+                                p.State = TalvoTorWebModelsInvoice.StateEnum.NUMBER_1;
                                 StatusImage = p.GetStateIcon();
                                 ClearContextActions();
                                 return null;
@@ -85,7 +85,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
                             // a failing call skips it and leaves the row actionable.
                             CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InvoiceRejected, p.Id);
                             
-                            p.State = TalvoTorWebModelsInvoice.StateEnum._2;
+                            p.State = TalvoTorWebModelsInvoice.StateEnum.NUMBER_2;
                             StatusImage = p.GetStateIcon();
                             ClearContextActions();
                         }

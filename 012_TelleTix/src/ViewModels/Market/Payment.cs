@@ -572,7 +572,7 @@ namespace TelleTix.ViewModels.Market
 
             await Navigation.PushAsync<TelleTix.ViewModels.Market.Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.Item = Item;
                 vm.Options = m.Options;
                 vm.UnitCount = UnitsValue;

@@ -134,7 +134,7 @@ namespace TelleTix.ViewModels.PayInvoice
 
             await Navigation.PushAsync<Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
                 vm.PushRegIdSent = !string.IsNullOrEmpty(model.SecurityData?.PushRegId);
                 vm.AddSuccessCallback(() => Navigation.RemoveAsync(this, false));

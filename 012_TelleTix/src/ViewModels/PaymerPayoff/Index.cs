@@ -130,7 +130,7 @@ namespace TelleTix.ViewModels.PaymerPayoff
             var res = await _user.PaymerPayoff.Initiate(model).ConfigureAwait(true);
             await Navigation.PushAsync<TelleTix.ViewModels.PaymerPayoff.Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
             });
             // The form is re-enabled after navigating, so returning from Confirm leaves it usable

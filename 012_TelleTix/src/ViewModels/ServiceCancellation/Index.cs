@@ -9,6 +9,7 @@ using TelleTix.Controls;
 using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
+using TelleTix.Extensions;
 using TelleTix.Pages;
 using Xamarin.Forms;
 
@@ -58,7 +59,7 @@ namespace TelleTix.ViewModels.ServiceCancellation
             // page must be pushed only after it completes.
             await Navigation.PushAsync<Confirmation>((vm, page) =>
             {
-                vm.ConfirmationMethods = init.ConfirmationMethods;
+                vm.ConfirmationMethods = init.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = init.OperationId;
                 // The alert text is passed on so the confirmation page repeats it.
                 vm.Alert = _alert.Label;

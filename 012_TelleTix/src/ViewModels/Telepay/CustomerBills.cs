@@ -318,7 +318,7 @@ namespace TelleTix.ViewModels.Telepay
 					vm.Contractor = this.Contractor;
 					vm.IsCustomerBill = this.IsCustomerBill;
 					vm.Payment = res;
-					vm.ConfirmationMethods = initRes.ConfirmationMethods;
+					vm.ConfirmationMethods = initRes.ConfirmationMethods.ToConfirmationMethods();
 					vm.OperationId = initRes.OperationId;
 					// Records whether a push registration id went with the security data, so the
 					// confirm screen knows if push confirmation can be offered.

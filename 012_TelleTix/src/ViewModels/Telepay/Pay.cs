@@ -184,7 +184,7 @@ namespace TelleTix.ViewModels.Telepay
                     vm.Contractor = _contractorModel;
                     vm.IsCustomerBill = PayDataSource.IsCustomerBill;
                     vm.Payment = payment;
-                    vm.ConfirmationMethods = init.ConfirmationMethods;
+                    vm.ConfirmationMethods = init.ConfirmationMethods.ToConfirmationMethods();
                     vm.OperationId = init.OperationId;
                     vm.PushRegIdSent = !string.IsNullOrEmpty(m.SecurityData?.PushRegId);
                     vm.AddSuccessCallback(() => Navigation.RemoveAsync(this, false));

@@ -14,6 +14,7 @@ using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
+using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.ViewModels.WmToPurse;
 using Xamarin.Forms;
@@ -177,7 +178,7 @@ namespace TelleTix.ViewModels.WithdrawToCard
                 vm.Card = context.Number;
                 vm.InvoiceId = invoice.Id;
                 vm.SystemId = invoice.SystemId;
-                vm.ConfirmationMethods = pay.ConfirmationMethods;
+                vm.ConfirmationMethods = pay.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = pay.OperationId;
                 vm.PushRegIdSent = !string.IsNullOrEmpty(model.SecurityData?.PushRegId);
                 vm.AddSuccessCallback(() => Navigation.RemoveAsync(this, false));

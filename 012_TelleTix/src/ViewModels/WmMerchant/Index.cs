@@ -270,7 +270,7 @@ namespace TelleTix.ViewModels.WmMerchant
             await Navigation.PushAsync<TelleTix.ViewModels.WmMerchant.Confirm>((vm, page) =>
             {
                 vm.PaymentDetails = _details;
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
                 // Tells the confirm step whether a push registration id was sent along with the
                 // security data.

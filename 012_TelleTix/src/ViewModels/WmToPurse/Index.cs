@@ -560,7 +560,7 @@ namespace TelleTix.ViewModels.WmToPurse
 
             await Navigation.PushAsync<Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
                 vm.PushRegIdSent = !string.IsNullOrEmpty(m.SecurityData?.PushRegId);
                 // On success the form removes itself from the stack, so going back from

@@ -10,7 +10,7 @@ namespace TelleTix.Views.Megaseller
     /// <summary>
     /// Tile page whose column count and tile width follow the width of the visible page.
     /// </summary>
-    public abstract class MegasellerPage<TileT, ListT> : TilePage<TileT, ListT>
+    public abstract class MegasellerPage<TileT, ListT> : TilePage<TileT, ListT, TelleTixGroupHeaderView>
         where TileT : DataTemplate, new()
         where ListT : DataTemplate, new()
     {

@@ -12,6 +12,7 @@ using TelleTix.Controls.Models;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.Core.Validation;
+using TelleTix.Extensions;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Purses;
 using TalvoTorWebModelsInitiateTransactionResult = IO.Swagger.Model.TalvoTorWebModelsInitiateTransactionResult;
@@ -162,7 +163,7 @@ namespace TelleTix.ViewModels.Indx.Topup
 			// Push confirm page
 			await Navigation.PushAsync<Confirm>((Confirm vm, Xamarin.Forms.Page page) =>
 			{
-				vm.ConfirmationMethods = invoiceRes.ConfirmationMethods;
+				vm.ConfirmationMethods = invoiceRes.ConfirmationMethods.ToConfirmationMethods();
 				vm.InvoiceId = res.Id;
 				vm.OperationId = invoiceRes.OperationId;
 				// Tells the confirm page whether a push registration id was sent with the security

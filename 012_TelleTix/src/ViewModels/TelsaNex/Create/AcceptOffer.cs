@@ -402,7 +402,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
 
             await Navigation.PushAsync<Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
                 vm.ToolId = QueryTool.Id;
 

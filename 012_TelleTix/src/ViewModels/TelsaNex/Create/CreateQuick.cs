@@ -327,7 +327,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
             // back does not return to a finished exchange.
             await Navigation.PushAsync<Confirm>((vm, page) =>
             {
-                vm.ConfirmationMethods = res.ConfirmationMethods;
+                vm.ConfirmationMethods = res.ConfirmationMethods.ToConfirmationMethods();
                 vm.OperationId = res.OperationId;
                 // ToolId comes from QueryTool while the request uses NewQueryTool, so both must be
                 // set before submit.
