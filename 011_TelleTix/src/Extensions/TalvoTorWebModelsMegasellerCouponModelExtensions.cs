@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using App.Utils.Extensions;
 using IO.Swagger.Model;
+using Xamarin.Forms;
 
 namespace TelleTix.Extensions
 {
@@ -35,6 +37,43 @@ namespace TelleTix.Extensions
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// The campaign's big picture, else its list picture.
+        /// </summary>
+        public static string GetIconUrl(this TalvoTorWebModelsMegasellerCampaignModel x)
+        {
+            return string.IsNullOrEmpty(x.BigImageUrl) ? x.UserImageUrl : x.BigImageUrl;
+        }
+
+        public static string GetIconUrl(this TalvoTorWebModelsMegasellerCouponModel x)
+        {
+            return x.Campaign?.GetIconUrl();
+        }
+
+        /// <summary>
+        /// A coupon shows its campaign's list picture (none without a campaign).
+        /// </summary>
+        public static ImageSource GetIcon(this TalvoTorWebModelsMegasellerCouponModel x)
+        {
+            return x.Campaign?.UserImageUrl;
+        }
+
+        /// <summary>
+        /// The discount as a row, e.g. "Discount -15%".
+        /// </summary>
+        public static string FormattedDiscount(this TalvoTorWebModelsMegasellerCampaignModel x)
+        {
+            return $"{Resx.SR.Megaseller_Action_Discount} -{x.Discount.FormatDecimal()}%";
+        }
+
+        /// <summary>
+        /// What an activated coupon accrues: the campaign's discount rate, e.g. "15%".
+        /// </summary>
+        public static string GetLocalizedFormatedDiscountTariff(this TalvoTorWebModelsMegasellerCampaignModel x)
+        {
+            return $"{x.Discount.FormatDecimal()}%";
         }
 
         public static bool IsActive(this TalvoTorWebModelsMegasellerCampaignModel x)

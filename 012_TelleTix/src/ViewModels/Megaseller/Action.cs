@@ -1,6 +1,7 @@
 using IO.Swagger.Api;
 using System;
 using System.Threading.Tasks;
+using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Core;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
@@ -46,11 +47,8 @@ namespace TelleTix.ViewModels.Megaseller
         /// </summary>
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var cache = new CacheableItemDataSource<IO.Swagger.Model.TalvoTorWebModelsMegasellerCampaignModel>();
-
-            var item = await cache.GetItemCachedAsync(ItemId, (a, t) => _user.Megaseller.GetCampaign(a)).ConfigureAwait(true);
-
-            Item = item;
+            // A campaign handed over (from a coupon) is shown as it is; else it is loaded by ItemId.
+            Item ??= await _user.Megaseller.GetCampaign(ItemId).Get(mode).ConfigureAwait(true);
 
             // Local flag read by the command's can-execute; it lives only as long as the closure,
             // so each load gets its own guard.
@@ -83,6 +81,22 @@ namespace TelleTix.ViewModels.Megaseller
                     rc?.ChangeCanExecute();
                 }
             }, x => !_isReserving);
+
+            Fields.Clear();
+            Fields.Add(new ImageField(Item.GetIconUrl(), SR.Megaseller_Action_Name, Item.Name) { NavigateCommand = new Command(OpenImage) });
+            if (Item.Discount > 0)
+                Fields.Add(new DetailsField(SR.Megaseller_Action_Discount, $"{Item.Discount.FormatDecimal()}%"));
+            if (Item.Price > 0)
+                Fields.Add(new DetailsField(SR.Megaseller_Action_Price, $"{Item.Price.FormatDecimal()} {Item.PriceCurrency}"));
+            Fields.Add(new DetailsField(SR.Megaseller_Action_ActionDateEnd, Item.DateEnd.ToLocalTime().DatePrettify()));
+            AddFieldIfNotEmpty(SR.Megaseller_Action_Address, Item.Place?.Address);
+            AddFieldIfNotEmpty(SR.Megaseller_Action_Phone, Item.Place?.Phone, true);
+            // A campaign with a shared code shows it (a tap copies it); one whose coupons are
+            // handed out one by one offers to reserve a coupon.
+            if (!string.IsNullOrEmpty(Item.Promocode))
+                Fields.Add(new DetailsField(SR.Megaseller_Action_Promocode, Item.Promocode, true) { NavigateCommand = new Command(CopyPromocode) });
+            if (Item.NeedReserve())
+                BottomFloatingField = new ButtonField(SR.Megaseller_Action_GetCoupon, rc);
         }
 
         async void OpenImage()

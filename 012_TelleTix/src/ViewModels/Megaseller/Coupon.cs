@@ -2,6 +2,7 @@ using IO.Swagger.Api;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using TelleTix.Controls.Models.DetailsFields;
 using TelleTix.Core;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
@@ -63,11 +64,9 @@ namespace TelleTix.ViewModels.Megaseller
 
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var cache = new CacheableItemDataSource<IO.Swagger.Model.TalvoTorWebModelsMegasellerCouponModel>();
-
-            var item = await cache.GetItemCachedAsync(ItemId, (a, t) => _user.Megaseller.GetCoupon(a));
-
-            Item = item;
+            // A coupon handed over (just reserved) is shown as it is; else it is loaded by ItemId.
+            Item ??= await _user.Megaseller.GetCoupon(ItemId).Get(mode).ConfigureAwait(true);
+            Fields.Clear();
 
             // Campaign may be null; every use below goes through ?. or a fallback.
             var campaign = Item.Campaign;
@@ -83,7 +82,7 @@ namespace TelleTix.ViewModels.Megaseller
                 }).ConfigureAwait(false);
             }
 
-            async void OpenCampaign()
+            async Task OpenCampaign()
             {
                 // Hands the campaign object over directly, so the Action screen gets Item without
                 // ItemId being set.
@@ -102,7 +101,7 @@ namespace TelleTix.ViewModels.Megaseller
             }
 
             var apic = new ApiCallCommand(OpenCampaign);
-             MegasellerDetailPageBase.mjk content = new MegasellerDetailPageBase.mjk(apic);
+            Fields.Add(new ImageField(Item.GetIcon(), campaign?.Name, campaign?.Place?.Name) { NavigateCommand = apic });
 
             // An activated coupon lists discount, nickname and accrual tariff; one not yet
             // activated shows only its promo code.
@@ -114,32 +113,31 @@ namespace TelleTix.ViewModels.Megaseller
                 if (campaign?.Discount > 0)
                     rows.Add(campaign.FormattedDiscount());
 
-                if (!string.IsNullOrWhiteSpace(Item.NickName))
-                    rows.Add(string.Format(SR.Megaseller_Coupon_NicknameFormat, Item.NickName));
                 // This row is always added, even when the campaign is null and the tariff text is
                 // empty.
                 rows.Add(string.Format(SR.Megaseller_Coupon_AccrualFormat, campaign?.GetLocalizedFormatedDiscountTariff()));
-                content.StringTable = rows.ToArray();
+                rows.ForEach(x => Fields.Add(new DetailsField(null, x)));
             }
             else
             {
                 var prm = Item.Promocode;
-                content.StringTable = new[] { prm };
+                Fields.Add(new DetailsField(SR.Megaseller_Action_Promocode, prm, true) { NavigateCommand = new Command(CopyPromocode) });
             }
             // The expiry date is converted to local time before formatting, so the shown day
             // matches the device's zone.
             if (Item.ExpirationDate != null)
-                content.Date = DateTimeExtensions.DatePrettify(Item.ExpirationDate.Value.ToLocalTime());
+                Fields.Add(new DetailsField(SR.Megaseller_Action_CouponValidTill, DateTimeExtensions.DatePrettify(Item.ExpirationDate.Value.ToLocalTime())));
 
             // The partner link is offered only when there is a URL and the campaign has no HTML
             // description.
-            if (!string.IsNullOrWhiteSpace(Item.RedirectUrl) && string.IsNullOrWhiteSpace(campaign?.HtmlDescription))
+            if (!string.IsNullOrWhiteSpace(Item.RedirectUrl) && string.IsNullOrWhiteSpace(campaign?.ExtraDescription))
             {
-                content.AddSprite(SR.Megaseller_GoToPartner, OpenPartner);
+                Fields.Add(new ButtonField(SR.Megaseller_GoToPartner, new Command(OpenPartner)));
             }
 
-			content.AddBarcode(Item.Encoded);
-            DataSource = new[] { content };
+            // The coupon's code opens as a QR code from the toolbar.
+            if (!string.IsNullOrEmpty(Item.Encoded) && !ToolbarItems.Contains(_qrti))
+                ToolbarItems.Add(_qrti);
 		}
     }
 
@@ -171,10 +169,8 @@ namespace TelleTix.ViewModels.Megaseller
             if (campaign?.Discount > 0)
             {
                 Discount = $"-{campaign.Discount.FormatDecimal()}%";
-                FormattedDetailsFunc = dhd;
+                Details = $"{SR.Megaseller_Action_Discount} {Discount}";
             }
-            var st = x.GetStatusImage();
-            StatusImage = st?.File;
             if (x.Activated)
             {
                 // For activated coupons the date may be null; Trim removes the trailing space the
