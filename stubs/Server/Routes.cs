@@ -306,6 +306,77 @@ namespace TelleTix.ServerStandIn
 			Post("/wmCheckIn/addCheckPoints", c => { c.User.CheckPoints.AddRange(c.Body<TalvoTorWebModelsWmCheckInAddCheckPointsModel>().Points ?? new List<TalvoTorWebModelsWmCheckInCheckPoint>()); return null; });
 			Put("/wmCheckIn/setClientSettings", c => { c.User.CheckInSettings = c.Body<TalvoTorWebModelsWmCheckInSetClientSettingsModel>(); return null; });
 
+			// Files: a folder's content page by page (its own, a fixed folder or the files exchanged with a WMID), folders made, renamed, deleted; files sent
+			Get("/wmFiles/folder/{page}/{pageSize}/{id}", c =>
+			{
+				var id = c["id"];
+				var q = c["searchQuery"];
+				var items = c.User.Files.Where(f => id.Length == 12 && id.All(char.IsDigit)
+						? (f.ParentId == "incoming" && f.Sender?.Wmid == id && c.Int("status") != 2) || (f.ParentId == "outgoing" && f.AllowedWmids?.Any(w => w.Wmid == id) == true && c.Int("status") != 1)
+						: f.ParentId == id)
+					.Where(f => string.IsNullOrEmpty(q) || f.Name.Contains(q, StringComparison.OrdinalIgnoreCase))
+					.OrderByDescending(f => f.IsDir).ThenByDescending(f => f.Updated ?? f.Created);
+				return new TalvoTorWebModelsWmFilesFolderModel
+				{
+					Item = new TalvoTorWebModelsWmFilesFolderItemModel { Id = id, IsDir = true, Name = c.User.Files.FirstOrDefault(f => f.Id == id)?.Name ?? id },
+					Content = items.Skip((Math.Max(c.Int("page"), 1) - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(),
+				};
+			});
+			Get("/wmFiles/file/{id}", c => File(c, c["id"]));
+			Post("/wmFiles/createFolder/{parentid}", c =>
+			{
+				var f = new TalvoTorWebModelsWmFilesFolderContentModel
+				{
+					Id = c.Store.NextId().ToString("x8"), Name = c.Body<TalvoTorWebModelsWmFilesCreateFolderModel>().Name, IsDir = true,
+					ParentId = c["parentid"], UserId = c.User.Wmid, Created = DateTime.UtcNow,
+				};
+				c.User.Files.Add(f);
+				return FolderItem(f);
+			});
+			Handler edit = c =>
+			{
+				var f = File(c, c["id"]);
+				var m = c.Body<TalvoTorWebModelsWmFilesEditFolderModel>();
+				f.Name = m.Name ?? f.Name;
+				f.Shared = m.Shared ?? f.Shared;
+				f.Updated = DateTime.UtcNow;
+				return FolderItem(f);
+			};
+			Put("/wmFiles/editFolder/{id}", edit);
+			Put("/wmFiles/editFile/{id}", edit);
+			Handler delete = c =>
+			{
+				var gone = new HashSet<string> { File(c, c["id"]).Id };
+				while (c.User.Files.RemoveAll(f => gone.Contains(f.Id) || gone.Contains(f.ParentId) && gone.Add(f.Id)) > 0) { }
+				return null;
+			};
+			Delete("/wmFiles/folder/{id}", delete);
+			Delete("/wmFiles/file/{id}", delete);
+			Get("/wmFiles/contacts/{page}", c => c.User.Files.Where(f => !f.IsDir && (f.ParentId == "incoming" || f.ParentId == "outgoing"))
+				.SelectMany(f => f.ParentId == "incoming" ? new[] { (Wmid: f.Sender?.Wmid, In: 1, Unread: f.Unread ? 1 : 0) } : f.AllowedWmids.Select(w => (w.Wmid, In: 0, Unread: 0)))
+				.GroupBy(x => x.Wmid).Where(g => g.Key != null && c.Int("page") <= 1)
+				.Select(g => new TalvoTorWebModelsWmFilesContactModel { Wmid = g.Key, Nick = c.Store.FindUser(g.Key)?.Nick, Incoming = g.Sum(x => x.In), Outgoing = g.Count(x => x.In == 0), Unread = g.Sum(x => x.Unread) })
+				.Where(x => string.IsNullOrEmpty(c["searchQuery"]) || (x.Wmid + x.Nick).Contains(c["searchQuery"], StringComparison.OrdinalIgnoreCase)).ToList());
+			Post("/wmFiles/sendFile/{id}/{wmid}", c => { SendFile(c, c["id"], c["wmid"]); return new TalvoTorWebModelsMessageCreateResult(); });
+
+			// Events: the user's groups, the feed (all of it or a group's), marked read
+			Get("/caldetor/groups", c => new TalvoTorWebModelsCaldeTorGroupsModel { Items = c.User.EventGroups, Total = c.User.EventGroups.Count });
+			Get("/caldetor/group/{id}", c => Group(c, c["id"]));
+			Put("/caldetor/groups/{id}", c => { Group(c, c["id"]).NewEvents = 0; return null; });
+			Put("/caldetor/groups", c => { c.User.EventGroups.ForEach(g => g.NewEvents = 0); return null; });
+			Handler feed = c => c.Store.Feed.Where(e => (c.Int("id") == 0 || e.Id < c.Int("id")) && (c["group"] == null || e.Data?.Group?.Uid == c["group"]))
+				.Reverse().Take(c.Int("count")).ToList();
+			Get("/caldetor/feed/{id}/{count}/{dir}", feed);
+			Get("/caldetor/feed/{group}/{id}/{count}/{dir}", feed);
+			Get("/caldetor/feed/stats", c => (c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)
+				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
+			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith((c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)); return null; });
+			Get("/caldetor/reactions/info", c => new List<TalvoTorWebModelsCaldeTorUserReactionInfoViewModel>());
+
+			// Calls: the called side accepts or rejects the room
+			Put("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "accepted"; return null; });
+			Delete("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "rejected"; return null; });
+
 			// A link to one of the service's own sites (*.example) opens signed in: it comes back with a one-time token
 			Get("/outerLink/{url}", c =>
 			{
@@ -486,6 +557,31 @@ namespace TelleTix.ServerStandIn
 
 		static (string Phone, string Code, bool Confirmed) Registration(Call c) =>
 			c.Store.Registrations.TryGetValue(c.Guid("operationId"), out var r) ? r : throw new Refusal(404, "No such registration");
+
+		static TalvoTorWebModelsWmFilesFolderContentModel File(Call c, string id) => c.User.Files.FirstOrDefault(f => f.Id == id) ?? throw new Refusal(404, "No such file");
+
+		static TalvoTorWebModelsWmFilesFolderItemModel FolderItem(TalvoTorWebModelsWmFilesFolderContentModel f) => new TalvoTorWebModelsWmFilesFolderItemModel
+		{
+			Id = f.Id, Name = f.Name, IsDir = f.IsDir, ParentId = f.ParentId, UserId = f.UserId, Shared = f.Shared, Created = f.Created, Updated = f.Updated,
+		};
+
+		static void SendFile(Call c, string id, string wmid)
+		{
+			var f = File(c, id);
+			var to = Known(c, wmid);
+			TalvoTorWebModelsWmFilesFolderContentModel Copy(string parent) => new TalvoTorWebModelsWmFilesFolderContentModel
+			{
+				Id = c.Store.NextId().ToString("x8"), Name = f.Name, Size = f.Size, ContentType = f.ContentType, SecureUrl = f.SecureUrl, ParentId = parent,
+				Created = DateTime.UtcNow, Sender = new TalvoTorWebModelsWmFilesFileOwnerModel(c.User.Wmid, c.User.Nick),
+				AllowedWmids = new List<TalvoTorWebModelsWmFilesFileOwnerModel> { new TalvoTorWebModelsWmFilesFileOwnerModel(wmid, to.Nick) },
+			};
+			to.Files.Add(Copy("incoming"));
+			to.Files[^1].Unread = true;
+			c.User.Files.Add(Copy("outgoing"));
+		}
+
+		static TalvoTorWebModelsCaldeTorGroupViewModel Group(Call c, string id) =>
+			c.User.EventGroups.FirstOrDefault(g => string.Equals(g.Uid.Replace("-", ""), id.Replace("-", ""), StringComparison.OrdinalIgnoreCase)) ?? throw new Refusal(404, "No such group");
 
 		static Store.User Known(Call c, string wmid) => c.Store.FindUser(wmid) ?? throw new Refusal(404, "No such WMID");
 

@@ -37,6 +37,10 @@ namespace TelleTix.ServerStandIn
 			public List<TalvoTorWebModelsPushAddRegistrationIdModel> PushRegIds { get; set; } = new List<TalvoTorWebModelsPushAddRegistrationIdModel>();
 			public List<TalvoTorWebModelsWmCheckInCheckPoint> CheckPoints { get; set; } = new List<TalvoTorWebModelsWmCheckInCheckPoint>();
 			public TalvoTorWebModelsWmCheckInSetClientSettingsModel CheckInSettings { get; set; }
+			/// <summary>The user's files and folders (ParentId "root" at the top; files sent to the user sit in "incoming", copies of those the user sent in "outgoing"), the event groups the user is in and the events read.</summary>
+			public List<TalvoTorWebModelsWmFilesFolderContentModel> Files { get; set; } = new List<TalvoTorWebModelsWmFilesFolderContentModel>();
+			public List<TalvoTorWebModelsCaldeTorGroupViewModel> EventGroups { get; set; } = new List<TalvoTorWebModelsCaldeTorGroupViewModel>();
+			public HashSet<int> EventsRead { get; set; } = new HashSet<int>();
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
@@ -97,6 +101,9 @@ namespace TelleTix.ServerStandIn
 		public List<Transfer> Transactions { get; set; } = new List<Transfer>();
 		public List<Bill> Invoices { get; set; } = new List<Bill>();
 		public List<Message> Messages { get; set; } = new List<Message>();
+		/// <summary>The events feed, newest last, and the call rooms' states (accepted or rejected).</summary>
+		public List<TalvoTorWebModelsCaldeTorFeedItemModel> Feed { get; set; } = new List<TalvoTorWebModelsCaldeTorFeedItemModel>();
+		public Dictionary<string, string> Rooms { get; } = new Dictionary<string, string>();
 		/// <summary>Exchange rates by the purse letters of the pair, "ZR": how many R one Z buys.</summary>
 		public Dictionary<string, double> Rates { get; set; } = new Dictionary<string, double>();
 		public Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel> Menus { get; set; } = new Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel>();

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Api.Core.Requests;
+using Api.Core.Requests.WmFiles;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
 using IO.Swagger.Model;
@@ -55,6 +56,21 @@ namespace TelleTix.Tests
             Assert.Equal((true, 25m, "Z100000000011", 65m), (received.IsIncome, received.Amount, received.CorrPurse, received.Balance));
             var betaPurses = await new GetPursesRequest().Execute(new PursesApi(server.Config(beta)));
             Assert.Equal(65m, betaPurses.Single(p => p.PurseName == "Z100000000021").Amount);
+        }
+
+        [Fact]
+        public async Task A_folder_is_made_renamed_and_deleted_in_the_users_files()
+        {
+            await using var server = new StandInServer();
+            var files = new WmFilesApi(server.Config(await SignIn(server, "alpha", "alpha-pass-1")));
+
+            var made = await new CreateFolderRequest("root", "Docs").Execute(files);
+            await new EditFolderRequest(made.Id, new TalvoTorWebModelsWmFilesEditFolderModel("Papers")).Execute(files);
+            var root = await new GetFolderRequest(1, 30).Execute(files);
+            Assert.Equal("Papers", root.Content.Single(x => x.Id == made.Id && x.IsDir).Name);
+
+            await new DeleteFolderRequest(made.Id).Execute(files);
+            Assert.Empty((await new GetFolderRequest(1, 30).Execute(files)).Content);
         }
     }
 }

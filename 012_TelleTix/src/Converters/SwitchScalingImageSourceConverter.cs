@@ -12,7 +12,7 @@ namespace TelleTix.Converters
             if (!(value is ScalingTypes position))
                 return null;
             // While fitting, the icon offers full screen; any other scaling offers the way back.
-            return position == ScalingTypes.AspectFit ? "assets/all/video/video_full_screen.png" : "assets/all/video/video_return_from_full_screen.png";
+            return position == ScalingTypes.Fit ? "assets/all/video/video_full_screen.png" : "assets/all/video/video_return_from_full_screen.png";
         }
     }
 }

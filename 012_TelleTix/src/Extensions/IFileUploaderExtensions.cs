@@ -41,7 +41,7 @@ namespace TelleTix.Extensions
         }
 
 		public static Task<UploadResult> UploadToFolder(this IFileUploader uploader, string folder,
-		                                                string fileName, Stream data, long size, string desc)
+		                                                string fileName, Stream data, long size, string desc = null)
         {
 	        var url = $"https://files.uploads.example/fast_upload?parent_id={folder}";
             return uploader.UploadSingleFileWithProgess(fileName, data, size, url, desc);

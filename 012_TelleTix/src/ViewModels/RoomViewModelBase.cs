@@ -476,7 +476,7 @@ namespace TelleTix.ViewModels
 
             if (this.InitData.IsOutgoing)
             {
-                _sound.Start(SoundTypes.OutgoingCall);
+                _sound.Start(SoundTypes.VideoCallRing);
                 CallStatus = Resx.SR.Video_OutgoingCallIntro;
             }
 

@@ -37,4 +37,16 @@ namespace App.Core.Extensions
 
         public override (string androidPermission, bool isRuntime)[] RequiredPermissions => ExternalStorage;
     }
+
+    /// <summary>
+    /// Talking through a Bluetooth headset during a call: BLUETOOTH_CONNECT from Android 12,
+    /// nothing to ask before it.
+    /// </summary>
+    public class BluetoothConnectPermission : Permissions.BasePlatformPermission
+    {
+        public override (string androidPermission, bool isRuntime)[] RequiredPermissions =>
+            (int)Build.VERSION.SdkInt >= 31
+                ? new[] { ("android.permission.BLUETOOTH_CONNECT", true) }
+                : new (string, bool)[0];
+    }
 }

@@ -87,6 +87,11 @@ namespace TelleTix.Models.WmFiles
             if (items.Count > 0) Content.AddRange(items);
         }
 
+        /// <summary>
+        /// In folder-only mode (choosing a folder) files are left out.
+        /// </summary>
+        private bool cre(TalvoTorWebModelsWmFilesFolderContentModel x) => !FolderOnly || x.IsDir;
+
         private List<TalvoTorWebModelsWmFilesFolderContentModel> Filter(List<TalvoTorWebModelsWmFilesFolderContentModel> content) =>
             content
                 .Where(cre)

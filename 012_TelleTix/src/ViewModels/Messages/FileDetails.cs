@@ -44,6 +44,51 @@ namespace TelleTix.ViewModels.Messages
 			CanShare = true;
 		}
 
+		/// <summary>
+		/// A file or folder of the user's files; src says where its media is served from (see
+		/// GetVideoUrl/GetAudioUrl).
+		/// </summary>
+		public FileDetails(TalvoTorWebModelsWmFilesFolderContentModel m, int src = 0)
+		{
+			WmFilesId = m.Id;
+			FileName = m.Name;
+			Size = m.Size;
+			Src = src;
+			IsDir = m.IsDir;
+			Created = m.Created;
+			Updated = m.Updated;
+			Description = m.Description;
+			SenderWmid = m.Sender?.Wmid;
+			SenderNick = m.Sender?.Name;
+			WmFilesUrl = m.SecureUrl;
+			DownloadUrl = m.SecureUrl;
+
+			FileTypeImage = m.GetFileTypeIcon();
+			Icon = m.GetIcon();
+
+			if (m.HasImagePreview())
+			{
+				HasImagePreview = true;
+				Preview = Icon;
+				LargePreview = m.Preview.Urls.GetValue("original") ?? m.SecureUrl;
+			}
+			else if (m.HasVideoPreview())
+			{
+				HasVideoPreview = true;
+				Preview = Icon;
+				VideoUrl = m.GetVideoUrl(src);
+			}
+			else if (m.HasAudioPreview())
+			{
+				HasAudioPreview = true;
+				AudioUrl = m.GetAudioUrl(src);
+			}
+
+			CanDownload = !m.IsDir;
+			CanShare = !m.IsDir;
+			CanForward = !m.IsDir;
+		}
+
 		public DateTime? Updated { get; set; }
 
 		public DateTime? Created { get; set; }

@@ -58,7 +58,7 @@ namespace TelleTix.ViewModels.WmFiles
                 {
                     (vm as FolderViewModel).FolderId = FolderId;
                     (vm as FolderViewModel).FolderName = name;
-                    (vm as FolderViewModel).Status = GetFolderRequest.Statuses.Sent;
+                    (vm as FolderViewModel).Status = GetFolderRequest.Statuses.Outgoing;
                     (vm as FolderViewModel).Icon = "assets/all/tabs/tabs_wmfiles_out.png";
                     (vm as FolderViewModel).TypeFilter = TypeFilter;
                 }, Resx.SR.Files_Contacts_Outgoing);
@@ -74,7 +74,7 @@ namespace TelleTix.ViewModels.WmFiles
                 {
                     (vm as FolderViewModel).FolderId = FolderId;
                     (vm as FolderViewModel).FolderName = name;
-                    (vm as FolderViewModel).Status = GetFolderRequest.Statuses.New;
+                    (vm as FolderViewModel).Status = GetFolderRequest.Statuses.Incoming;
                     (vm as FolderViewModel).Icon = "assets/all/tabs/tabs_wmfiles_in.png";
                     (vm as FolderViewModel).TypeFilter = TypeFilter;
                 }, Resx.SR.Files_Contacts_Incoming),

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Input;
+using App.Utils.Extensions;
+using App.Extensions;
 using Api.Core.Requests.WmFiles;
 using IO.Swagger.Model;
 using TelleTix.Core.Model;
@@ -23,6 +25,32 @@ namespace TelleTix.ViewModels.WmFiles
         private ICommand iconTapCommand;
 
 
+
+        /// <summary>
+        /// A row of the folder vm shows: folders by name, files with size and change date; a file
+        /// row's icon sends it to a contact. navigate, when given, replaces the default opening.
+        /// </summary>
+        public ListItem(Models.WmFiles.FolderModel vm, TalvoTorWebModelsWmFilesFolderContentModel item, Func<ListItem, System.Threading.Tasks.Task> navigate = null)
+        {
+            _vm = vm;
+            _navigate = navigate;
+            Item = item;
+            Id = item.Id;
+            Text = item.Name;
+            if (item.IsDir)
+            {
+                ImagePath = ImageHelper.Files.Folder;
+            }
+            else
+            {
+                var f = FileData;
+                ImagePath = f.Icon;
+                LargeImagePath = f.HasAnyPreview() ? f.Preview : f.FileTypeImage;
+                ErrorImagePath = f.FileTypeImage;
+                Details = $"{item.Size.Sizify()}, {(item.Updated ?? item.Created).FormatLocal()}";
+                IconTapCommand = SendFile();
+            }
+        }
 
         private static ICommand SendFile()
           => new Command(async x =>

@@ -63,7 +63,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
                 {
                     NavigateCommand = new Command(async () =>
                     {
-                        await PushAsync<Feed.FeedViewModel>((v, page) =>
+                        await PushAsync<FeedViewModel>((v, page) =>
                         {
                             v.Group = Item.Group;
                         });

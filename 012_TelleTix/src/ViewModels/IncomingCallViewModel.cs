@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using Api.Core;
+using App.Core.DevicePlatform;
+using TelleTix.Core.Sounds;
+using TelleTix.Pages;
+using TelleTix.Pages.WmVideo;
+using Xamarin.Forms;
+
+namespace TelleTix.ViewModels
+{
+	/// <summary>
+	/// A contact's call coming in while the app is open (a push or the real-time channel), shown
+	/// modally on the call screen: it rings until the call connects, and joining the room answers
+	/// it. User is the account the call is for; MessageId the chat message that carried it.
+	/// </summary>
+	[RegisterViewAttribite(typeof(RoomPage))]
+	public class IncomingCallViewModel : RoomViewModel
+	{
+		private readonly IIncomingCallSound _sound;
+
+		public string User { get; set; }
+		public long MessageId { get; set; }
+		public bool AudioOnly { get; set; }
+
+		public IncomingCallViewModel(IDevicePlatform quaritro, IIncomingCallSound sound, IMessagingCenter mc) : base(quaritro, sound, mc)
+		{
+			_sound = sound;
+		}
+
+		protected override Task LoadData(ApiRequestMode mode)
+		{
+			if (InitData == null)
+			{
+				InitData = new IncomingRoomInitData(RoomId, Wmid, !AudioOnly) { Nick = Nick };
+				UserName = User;
+				CallStatus = Resx.SR.Video_IncomingCall;
+				_sound.Start(SoundTypes.Ringtone);
+			}
+
+			return base.LoadData(mode);
+		}
+	}
+}
