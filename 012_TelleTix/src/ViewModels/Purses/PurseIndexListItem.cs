@@ -1,6 +1,7 @@
 using System;
 using App.Utils.Extensions;
 using IO.Swagger.Model;
+using TalvoTor.Api.Core;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using TelleTix.Core;
@@ -11,7 +12,6 @@ using TelleTix.ViewModels.Purses;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using App.Core.Model;
-using App.Core.Utils;
 using App.Utils;
 using Newtonsoft.Json;
 using Resx;
