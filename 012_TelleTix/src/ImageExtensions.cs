@@ -10,7 +10,7 @@ namespace TelleTix
 	/// kept in the image cache like every list image), a correspondent's avatar, and the icon and
 	/// card background of a purse, a pseudo-purse and a bank card.
 	/// </summary>
-	public static class ImageExtensions
+	public static partial class ImageExtensions
 	{
 		/// <summary>
 		/// The avatar service; TelleTixImageCacheHook recognises its links by this prefix and the

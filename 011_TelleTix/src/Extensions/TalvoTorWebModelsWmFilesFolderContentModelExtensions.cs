@@ -2,7 +2,7 @@ using IO.Swagger.Model;
 
 namespace TelleTix.Extensions
 {
-	public static class TalvoTorWebModelsWmFilesFolderContentModelExtensions
+	public static partial class TalvoTorWebModelsWmFilesFolderContentModelExtensions
 	{
 	    /// <summary>
 	    /// Virtual directories cannot be edited; a null IsDir or _Virtual counts as not set, so the

@@ -5,7 +5,7 @@ using TelleTix.Core.WmFiles;
 
 namespace TelleTix.Extensions
 {
-    public static class TalvoTorWebModelsWmFilesFolderContentModelExtensions
+    public static partial class TalvoTorWebModelsWmFilesFolderContentModelExtensions
     {
         /// <summary>
         /// Content types containing either fragment never count as previewable, whatever preview
@@ -28,9 +28,9 @@ namespace TelleTix.Extensions
             {
                 return false;
             }
-            PreviewTypes[] types = new[] { PreviewTypes.Original, PreviewTypes.Thumbnail };
+            PreviewTypes[] types = new[] { PreviewTypes.Image };
             // Only original or thumbnail previews with at least one URL count as image previews.
-            return p.Preview?.Urls != null && types.Contains(p.Preview.Type) && p.Preview.Urls.Any();
+            return p.Preview?.Urls != null && types.Contains((PreviewTypes)p.Preview.Type) && p.Preview.Urls.Any();
         }
 
         public static bool HasVideoPreview(this TalvoTorWebModelsWmFilesFolderContentModel p)
@@ -38,7 +38,7 @@ namespace TelleTix.Extensions
             PreviewTypes[] types = new[] { PreviewTypes.Video };
             // A video preview counts only once a URL containing ".png" exists, which frames can
             // use as a poster.
-            if (p.Preview?.Urls != null && types.Contains(p.Preview.Type))
+            if (p.Preview?.Urls != null && types.Contains((PreviewTypes)p.Preview.Type))
             {
                 return p.Preview.Urls.Any(x => x.Value.Contains(".png"));
             }
@@ -48,7 +48,7 @@ namespace TelleTix.Extensions
         public static bool HasAudioPreview(this TalvoTorWebModelsWmFilesFolderContentModel p)
         {
             PreviewTypes[] types = new[] { PreviewTypes.Audio };
-            return p.Preview?.Urls != null && types.Contains(p.Preview.Type) && p.Preview.Urls.Any();
+            return p.Preview?.Urls != null && types.Contains((PreviewTypes)p.Preview.Type) && p.Preview.Urls.Any();
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using IO.Swagger.Model;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
 using TalvoTor.Api.Requests.CaldeTor;
-using IWCardListModel = IO.Swagger.Model.TalvoTorWebModelsCardListCardListModel;
 
 namespace TelleTix.Models.CaldeTor
 {

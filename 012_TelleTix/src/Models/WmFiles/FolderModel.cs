@@ -24,7 +24,7 @@ namespace TelleTix.Models.WmFiles
         public string SearchQuery { get; set; }
         public GetFolderRequest.Statuses Status { get; set; }
         public FileTypeFilters TypeFilter { get; set; }
-        public FolderSortOrders Order { get; set; } = FolderSortOrders.Modified;
+        public FolderSortOrders Order { get; set; } = FolderSortOrders.Updated;
         public SortDirs Dir { get; set; } = SortDirs.Desc;
         public bool FolderOnly { get; set; }
         public bool CanLoadMore { get; private set; }

@@ -6,7 +6,6 @@ using App.Utils.Extensions;
 using IO.Swagger.Model;
 using Resx;
 using TelleTix.Extensions;
-using Navigation = TelleTix.Navigation;
 
 namespace TelleTix.ViewModels.CaldeTor {
 	public class GroupListItem : DetailsListItemBase {

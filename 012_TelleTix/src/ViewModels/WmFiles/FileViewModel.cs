@@ -7,6 +7,7 @@ using TelleTix.Core.Model;
 using TelleTix.Core.WmFiles;
 using TelleTix.Models.WmFiles;
 using TelleTix.Pages;
+using TelleTix.Views;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 

@@ -5,7 +5,7 @@ using DynamicData;
 using IO.Swagger.Model;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Messages;
 using TelleTix.Views;

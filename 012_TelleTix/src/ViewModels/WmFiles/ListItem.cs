@@ -6,7 +6,7 @@ using Api.Core.Requests.WmFiles;
 using IO.Swagger.Model;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
-using TelleTix.ImageHelper;
+using static TelleTix.ImageHelper;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using Uri = System.Uri;
@@ -56,7 +56,7 @@ namespace TelleTix.ViewModels.WmFiles
           => new Command(async x =>
           {
               var p = x as ListItem;
-              await Navigation.PushAsync<ViewModels.SendFile>(
+              await Navigation.PushAsync<WmFiles.SendFile>(
                  (v, page) =>
                  {
                      v.File = p.FileData;

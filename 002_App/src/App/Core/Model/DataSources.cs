@@ -58,6 +58,8 @@ namespace App.Core.Model
         /// </summary>
         public IObservable<IChangeSet<T>> Connect(object owner) => Connect().ToWeakObservable(owner);
 
+        public List<T> ToList() => Items.ToList();
+
         public List<T> ToList(Func<T, bool> predicate) => Items.Where(predicate).ToList();
 
         /// <summary>
