@@ -24,7 +24,7 @@ namespace TelleTix.Models.WmFiles
         public string SearchQuery { get; set; }
         public GetFolderRequest.Statuses Status { get; set; }
         public FileTypeFilters TypeFilter { get; set; }
-        public FolderSortOrders Order { get; set; } = FolderSortOrders.Modified;
+        public FolderSortOrders Order { get; set; } = FolderSortOrders.Updated;
         public SortDirs Dir { get; set; } = SortDirs.Desc;
         public bool FolderOnly { get; set; }
         public bool CanLoadMore { get; private set; }
@@ -86,6 +86,11 @@ namespace TelleTix.Models.WmFiles
             // nothing in the list.
             if (items.Count > 0) Content.AddRange(items);
         }
+
+        /// <summary>
+        /// In folder-only mode (choosing a folder) files are left out.
+        /// </summary>
+        private bool cre(TalvoTorWebModelsWmFilesFolderContentModel x) => !FolderOnly || x.IsDir;
 
         private List<TalvoTorWebModelsWmFilesFolderContentModel> Filter(List<TalvoTorWebModelsWmFilesFolderContentModel> content) =>
             content
