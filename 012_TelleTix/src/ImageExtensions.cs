@@ -357,6 +357,14 @@ namespace TelleTix
 			return string.IsNullOrEmpty(file.Icon) ? file.GetFileTypeIcon() : FromUrl(file.Icon);
 		}
 
+		/// <summary>
+		/// An instrument of the exchange shows the exchange's icon.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsIndxToolModel tool)
+		{
+			return ImageHelper.Actions.Indx;
+		}
+
 		public static ImageSource GetIcon(this TalvoTorWebModelsMarketSectionModel section)
 		{
 			return FromUrl(section.ImageUrl);

@@ -11,6 +11,9 @@ using Android.Runtime;
 
 namespace Android.Text
 {
+	/// <summary>The paint that text is measured and drawn with.</summary>
+	public class TextPaint : Paint { }
+
 	[Flags]
 	public enum InputTypes
 	{
@@ -226,6 +229,13 @@ namespace Android.Text.Style
 		public StyleSpan(TypefaceStyle style) { Style = style; }
 		public StyleSpan(Parcel src) { Style = (TypefaceStyle)src.ReadInt(); }
 		public TypefaceStyle Style { get; }
+	}
+
+	/// <summary>A span that changes how its text is measured as well as drawn (font, size).</summary>
+	public abstract class MetricAffectingSpan : CharacterStyle
+	{
+		public abstract void UpdateDrawState(TextPaint tp);
+		public abstract void UpdateMeasureState(TextPaint textPaint);
 	}
 
 	public class UnderlineSpan : CharacterStyle { }

@@ -391,6 +391,8 @@ namespace Android.Views
 		public int ScrollX { get; set; }
 		public int ScrollY { get; set; }
 		public bool IsScrollContainer { get; set; }
+		public bool Focusable { get; set; }
+		public bool FocusableInTouchMode { get; set; }
 
 		public event EventHandler<LayoutChangeEventArgs> LayoutChange;
 
@@ -402,6 +404,8 @@ namespace Android.Views
 		public void SetOnTouchListener(IOnTouchListener l) => TouchListener = l;
 		internal IOnTouchListener TouchListener { get; private set; }
 		public virtual bool OnTouchEvent(MotionEvent e) => Clickable;
+		/// <summary>Takes the focus when the view can hold it and is shown.</summary>
+		public virtual bool RequestFocus(FocusSearchDirection direction, Rect previouslyFocusedRect) => Focusable && Visibility == ViewStates.Visible;
 		public void Invalidate() { }
 		public void RequestLayout() { }
 
@@ -457,7 +461,10 @@ namespace Android.Views
 		}
 	}
 
-	public interface IViewParent : IJavaObject { }
+	public interface IViewParent : IJavaObject
+	{
+		IViewParent Parent { get; }
+	}
 
 	/// <summary>A view that holds children in order.</summary>
 	public class ViewGroup : View, IViewParent
@@ -626,6 +633,9 @@ namespace Android.Widget
 		public int SelectionStart { get; private set; } = -1;
 		public int SelectionEnd { get; private set; } = -1;
 		public bool HasSelection => SelectionStart >= 0 && SelectionEnd > SelectionStart;
+		public bool TextIsSelectable { get; private set; }
+		public ActionMode.ICallback CustomSelectionActionModeCallback { get; set; }
+		public void SetTextIsSelectable(bool selectable) { TextIsSelectable = selectable; Focusable = selectable; FocusableInTouchMode = selectable; }
 		public event EventHandler<TextChangedEventArgs> TextChanged;
 
 		public void SetText(Java.Lang.ICharSequence text, BufferType type) => TextFormatted = text;

@@ -5,6 +5,8 @@ using TelleTix.Converters;
 using static TelleTix.GuiHelper;
 using TelleTix.Views;
 using Xamarin.Forms;
+using TelepayListItemModel = TelleTix.ViewModels.Telepay.TelepayIndexListItem;
+using NotificationListItemModel = TelleTix.ViewModels.Telepay.TelepayIndexListItem;
 
 namespace TelleTix.Cells
 {

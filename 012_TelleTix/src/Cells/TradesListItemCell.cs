@@ -6,6 +6,8 @@ using Xamarin.Forms.Xaml;
 using TelleTix.Controls;
 using App.Core.Controls;
 using App.Controls;
+using TradesListItem = TelleTix.ViewModels.TradesListItemBase;
+using DetailDataItemWithCommands = TelleTix.ViewModels.TradesListItemBase;
 
 namespace TelleTix.Cells
 {

@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using Acr.UserDialogs;
 using Acr.UserDialogs.Builders;
+using Acr.UserDialogs.Fragments;
 using Android.App;
 using Android.Content;
 using Android.Graphics.Drawables;

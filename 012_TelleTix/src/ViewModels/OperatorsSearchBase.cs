@@ -8,6 +8,7 @@ using Resx;
 using TalvoTor.Api.Core.Telepay;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
+using TelleTix.Extensions;
 using TelleTix.Models;
 
 namespace TelleTix.ViewModels

@@ -1,3 +1,4 @@
+using App.Utils.Extensions;
 using IO.Swagger.Model;
 using System;
 using System.Windows.Input;
@@ -24,6 +25,33 @@ namespace TelleTix.ViewModels.Indx
     public TalvoTorWebModelsIndxOfferModel BestAsk { get; set; }
 
     public new string ToolName { get; set; }
+
+    /// <summary>
+    /// The ask shows on the left (its tap offers buying), the bid on the right (selling); an empty
+    /// side shows nothing.
+    /// </summary>
+    public OffersListItem(TalvoTorWebModelsIndxToolModel tool, OfferRowModel item, TalvoTorWebModelsIndxOfferModel bestBid, TalvoTorWebModelsIndxOfferModel bestAsk, Core.Model.QuaritroUserModel user)
+    {
+      Tool = tool;
+      Item = item;
+      BestBid = bestBid;
+      BestAsk = bestAsk;
+      ToolName = tool?.Name;
+      if (item.Ask != null)
+      {
+        BuyPrice = item.Ask.Price.FormatDecimal();
+        BuyQuantity = item.Ask.Notes.ToString();
+        BuyTotal = (item.Ask.Price * item.Ask.Notes).FormatDecimal();
+      }
+      if (item.Bid != null)
+      {
+        SellPrice = item.Bid.Price.FormatDecimal();
+        SellQuantity = item.Bid.Notes.ToString();
+        SellTotal = (item.Bid.Price * item.Bid.Notes).FormatDecimal();
+      }
+      SellCommand = IndxOffersListItemSell;
+      BuyCommand = IndxOffersListItemBuy;
+    }
 
     #region Commands
 

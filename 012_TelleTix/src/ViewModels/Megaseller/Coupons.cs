@@ -6,6 +6,7 @@ using DynamicData.Binding;
 using Resx;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
+using TelleTix.Pages;
 using TelleTix.Models;
 using Xamarin.Forms;
 

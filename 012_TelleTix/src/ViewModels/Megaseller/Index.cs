@@ -10,6 +10,7 @@ using Resx;
 using TelleTix.Core.Dialogs;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
+using TelleTix.Pages;
 using TelleTix.Models;
 using TelleTix.ViewModels.Pay;
 using Xamarin.Forms;

@@ -17,7 +17,7 @@ namespace TelleTix.ViewModels.Messages
 
         public string Wmid { get; set; }
 
-        public LinksViewModel() : base(listenModelChanged: true, isBusy: true)
+        public LinksViewModel() : base(true, true)
         {
             Title = Resx.SR.Messages_Links_Title;
             

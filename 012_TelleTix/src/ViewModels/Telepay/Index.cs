@@ -82,7 +82,7 @@ namespace TelleTix.ViewModels.Telepay
 
         private readonly SourceList<PayListItem> _results = new SourceList<PayListItem>();
 
-        public Index(IContactService cs, QuaritroUserModel user, IDevicePlatform device, IPermissions permissions) : base(hasSearch: true, hasContent: true)
+        public Index(IContactService cs, QuaritroUserModel user, IDevicePlatform device, IPermissions permissions) : base(true, true)
         {
             UseCached = true;
             ContactsButtonVisible = true;
@@ -119,8 +119,8 @@ namespace TelleTix.ViewModels.Telepay
                 }
             });
             PopOnInitException = true;
-            AddFabMenuItem(SR.Telepay_Operators_Phone, Actions.Phone, new Command(async () => { await Navigation.PushAsync<Phone>(login: false).ConfigureAwait(false); }));
-            AddFabMenuItem(SR.Telepay_History_Title, Actions.History, new Command(async () => { await Navigation.PushAsync<History>(login: false).ConfigureAwait(false); }));
+            AddFabMenuItem(SR.Telepay_Operators_Phone, Actions.Phone, new Command(async () => { await Navigation.PushAsync<Phone>().ConfigureAwait(false); }));
+            AddFabMenuItem(SR.Telepay_History_Title, Actions.History, new Command(async () => { await Navigation.PushAsync<History>().ConfigureAwait(false); }));
 
             ToolbarItems.Insert(0, new ToolbarItem
             {
@@ -128,7 +128,7 @@ namespace TelleTix.ViewModels.Telepay
                 IconImageSource = "assets/all/toolbar/toolbar_history.png",
                 Command = new Command(() =>
                 {
-                    Navigation.PushAsync<History>(login: false);
+                    Navigation.PushAsync<History>();
                 })
             });
 
@@ -137,7 +137,7 @@ namespace TelleTix.ViewModels.Telepay
                 AddFabMenuItem(SR.Purses_List_ScanQrCode, Actions.QrCode, NavigationHelper.ScanPageWithPermissionsCheck);
             }
 
-            _cbItem = new TelepayIndexListItem(SR.Telepay_CustomerBills_Title, SR.Telepay_CustomerBills_Hint, ImageHelper.Telepay.CustomerBills) { NavigateCommand = new Command(async () => { await Navigation.PushAsync<CustomerBills>(login: false).ConfigureAwait(false); }) };
+            _cbItem = new TelepayIndexListItem(SR.Telepay_CustomerBills_Title, SR.Telepay_CustomerBills_Hint, ImageHelper.Telepay.CustomerBills) { NavigateCommand = new Command(async () => { await Navigation.PushAsync<CustomerBills>().ConfigureAwait(false); }) };
             // Templates, categories and enabled contractors must load before the page is ready;
             // own info and customer bills load lazily and do not block it.
             Model.AddDeps(
@@ -213,7 +213,7 @@ namespace TelleTix.ViewModels.Telepay
             {
                 new TelepayIndexListItem(SR.Telepay_Templates_Title, null, ImageHelper.Telepay.Templates)
                 {
-                    NavigateCommand = new Command(async () => { await Navigation.PushAsync<Templates.Templates>(login: false).ConfigureAwait(false); })
+                    NavigateCommand = new Command(async () => { await Navigation.PushAsync<Templates.Templates>().ConfigureAwait(false); })
                 },
                 _cbItem
             };
@@ -234,7 +234,7 @@ namespace TelleTix.ViewModels.Telepay
                         await Navigation.PushAsync<Operators>((v, page) =>
                         {
                             v.Categories = other;
-                        }, login: false).ConfigureAwait(false);
+                        }).ConfigureAwait(false);
                     })
                 });
             }

@@ -16,6 +16,17 @@ namespace TelleTix.ViewModels.Telepay
     {
         public TalvoTorWebModelsTelepayCategory Category { get; set; }
 
+        private int _notificationsCount;
+
+        /// <summary>
+        /// The count on the row's badge (the customer bills row shows the unpaid bills).
+        /// </summary>
+        public int NotificationsCount
+        {
+            get => _notificationsCount;
+            set => SetProperty(ref _notificationsCount, value);
+        }
+
 		/// <summary>
 		/// Only the category name and icon are passed on; the details line stays empty.
 		/// </summary>

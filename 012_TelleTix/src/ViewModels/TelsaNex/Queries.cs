@@ -66,7 +66,7 @@ namespace TelleTix.ViewModels.TelsaNex
                 .MyObserveOnDispatcher()
                 .MyBindTo(this, x => x.Title);
 
-            // Left header is the first currency name followed by the incoming amount label.
+            // Left header is the direction's name followed by the incoming currency.
             this.WhenValueChanged(x => x.Item)
                 .Select(x => new FormattedString()
                 {
@@ -78,14 +78,14 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " " + Item.AmountInName
+                            Text = " " + Item.GetInName()
                         }
                     }
                 })
                 .MyObserveOnDispatcher()
                 .MyBindTo(this, x => x.LeftHeader);
 
-            // Right header shows two lines: the main rate, then the outgoing amount label with the
+            // Right header shows two lines: the last rate, then the outgoing currency with the
             // inverted rate in parentheses.
             this.WhenValueChanged(x => x.Item)
                 .Select(x => new FormattedString()
@@ -98,7 +98,7 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " " + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.RateType))
+                            Text = " " + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.LastRate)
                         },
                         new Span
                         {
@@ -106,11 +106,11 @@ namespace TelleTix.ViewModels.TelsaNex
                         },
                         new Span
                         {
-                            Text = " " + Item.AmountOutName
+                            Text = " " + Item.GetOutName()
                         },
                         new Span
                         {
-                            Text = " (" + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(Item.GetMainRate(Item.InvertedRateType)) + ")"
+                            Text = " (" + global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal((Item.LastRate == 0 ? 0 : 1 / Item.LastRate)) + ")"
                         },
                     }
                 })
@@ -129,6 +129,27 @@ namespace TelleTix.ViewModels.TelsaNex
     public class OffersListItem : TradesListItemBase
     {
         public QueryRowModel Item { get; set; }
+
+        /// <summary>
+        /// The query of the direction shows on the left, the counter query on the right, each as
+        /// its rate in its own direction's terms and the amount it offers; an own bid is marked.
+        /// </summary>
+        public OffersListItem(QueryRowModel item, TalvoTorWebModelsTelsaNexExchangeTypeModel tool, TalvoTorWebModelsTelsaNexExchangeTypeModel counterTool)
+        {
+            Item = item;
+            if (item.Query != null)
+            {
+                BuyPrice = global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(item.Query.GetMainRate(tool.RateType));
+                BuyQuantity = global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(item.Query.AmountIn) + " " + tool.GetInName();
+                LeftRow3 = item.Query.IsOwner ? SR.TelsaNex_Offers_YourBid : null;
+            }
+            if (item.CounterQuery != null)
+            {
+                SellPrice = global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(item.CounterQuery.GetMainRate(counterTool.RateType));
+                SellQuantity = global::App.Utils.Extensions.StringFormatExtensions.FormatDecimal(item.CounterQuery.AmountIn) + " " + counterTool.GetInName();
+                RightRow3 = item.CounterQuery.IsOwner ? SR.TelsaNex_Offers_YourBid : null;
+            }
+        }
 
         private FormattedString _rightRow3;
         public FormattedString RightRow3

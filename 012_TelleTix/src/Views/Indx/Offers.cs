@@ -2,6 +2,7 @@ using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Pages;
 using Xamarin.Forms;
+using OffersViewModel = TelleTix.ViewModels.Indx.Offers;
 
 namespace TelleTix.Views.Indx
 {
@@ -34,10 +35,8 @@ namespace TelleTix.Views.Indx
 			};
 
 			var separator = CreateSeparator ();
-			// The header's visibility binds to the BalanceViewModel.PortfolioBalance name; nameof
-			// only supplies the string, so this needs the Offers binding context to expose a
-			// property of that name, or the header stays hidden.
-			separator.SetBinding (IsVisibleProperty, nameof (BalanceViewModel.PortfolioBalance), converter: InstancedValueConverter <NotNullConverter>.Instance);
+			// The header shows once the portfolio balance is known.
+			separator.SetBinding (IsVisibleProperty, nameof (OffersViewModel.PortfolioBalance), converter: InstancedValueConverter <NotNullConverter>.Instance);
 
 			var toolName = CreateTopLeftLabel (nameof (OffersViewModel.ToolNameString));
 			var tapper = new TapGestureRecognizer ();
@@ -54,7 +53,7 @@ namespace TelleTix.Views.Indx
 				RowSpacing = 0,
 			};
 
-			grid.SetBinding (IsVisibleProperty, nameof (BalanceViewModel.PortfolioBalance), converter: InstancedValueConverter <NotNullConverter>.Instance);
+			grid.SetBinding (IsVisibleProperty, nameof (OffersViewModel.PortfolioBalance), converter: InstancedValueConverter <NotNullConverter>.Instance);
 
 			grid.RowDefinitions.Add (new RowDefinition { Height = new GridLength (1, GridUnitType.Auto) });
 			grid.RowDefinitions.Add (new RowDefinition { Height = new GridLength (1, GridUnitType.Auto) });
@@ -69,7 +68,7 @@ namespace TelleTix.Views.Indx
 			grid.Add (toolName, 1, 0);
 			grid.Add (CreateBottomLeftLabel (nameof (OffersViewModel.TotalLeft)), 1, 1);
 
-			grid.Add (CreateTopRightLabel (nameof (BalanceViewModel.WmzBalance)), 2, 0);
+			grid.Add (CreateTopRightLabel (nameof (OffersViewModel.WmzBalance)), 2, 0);
 
 			// The image covers the name row and the totals row, so its column is as wide as the
 			// image and both labels line up beside it.

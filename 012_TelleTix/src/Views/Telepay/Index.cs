@@ -28,7 +28,7 @@ namespace TelleTix.Views.Telepay
             // this silently.
             contactsButton.SetBinding(IsVisibleProperty, "ContactsButtonVisible");
             contactsButton.Source = ImageHelper.Buttons.Contacts;
-            contactsButton.SetBinding(TappableRoundBtn.CommandProperty, nameof(Models.ContactsCommand));
+            contactsButton.SetBinding(TappableRoundBtn.CommandProperty, nameof(ViewModels.Telepay.Index.ContactsCommand));
             contactsButton.Margin = 0;
             contactsButton.VerticalOptions = LayoutOptions.Start;
 
@@ -40,7 +40,7 @@ namespace TelleTix.Views.Telepay
                 HorizontalTextAlignment = TextAlignment.Center,
                 HorizontalOptions = LayoutOptions.Center
             };
-            hintLabel.SetBinding(Label.TextProperty, nameof(Models.SearchHint));
+            hintLabel.SetBinding(Label.TextProperty, nameof(ViewModels.Telepay.Index.SearchHint));
 
             // The search bar and hint share the star column, and the contacts button takes the
             // auto column to their right across both rows.

@@ -4,6 +4,8 @@ using TelleTix.Converters;
 using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
+using TelleTix.ViewModels;
+using TelleTix.ViewModels.TelsaNex;
 using static TelleTix.Pages.ListPageBase;
 
 namespace TelleTix.Views.TelsaNex
@@ -22,13 +24,13 @@ namespace TelleTix.Views.TelsaNex
 
 		private View CreateGridHeader()
 		{
-			var leftHeader = CreateHeaderPart(nameof(Trades.DataSource.LeftHeader));
-			var rightHeader = CreateHeaderPart(nameof(Trades.DataSource.RightHeader));
+			var leftHeader = CreateHeaderPart(nameof(Queries.LeftHeader));
+			var rightHeader = CreateHeaderPart(nameof(Queries.RightHeader));
 
 			var grid = new Grid { ColumnSpacing = 0, RowSpacing = 0 };
 			// The header is shown only while the list has items, via the negating converter on
 			// IsListEmpty.
-			grid.SetBinding(VisualElement.IsVisibleProperty, nameof(ListPageTemplateSelectorBase.Control.IsListEmpty), converter: InstancedValueConverter<NotConverter>.Instance);
+			grid.SetBinding(VisualElement.IsVisibleProperty, nameof(ListViewModelBase.IsListEmpty), converter: InstancedValueConverter<NotConverter>.Instance);
 
 			grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Auto) });
 			grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Auto) });
@@ -37,7 +39,7 @@ namespace TelleTix.Views.TelsaNex
 
 			var separator = ListPageBase.CreateSeparator(Color.FromHex("#F2F2F2"));
 			// The separator carries the same visibility binding as its grid.
-			separator.SetBinding(VisualElement.IsVisibleProperty, nameof(ListPageTemplateSelectorBase.Control.IsListEmpty), converter: InstancedValueConverter<NotConverter>.Instance);
+			separator.SetBinding(VisualElement.IsVisibleProperty, nameof(ListViewModelBase.IsListEmpty), converter: InstancedValueConverter<NotConverter>.Instance);
 
 
 			grid.Add(leftHeader, 0, 0);
@@ -77,12 +79,12 @@ namespace TelleTix.Views.TelsaNex
 			// The left half shows buy price and quantity but is bound to SellCommand; the right
 			// half shows sell values and is bound to BuyCommand. Keep both pairings together when
 			// editing either side.
-			SetBinding(LeftCommandProperty, nameof(Trades.DataSource.SellCommand));
-			SetBinding(RightCommandProperty, nameof(Trades.DataSource.BuyCommand));
+			this.SetBinding(LeftCommandProperty, nameof(OffersListItem.SellCommand));
+			this.SetBinding(RightCommandProperty, nameof(OffersListItem.BuyCommand));
 
-			Label leftLabel1 = CreateLabel(nameof(Trades.DataSource.BuyPrice));
-			Label leftLabel2 = CreateLabel(nameof(Trades.DataSource.BuyQuantity));
-			Label leftLabel3 = CreateLabel(nameof(Trades.DataSource.LeftRow3));
+			Label leftLabel1 = CreateLabel(nameof(OffersListItem.BuyPrice));
+			Label leftLabel2 = CreateLabel(nameof(OffersListItem.BuyQuantity));
+			Label leftLabel3 = CreateLabel(nameof(OffersListItem.LeftRow3));
 			// Wrapping flex lets the three labels flow onto extra lines in narrow columns instead
 			// of being clipped.
 			var flexLeft = new FlexLayout { Wrap = FlexWrap.Wrap, JustifyContent = FlexJustify.Start, AlignItems = FlexAlignItems.Start, Margin = TappableViewCell.GridPadding };
@@ -95,9 +97,9 @@ namespace TelleTix.Views.TelsaNex
 			leftTap.Tapped += (s, e) => LeftCommand?.Execute(BindingContext);
 			flexLeft.GestureRecognizers.Add(leftTap);
 
-			Label rightLabel1 = CreateLabel(nameof(Trades.DataSource.SellPrice));
-			Label rightLabel2 = CreateLabel(nameof(Trades.DataSource.SellQuantity));
-			Label rightLabel3 = CreateLabel(nameof(Trades.DataSource.RightRow3));
+			Label rightLabel1 = CreateLabel(nameof(OffersListItem.SellPrice));
+			Label rightLabel2 = CreateLabel(nameof(OffersListItem.SellQuantity));
+			Label rightLabel3 = CreateLabel(nameof(OffersListItem.RightRow3));
             var flexRight = new FlexLayout { Wrap = FlexWrap.Wrap, JustifyContent = FlexJustify.Start, AlignItems = FlexAlignItems.Start, Margin = TappableViewCell.GridPadding };
 			flexRight.Children.Add(rightLabel1);
 			flexRight.Children.Add(rightLabel2);

@@ -2,6 +2,7 @@ using System;
 using System.Reactive.Linq;
 using Android.Content;
 using Xamarin.Forms.Platform.Android;
+using Rg.Plugins.Popup.Droid.Renderers;
 using App.Extensions;
 using Xamarin.Forms;
 
@@ -18,7 +19,7 @@ namespace App.Droid.Renderers
             base.OnElementChanged(e);
             if (Element == null) return;
             // Watches Height on the parent, not on the popup page itself.
-            Element?.Parent?.MyWhenAnyPropertyChanged(this, nameof(Element.Height))
+            Element?.Parent?.MyWhenAnyPropertyChanged(nameof(Element.Height)).ToWeakObservable(this)
                 .Subscribe(VerifyPageHeight);
         }
 
@@ -29,8 +30,8 @@ namespace App.Droid.Renderers
             // popup bounds to pixels.
             if (x is Page page && page.Height != Element.Height)
             {
-                OnLayout(true, Element.Bounds.Left.ToPixels(Context), Element.Bounds.Top.ToPixels(Context),
-                    Element.Bounds.Right.ToPixels(Context), Element.Bounds.Bottom.ToPixels(Context));
+                OnLayout(true, (int)Context.ToPixels(Element.Bounds.Left), (int)Context.ToPixels(Element.Bounds.Top),
+                    (int)Context.ToPixels(Element.Bounds.Right), (int)Context.ToPixels(Element.Bounds.Bottom));
             }
         }
     }
