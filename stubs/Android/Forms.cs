@@ -444,8 +444,31 @@ namespace Xamarin.Forms.Platform.Android
 		public static global::Android.Graphics.Typeface ToTypeface(this Font self)
 			=> global::Android.Graphics.Typeface.Create(self.FontFamily ?? "sans-serif", Style(self.FontAttributes));
 
-		static global::Android.Graphics.TypefaceStyle Style(FontAttributes a)
+		internal static global::Android.Graphics.TypefaceStyle Style(FontAttributes a)
 			=> (a.HasFlag(FontAttributes.Bold) ? global::Android.Graphics.TypefaceStyle.Bold : 0) | (a.HasFlag(FontAttributes.Italic) ? global::Android.Graphics.TypefaceStyle.Italic : 0);
+	}
+
+	public static class FormattedStringExtensions
+	{
+		/// <summary>The spans' texts as one string, each in its own colour (else the default one) and bold or italic style.</summary>
+		public static SpannableString ToAttributed(this FormattedString formattedString, Font defaultFont, Color defaultForegroundColor, global::Android.Widget.TextView textView)
+		{
+			if (formattedString == null)
+				return null;
+			var ss = new SpannableString(string.Concat(formattedString.Spans.Select(x => x.Text)));
+			var start = 0;
+			foreach (var span in formattedString.Spans)
+			{
+				var end = start + (span.Text?.Length ?? 0);
+				var color = span.TextColor.IsDefault ? defaultForegroundColor : span.TextColor;
+				if (end > start && !color.IsDefault)
+					ss.SetSpan(new global::Android.Text.Style.ForegroundColorSpan(color.ToAndroid()), start, end, SpanTypes.InclusiveExclusive);
+				if (end > start && span.FontAttributes != FontAttributes.None)
+					ss.SetSpan(new global::Android.Text.Style.StyleSpan(FontExtensions.Style(span.FontAttributes)), start, end, SpanTypes.InclusiveExclusive);
+				start = end;
+			}
+			return ss;
+		}
 	}
 
 	public static class KeyboardExtensions

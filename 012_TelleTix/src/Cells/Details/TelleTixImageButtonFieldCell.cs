@@ -1,6 +1,7 @@
 using App.Core.Controls;
 using TelleTix.Core;
 using TelleTix.Core.Theming;
+using Xamarin.Forms;
 
 namespace TelleTix.Cells.Details
 {
@@ -35,7 +36,7 @@ namespace TelleTix.Cells.Details
 							   GuiHelper.Colors.GetAppSpecific().FabPressedColor,
 							   "Command",
 							   1,
-							   addRipple: true);
+							   native: true);
 			result.Padding = 10;
 			return result;
 		}

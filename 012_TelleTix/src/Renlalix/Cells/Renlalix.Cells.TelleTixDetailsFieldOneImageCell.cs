@@ -10,6 +10,7 @@ using App.Extensions;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using ITransformation = FFImageLoading.Work.ITransformation;
+using Field = TelleTix.Controls.Models.DetailsFields.OneImageField;
 using TelleTix.Controls;
 
 namespace Renlalix.Cells

@@ -18,7 +18,7 @@ namespace TelleTix.ViewModels.WmFiles
 	/// Previews of files swiped through one by one: the files with a preview of the list the file
 	/// was opened from (Context), or that file (Item) alone, starting at Item. The list's next page
 	/// is fetched on reaching its end. Only the file shown plays its video; its name is the title,
-	/// and the toolbar downloads, shares or opens the details of it.
+	/// and the toolbar downloads or shares it.
 	/// </summary>
 	public class CarouselImageListViewModel : DataViewModelBase
 	{
@@ -57,18 +57,6 @@ namespace TelleTix.ViewModels.WmFiles
 			_share = share;
 			ToolbarItems.Add(new ToolbarItem { Text = Resx.SR.Files_Download, Order = ToolbarItemOrder.Secondary, Command = new Command(async () => await Download(false).ConfigureAwait(false)) });
 			ToolbarItems.Add(new ToolbarItem { Text = Resx.SR.Share, Order = ToolbarItemOrder.Secondary, Command = new Command(async () => await Download(true).ConfigureAwait(false)) });
-			ToolbarItems.Add(new ToolbarItem
-			{
-				Text = Resx.SR.Files_Details,
-				Order = ToolbarItemOrder.Secondary,
-				Command = new Command(async () => await Navigation.PushAsync<FileViewModel>((v, page) =>
-				{
-					v.Context = Context;
-					v.Folder = Folder;
-					v.Src = Src;
-					v.Item = Item;
-				}).ConfigureAwait(false))
-			});
 			this.MyWhenAnyPropertyChanged(nameof(CurrentItem)).Subscribe(async x => await OnCurrentChanged().ConfigureAwait(true));
 		}
 

@@ -5,6 +5,7 @@ using App.Utils.Extensions;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Core.WmFiles;
+using TelleTix.Extensions;
 using TelleTix.Models.WmFiles;
 using TelleTix.Pages;
 using TelleTix.Views;
