@@ -12,6 +12,11 @@ namespace TelleTix.Converters
 	{
 		public static T Instance { get; } = new T();
 
+		/// <summary>
+		/// The same shared instance.
+		/// </summary>
+		public static T Obj => Instance;
+
 		public abstract object Convert(object value, Type targetType, object parameter, CultureInfo culture);
 
 		public virtual object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

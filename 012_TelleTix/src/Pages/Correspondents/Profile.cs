@@ -18,6 +18,9 @@ using TelleTix.Core.Theming;
 using TelleTix.ViewModels.Correspondents.Details;
 using TelleTix.Views;
 using Xamarin.Forms;
+using IProfilePartView = TelleTix.ViewModels.Correspondents.Details.ProfileV2;
+using MyLinks = TelleTix.ViewModels.Correspondents.Details.LinksPart;
+using LinkItem = TelleTix.ViewModels.Messages.LinkAttachement;
 
 namespace TelleTix.Pages.Correspondents
 {
@@ -160,10 +163,10 @@ namespace TelleTix.Pages.Correspondents
 
 		private View CreateActionsLayout()
 		{
-			var layout = new BindableStack(VerticalStack.Orientation.Vertical)
+			var layout = new BindableStack(Orientation.Vertical)
 			{
 			};
-			layout.SetItemTemplate(ActionsTemplate);
+			BindableLayout.SetItemTemplate(layout, ActionsTemplate);
 			layout.SetBinding(BindableLayout.ItemsSourceProperty, "Actions");
 			return layout;
 		}
@@ -193,10 +196,10 @@ namespace TelleTix.Pages.Correspondents
 
 		private View CreateAttachmentsLayout()
 		{
-			var layout = new BindableStack(VerticalStack.Orientation.Vertical)
+			var layout = new BindableStack(Orientation.Vertical)
 			{
 			};
-			layout.SetItemTemplate(FilesPartsTemplate);
+			BindableLayout.SetItemTemplate(layout, FilesPartsTemplate);
 			layout.SetBinding(BindableLayout.ItemsSourceProperty, "FilesParts");
 			// The outer stack follows ShowFiles, while each files part template also binds its own
 			// Visible.
@@ -911,7 +914,7 @@ namespace TelleTix.Pages.Correspondents
 
 		public static readonly DataTemplate CellTemplate = new DataTemplate(() =>
 		{
-			return new TelleTix.Cells.EventsCell.AttachmentItem(isReaddOrUpdate: true);
+			return new TelleTix.Cells.EventsCell.AttachmentItem(true);
 		});
 
 		public static readonly DataTemplate LinksCellTemplate = new DataTemplate(() =>

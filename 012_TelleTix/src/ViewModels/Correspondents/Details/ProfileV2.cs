@@ -33,6 +33,8 @@ using TelleTix.ViewModels.WmToPurse;
 using TelleTix.Pages;
 using TelleTix.Pages.Correspondents;
 using Xamarin.Forms;
+using TalvoTor.Api.Core.WmFiles;
+using Ioc = TelleTix.Core.Ioc;
 using Color = Xamarin.Forms.Color;
 using Command = Xamarin.Forms.Command;
 
@@ -191,7 +193,7 @@ public class ProfileV2 : DataViewModelBase
         SendWmCommand = new Command(async () => await Navigation.PushAsync<WmToPurse.Index>((t, p) =>
             t.DataSource = new WmToPurseDataSource {CorrWmid = Wmid}));
 
-        TransHistoryCommand = new Command(async () => await Navigation.PushAsync<AllListViewModel>((t, p) =>
+        TransHistoryCommand = new Command(async () => await Navigation.PushAsync<Transactions.AllListViewModel>((t, p) =>
         {
             t.Wmid = Wmid;
             t.Nick = Nick;

@@ -21,5 +21,13 @@ namespace TalvoTor.Api.Core.WmFiles
         Pdf = 1 << 5,
 
         Other = 1 << 30,
+
+        /// <summary>Pictures and videos (a contact card's media).</summary>
+        Media = Image | Video,
+
+        /// <summary>Text and spreadsheet documents both fall under Office.</summary>
+        Word = Office,
+
+        Excel = Office,
     }
 }
