@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Api.Core.Core.WmEscrow;
 using App.Core.Fonts;
 using IO.Swagger.Model;
@@ -192,6 +193,24 @@ namespace TelleTix
 			return "assets/all/purses_flags/purses_flags_" + code.ToLowerInvariant() + ".png";
 		}
 
+		/// <summary>
+		/// The icon of a location request: with a photo, with a video, or the location alone.
+		/// </summary>
+		public static ImageSource GetCheckinIcon(this TalvoTor.Api.Core.Checkin.LocationRequestType kind)
+		{
+			switch (kind)
+			{
+				case TalvoTor.Api.Core.Checkin.LocationRequestType.Photo:
+				case TalvoTor.Api.Core.Checkin.LocationRequestType.PhotoRequest:
+					return ImageHelper.Actions.SendLocationWithPhoto;
+				case TalvoTor.Api.Core.Checkin.LocationRequestType.Video:
+				case TalvoTor.Api.Core.Checkin.LocationRequestType.VideoRequest:
+					return ImageHelper.Actions.SendLocationWithVideo;
+				default:
+					return ImageHelper.Actions.SendLocation;
+			}
+		}
+
 		public static ImageSource GetFromIcon(this TalvoTorWebModelsTelsaNexExchangeTypeModel tool)
 		{
 			return tool.InPurseType.GetPurseIcon();
@@ -371,6 +390,28 @@ namespace TelleTix
 		}
 
 		public static ImageSource GetDefaultIcon(this TalvoTorWebModelsMessagesChatLinkModel link)
+		{
+			return ImageHelper.Icons.Link;
+		}
+
+		/// <summary>
+		/// A shared event's picture (its first version), else the link icon.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsCaldeTorShareViewModel share)
+		{
+			var url = share.Versions?.Values.FirstOrDefault(x => !string.IsNullOrEmpty(x));
+			return url == null ? share.GetDefaultIcon() : FromUrl(url);
+		}
+
+		public static ImageSource GetDefaultIcon(this TalvoTorWebModelsCaldeTorShareViewModel share)
+		{
+			return ImageHelper.Icons.Link;
+		}
+
+		/// <summary>
+		/// The icon of a bare link in a message.
+		/// </summary>
+		public static ImageSource GetDefaultUrlIcon(this string url)
 		{
 			return ImageHelper.Icons.Link;
 		}

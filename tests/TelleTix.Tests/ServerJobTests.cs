@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Api.Core.Requests;
 using Api.Core.Requests.WmFiles;
+using TalvoTor.Api.Requests.Message;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
 using IO.Swagger.Model;
@@ -56,6 +57,24 @@ namespace TelleTix.Tests
             Assert.Equal((true, 25m, "Z100000000011", 65m), (received.IsIncome, received.Amount, received.CorrPurse, received.Balance));
             var betaPurses = await new GetPursesRequest().Execute(new PursesApi(server.Config(beta)));
             Assert.Equal(65m, betaPurses.Single(p => p.PurseName == "Z100000000021").Amount);
+        }
+
+        [Fact]
+        public async Task A_chat_message_reaches_the_correspondent_and_both_histories()
+        {
+            await using var server = new StandInServer();
+            string alpha = await SignIn(server, "alpha", "alpha-pass-1"), beta = await SignIn(server, "beta", "beta-pass-2");
+            var login = new LoginApi(server.Config());
+            var alphaWmid = (await new FindUserByLoginPassRequest("alpha", "alpha-pass-1").Execute(login)).Users.Single().Wmid;
+            var betaWmid = (await new FindUserByLoginPassRequest("beta", "beta-pass-2").Execute(login)).Users.Single().Wmid;
+            var alphaApi = new MessagesApi(server.Config(alpha));
+
+            var sent = await new CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel(betaWmid, "hello beta")).Execute(alphaApi);
+
+            var mine = (await new GetChatHistoryRequest(betaWmid, 0, 20).Execute(alphaApi)).Single(m => m.Text == "hello beta");
+            var theirs = (await new GetNewChatMessagesRequest(alphaWmid, 0).Execute(new MessagesApi(server.Config(beta)))).Single(m => m.Text == "hello beta");
+            Assert.Equal((sent.Id, false, "hello beta"), (mine.Id, mine.IsIncome, mine.Text));
+            Assert.Equal((sent.Id, true, "hello beta"), (theirs.Id, theirs.IsIncome, theirs.Text));
         }
 
         [Fact]

@@ -22,6 +22,22 @@ namespace TelleTix.Extensions
 		}
 
 		/// <summary>
+		/// The time of a local date, as a chat bubble shows it.
+		/// </summary>
+		public static string TimePrettify(this DateTime local)
+		{
+			return local.ToString("HH:mm", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// When a contact was last active (local time): the time for today, else the day and time.
+		/// </summary>
+		public static string LastSeenPrettify(this DateTime local)
+		{
+			return local.Date == DateTime.Today ? local.TimePrettify() : local.DatePrettify() + " " + local.TimePrettify();
+		}
+
+		/// <summary>
 		/// A local date: "Yesterday" for yesterday, else the date.
 		/// </summary>
 		public static string DatePrettify(this DateTime local)

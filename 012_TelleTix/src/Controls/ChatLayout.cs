@@ -92,7 +92,7 @@ namespace TelleTix.Controls
 				RowSpacing         = 0,
 				ColumnSpacing      = arrowsSpacing,
 				BackgroundColor    = Xamarin.Forms.Color.Transparent,
-				Padding            = new Thickness(global::App.DpHelper.ToXamSize(16), global::App.DpHelper.ToXamSize(5)),
+				Padding            = new Thickness(DpHelper.ToXamSize(16), DpHelper.ToXamSize(5)),
 			};
 
 			// j is the first input row below the optional quote row: 0 without a quote, 1 with
@@ -149,7 +149,7 @@ namespace TelleTix.Controls
 				inputArea.Add(audioViews.Audio, column: 2, row: j + 1);
 			}
 
-			Add(layout, 0, 0);
+			this.Add(layout, 0, 0);
 			_text = new Frame
 			{
 				Padding = 0,
@@ -161,7 +161,7 @@ namespace TelleTix.Controls
 				IsClippedToBounds = true
 			};
 
-			Add(_text, 0, j);
+			this.Add(_text, 0, j);
 
 			if (!string.IsNullOrEmpty(textInputVisibleBinding))
 			{

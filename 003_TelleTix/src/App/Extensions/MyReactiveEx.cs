@@ -31,6 +31,15 @@ namespace App.Extensions
 		}
 
 		/// <summary>
+		/// The same, for as long as the owner lives (see ToWeakObservable).
+		/// </summary>
+		public static IObservable<T> MyWhenAnyPropertyChanged<T>(this T source, object owner, params string[] propertyNames)
+			where T : INotifyPropertyChanged
+		{
+			return source.MyWhenAnyPropertyChanged(propertyNames).ToWeakObservable(owner);
+		}
+
+		/// <summary>
 		/// The source's values for as long as the owner lives: the subscription holds what it
 		/// feeds only through the owner, and ends at the first value after the owner is collected.
 		/// </summary>

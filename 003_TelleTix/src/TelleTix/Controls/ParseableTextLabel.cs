@@ -16,5 +16,20 @@ namespace TelleTix.Controls
 			get => (FormattedString)GetValue(SourceTextProperty);
 			set => SetValue(SourceTextProperty, value);
 		}
+
+		/// <summary>
+		/// Raised when the platform lays the text out again (it bumps MaxLines once late images
+		/// load), so the cell holding the label re-measures its row.
+		/// </summary>
+		public event System.Action OnForceUpdateViewSizeEvent;
+
+		protected override void OnPropertyChanged(string propertyName = null)
+		{
+			base.OnPropertyChanged(propertyName);
+			if (propertyName == MaxLinesProperty.PropertyName)
+			{
+				OnForceUpdateViewSizeEvent?.Invoke();
+			}
+		}
 	}
 }

@@ -57,6 +57,31 @@ namespace TelleTix.ViewModels
 			set => SetProperty(ref _enableTitleView, value);
 		}
 
+		private ImageSource _titleViewImage;
+		private string _titleViewDetails;
+		private ICommand _titleViewTapCommand;
+
+		/// <summary>
+		/// The title view's picture, second line and tap action (PageTitleView binds them).
+		/// </summary>
+		public ImageSource TitleViewImage
+		{
+			get => _titleViewImage;
+			set => SetProperty(ref _titleViewImage, value);
+		}
+
+		public string TitleViewDetails
+		{
+			get => _titleViewDetails;
+			set => SetProperty(ref _titleViewDetails, value);
+		}
+
+		public ICommand TitleViewTapCommand
+		{
+			get => _titleViewTapCommand;
+			set => SetProperty(ref _titleViewTapCommand, value);
+		}
+
 		public ObservableCollection<ToolbarItem> ToolbarItems { get; } = new ObservableCollection<ToolbarItem>();
 
 		public ObservableCollection<FabMenuItem> FabMenuItems { get; } = new ObservableCollection<FabMenuItem>();

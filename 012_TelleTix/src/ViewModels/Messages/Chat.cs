@@ -19,6 +19,7 @@ using TelleTix.Core.Popup;
 using TelleTix.Core.Security;
 using TelleTix.Core.Settings;
 using TelleTix.Core.WmFiles;
+using TelleTix.Models;
 using TelleTix.Pages;
 using DynamicData;
 using DynamicData.Alias;
@@ -608,7 +609,7 @@ namespace TelleTix.ViewModels.Messages
             var permData = await ApiExceptionIgnoreTaskHelper.Wrap(_user.Correspondents.GetPermissions(DataSource.Wmid)).ConfigureAwait(false);
             if (permData != null)
             {
-                AuthState.Permissions = permData.Permissions;
+                AuthState.Permissions = (Api.Portable.Core.UserPermissions)permData.Permissions;
             }
         }
 
@@ -753,7 +754,7 @@ namespace TelleTix.ViewModels.Messages
                 var strm = o as Stream;
                 // This assumes the recorder passes a seekable Stream, because its Length is read
                 // for the upload.
-                var up = await Resolver.Resolve<IFileUploader>().UploadForSending("voicemsg.wav", strm, strm.Length).ConfigureAwait(true);
+                var up = await Resolver.Resolve<IFileUploader>().UploadForSending("voicemsg.wav", strm, strm.Length, null).ConfigureAwait(true);
 
                 if (up != null)
                 {

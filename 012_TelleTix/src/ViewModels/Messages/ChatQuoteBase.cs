@@ -64,7 +64,7 @@ namespace TelleTix.ViewModels.Messages
                 {
                     // Group 4 of the link pattern is taken as the file identifier passed to
                     // GetFile.
-                    var ds = user.WmFiles.GetFile(match.Groups[4].Value, loadContent: true);
+                    var ds = user.WmFiles.GetFile(match.Groups[4].Value, read: true);
                     await ds.Load().ConfigureAwait(false);
                     if (ds.Data is TalvoTorWebModelsWmFilesFolderContentModel f)
                     {

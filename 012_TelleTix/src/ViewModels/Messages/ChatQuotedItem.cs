@@ -71,7 +71,7 @@ namespace TelleTix.ViewModels.Messages
                 // screen. Otherwise the details page opens for this Id.
                 if (vmr != null && chat.DataSource.Wmid == vmr.Item.CorrWmid)
                 {
-                    chat.MakeVisible(vmr);
+                    chat.MakeVisible(vmr, ScrollToPosition.MakeVisible, true);
                 }
                 else
                 {

@@ -108,9 +108,15 @@ namespace TelleTix.ViewModels.Messages
 			}
 		}
 
+		/// <summary>
+		/// Raised when a message in the open chat moved its row to the top of the list.
+		/// </summary>
+		public event EventHandler ScrollToTop;
+
 		private async void HistoryOnOnAdded(object sender, HistoryAddedEA e)
 		{
 			await AddMessages(e.Items).ConfigureAwait(false);
+			ScrollToTop?.Invoke(this, EventArgs.Empty);
 		}
 
 		protected override void BindModel()

@@ -207,7 +207,7 @@ namespace TelleTix.ViewModels.Messages
     /// <summary>
     /// Resolved lazily on first use.
     /// </summary>
-    IMediaManager MediaManager => _mediaManager ?? (_mediaManager = Ioc.Resolver.Resolve<IMediaManager>());
+    IMediaManager MediaManager => _mediaManager ?? (_mediaManager = Core.Ioc.Resolver.Resolve<IMediaManager>());
 
     /// <summary>
     /// Can run more than once; Siblings is kept when null is passed, and every branch sets Command
@@ -254,7 +254,7 @@ namespace TelleTix.ViewModels.Messages
 
       var dc = new Command(async () =>
       {
-        await Ioc.Resolver.Resolve<IFileDownloader>().Download(Item).ConfigureAwait(false);
+        await Core.Ioc.Resolver.Resolve<IFileDownloader>().Download(Item).ConfigureAwait(false);
       });
 
       DownloadCommand = dc;
@@ -301,7 +301,7 @@ namespace TelleTix.ViewModels.Messages
         // player does not share the app's cookie store.
         if (Item != null)
         {
-          var session = await Ioc.Resolver.Resolve<QuaritroUserModel>().WmFiles.SessionSource.GetCookie();
+          var session = await Core.Ioc.Resolver.Resolve<QuaritroUserModel>().WmFiles.SessionSource.GetCookie();
           var sessionCookie = new Cookie("session_id", session) { Secure = true, HttpOnly = true };
           MediaManager.RequestHeaders["Cookie"] = $"{sessionCookie}; locale=ru-RU";
         }

@@ -21,7 +21,7 @@ namespace TelleTix.ViewModels.Messages
       Tap = new Command(async () =>
           {
             // Opens the map with an empty label and no route, just showing the point.
-            await Ioc.Resolver.Resolve<IDevicePlatform>().OpenMaps(Lat, Long, new MapLaunchOptions()
+            await Core.Ioc.Resolver.Resolve<IDevicePlatform>().OpenMaps(Lat, Long, new MapLaunchOptions()
                        {
                          Name = "",
                          NavigationMode = NavigationMode.None

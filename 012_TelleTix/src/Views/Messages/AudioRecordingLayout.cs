@@ -45,7 +45,7 @@ namespace TelleTix.Views.Messages
 		private SimpleImageButton _av;
 		private TouchEff _touch;
 
-		private Chat ViewModel => Audio?.BindingContext as Chat;
+		private ViewModels.Messages.Chat ViewModel => Audio?.BindingContext as ViewModels.Messages.Chat;
 
 		public AudioRecordingLayout()
 		{
@@ -110,7 +110,7 @@ namespace TelleTix.Views.Messages
 
 			// The record button is shown only while there is no text to send, sharing its place
 			// with the send button.
-			ib.SetBinding(VisualElement.IsVisibleProperty, nameof(Chat.CanSend), converter: InstancedValueConverter<NotConverter>.Instance);
+			ib.SetBinding(VisualElement.IsVisibleProperty, nameof(ViewModels.Messages.Chat.CanSend), converter: InstancedValueConverter<NotConverter>.Instance);
 			return ib;
 		}
 		private DateTime _touchStart = DateTime.MinValue;

@@ -10,6 +10,7 @@ using Resx;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using TelleTix.Core.Theming;
+using TelleTix.Models;
 using TelleTix.Pages;
 using TelleTix.ViewModels.Messages;
 using TelleTix.Views.Messages.Cells;
@@ -130,7 +131,7 @@ namespace TelleTix.Views.Messages
             
             // DpHelper.ToXamSize turns 25 into Forms units, and the cast to int cuts off any
             // fraction, so the attach button is a square of whole units.
-            var btnSize = (int) global::App.DpHelper.ToXamSize(25);
+            var btnSize = (int) DpHelper.ToXamSize(25);
             var btnAttach = new SimpleImageButton(btnSize, btnSize);
             btnAttach.SetBinding(TappableRoundBtn.CommandProperty, nameof(ChatVm.AttachCommand));
             btnAttach.Source = ImageHelper.Buttons.Attach;

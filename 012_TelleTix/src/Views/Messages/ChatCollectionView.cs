@@ -27,9 +27,9 @@ namespace TelleTix.Views.Messages
 			BackgroundColor = Color.Transparent;
 			ItemTemplate = Dts;
 
-			this.SetBinding(ItemsUpdatingScrollModeProperty, nameof(Chat.ItemsUpdatingScrollMode));
-			this.SetBinding(ItemsSourceProperty, nameof(Chat.Groups));
-			this.SetBinding(IsVisibleProperty, nameof(Chat.NoMessages), converter: InstancedValueConverter<NotConverter>.Instance);
+			this.SetBinding(ItemsUpdatingScrollModeProperty, nameof(ViewModels.Messages.Chat.ItemsUpdatingScrollMode));
+			this.SetBinding(ItemsSourceProperty, nameof(ViewModels.Messages.Chat.Groups));
+			this.SetBinding(IsVisibleProperty, nameof(ViewModels.Messages.Chat.NoMessages), converter: InstancedValueConverter<NotConverter>.Instance);
 			Scrolled += OnCvScrolled;
 			DescendantAdded += ChatCollectionView_SizeChanged;
 		}
@@ -45,7 +45,7 @@ namespace TelleTix.Views.Messages
 			ViewModel?.OnScrolled(new ItemsViewScrolledEventArgs());
 		}
 
-		Chat ViewModel => BindingContext as Chat;
+		ViewModels.Messages.Chat ViewModel => BindingContext as ViewModels.Messages.Chat;
 		private void OnCvScrolled(object sender, ItemsViewScrolledEventArgs e)
 		{
 			ViewModel?.OnScrolled(e);

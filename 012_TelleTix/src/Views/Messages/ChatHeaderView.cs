@@ -29,7 +29,7 @@ namespace TelleTix.Views.Messages
             RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
             ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
 
-            Add(grTitle, 0, 0);
+            this.Add(grTitle, 0, 0);
         }
     }
 }

@@ -72,12 +72,12 @@ namespace TelleTix.Views.Messages
             SeparatorVisibility = SeparatorVisibility.None;
             HasUnevenRows = true; //if you need performance improvements you could set it false and set the row height manually
             ItemTemplate = Dts;
-            SetBinding(ItemsSourceProperty, nameof(ChatVm.Groups));
+            this.SetBinding(ItemsSourceProperty, nameof(ChatVm.Groups));
             IsGroupingEnabled = true;
-            GroupDisplayBinding = new Binding(nameof(ChatListGroup.Title));
+            GroupDisplayBinding = new Binding(nameof(ChatDayGroup.Title));
             GroupHeaderTemplate = ChatGroupHeaderTemplate;
-            GroupShortNameBinding = new Binding(nameof(ChatListGroup.ShortGroupName));
-            SetBinding(IsVisibleProperty, nameof(ChatVm.NoMessages),
+            GroupShortNameBinding = new Binding(nameof(ChatDayGroup.ShortGroupName));
+            this.SetBinding(IsVisibleProperty, nameof(ChatVm.NoMessages),
                 converter: Converters.InstancedValueConverter<Converters.NotConverter>.Instance);
             
             ItemAppearing += OnItemAppearing;

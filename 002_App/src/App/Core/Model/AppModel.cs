@@ -84,7 +84,7 @@ namespace App.Core.Model
             }
         }
 
-        public event EventHandler OnAppResume;
+        public event EventHandler<EventArgs> OnAppResume;
 
         public bool IsAuthenticated() => CurrentUser != null;
 

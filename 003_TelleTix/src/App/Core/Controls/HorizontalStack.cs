@@ -25,6 +25,18 @@ namespace App.Core.Controls
 			Children.Add(view);
 		}
 
+		/// <summary>
+		/// Adds a child that takes the width left over (expand) or keeps its own.
+		/// </summary>
+		public void Add(View view, bool expand)
+		{
+			if (expand)
+			{
+				view.HorizontalOptions = LayoutOptions.FillAndExpand;
+			}
+			Children.Add(view);
+		}
+
 		public IEnumerator<View> GetEnumerator() => Children.GetEnumerator();
 
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -28,14 +28,14 @@ namespace TelleTix.Views.Messages.Cells
             // Gallery items can change size after layout, so the cell is told to re-measure or
             // rows would stay at their first height.
             imagesRepeater.ForceUpdateSizeEvent += this.SendForceUpdateSize;
-            imagesRepeater.SetBinding(BindableLayout.ItemsSourceProperty, nameof(FileMessageViewModel.Attachements));
+            imagesRepeater.SetBinding(BindableLayout.ItemsSourceProperty, nameof(FilesChatMessage.Attachements));
             // Each attachment gets its template from the selector passed in, one shared instance
             // per cell type.
             BindableLayout.SetItemTemplateSelector(imagesRepeater, dts);
 
             // Direction follows IsIncome, mirroring the bubble for incoming versus outgoing
             // messages.
-            SetBinding(FlowDirectionProperty, nameof(SimpleChatMessage.IsIncome), converter: IsIncomeToLtrFlowDirectionConverter.Instance);
+            this.SetBinding(FlowDirectionProperty, nameof(SimpleChatMessage.IsIncome), converter: IsIncomeToLtrFlowDirectionConverter.Instance);
 
             SetSwipableContent(GetTextLayout(
                 nameof(SimpleChatMessage.IsIncome),

@@ -25,7 +25,7 @@ namespace TelleTix.Views.Messages.Cells
             
             var time = GetTimeAndStatePart();
             var buttons = CreateButtons();
-            SetBinding(FlowDirectionProperty, nameof(SimpleChatMessage.IsIncome), converter: IsIncomeToLtrFlowDirectionConverter.Instance);
+            this.SetBinding(FlowDirectionProperty, nameof(SimpleChatMessage.IsIncome), converter: IsIncomeToLtrFlowDirectionConverter.Instance);
 
             Content = GetTextLayout(nameof(SimpleChatMessage.IsIncome), label, buttons, time);
         }

@@ -10,8 +10,7 @@ using TelleTix.ViewModels.Messages;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using ChatMessage = TelleTix.ViewModels.Messages.ChatMessage;
-using TextCell = TelleTix.ViewModels.Messages.TextCell;
+using ChatMessage = TelleTix.ViewModels.Messages.ChatItem;
 
 
 namespace TelleTix.Views.Messages.Cells

@@ -1,6 +1,7 @@
 using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
+using TelleTix.Core.Theming;
 using TelleTix.ViewModels.Messages;
 using Xamarin.Forms;
 using TelleTix;
@@ -53,7 +54,7 @@ namespace TelleTix.Views.Messages.Cells
 
             // Direction follows IsIncome; the link frame sets LeftToRight itself so its layout is
             // not mirrored.
-            SetBinding(FlowDirectionProperty, nameof(SimpleChatMessage.IsIncome),converter: IsIncomeToLtrFlowDirectionConverter.Instance);
+            this.SetBinding(FlowDirectionProperty, nameof(SimpleChatMessage.IsIncome),converter: IsIncomeToLtrFlowDirectionConverter.Instance);
 
             // Order here is the order shown top to bottom in the bubble.
             var fr=(GetTextLayout(nameof(SimpleChatMessage.IsIncome), GetForwardView(), GetQuoteView(), label, GetButtonsPart(), GetLinkView(), time));
@@ -109,11 +110,11 @@ namespace TelleTix.Views.Messages.Cells
                 MyMaxLines = 2
             };
             linkDescr.SetBinding(Label.FontSizeProperty, nameof(ChatItem.TextFontSize));
-            linkDescr.SetBinding(AllTagsMessageMarkupLabel.SourceTextProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Description)}");
+            linkDescr.SetBinding(AllTagsMessageMarkupLabel.SourceTextProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Description)}");
             linkDescr.SetBinding(Label.TextColorProperty, nameof(ChatItem.IsIncome), converter: IsIncomeToChatTextColorConverter.Instance);
             // The description height can change once its text is set, so the cell is re-measured.
             linkDescr.OnForceUpdateViewSizeEvent += SendForceUpdateSize;
-            linkDescr.SetBinding(IsVisibleProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Description)}", converter: NotEmptyConverter.Instance);
+            linkDescr.SetBinding(IsVisibleProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Description)}", converter: NotEmptyConverter.Instance);
 
             var linkTitle = new Label
             {
@@ -122,9 +123,9 @@ namespace TelleTix.Views.Messages.Cells
                 LineBreakMode = LineBreakMode.TailTruncation,
                 MaxLines = 1
             };
-            linkTitle.SetBinding(Label.TextProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Title)}");
+            linkTitle.SetBinding(Label.TextProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Title)}");
             linkTitle.SetBinding(Label.FontSizeProperty, nameof(ChatItem.TextFontSize), converter: ChatTextToQuoteAuthorFontSizeConverter.Instance);
-            linkTitle.SetBinding(IsVisibleProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Title)}", converter: NotEmptyConverter.Instance);
+            linkTitle.SetBinding(IsVisibleProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Title)}", converter: NotEmptyConverter.Instance);
             var linkTextStack = new VerticalStack(linkTitle, linkDescr)
             {
                 Margin = new Thickness(0, 4, 9, 4),
@@ -142,11 +143,11 @@ namespace TelleTix.Views.Messages.Cells
             };
             // Aspect and transformations come from the same Preview value through converters; the
             // plain Aspect value above applies only until the binding resolves.
-            image.SetBinding(FFImageLoading.Forms.CachedImage.AspectProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Preview)}", converter: ListItemImageAspectConverter.Instance);
-            image.SetBinding(FFImageLoading.Forms.CachedImage.TransformationsProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Preview)}", converter: LinkItemCell.LinkItemImageTransformationConverter.Instance);
-            image.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Preview)}");
+            image.SetBinding(FFImageLoading.Forms.CachedImage.AspectProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Preview)}", converter: ListItemImageAspectConverter.Instance);
+            image.SetBinding(FFImageLoading.Forms.CachedImage.TransformationsProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Preview)}", converter: Pages.Correspondents.Profile.LinkItemCell.LinkItemImageTransformationConverter.Instance);
+            image.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Preview)}");
             // Missing preview hides the thumbnail, so the text moves to the accent bar.
-            image.SetBinding(IsVisibleProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Preview)}", converter: NotNullConverter.Instance);
+            image.SetBinding(IsVisibleProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Preview)}", converter: NotNullConverter.Instance);
 
             var quoteMessageColor = new BoxView
             {
@@ -176,7 +177,7 @@ namespace TelleTix.Views.Messages.Cells
             sp.SetBinding(IsVisibleProperty, nameof(ChatItem.LinkData), converter: NotNullConverter.Instance);
 
             var tapGR= new TapGestureRecognizer();
-            tapGR.SetBinding(TapGestureRecognizer.CommandProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkMessageViewModelData.Command)}");
+            tapGR.SetBinding(TapGestureRecognizer.CommandProperty, $"{nameof(ChatItem.LinkData)}.{nameof(LinkAttachement.Command)}");
             sp.GestureRecognizers.Add(tapGR);
             return sp;
         }

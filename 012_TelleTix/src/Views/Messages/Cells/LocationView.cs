@@ -40,7 +40,7 @@ namespace TelleTix.Views.Messages.Cells
 
 			// The handler is wrapped weakly and can detach itself from the map, so the map's event
 			// does not keep this view alive.
-			_onTapFn = WeakEventHandler.Wrap(OnMapTap, map,
+			_onTapFn = WeakEventHandler.Wrap<MapClickedEventArgs, CustomMap>(OnMapTap, map,
 				(m, h)=> m.MapClicked -= h);
 			map.MapClicked += _onTapFn;
 			_map = map;
@@ -85,7 +85,7 @@ namespace TelleTix.Views.Messages.Cells
 				var pin = new Pin { Position = location, Label = "", Type = PinType.Place };
 				// A new pin is made per binding change; clearing Pins first keeps exactly one pin
 				// on a reused cell.
-				_onTapFn2 = WeakEventHandler.Wrap(OnPinTap, pin,
+				_onTapFn2 = WeakEventHandler.Wrap<PinClickedEventArgs, Pin>(OnPinTap, pin,
 				(p, h) => p.MarkerClicked -= h);
 				pin.MarkerClicked += _onTapFn2;
 				_map.Pins.Clear();

@@ -43,7 +43,7 @@ namespace TelleTix.Views.Messages.Cells
 
 
 			var mainPart = new HorizontalStack(
-				new Controls.ActionImageFrame(innerSize: EXTERNAL_SIZE_WITHOUT_MARGINS, imageView, nameof(MessageAttachment.ImagePath))
+				new Controls.ActionImageFrame(EXTERNAL_SIZE_WITHOUT_MARGINS, imageView, nameof(ChatItem.ImagePath))
 				{
 					Margin = new Thickness(0, 0, 10, 0),
 				},
@@ -54,10 +54,10 @@ namespace TelleTix.Views.Messages.Cells
 			var answerPart = GetCheckinLocationRequestPart();
 
 			// for incoming messages we have left-to-right text layout
-			this.SetBinding(FlowDirectionProperty, nameof(IsIncome),
+			this.SetBinding(FlowDirectionProperty, nameof(ChatItem.IsIncome),
 				converter: InstancedValueConverter<TelleTix.Converters.IsIncomeToLtrFlowDirectionConverter>.Instance);
 
-			Content = GetTextLayout(nameof(IsIncome), mainPart, answerPart, timeAndStatePart);
+			Content = GetTextLayout(nameof(ChatItem.IsIncome), mainPart, answerPart, timeAndStatePart);
 		}
 
 		View GetCallStateLabel()
@@ -71,8 +71,8 @@ namespace TelleTix.Views.Messages.Cells
 			};
 			label.VerticalOptions = LayoutOptions.Center;
 
-			label.SetBinding(Label.TextProperty, nameof(WmVideoInviteMessageData.VideoText));
-			label.SetBinding(IsVisibleProperty, nameof(WmVideoInviteMessageData.VideoText),
+			label.SetBinding(Label.TextProperty, nameof(WmVideoInviteChatMessage.VideoText));
+			label.SetBinding(IsVisibleProperty, nameof(WmVideoInviteChatMessage.VideoText),
 				converter: InstancedValueConverter<TelleTix.Converters.NotEmptyConverter>.Instance);
 			return label;
 		}
@@ -92,7 +92,7 @@ namespace TelleTix.Views.Messages.Cells
 				};
 				// Each button's command comes from the bound message data; with no command bound,
 				// the button does nothing.
-				button.SetBinding(ImgButtonRowItem.CommandProperty, nameof(WmVideoInviteMessageData.AnswerCommand));
+				button.SetBinding(ImgButtonRowItem.CommandProperty, nameof(WmVideoInviteChatMessage.AnswerCommand));
 				items.Add(button);
 			}
 			{
@@ -102,14 +102,14 @@ namespace TelleTix.Views.Messages.Cells
 					IconImageSource = ImageHelper.Actions.AuthReject,
 					BackgroundColor = GuiHelper.Colors.GetAppSpecific().ChatButtonRejectBackground,
 				};
-				button.SetBinding(ImgButtonRowItem.CommandProperty, nameof(WmVideoInviteMessageData.RejectCommand));
+				button.SetBinding(ImgButtonRowItem.CommandProperty, nameof(WmVideoInviteChatMessage.RejectCommand));
 				items.Add(button);
 			}
 			var view =  new ImgButtonRow(items)
 			{
 				Margin = new Thickness(0, 5, 0, 0),
 			};
-			view.SetBinding(IsVisibleProperty, nameof(MessageAttachment.ShowCheckinPart));
+			view.SetBinding(IsVisibleProperty, nameof(WmVideoInviteChatMessage.ShowCheckinPart));
 			return view;
 		}
 	}

@@ -38,9 +38,9 @@ namespace TelleTix.Views.Messages.Desktop
         private ChatLayout _cl;
         private readonly ListView _lv;
 
-        public DesktopIndex()
+        public DesktopIndex() : base(0)
         {
-            var lv = CreateList();
+            var lv = CreateList(ListViewRecycle, Dts);
             _lv = lv;
 
             _chatWrapper = new StackLayout()
@@ -383,7 +383,7 @@ namespace TelleTix.Views.Messages.Desktop
                                    nameof(ViewModels.Messages.Chat.CanSend));
             var quote = Chat.CreateQuoteView();
 
-            var cl = new ChatLayout(grid, _text, send, close, quote, useMaterial: true)
+            var cl = new ChatLayout(grid, _text, send, close, quote)
                      {
                          AllowFileDrop = true
                      };
@@ -424,7 +424,7 @@ namespace TelleTix.Views.Messages.Desktop
 
                 var image = new Image();
 
-                image.SetBinding(Image.SourceProperty, nameof(ViewModels.Messages.Chat.ToolbarItemWithIcon.IconImageSource));
+                image.SetBinding(Image.SourceProperty, nameof(ToolbarItem.IconImageSource));
                 image.Aspect = Aspect.AspectFit;
                 image.HeightRequest = 30;
                 image.WidthRequest = 30;
@@ -448,7 +448,7 @@ namespace TelleTix.Views.Messages.Desktop
                              };
 
                 button.AddTouchEffect(Colors.GetAppSpecific().TopToolbarButtonBackground,
-                                      Colors.GetAppSpecific().TopToolbarPressedButtonBackground);
+                                      Colors.GetAppSpecific().TopToolbarPressedButtonBackground, nameof(ToolbarItem.Command));
 
                 this.Add(button, 0, 0);
             }

@@ -30,7 +30,7 @@ namespace TelleTix.Views.Settings.Parts
             var previewMessage = new ChatMessageCell().View;
             previewMessage.SetBinding(BindingContextProperty, nameof(ViewModels.Settings.Parts.Chat.DemoMessage));
             // Binds the page's FontSize to the view model's FontSize property of the same name.
-            SetBinding(FontSizeProperty, nameof(FontSize));
+            this.SetBinding(FontSizeProperty, nameof(FontSize));
 
             var style = Colors.InlinePinColors;
             var label = new Label

@@ -155,6 +155,14 @@ namespace TelleTix.Views.Messages.Cells
 
 
 		/// <summary>
+		/// The time row of a message: its Title, sized from its TextFontSize.
+		/// </summary>
+		protected static View GetTimeAndStatePart()
+		{
+			return GetTimeAndStatePart("Title", "TextFontSize");
+		}
+
+		/// <summary>
 		/// Background, shadow size and corner radii all derive from the same binding, so incoming
 		/// and outgoing bubbles differ only through these converters.
 		/// </summary>
