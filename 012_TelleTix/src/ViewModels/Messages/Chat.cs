@@ -40,7 +40,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using TelleTix.ViewModels.AuthRequest;
 using TelleTix.ViewModels.OutgoingInvoices;
-using TelleTix.ViewModels.Share;
 using TelleTix.ViewModels.WmFiles;
 using TelleTix.ViewModels.WmToPurse;
 using TelleTix.Views.Messages;

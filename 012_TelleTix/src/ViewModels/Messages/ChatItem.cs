@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using App.Extensions;
 using App.ViewModels;
 using IO.Swagger.Model;
 using Resx;
@@ -205,13 +206,7 @@ namespace TelleTix.ViewModels.Messages
 		protected void SetDeliveryState(MessageDeliveryState s)
 		{
 			State = s.State;
-			s.PropertyChanged += (o, e) =>
-			{
-				if (e.PropertyName == nameof(MessageDeliveryState.State))
-				{
-					State = s.State;
-				}
-			};
+			s.MyWhenAnyPropertyChanged(nameof(MessageDeliveryState.State)).ToWeakObservable(this).Subscribe(x => State = x.State);
 		}
 
 		/// <summary>

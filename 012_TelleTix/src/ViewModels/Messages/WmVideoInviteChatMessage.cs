@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Input;
 using Api.Portable.Core;
+using App.Extensions;
 using Resx;
 using TelleTix.Core.Chat;
 using TelleTix.Core.Model;
@@ -31,13 +32,8 @@ namespace TelleTix.ViewModels.Messages
 			});
 			RejectCommand = new Command(() => ShowCheckinPart = false);
 			Update(x);
-			x.PropertyChanged += (s, e) =>
-			{
-				if (e.PropertyName == nameof(ChatHistoryItem.VideoRoomData))
-				{
-					Device.BeginInvokeOnMainThread(() => Update(x));
-				}
-			};
+			x.MyWhenAnyPropertyChanged(nameof(ChatHistoryItem.VideoRoomData)).ToWeakObservable(this)
+				.Subscribe(h => Device.BeginInvokeOnMainThread(() => Update(h)));
 		}
 
 		private void Update(ChatHistoryItem x)
