@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IO.Swagger.Model;
+using TalvoTor.Api.Core;
 
 namespace TelleTix.ServerStandIn
 {
@@ -545,8 +546,22 @@ namespace TelleTix.ServerStandIn
 			Delete("/messages/{wmid}/{all}", c =>
 			{
 				c.Store.Messages.RemoveAll(m => (m.From == c.User.Wmid && m.To == c["wmid"]) || (m.From == c["wmid"] && m.To == c.User.Wmid));
+				Removed(c.User, c["wmid"], MsgRemType.Messages, DateTime.UtcNow);
+				if (c["all"] == "true" && c.Store.Users.FirstOrDefault(u => u.Wmid == c["wmid"]) is Store.User corr)
+					Removed(corr, c.User.Wmid, MsgRemType.Messages, DateTime.UtcNow);
 				return null;
 			});
+			Delete("/recent/history/{date}/{trans}/{inv}", c =>
+			{
+				var upTo = c.Date("date");
+				var kinds = MsgRemType.Messages | (c["trans"] == "true" ? MsgRemType.Trans : 0) | (c["inv"] == "true" ? MsgRemType.Invoices : 0);
+				foreach (var wmid in c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
+					.Select(m => m.From == c.User.Wmid ? m.To : m.From).Distinct().ToList())
+					Removed(c.User, wmid, kinds, upTo);
+				c.Store.Messages.RemoveAll(m => (m.From == c.User.Wmid || m.To == c.User.Wmid) && m.Date <= upTo);
+				return null;
+			});
+			Get("/recent/removeInfo/{date}", c => c.User.Removed.Where(r => r.Updated > c.Date("date")).ToList());
 			Get("/recent/recentItems/{count}", c => new TalvoTorWebModelsRecentRecentItemsModel
 			{
 				Messages = (List<TalvoTorWebModelsMessagesMessage>)All.First(r => r.Template == "/messages/recent/{count}").Handler(c),
@@ -631,6 +646,12 @@ namespace TelleTix.ServerStandIn
 			var all = items.Where(x => date(x) >= from && date(x) <= to && (c["filterValue"] == null || corr(x) == c["filterValue"])).ToList();
 			return page(all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), all.Count);
 		}
+
+		/// <summary>
+		/// Notes that the user's chat with wmid lost what it held up to dateLast.
+		/// </summary>
+		static void Removed(Store.User user, string wmid, MsgRemType kinds, DateTime dateLast) => user.Removed.Add(
+			new TalvoTorWebModelsRecentRemoveItemInfoModel { CorrWmid = wmid, InfoType = (int)kinds, Updated = DateTime.UtcNow, DateLast = dateLast });
 
 		static object MarkRead(Call c, Func<Store.Message, bool> which)
 		{

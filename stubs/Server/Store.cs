@@ -45,6 +45,8 @@ namespace TelleTix.ServerStandIn
 			public List<TalvoTorWebModelsWmFilesFolderContentModel> Files { get; set; } = new List<TalvoTorWebModelsWmFilesFolderContentModel>();
 			public List<TalvoTorWebModelsCaldeTorGroupViewModel> EventGroups { get; set; } = new List<TalvoTorWebModelsCaldeTorGroupViewModel>();
 			public HashSet<int> EventsRead { get; set; } = new HashSet<int>();
+			/// <summary>The chats this user's history was cleared of, for the app to drop what it cached.</summary>
+			public List<TalvoTorWebModelsRecentRemoveItemInfoModel> Removed { get; set; } = new List<TalvoTorWebModelsRecentRemoveItemInfoModel>();
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
