@@ -382,6 +382,25 @@ namespace TelleTix.ServerStandIn
 				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
 			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith((c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)); return null; });
 			Get("/caldetor/reactions/info", c => new List<TalvoTorWebModelsCaldeTorUserReactionInfoViewModel>());
+			// A post goes to the end of the feed (into its group when it names one); an event is read by its id
+			Post("/caldetor", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsCaldeTorCreateEventModel>();
+				var e = new TalvoTorWebModelsCaldeTorEventViewModel
+				{
+					Id = (int)c.Store.NextId(), Message = m.Text, DateCreated = DateTime.UtcNow, CanReact = true,
+					Author = new TalvoTorWebModelsCaldeTorUserFriendPublicDataViewModel { Wmid = c.User.Wmid, Nickname = c.User.Nick },
+					Group = m.Group == null ? null : Group(c, m.Group),
+				};
+				c.Store.Feed.Add(new TalvoTorWebModelsCaldeTorFeedItemModel { Id = e.Id, Type = TalvoTorWebModelsCaldeTorFeedItemModel.TypeEnum.NUMBER_0, Data = new TalvoTorWebModelsCaldeTorFeedItemDataModel
+				{
+					Id = e.Id, Message = e.Message, DateCreated = e.DateCreated, CanReact = true, Author = e.Author, Group = e.Group,
+					Events = new List<TalvoTorWebModelsCaldeTorEventViewModel> { e },
+				} });
+				return e;
+			});
+			Get("/caldetor/event/{eventId}", c => c.Store.Feed.SelectMany(f => f.Data?.Events ?? new List<TalvoTorWebModelsCaldeTorEventViewModel>())
+				.FirstOrDefault(e => e.Id == c.Int("eventId")) ?? throw new Refusal(404, "No such event"));
 
 			// Calls: the called side accepts or rejects the room
 			Put("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "accepted"; return null; });

@@ -3,9 +3,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using Api.Core.Requests;
 using Api.Core.Requests.WmFiles;
+using TelleTix.ViewModels.CaldeTor;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
 using IO.Swagger.Model;
+using TalvoTor.Api.Requests.CaldeTor;
 using TalvoTor.Api.Requests.Login;
 using TalvoTor.Api.Requests.Transactions;
 using Xunit;
@@ -71,6 +73,24 @@ namespace TelleTix.Tests
 
             await new DeleteFolderRequest(made.Id).Execute(files);
             Assert.Empty((await new GetFolderRequest(1, 30).Execute(files)).Content);
+        }
+
+        [Fact]
+        public async Task Posts_come_back_in_the_feed_newest_first_as_their_authors_rows_and_are_new_until_read()
+        {
+            await using var server = new StandInServer();
+            var events = new CaldeTorApi(server.Config(await SignIn(server, "alpha", "alpha-pass-1")));
+            var first = await new CreateEventRequest(new TalvoTorWebModelsCaldeTorCreateEventModel("Hello")).Execute(events);
+            var second = await new CreateEventRequest(new TalvoTorWebModelsCaldeTorCreateEventModel("Two\nlines")).Execute(events);
+
+            var rows = (await new GetFeedRequest(0, 20).Execute(events)).Select(x => new FeedEvent(x)).ToList();
+
+            Assert.Equal(new[] { second.Id, first.Id }, rows.Select(r => r.GetEventId()));
+            Assert.Equal(("alpha", "100000000001", "Two<br>lines"), (rows[0].Title, rows[0].AuthorWmid, rows[0].Message));
+            var ids = rows.Select(r => r.GetEventId()).ToArray();
+            Assert.All(await new GetFeedStatsRequest(ids).Execute(events), s => Assert.True(s.IsNew));
+            await new MarkFeedReadRequest(ids).Execute(events);
+            Assert.All(await new GetFeedStatsRequest(ids).Execute(events), s => Assert.False(s.IsNew));
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using TelleTix.Controls;
 using TelleTix.Core.Theming;
 using TelleTix.ViewModels;
+using TelleTix.ViewModels.CaldeTor;
 using TelleTix.Views.Messages;
 using Xamarin.Forms;
 using static TelleTix.GuiHelper;
@@ -43,17 +44,17 @@ namespace TelleTix.Cells
 
 			// The binding replaces the TimeSpan.MaxValue set above once a context is attached. The
 			// initializer only applies while nothing is bound.
-			image.SetBinding(FFImageLoading.Forms.CachedImage.CacheDurationProperty, nameof(InformalMessage.ImageCacheDuration));
-			image.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(InformalMessage.ImagePath));
+			image.SetBinding(FFImageLoading.Forms.CachedImage.CacheDurationProperty, nameof(FeedListItem.ImageCacheDuration));
+			image.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(FeedListItem.ImagePath));
 			// The transformations are derived from ImagePath, not from a separate property, so
 			// they are recomputed whenever the path changes.
-			image.SetBinding(FFImageLoading.Forms.CachedImage.TransformationsProperty, nameof(InformalMessage.ImagePath),
+			image.SetBinding(FFImageLoading.Forms.CachedImage.TransformationsProperty, nameof(FeedListItem.ImagePath),
 				converter: Converters.InstancedValueConverter<Converters.ListItemImageTransformationConverter>.Instance);
 
 			return image;
 		}
 
-		protected static View CreateAttachmentsLayout()
+		public static View CreateAttachmentsLayout()
 		{
 			var repeater = new RepeaterView
 			{
@@ -61,12 +62,12 @@ namespace TelleTix.Cells
 				Margin = new Thickness(0, 5, 0, 0),
 			};
 
-			repeater.SetBinding(BindableLayout.ItemsSourceProperty, nameof(InformalMessage.Attachements));
+			repeater.SetBinding(BindableLayout.ItemsSourceProperty, nameof(FeedListItem.Attachements));
 			BindableLayout.SetItemTemplate(repeater, CellTemplate);
 
 			// Hides the repeater when there are no attachments, so its 5-unit top margin leaves no
 			// empty gap.
-			repeater.SetBinding(VisualElement.IsVisibleProperty, nameof(InformalMessage.Attachements),
+			repeater.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.Attachements),
 				converter: Converters.InstancedValueConverter<Converters.CollectionNotEmptyConverter>.Instance);
 
 			// The flex wrapper lets the fixed-size tiles flow onto several lines instead of one
@@ -122,8 +123,8 @@ namespace TelleTix.Cells
 				TextColor = Colors.ListItemSubdetailsTextColor
 			};
 
-			label.SetBinding(Label.FormattedTextProperty, nameof(ListItemCell.SubDetail));
-			label.SetBinding(VisualElement.IsVisibleProperty, nameof(ListItemCell.SubDetail),
+			label.SetBinding(Label.FormattedTextProperty, nameof(FeedListItem.SubDetail));
+			label.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.SubDetail),
 				converter: Converters.InstancedValueConverter<Converters.NotEmptyConverter>.Instance);
 
 			return label;
@@ -146,8 +147,8 @@ namespace TelleTix.Cells
 				label.MyMaxLines = maxLines;
 			}
 
-			label.SetBinding(ParseableTextLabel.SourceTextProperty, nameof(ListItemCell.FormattedDetails));
-			label.SetBinding(VisualElement.IsVisibleProperty, nameof(ListItemCell.FormattedDetails),
+			label.SetBinding(ParseableTextLabel.SourceTextProperty, nameof(FeedListItem.FormattedDetails));
+			label.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.FormattedDetails),
 				converter: Converters.InstancedValueConverter<Converters.NotEmptyConverter>.Instance);
 
 			return label;
@@ -164,8 +165,8 @@ namespace TelleTix.Cells
 				TextColor = Colors.ListItemDateTextColor
 			};
 
-			label.SetBinding(Label.TextProperty, nameof(ListItemCell.DateText));
-			label.SetBinding(VisualElement.IsVisibleProperty, nameof(ListItemCell.DateText),
+			label.SetBinding(Label.TextProperty, nameof(FeedListItem.DateText));
+			label.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.DateText),
 				converter: Converters.InstancedValueConverter<Converters.NotEmptyConverter>.Instance);
 
 			return label;
@@ -183,8 +184,8 @@ namespace TelleTix.Cells
 				Margin = new Thickness(0, 0, 3, 0)
 			};
 
-			label.SetBinding(Label.FormattedTextProperty, nameof(CaldeTor.CommentFormattedText));
-			label.SetBinding(VisualElement.IsVisibleProperty, nameof(CaldeTor.CommentFormattedText),
+			label.SetBinding(Label.FormattedTextProperty, nameof(FeedListItem.CommentFormattedText));
+			label.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.CommentFormattedText),
 				converter: Converters.InstancedValueConverter<Converters.NotEmptyConverter>.Instance);
 
 			return label;
@@ -203,10 +204,10 @@ namespace TelleTix.Cells
 				CacheDuration = ListItemBase.DefaultImageCacheDuration
 			};
 
-			label.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(ListItemCell.StatusImage));
+			label.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(FeedListItem.StatusImage));
 			// The image is hidden while StatusImage is null, so the subtitle stack keeps no empty
 			// 20-unit slot.
-			label.SetBinding(VisualElement.IsVisibleProperty, nameof(ListItemCell.StatusImage),
+			label.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.StatusImage),
 				converter: Converters.InstancedValueConverter<Converters.NotNullConverter>.Instance);
 
 			// A fixed circle transformation is added once here, unlike CreateImage, where
@@ -219,7 +220,7 @@ namespace TelleTix.Cells
 		public static View CreateSubTitleLayout()
 		{
 			var image = CreateStateImage();
-			var label = CreateSubTitleLabel(nameof(ListItemCell.SubText));
+			var label = CreateSubTitleLabel(nameof(SingleEventFeedListItem.SubText));
 
 			var stack = new HorizontalStack(image, label);
 			// Spacing of 5 separates the status image from the subtitle text.
@@ -258,11 +259,11 @@ namespace TelleTix.Cells
 					IconImageSource = ImageHelper.Actions.AuthAccept
 				};
 
-				item.SetBinding(MenuItem.CommandProperty, nameof(InformalMessage.Accept));
+				item.SetBinding(MenuItem.CommandProperty, nameof(FeedListItem.Accept));
 				
 				// IsDestructive is true only when no Accept command is bound, because it is
 				// derived from the command being null.
-				item.SetBinding(MenuItem.IsDestructiveProperty, nameof(InformalMessage.Accept),
+				item.SetBinding(MenuItem.IsDestructiveProperty, nameof(FeedListItem.Accept),
 					converter: Converters.InstancedValueConverter<Converters.IsNullConverter>.Instance);
 
 				row.Add(item);
@@ -277,10 +278,10 @@ namespace TelleTix.Cells
 					BackgroundColor = Colors.GetAppSpecific().ChatButtonRejectBackground
 				};
 
-				item.SetBinding(MenuItem.CommandProperty, nameof(InformalMessage.Reject));
+				item.SetBinding(MenuItem.CommandProperty, nameof(FeedListItem.Reject));
 
 				// Same rule as Accept: true only while Reject is null.
-				item.SetBinding(MenuItem.IsDestructiveProperty, nameof(InformalMessage.Reject),
+				item.SetBinding(MenuItem.IsDestructiveProperty, nameof(FeedListItem.Reject),
 					converter: Converters.InstancedValueConverter<Converters.IsNullConverter>.Instance);
 
 				row.Add(item);
@@ -294,7 +295,7 @@ namespace TelleTix.Cells
 			row2.Margin = new Thickness(0, 5, 0, 0);
 			// Visibility follows HasButtons alone, not whether the Accept or Reject commands are
 			// set.
-			row2.SetBinding(VisualElement.IsVisibleProperty, nameof(InformalMessage.HasButtons));
+			row2.SetBinding(VisualElement.IsVisibleProperty, nameof(FeedListItem.HasButtons));
 
 			return row2;
 		}
@@ -358,12 +359,12 @@ namespace TelleTix.Cells
 					RetryDelay = 250,
 				};
 
-				image.SetBinding(FFImageLoading.Forms.CachedImage.CacheDurationProperty, nameof(InformalMessage.ImageCacheDuration));
+				image.SetBinding(FFImageLoading.Forms.CachedImage.CacheDurationProperty, nameof(FeedListItem.ImageCacheDuration));
 				image.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(EventAttachment.Preview));
 				// The success and error commands come from the attachment's binding context, which
 				// reports the load result.
-				image.SetBinding(FFImageLoading.Forms.CachedImage.SuccessCommandProperty, nameof(DownloadViewModelBase.ImageLoadingSuccessCommand));
-				image.SetBinding(FFImageLoading.Forms.CachedImage.ErrorCommandProperty, nameof(DownloadViewModelBase.ImageLoadingErrorCommand));
+				image.SetBinding(FFImageLoading.Forms.CachedImage.SuccessCommandProperty, "ImageLoadingSuccessCommand");
+				image.SetBinding(FFImageLoading.Forms.CachedImage.ErrorCommandProperty, "ImageLoadingErrorCommand");
 
 				return Wrap(image, size);
 			}

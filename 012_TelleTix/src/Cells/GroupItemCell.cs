@@ -3,6 +3,7 @@ using App.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Converters;
+using TelleTix.ViewModels.CaldeTor;
 using static TelleTix.GuiHelper;
 
 namespace TelleTix.Cells
@@ -30,7 +31,7 @@ namespace TelleTix.Cells
                 FontSize = Styling.ListItemDetailFontSize,
                 TextColor = GuiHelper.Colors.ListItemDetailTextColor
             };
-            detail.SetBinding(Label.FormattedTextProperty, nameof(QuaritroGroup.FormattedDetails));
+            detail.SetBinding(Label.FormattedTextProperty, nameof(GroupListItem.FormattedDetails));
             // Both row heights are bound, so an empty title or details line collapses its row
             // instead of leaving a gap.
             var label = new global::App.Controls.CompressedGrid
@@ -42,17 +43,17 @@ namespace TelleTix.Cells
             var titleRow = new RowDefinition();
             // NotEmptyToGridLengthConverter turns empty text into a row height and non-empty text
             // into another height, so this row follows FormattedText.
-            titleRow.SetBinding(RowDefinition.HeightProperty, nameof(QuaritroGroup.FormattedText), converter: NotEmptyToGridLengthConverter.Instance);
+            titleRow.SetBinding(RowDefinition.HeightProperty, nameof(GroupListItem.FormattedText), converter: NotEmptyToGridLengthConverter.Instance);
             label.RowDefinitions.Add(titleRow);
             var detailRow = new RowDefinition();
-            detailRow.SetBinding(RowDefinition.HeightProperty, nameof(QuaritroGroup.FormattedDetails), converter: NotEmptyToGridLengthConverter.Instance);
+            detailRow.SetBinding(RowDefinition.HeightProperty, nameof(GroupListItem.FormattedDetails), converter: NotEmptyToGridLengthConverter.Instance);
             label.RowDefinitions.Add(detailRow);
             label.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             label.Add(title, 0, 0);
             label.Add(detail, 0, 1);
 
             // Badge for NewEventsCount, drawn in the shared notification colour.
-            var notification = TappableViewCell.CreateNotifcationLayout($"{nameof(QuaritroGroup.NewEventsCount)}", EventsNotificationColor);
+            var notification = TappableViewCell.CreateNotifcationLayout($"{nameof(GroupListItem.NewEventsCount)}", EventsNotificationColor);
             var notificationDisc = EventsCell.CreateNewDiscussionBox("NewDiscussionsCount", 2);
 
             var Grid = new Grid

@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using TelleTix.ViewModels.CaldeTor;
 using TelleTix.Converters;
 using App.Controls;
 using static TelleTix.GuiHelper;
@@ -35,7 +36,7 @@ namespace TelleTix.Cells
             // The wrapper is hidden when FormattedDetails is empty, even though the label inside
             // shows the plain details.
             var formattedDetailView = new ContentView { Content = details };
-            formattedDetailView.SetBinding(ContentView.IsVisibleProperty, nameof(QuaritroEventService.FormattedDetails), converter: NotEmptyConverter.Instance);
+            formattedDetailView.SetBinding(ContentView.IsVisibleProperty, nameof(FeedListItem.FormattedDetails), converter: NotEmptyConverter.Instance);
             // Input is blocked here so taps on the details fall through to the row.
             formattedDetailView.InputTransparent = true;
             formattedDetailView.CascadeInputTransparent = true;
@@ -59,7 +60,7 @@ namespace TelleTix.Cells
             Grid.Add(subDetail, 1, 3);
             Grid.Add(EventsCell.CreateAttachmentsLayout(), 1, 4);
             // Reactions are bound by name to the Reactions property of the context.
-            Grid.Add(new ReactionsView(nameof(QuaritroEventService.Reactions)), 1, 5);
+            Grid.Add(new ReactionsView(nameof(FeedListItem.Reactions)), 1, 5);
             Grid.Add(formattedDetail, 1, 6);
             Grid.Add(notification, 2, 0);
             // Picture and badge span all seven rows, so they stay beside the whole text column.

@@ -2,6 +2,7 @@ using TelleTix.Converters;
 using TelleTix.Controls;
 using static TelleTix.GuiHelper;
 using Xamarin.Forms;
+using TelleTix.ViewModels.CaldeTor;
 
 namespace TelleTix.Cells
 {
@@ -16,20 +17,20 @@ namespace TelleTix.Cells
 			: base()
 		{
 			var img = CreateImage(imageSize, default(Xamarin.Forms.Thickness));
-			var frame = new ActionImageFrame(imageSize, img, nameof(NotificationListItemModel.ImagePath)) { VerticalOptions = LayoutOptions.Start };
+			var frame = new ActionImageFrame(imageSize, img, nameof(FeedListItem.ImagePath)) { VerticalOptions = LayoutOptions.Start };
 			var lblTitle = CreateTitleLabel();
 			var lblDetail = CreateDetailLabel(default(int));
 			var commentsHolder = CreateCommentFormattedLabel();
 			var subTitleLayout = CreateSubTitleLayout();
-			var newDisscussionBox = CreateNewDiscussionBox(nameof(NotificationListItemModel.NewDiscussionsCount), 2);
+			var newDisscussionBox = CreateNewDiscussionBox(nameof(FeedListItem.NewDiscussionsCount), 2);
 			var buttons = CreateButtons();
 
 			// The badge is 40% of the image size, so a 50 image gets a 20 badge, pinned to the
 			// top-right corner.
-			var overlayImage = new StatusImage(imageSize * .4) { HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.Start };
+			var overlayImage = new StatusImage(imageSize * .4, default(Thickness)) { HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.Start };
 			// Hidden when OverlayImage is null, so no empty badge slot shows over the image.
-			overlayImage.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(NotificationListItemModel.OverlayImage), converter: InstancedValueConverter<NotNullConverter>.Instance));
-			overlayImage.SetBinding(Image.SourceProperty, new Binding(nameof(NotificationListItemModel.OverlayImage)));
+			overlayImage.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(FeedListItem.OverlayImage), converter: InstancedValueConverter<NotNullConverter>.Instance));
+			overlayImage.SetBinding(Image.SourceProperty, new Binding(nameof(FeedListItem.OverlayImage)));
 
 			var imageGrid = new Grid { ColumnSpacing = 0, RowSpacing = 0, Margin = ListImageMargin };
 			imageGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Auto), });

@@ -1,4 +1,5 @@
 using TelleTix.Converters;
+using TelleTix.ViewModels;
 using TelleTix.Views;
 using Xamarin.Forms;
 
@@ -15,7 +16,7 @@ namespace TelleTix.Cells
 		{
 			var imageSize = GuiHelper.Styling.ListItemImageSize;
 			
-			var image = new ListItemCachedImage(imageSize);
+			var image = new ListItemCachedImage(imageSize, ListImageMargin);
 			var frame = new Controls.ActionImageFrame(imageSize, image )
 			{
 				Margin = ImageMargin,
@@ -40,7 +41,7 @@ namespace TelleTix.Cells
 			{
 				HeightRequest = imageSize/3*2, WidthRequest =  imageSize/3*2, VerticalOptions = LayoutOptions.Center
 			};
-			statusImage.SetBinding(Image.SourceProperty, nameof(IEventCellVm.StatusImage));
+			statusImage.SetBinding(Image.SourceProperty, nameof(DetailsListItemBase.StatusImage));
 			
 			var grid = new Grid
 			{

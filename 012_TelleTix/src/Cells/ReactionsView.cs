@@ -76,7 +76,7 @@ namespace TelleTix.Cells
 				// Right and bottom margins space chips apart inside the wrapped rows.
 				Margin = new Thickness(0, 0, 5, 5);
 				var tap = new TapGestureRecognizer();
-				tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(IReactionItemVm.Tap));
+				tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(UserReaction.Tap));
 				tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
 				GestureRecognizers.Add(tap);
 			}
@@ -108,7 +108,7 @@ namespace TelleTix.Cells
 
 				// Only icon chips get the own-reaction border colour; text chips keep the frame
 				// default.
-				SetBinding(BorderColorProperty, "IsMine", converter: InstancedValueConverter<ReactionBorderColorConverter>.Instance);
+				this.SetBinding(BorderColorProperty, "IsMine", converter: InstancedValueConverter<ReactionBorderColorConverter>.Instance);
 
 				Content = stack;
 			}

@@ -1,6 +1,7 @@
 using App.Controls;
 using App.Core.Controls;
 using Xamarin.Forms;
+using TelleTix.ViewModels.CaldeTor;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using static TelleTix.GuiHelper;
@@ -31,7 +32,7 @@ namespace TelleTix.Cells
                 Margin = new Thickness(0, 1, 5, 0)
             };
             // The location icon is visible only when Geo is non-null.
-            geo.SetBinding(Image.IsVisibleProperty, nameof(QuaritroEventService.Geo), converter: NotNullConverter.Instance);
+            geo.SetBinding(Image.IsVisibleProperty, nameof(FeedListItem.Geo), converter: NotNullConverter.Instance);
             var Grid = new Grid
             {
                 Padding = new Thickness(20, 10, 0, 10),
@@ -61,7 +62,7 @@ namespace TelleTix.Cells
             Grid.Add(subTitlelayout, 1, 1);
             Grid.Add(formattedDetailView, 1, 2);
             Grid.Add(EventsCell.CreateAttachmentsLayout(), 1, 3);
-            Grid.Add(new ReactionsView(nameof(QuaritroEventService.Reactions)), 1, 4);
+            Grid.Add(new ReactionsView(nameof(FeedListItem.Reactions)), 1, 4);
             // The location icon and the formatted comment share the last row, with the icon first.
             Grid.Add(new HorizontalStack(geo, formattedDetail), 1, 5);
             Grid.Add(notification, 2, 0);

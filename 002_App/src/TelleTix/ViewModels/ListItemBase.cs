@@ -20,6 +20,16 @@ namespace TelleTix.ViewModels
 		public static readonly TimeSpan DefaultImageCacheDuration = TimeSpan.FromDays(7);
 
 		/// <summary>
+		/// For images that never change (a group's, a section's, an operator's).
+		/// </summary>
+		public static readonly TimeSpan ForeverImageCacheDuration = TimeSpan.MaxValue;
+
+		/// <summary>
+		/// How long this row's image is kept (the cells bind it).
+		/// </summary>
+		public TimeSpan ImageCacheDuration { get; set; } = DefaultImageCacheDuration;
+
+		/// <summary>
 		/// The navigation of the page shown now.
 		/// </summary>
 		public static ViewModelNavigation Navigation => Resolver.Resolve<ViewModelNavigation>();

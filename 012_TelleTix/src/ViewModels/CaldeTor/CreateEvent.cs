@@ -143,7 +143,7 @@ namespace TelleTix.ViewModels.CaldeTor
 							// The token is checked after each await, because the dialog can be
 							// cancelled while the position or the address is still loading.
 							ct.ThrowIfCancellationRequested();
-							var loc = await _geo.GetLocationIfGranted(ct: ct).ConfigureAwait(true);
+							var loc = await _geo.GetLocationIfGranted(15000, ct).ConfigureAwait(true);
 							ct.ThrowIfCancellationRequested();
 							if (loc == null)
 							{

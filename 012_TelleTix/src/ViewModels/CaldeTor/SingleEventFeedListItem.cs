@@ -46,7 +46,7 @@ namespace TelleTix.ViewModels.CaldeTor
             {
                 var noti = p.Notification;
                 UserReactionType? reacn;
-                switch (noti.Type)
+                switch ((AggregatedType)noti.Type)
                 {
                     // Buttons appear only for offers not yet answered; once answered, later
                     // rebuilds of this item show none.
@@ -76,12 +76,15 @@ namespace TelleTix.ViewModels.CaldeTor
                         }
                         break;
 
-                    case AggregatedType.ContentPraise:
-                    case AggregatedType.CommentPraise:
-                    case AggregatedType.ContentReply:
-                    case AggregatedType.CommentReply:
-                    case AggregatedType.Mention:
-                        // For praise, reply and mention notices the first reaction icon is
+                    case AggregatedType.ReactionOnEvent:
+                    case AggregatedType.ReactionOnDiscussion:
+                    case AggregatedType.ReactionOnGroupEvent:
+                    case AggregatedType.ReactionOnGroupDiscussion:
+                    case AggregatedType.MentionOnEvent:
+                    case AggregatedType.MentionOnDiscussion:
+                    case AggregatedType.MentionOnGroupEvent:
+                    case AggregatedType.MentionOnGroupDiscussion:
+                        // For reaction and mention notices the first reaction icon is
                         // prefixed to the details as markup, and the subtitle is cleared.
                         reacn =(UserReactionType?) noti.Entity?.Reactions?.FirstReaction?.Reaction;
                         SubText = null;

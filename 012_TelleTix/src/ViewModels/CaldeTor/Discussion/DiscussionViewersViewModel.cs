@@ -55,7 +55,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
                     .MyTransform(p => new ListItem(p))
                     .Filter(CreateSearchFilter(Filter))
                     .Sort(SortExpressionComparer<ListItem>.Descending(x => x.Item.DateSeen))
-                .AsObservableList());
+                );
 
             base.BindModel();
         }

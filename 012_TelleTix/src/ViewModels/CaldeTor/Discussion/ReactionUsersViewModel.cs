@@ -101,7 +101,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
                     .MyTransform(p => new ReactionUserListItem(p))
                     .Filter(CreateSearchFilter(Filter))
                     .Sort(SortExpressionComparer<ReactionUserListItem>.Descending(x => x.Item.Date))
-                    .AsObservableList());
+                    );
 
             base.BindModel();
         }

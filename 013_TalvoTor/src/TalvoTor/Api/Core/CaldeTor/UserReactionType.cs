@@ -5,6 +5,8 @@ namespace TalvoTor.Api.Core.CaldeTor
     /// </summary>
     public enum UserReactionType
     {
-        Any = 0
+        Any = 0,
+        // The name the reaction filter gives "no filter".
+        None = Any
     }
 }
