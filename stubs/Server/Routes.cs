@@ -399,6 +399,40 @@ namespace TelleTix.ServerStandIn
 				} });
 				return e;
 			});
+			// An event's discussion: comments added, read a page older (dir 0) or newer (dir 1) than a comment (0: the newest), or around one
+			Post("/caldetor/discussion/{eventId}", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsCaldeTorCreateDiscussionCommentModel>();
+				var parent = c.Store.Comments.FirstOrDefault(x => x.Id == m.ParentId);
+				var comment = new TalvoTorWebModelsCaldeTorDiscussDataViewModel
+				{
+					Id = (int)c.Store.NextId(), EventId = c.Int("eventId"), ParentId = parent?.Id, Depth = parent == null ? 0 : parent.Depth + 1,
+					Message = m.Text, DateCreated = DateTime.UtcNow, CanReact = true,
+					Author = new TalvoTorWebModelsCaldeTorUserPublicDataViewModel { Wmid = c.User.Wmid, Nickname = c.User.Nick },
+				};
+				c.Store.Comments.Add(comment);
+				return comment;
+			});
+			Get("/caldetor/discussion/{id}/{edgeId}/{count}/{dir}", c =>
+			{
+				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
+				int edge = c.Int("edgeId"), count = c.Int("count");
+				return c.Int("dir") == 1 ? all.Where(x => x.Id > edge).Take(count).ToList()
+					: all.Where(x => edge == 0 || x.Id < edge).Reverse().Take(count).Reverse().ToList();
+			});
+			Get("/caldetor/discussion/neighbors/{id}/{commentId}/{count}", c =>
+			{
+				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
+				var at = Math.Max(0, all.FindIndex(x => x.Id == c.Int("commentId")) - c.Int("count") / 2);
+				return all.Skip(at).Take(c.Int("count")).ToList();
+			});
+			Get("/caldetor/discussion/initdata/{id}", c =>
+			{
+				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
+				return new TalvoTorWebModelsCaldeTorDiscussionInitDataModel(new TalvoTorWebModelsCaldeTorDiscussUnreadListViewModel(new List<TalvoTorWebModelsCaldeTorDiscussNewViewModel>()),
+					new TalvoTorWebModelsCaldeTorDiscussStatsDataViewModel(all.Count, all.FirstOrDefault()?.Id, all.LastOrDefault()?.Id));
+			});
+			Get("/caldetor/discussion/pinned/{id}/{page}/{count}", c => new TalvoTorWebModelsCaldeTorDiscussionPinnedListModel(0, new List<TalvoTorWebModelsCaldeTorPinnedDiscussViewModel>()));
 			Get("/caldetor/event/{eventId}", c => c.Store.Feed.SelectMany(f => f.Data?.Events ?? new List<TalvoTorWebModelsCaldeTorEventViewModel>())
 				.FirstOrDefault(e => e.Id == c.Int("eventId")) ?? throw new Refusal(404, "No such event"));
 

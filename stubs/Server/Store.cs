@@ -107,6 +107,8 @@ namespace TelleTix.ServerStandIn
 		public List<Message> Messages { get; set; } = new List<Message>();
 		/// <summary>The events feed, newest last, and the call rooms' states (accepted or rejected).</summary>
 		public List<TalvoTorWebModelsCaldeTorFeedItemModel> Feed { get; set; } = new List<TalvoTorWebModelsCaldeTorFeedItemModel>();
+		/// <summary>The comments of the events, oldest first.</summary>
+		public List<TalvoTorWebModelsCaldeTorDiscussDataViewModel> Comments { get; set; } = new List<TalvoTorWebModelsCaldeTorDiscussDataViewModel>();
 		public Dictionary<string, string> Rooms { get; } = new Dictionary<string, string>();
 		/// <summary>Exchange rates by the purse letters of the pair, "ZR": how many R one Z buys.</summary>
 		public Dictionary<string, double> Rates { get; set; } = new Dictionary<string, double>();

@@ -31,7 +31,7 @@ namespace TelleTix.Extensions
             return await fp.PickFiles().ConfigureAwait(false);
         }
 
-        public static async Task<List<FileData>?> PickImageOrVideo(this IMedia media, bool allowMultiple)
+        public static async Task<List<FileData>?> PickImageOrVideo(this IMedia media, bool allowMultiple = false)
         {
             var result = await media.PickPhotoOrVideo(new PickMediaOptions
             {

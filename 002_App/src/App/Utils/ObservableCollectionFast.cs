@@ -11,22 +11,21 @@ namespace App.Utils
     /// </summary>
     public class ObservableCollectionFast<T> : ObservableCollection<T>
     {
-        public void AddRange(IEnumerable<T> items) => AddRange(items, true);
+        public void AddRange(IEnumerable<T> items) => AddRange(items, false);
 
         /// <summary>
-        /// Without notify the items are added silently; the list learns of them with the next
-        /// notification.
+        /// With replace the items held are dropped first (a page's tabs, menu or fields set
+        /// again on reload).
         /// </summary>
-        public void AddRange(IEnumerable<T> items, bool notify)
+        public void AddRange(IEnumerable<T> items, bool replace)
         {
             CheckReentrancy();
+            if (replace)
+                Items.Clear();
             foreach (var item in items)
             {
                 Items.Add(item);
             }
-
-            if (!notify)
-                return;
 
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
             OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));

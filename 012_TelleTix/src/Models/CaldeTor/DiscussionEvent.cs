@@ -3,8 +3,8 @@ using IO.Swagger.Model;
 namespace TelleTix.Models.CaldeTor
 {
 	/// <summary>
-	/// One comment of a discussion as the model holds it; the bare base marks a slot that is no
-	/// comment (see LoadMoreFakeDiscussionEvent).
+	/// One comment of a discussion as the model holds it; one without Data is the slot of the
+	/// event itself (or, as LoadMoreFakeDiscussionEvent, the "load more" slot).
 	/// </summary>
 	public class DiscussionEvent
 	{

@@ -13,9 +13,9 @@ using TelleTix.ViewModels.CaldeTor;
 namespace TelleTix.Models.CaldeTor
 {
 	/// <summary>
-	/// The discussion of one event: the event, its comments oldest first (the newest page at first,
-	/// older pages on demand behind a "load more" slot at the top) and its pinned comments, newest
-	/// pinned first.
+	/// The discussion of one event: the event's slot, then its comments oldest first (the newest
+	/// page at first, older pages on demand behind a "load more" slot) and its pinned comments,
+	/// newest pinned first.
 	/// </summary>
 	public class DiscussionModel : Model
 	{
@@ -39,6 +39,9 @@ namespace TelleTix.Models.CaldeTor
 		public List<TalvoTorWebModelsCaldeTorPinnedDiscussViewModel> Pinned { get; } = new List<TalvoTorWebModelsCaldeTorPinnedDiscussViewModel>();
 		public int TotalPinnedCount { get; private set; }
 		public bool CanLoadUp { get; private set; }
+
+		/// <summary>The discussion's first comment (from its init data).</summary>
+		public int? FirstCommentId { get; private set; }
 
 		/// <summary>The pinned comment shown above the list.</summary>
 		public TalvoTorWebModelsCaldeTorPinnedDiscussViewModel PinnedComment
@@ -65,11 +68,12 @@ namespace TelleTix.Models.CaldeTor
 			}
 			EventId = Event.GetEventId();
 
+			var initTask = _user.Execute(new GetDiscussionInitDataRequest(EventId));
 			var pinnedTask = _user.Execute(new GetDiscussionPinnedListRequest(EventId, 0, PinnedPageSize) { Desc = true });
 			var pageTask = AroundCommentId > 0
 				? _user.Execute(new GetDiscussionNeighborsRequest(EventId, AroundCommentId, PageSize))
 				: _user.Execute(new GetDiscussionRequest(EventId, 0, PageSize) { Dir = DiscussPagingDirection.Up });
-			await Task.WhenAll(pinnedTask, pageTask, _user.CaldeTor.Reactions.Load(mode)).ConfigureAwait(false);
+			await Task.WhenAll(initTask, pinnedTask, pageTask, _user.CaldeTor.Reactions.Load(mode)).ConfigureAwait(false);
 
 			var page = pageTask.Result ?? throw new ViewModelInitException();
 			var pinned = pinnedTask.Result;
@@ -79,8 +83,11 @@ namespace TelleTix.Models.CaldeTor
 			TotalPinnedCount = pinned?.CountAll ?? 0;
 			PinnedComment = Pinned.FirstOrDefault();
 
-			Event.DiscussionsCount = System.Math.Max(Event.DiscussionsCount, page.Count);
-			SetComments(page, AroundCommentId > 0 || page.Count == PageSize);
+			var stats = initTask.Result?.Stats;
+			if (stats != null)
+				Event.DiscussionsCount = stats.Count;
+			FirstCommentId = stats?.FirstId;
+			SetComments(page);
 		}
 
 		/// <summary>
@@ -88,14 +95,13 @@ namespace TelleTix.Models.CaldeTor
 		/// </summary>
 		public async Task LoadUp()
 		{
-			var first = Items.Items.FirstOrDefault(x => !(x is LoadMoreFakeDiscussionEvent));
+			var first = Items.Items.FirstOrDefault(x => x.Data != null);
 			if (first == null)
 				return;
 			var page = await _user.Execute(new GetDiscussionRequest(EventId, first.Id, PageSize) { Dir = DiscussPagingDirection.Up })
 				.ConfigureAwait(false);
 			var older = page.Where(x => x.Id < first.Id).ToList();
-			SetComments(older.Concat(Items.Items.Where(x => !(x is LoadMoreFakeDiscussionEvent)).Select(x => x.Data)).ToList(),
-				older.Count == PageSize);
+			SetComments(older.Concat(Items.Items.Where(x => x.Data != null).Select(x => x.Data)).ToList());
 		}
 
 		/// <summary>
@@ -105,7 +111,7 @@ namespace TelleTix.Models.CaldeTor
 		{
 			var page = await _user.Execute(new GetDiscussionNeighborsRequest(EventId, commentId, PageSize)).ConfigureAwait(false);
 			if (page != null && page.Any())
-				SetComments(page, true);
+				SetComments(page);
 		}
 
 		/// <summary>
@@ -139,12 +145,16 @@ namespace TelleTix.Models.CaldeTor
 			Event.NewDiscussionsCount = 0;
 		}
 
-		private void SetComments(List<TalvoTorWebModelsCaldeTorDiscussDataViewModel> comments, bool canLoadUp)
+		/// <summary>
+		/// Older comments can be loaded while the first one held is not the discussion's first.
+		/// </summary>
+		private void SetComments(List<TalvoTorWebModelsCaldeTorDiscussDataViewModel> comments)
 		{
-			CanLoadUp = canLoadUp;
+			CanLoadUp = comments.Count > 0 && comments[0].Id != FirstCommentId;
 			var items = comments.Select(x => new DiscussionEvent(x)).ToList();
-			if (canLoadUp)
+			if (CanLoadUp)
 				items.Insert(0, new LoadMoreFakeDiscussionEvent());
+			items.Insert(0, new DiscussionEvent());
 			Items.Edit(l =>
 			{
 				l.Clear();

@@ -26,6 +26,7 @@ namespace TelleTix.ViewModels.CaldeTor
 			Text = e.Title;
 			Details = e.Message;
 			ImagePath = e.Icon;
+			DiscussionsCount = e.DiscussionsCount;
 			BindDateText();
 		}
 

@@ -104,6 +104,8 @@ namespace TelleTix.ViewModels.CaldeTor
 		{
 			if (e is LoadMoreFakeDiscussionEvent)
 				return new LoadUpDiscussionListItem(this);
+			if (e.Data == null)
+				return new DiscussionListItem(Model.Event, _user);
 			return new DiscussionListItem(e, Model.Event, _user);
 		}
 

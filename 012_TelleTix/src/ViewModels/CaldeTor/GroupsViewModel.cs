@@ -26,7 +26,7 @@ namespace TelleTix.ViewModels.CaldeTor
 
 			UseCached = true;
 			SearchPlaceholder = Resx.SR.Search_Placeholder;
-			UpdateType = LoadUpdateType.Light;
+			UpdateType = Api.Core.UpdateTimes.UpdateTimesIds.WmembersGroups;
 
 			Model.AddDeps(_user.CaldeTor.Groups);
 			GroupingEnabled = true;

@@ -63,7 +63,7 @@ namespace TelleTix.ViewModels.CaldeTor.Discussion
                 {
                     NavigateCommand = new Command(async () =>
                     {
-                        await PushAsync<FeedViewModel>((v, page) =>
+                        await Navigation.PushAsync<FeedViewModel>((v, page) =>
                         {
                             v.Group = Item.Group;
                         });

@@ -47,7 +47,7 @@ namespace TelleTix.ViewModels.CaldeTor.Groups
                 {
                     // Tapping the icon opens the larger icon image in a full-screen viewer titled
                     // with the group name.
-                    await PushAsync<ViewModels.ImageViewModel>((vm, p) =>
+                    await Navigation.PushAsync<ViewModels.ImageViewModel>((vm, p) =>
                     {
                         vm.Source = Group.GetBigIconUrl();
                         vm.Title = Group.Name;
@@ -57,7 +57,7 @@ namespace TelleTix.ViewModels.CaldeTor.Groups
 
             // Uses the short description when present and falls back to the full one; the field is
             // left out when both are empty.
-            AddFieldIfNotEmpty(SR.CaldeTor_Group_Details_Description, Group.DescShort ?? Group.DescFull, masked: true);
+            AddFieldIfNotEmpty(SR.CaldeTor_Group_Details_Description, Group.DescShort ?? Group.DescFull);
 
             Fields.Add(new Controls.Models.DetailsFields.DetailsField(SR.CaldeTor_Group_Details_Privacy, Group.Visibility.GetGroupPrivacyDesc()));
             Fields.Add(new Controls.Models.DetailsFields.DetailsField(SR.CaldeTor_Group_Details_Created, Group.Created.FormatLocal()));
