@@ -1,5 +1,5 @@
 using App.Core;
-using Xamarin.Forms.PlatformConfiguration;
+using iOSSpecific = Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
 namespace TelleTix
 {

@@ -230,6 +230,17 @@ namespace Xamarin.Essentials
 		}
 	}
 
+	public enum SensorSpeed { Default = 0, UI = 1, Game = 2, Fastest = 3 }
+
+	/// <summary>This device has an accelerometer that is never shaken: monitoring starts and stops, no shake comes.</summary>
+	public static class Accelerometer
+	{
+		public static bool IsMonitoring { get; private set; }
+		public static void Start(SensorSpeed speed) => IsMonitoring = true;
+		public static void Stop() => IsMonitoring = false;
+		public static event EventHandler ShakeDetected;
+	}
+
 	[Flags]
 	public enum NetworkAccess { Unknown = 0, None = 1, Local = 2, ConstrainedInternet = 3, Internet = 4 }
 

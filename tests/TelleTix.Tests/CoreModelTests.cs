@@ -23,7 +23,7 @@ namespace TelleTix.Tests
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
             var cache = new SingletonAsyncCacheWrapper(new AsyncSqLiteCache(new SqLiteDb(path),
-                new App.Core.Serialization.MessagePackSerializer(StandardResolver.Instance)));
+                new global::App.Core.Serialization.MessagePackSerializer(StandardResolver.Instance)));
             var user = new UserModel(UserData.NoUser, true);
             var calls = 0;
             var fail = false;

@@ -103,7 +103,7 @@ namespace TelleTix.Tests
             var (_, wmid, tokens) = await SignIn(server);
             var user = new UserModel(UserData.NoUser, true) { UserData = new UserData(tokens.Token, wmid, "Token", "WMID", tokens.RefreshToken) };
             var cache = new SingletonAsyncCacheWrapper(new AsyncSqLiteCache(new SqLiteDb(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")),
-                new App.Core.Serialization.MessagePackSerializer(Program.Resolver)));
+                new global::App.Core.Serialization.MessagePackSerializer(Program.Resolver)));
             var z = new PurseTransactionsDataSource("Z100000000011", 0, cache, user);
             var r = new PurseTransactionsDataSource("R100000000012", 0, cache, user);
             var shown = z.Connect(this).AsObservableList();

@@ -151,7 +151,7 @@ namespace TelleTix.Core
             };
         }
 
-        private static BottomMenuItem Create<T>(string title, string icon, bool selected) where T : ViewModel
+        private static BottomMenuItem Create<T>(string title, ImageSource icon, bool selected) where T : ViewModel
         {
             return new BottomMenuItem
             {

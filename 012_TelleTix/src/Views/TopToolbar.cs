@@ -42,22 +42,22 @@ namespace TelleTix.Views
 
             // The avatar binds to the left item, so the icon, transformation and tap command below
             // resolve against that item.
-            image.SetBinding(BindingContextProperty, path: nameof(TopToolbarViewModel.TopToolbarLeftItem));
+            image.SetBinding(BindingContextProperty, path: nameof(DataViewModelBase.TopToolbarLeftItem));
 
-            image.SetBinding(CachedImage.TransformationsProperty, path: nameof(WorkAreaMenuItemViewModel.IconImageSource),
+            image.SetBinding(CachedImage.TransformationsProperty, path: nameof(TopMenuItem.IconImageSource),
                 converter: InstancedValueConverter<ListItemImageTransformationConverter>.Instance);
 
             var tap = new TapGestureRecognizer();
-            tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(IItemViewModel.Command));
+            tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(TopMenuItem.Command));
             image.GestureRecognizers.Add(tap);
 
-            image.SetBinding(CachedImage.SourceProperty, nameof(WorkAreaMenuItemViewModel.IconImageSource));
+            image.SetBinding(CachedImage.SourceProperty, nameof(TopMenuItem.IconImageSource));
 
             var view = new ContentView { Content = image };
             view.Margin = new Thickness(20, 20, 20, 0);
             // The avatar is hidden when there are no toolbar items, following the item list rather
             // than the left item.
-            view.SetBinding(IsVisibleProperty, path: nameof(TopToolbarViewModel.TopToolbarItems),
+            view.SetBinding(IsVisibleProperty, path: nameof(DataViewModelBase.TopToolbarItems),
                 converter: InstancedValueConverter<CollectionNotEmptyConverter>.Instance);
 
             return view;
@@ -86,11 +86,11 @@ namespace TelleTix.Views
                 Margin = new Thickness(20, 20, 20, 0),
                 HorizontalOptions = LayoutOptions.End
             };
-            buttonsStack.SetBinding(BindableLayout.ItemsSourceProperty, nameof(TopToolbarViewModel.TopToolbarItems));
+            buttonsStack.SetBinding(BindableLayout.ItemsSourceProperty, nameof(DataViewModelBase.TopToolbarItems));
             BindableLayout.SetItemTemplate(buttonsStack, Template);
 
             // The stack disappears entirely when the item collection is empty.
-            buttonsStack.SetBinding(IsVisibleProperty, nameof(TopToolbarViewModel.TopToolbarItems), converter: InstancedValueConverter<CollectionNotEmptyConverter>.Instance);
+            buttonsStack.SetBinding(IsVisibleProperty, nameof(DataViewModelBase.TopToolbarItems), converter: InstancedValueConverter<CollectionNotEmptyConverter>.Instance);
 
             // Padding the panel by the full toolbar height keeps content below the status bar
             // area.
@@ -164,7 +164,7 @@ namespace TelleTix.Views
                 HorizontalOptions = LayoutOptions.Center;
 
                 var image = new Image();
-                image.SetBinding(Image.SourceProperty, nameof(WorkAreaMenuItemViewModel.IconImageSource));
+                image.SetBinding(Image.SourceProperty, nameof(TopMenuItem.IconImageSource));
                 image.Aspect = Aspect.AspectFit;
 
                 image.HeightRequest = image.WidthRequest = 30;
@@ -187,7 +187,7 @@ namespace TelleTix.Views
                     HorizontalOptions = LayoutOptions.End,
                     VerticalOptions = LayoutOptions.Start
                 };
-                alert.SetBinding(IsVisibleProperty, path: nameof(WorkAreaMenuItemViewModel.HasNotifications));
+                alert.SetBinding(IsVisibleProperty, path: nameof(TopMenuItem.HasNotifications));
 
                 RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
                 // A single star cell lets the frame and badge stack in the same place.
@@ -199,11 +199,11 @@ namespace TelleTix.Views
                 };
                 // Touch effect swaps between normal and pressed backgrounds and runs the bound
                 // Command.
-                TouchEffectHelper.AddTouchEffect(innerFrame, GuiHelper.Colors.GetAppSpecific().TopToolbarButtonBackground, GuiHelper.Colors.GetAppSpecific().TopToolbarPressedButtonBackground, nameof(ToolbarItemViewModel.Command));
+                TouchEffectHelper.AddTouchEffect(innerFrame, GuiHelper.Colors.GetAppSpecific().TopToolbarButtonBackground, GuiHelper.Colors.GetAppSpecific().TopToolbarPressedButtonBackground, nameof(TopMenuItem.Command));
 
-                Add(innerFrame, column: 0, row: 0);
+                this.Add(innerFrame, column: 0, row: 0);
                 // Added after the frame so the badge draws on top.
-                Add(alert, column: 0, row: 0);
+                this.Add(alert, column: 0, row: 0);
             }
         }
     }

@@ -55,7 +55,7 @@ namespace TelleTix.ViewModels.Login
                     // shows the invalid-scan toast.
                     if (!String.IsNullOrEmpty(data.Parameters.GetValue("token")) && Guid.TryParse(data.Parameters["token"], out var guid))
                     {
-                        await Resolver.Resolve<ViewModelNavigation>().PushAsync<LoginToken>(action: (vm, p) =>
+                        await Resolver.Resolve<ViewModelNavigation>().PushAsync<LoginToken>(activateAction: (vm, p) =>
                         {
                             vm.Token = guid;
                         }).ConfigureAwait(false);
@@ -83,7 +83,7 @@ namespace TelleTix.ViewModels.Login
             var vendorCheckResult = await _vc.GetCheck(_vendorCheckNonce).ConfigureAwait(true);
             if (vendorCheckResult != null)
             {
-                req.VendorCheck = new TalvoTorWebModelsVendorCheckModel(type: vendorCheckResult.Type, data: vendorCheckResult.Data);
+                req.VendorCheck = new TalvoTorWebModelsVendorCheckModel(Type: vendorCheckResult.Type, Data: vendorCheckResult.Data);
             }
 
             var r = await NoUserModel.Instance.Execute(req).ConfigureAwait(true);

@@ -14,6 +14,14 @@ namespace TelleTix.ViewModels.Registration
     /// </summary>
     public class RegisteredUserPickerListItem : PickerListItem
     {
+        /// <summary>
+        /// The account's nick over its ID; it is found by either, and tapping it hands on the ID.
+        /// </summary>
+        public RegisteredUserPickerListItem(TalvoTorWebModelsRegistrationRegistrationUser user, System.Action<string> onSelect)
+            : base(user.Nick, user.Wmid, user.Wmid, new[] { user.Nick?.ToUpperInvariant(), user.Wmid }, null, onSelect)
+        {
+        }
+
         FormattedString _wmidDescriptionFormatted;
 
         public FormattedString WmidDescriptionFormatted

@@ -20,12 +20,12 @@ namespace TelleTix.Views.Layout
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Center
             };
-            iconImage.SetBinding(CachedImage.SourceProperty, $"{nameof(MenuPages.PageData.IconSource)}");
+            iconImage.SetBinding(CachedImage.SourceProperty, $"{nameof(ViewModels.Layout.MenuItem.IconSource)}");
 
             var actionImage = new ActionImageFrame(
-                width: imageSize,
-                content: iconImage,
-                iconSourcePropertyName: $"{nameof(MenuPages.PageData.IconSource)}")
+                imageSize,
+                iconImage,
+                $"{nameof(ViewModels.Layout.MenuItem.IconSource)}")
             {
                 HorizontalOptions = LayoutOptions.Center,
                 Margin = TappableViewCell.ListImageMargin
@@ -41,7 +41,7 @@ namespace TelleTix.Views.Layout
                 FontFamily = TelleTixFonts.FontFamilyBold,
                 Margin = new Thickness(0, TextVerticalPadding),
             };
-            label.SetBinding(Label.TextProperty, $"{nameof(MenuPages.PageData.Title)}");
+            label.SetBinding(Label.TextProperty, $"{nameof(ViewModels.Layout.MenuItem.Title)}");
 
             var notificationLayout = new TelleTixNotificationLayout("NotificationsCount")
             {

@@ -21,14 +21,14 @@ namespace TelleTix.Views.Layout
     {
         public TelleTixUserInfoMenuCollapsableCell()
         {
-            SetBinding(CommandProperty, "NavigateCommand");
+            this.SetBinding(CommandProperty, "NavigateCommand");
             var collapsedMenu = new CollapsedUserInfoMenuItemView();
             // The two views are bound to opposite values of IsCollapsed, so exactly one is visible
             // at a time.
-            collapsedMenu.SetBinding(IsVisibleProperty, "IsCollapsed");
+            collapsedMenu.SetBinding(VisualElement.IsVisibleProperty, "IsCollapsed");
 
             var notCollapsedMenu = new UserInfoMenuItemView();
-            notCollapsedMenu.SetBinding(IsVisibleProperty, "IsCollapsed",
+            notCollapsedMenu.SetBinding(VisualElement.IsVisibleProperty, "IsCollapsed",
                 converter: InstancedValueConverter<NotConverter>.Instance);
             var grid = new Grid();
             // Both views share the same cell of the grid; only the visible one takes space.
@@ -95,14 +95,14 @@ namespace TelleTix.Views.Layout
     {
         public TelleTixMenuCollapsableCell()
         {
-            SetBinding(CommandProperty, "NavigateCommand");
+            this.SetBinding(CommandProperty, "NavigateCommand");
             var collapsedMenu = new CollapsedMenuItemView();
-            collapsedMenu.SetBinding(IsVisibleProperty, "IsCollapsed");
+            collapsedMenu.SetBinding(VisualElement.IsVisibleProperty, "IsCollapsed");
             
             var notCollapsedMenu = new MenuItemView();
             // NotConverter inverts IsCollapsed, so the full view shows only while the menu is
             // expanded.
-            notCollapsedMenu.SetBinding(IsVisibleProperty, "IsCollapsed", converter: InstancedValueConverter<NotConverter>.Instance);
+            notCollapsedMenu.SetBinding(VisualElement.IsVisibleProperty, "IsCollapsed", converter: InstancedValueConverter<NotConverter>.Instance);
 
             var grid = new Grid();
             grid.Children.Add(collapsedMenu);
@@ -172,7 +172,7 @@ namespace TelleTix.Views.Layout
                 TranslationX = 7;
                 TranslationY = -5;
                 // Hidden when the count is zero, so no empty badge appears.
-                this.SetBinding(IsVisibleProperty, Source, converter: InstancedValueConverter<NotZeroConverter>.Instance);
+                this.SetBinding(VisualElement.IsVisibleProperty, Source, converter: InstancedValueConverter<NotZeroConverter>.Instance);
 
                 var tx = new Label
                 {

@@ -16,7 +16,7 @@ namespace TelleTix.Views.Login
     public class Start : PageBase
     {
         private static readonly DataTemplate ActionListItemCell =
-            new DataTemplate(() => new LoginMethodListItemCell(ListItemImageSize));
+            new DataTemplate(() => new LoginMethodListItemCell(GuiHelper.Styling.ListItemImageSize));
 
         public static readonly DataTemplate GroupHeaderTemplate = new DataTemplate(typeof(TelleTixGroupHeaderCell));
 
@@ -247,7 +247,7 @@ namespace TelleTix.Views.Login
                 BorderColor = GuiHelper.Colors.Accent,
                 BorderWidth = 2,
                 HeightRequest = AdaptSize(40),
-                FontSize = FormButtonFontSize,
+                FontSize = GuiHelper.Styling.FormButtonFontSize,
                 FontFamily = TelleTixFonts.FontFamilyBold,
                 Padding = new Thickness(15, 0),
             };
