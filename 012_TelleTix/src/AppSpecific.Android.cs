@@ -99,7 +99,7 @@ namespace TelleTix
 			// This visibility is only the starting value; the binding set next overrides it
 			// whenever the context exposes FabMenuVisible.
 			fab.IsVisible = true;
-			fab.SetBinding(Xamarin.Forms.VisualElement.IsVisibleProperty, "FabMenuVisible");
+			fab.SetBinding(Xamarin.Forms.VisualElement.IsVisibleProperty, new Xamarin.Forms.Binding("FabMenuVisible"));
 			return fab;
 		};
 

@@ -54,6 +54,8 @@ namespace TelleTix
         protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            // Pushes are shown on this channel.
+            CreateNotificationChannel(Android.Provider.Settings.System.DefaultNotificationUri, TelleTix.Push.NotificationHelper.NotificationChannelId, "TelleTix");
 
             try
             {
@@ -123,6 +125,18 @@ namespace TelleTix
             {
                 Logger.Exception(this, ex);
             }
+        }
+
+        /// <summary>
+        /// Has the app's home-screen widgets drawn again once their settings are saved: the update
+        /// broadcast goes to the app's widget provider.
+        /// </summary>
+        public static void UpdateWidget(bool settingsChanged, bool reload)
+        {
+            var intent = new Intent(AppWidgetManager.ActionAppwidgetUpdate);
+            intent.PutExtra("settingsChanged", settingsChanged);
+            intent.PutExtra("reload", reload);
+            Application.Context.SendBroadcast(intent);
         }
 
         /// <summary>

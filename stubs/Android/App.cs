@@ -64,6 +64,8 @@ namespace Android.Content
 		public abstract Java.IO.File CacheDir { get; }
 		public abstract Java.Lang.Object GetSystemService(string name);
 		public abstract void StartActivity(Intent intent);
+		/// <summary>This device runs no broadcast receivers (its home screen holds no widgets): a broadcast reaches no one.</summary>
+		public virtual void SendBroadcast(Intent intent) { }
 		public abstract ComponentName StartService(Intent service);
 		public abstract ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode);
 		public abstract Stream OpenFileInput(string name);
@@ -848,6 +850,7 @@ namespace Android.Appwidget
 	public static class AppWidgetManager
 	{
 		public const string ActionAppwidgetConfigure = "android.appwidget.action.APPWIDGET_CONFIGURE";
+		public const string ActionAppwidgetUpdate = "android.appwidget.action.APPWIDGET_UPDATE";
 		public const string ExtraAppwidgetId = "appWidgetId";
 		public const int InvalidAppwidgetId = 0;
 	}

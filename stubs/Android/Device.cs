@@ -133,6 +133,11 @@ namespace Android.Provider
 	{
 		public const string ActionAppNotificationSettings = "android.settings.APP_NOTIFICATION_SETTINGS";
 		public const string ExtraAppPackage = "android.provider.extra.APP_PACKAGE";
+
+		public static class System
+		{
+			public static Android.Net.Uri DefaultNotificationUri { get; } = Android.Net.Uri.Parse("content://settings/system/notification_sound");
+		}
 	}
 
 	public static class ContactsContract

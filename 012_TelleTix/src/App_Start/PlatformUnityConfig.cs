@@ -3,6 +3,7 @@ using App.Core.Contacts;
 using App.Core.DevicePlatform;
 using App.Core.FilePicker;
 using App.Core.Fonts;
+using App.Core.Push;
 using App.Droid.Contacts;
 using App.Droid.Gui;
 using App.Droid.Services;
@@ -38,6 +39,8 @@ namespace TelleTix.App_Start
 			container.Register<IFilePicker, EssentialsFilePicker>();
 			container.Register<IFileDownloader, FileDownloader>();
 			container.Register<IContactService, DroidContactService>().AsSingleton();
+			// Sign-in and the push handlers register this device's token with FCM's service.
+			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using TelleTix.Controls;
+using App.Controls;
 
 namespace TelleTix.Cells
 {

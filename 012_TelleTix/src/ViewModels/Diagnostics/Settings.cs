@@ -1,6 +1,7 @@
 namespace TelleTix.ViewModels.Diagnostics
 {
     using Api.Core;
+    using TelleTix.Core;
     using global::App.Core.DevicePlatform;
     using global::App.Core.Security;
     using global::App.Core.Settings;

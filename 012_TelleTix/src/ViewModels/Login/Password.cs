@@ -37,6 +37,36 @@ namespace TelleTix.ViewModels.Login
         public string Wmid { get; set; }
         public string Pwd { get; set; }
 
+        /// <summary>
+        /// The login (WMID, phone or email; the accounts signed in on this device are offered) and
+        /// the password; the captcha joins the form when the server asks for one.
+        /// </summary>
+        public Password(AppModel model, VendorCheckHelper vc, global::App.Core.Settings.ICommonClientSettings cs, global::App.Core.Security.UserManager um)
+        {
+            _model = model;
+            _vc = vc;
+            _cs = cs;
+            Title = SR.Login_Password_Title;
+            SubmitButtonText = SR.Login_Password_Login;
+
+            _wmid = new HintTextField
+            {
+                Placeholder = SR.Login_Password_Login_Hint,
+                Title = SR.Login_Password_Wmid_SelectorTitle,
+                ButtonText = SR.Login_Password_Wmid_ButtonText
+            };
+            _wmid.UpdateValues(um.LoggedWmids.Select(x => new PickerListItem(x, null, x, new[] { x }, null, OnWmidSelect)));
+            _password = new InputField { Placeholder = SR.Login_Password_Password, IsPassword = true };
+            _password.Changed += Password_Changed;
+            _captcha = new InlineCaptcha(global::App.Core.NoUserModel.Instance) { Visible = false };
+            AddField(_wmid);
+            AddField(_password);
+
+            // The device check runs while the user types, and the sign-in waits for it.
+            _vendorCheckNonce = Guid.NewGuid().ToString();
+            _vc.StartVendorCheck(_vendorCheckNonce);
+        }
+
 
         ToolbarItem _devMenu;
 

@@ -12,6 +12,7 @@ using TelleTix.Controls.Models.DetailsFields;
 using Xamarin.CommunityToolkit.Extensions;
 using Resx;
 using IO.Swagger.Model;
+using IO.Swagger.Client;
 
 namespace TelleTix.ViewModels.Market
 {    
@@ -38,7 +39,7 @@ namespace TelleTix.ViewModels.Market
             var items = await _user.Market.GetSeller(SellerId).Get(mode).ConfigureAwait(true);
             // A null seller is raised as an ApiException, so it surfaces through the same error
             // path as a failed request.
-            _item = items ?? throw new ApiException(new HttpRequestException(), "Item is empty");
+            _item = items ?? throw new ApiException(0, "Item is empty");
 
             // Not awaited, so base.LoadData may still be running when this method returns.
             base.LoadData(mode);

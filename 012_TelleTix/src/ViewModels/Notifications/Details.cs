@@ -55,8 +55,7 @@ namespace TelleTix.ViewModels.Notifications
 
             // The date is shown in local time and can be copied.
             Fields.Add(new DetailsField(
-                Resx.SR.Notifications_Details_Date, Item.Created.FormatLocal(), needCopy: true,
-                showSpecCharMark: false));
+                Resx.SR.Notifications_Details_Date, Item.Created.FormatLocal(), isCopyable: true));
 
             MarkRead();
         }

@@ -58,7 +58,7 @@ namespace TelleTix.ViewModels.QrCode
             // digits.
             if (Regex.IsMatch(text, @"^[ZRXGULVKYEBCDHPFTS]\d{12}$", RegexOptions.Compiled))
             {
-                await _nav.PushAsync<Index>((vm, page) => vm.DataSource = new WmToPurseDataSource { ToPurse = text }, animated: false).ConfigureAwait(false);
+                await _nav.PushAsync<WmToPurse.Index>((vm, page) => vm.DataSource = new WmToPurseDataSource { ToPurse = text }, animated: false).ConfigureAwait(false);
                 return true;
             }
 

@@ -17,6 +17,8 @@ using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode
 {
+	using Pay = TelleTix.ViewModels.Telepay.Pay;
+
 	/// <summary>
 	/// Utility bill from a payment QR code; the service name and the "ЖКУ" word in Name must both
 	/// match.

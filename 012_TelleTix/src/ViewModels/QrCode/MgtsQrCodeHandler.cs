@@ -6,6 +6,8 @@ using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode
 {
+	using Pay = TelleTix.ViewModels.Telepay.Pay;
+
 	/// <summary>
 	/// Handles ST0001 QR payloads from MGTS, recognised by payee INN. Any other INN returns false
 	/// so later handlers in the scan list can try the code.

@@ -6,6 +6,8 @@ using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode
 {
+	using Pay = TelleTix.ViewModels.Telepay.Pay;
+
 	/// <summary>
 	/// Parses a 25-digit barcode laid out as 3 digits, an 8-digit payer id, a month 01–12, 1 digit,
 	/// a 7-digit amount in kopecks, and 2 + 2 digits.

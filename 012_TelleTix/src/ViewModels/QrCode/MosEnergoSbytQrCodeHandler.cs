@@ -8,6 +8,8 @@ using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode
 {
+	using Pay = TelleTix.ViewModels.Telepay.Pay;
+
 	/// <summary>
 	/// Accepts only QR codes whose PayeeINN matches. The personal account must be exactly 10
 	/// digits, or false is returned.

@@ -5,6 +5,8 @@ using TelleTix.ViewModels.Telepay;
 
 namespace TelleTix.ViewModels.QrCode
 {
+	using Pay = TelleTix.ViewModels.Telepay.Pay;
+
 	/// <summary>
 	/// Matches 60-digit codes that start with 182. The payer id is the first 20 digits, and no
 	/// amount is passed, so the form opens without one.

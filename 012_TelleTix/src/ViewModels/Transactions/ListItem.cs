@@ -30,6 +30,23 @@ namespace TelleTix.ViewModels.Transactions
         public DateTime Date { get; set; }
         public TimeSpan RemainsTillCreditEnd { get; set; }
         public TalvoTorWebModelsTransactionsTransaction Item { get; set; }
+
+        /// <summary>
+        /// The correspondent's icon and name over the signed amount and the purpose.
+        /// </summary>
+        public ListItem(QuaritroUserModel user, TalvoTorWebModelsTransactionsTransaction p)
+        {
+            Id = p.Id;
+            SystemId = p.SystemId;
+            Date = p.CreateDate;
+            Item = p;
+            ImagePath = ImageExtensions.GetCorrIcon(p.CorrWmid);
+            DateText = p.CreateDate.LocalPrettify();
+            FormattedTextFunc = () => p.GetCorrListItemTitle();
+            var amount = global::App.Utils.Extensions.StringFormatExtensions.Format(p.Amount);
+            Details = $"{(p.IsIncome ? "+" : "-")}{amount} {p.Purpose}";
+        }
+
         /// <summary>
         /// Two rows are the same payment when both Id and SystemId match.
         /// </summary>

@@ -7,13 +7,19 @@ namespace App.Core.Validation
     /// </summary>
     public class RegexValidator : ValidationRule<string>
     {
-        private readonly Regex _regex;
+        private Regex _regex;
         private readonly bool _required;
 
         public RegexValidator(string pattern, string message, bool required = false) : base(message)
         {
             _regex = new Regex(pattern);
             _required = required;
+        }
+
+        /// <summary>The pattern becomes this one, e.g. once the expected answer's length is known.</summary>
+        public void SetRegex(string pattern)
+        {
+            _regex = new Regex(pattern);
         }
 
         protected override bool IsValid(string value)
