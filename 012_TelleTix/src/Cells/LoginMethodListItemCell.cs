@@ -1,6 +1,7 @@
 using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
+using TelleTix.ViewModels;
 using Xamarin.Forms;
 
 namespace TelleTix.Cells

@@ -3,6 +3,8 @@ using TelleTix.Controls;
 using TelleTix.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using DetailDataItemWithImage = TelleTix.ViewModels.PickerListItem;
+using NavigationItem = TelleTix.ViewModels.PickerListItem;
 
 namespace TelleTix.Cells
 {
@@ -20,7 +22,7 @@ namespace TelleTix.Cells
 
             var imageSize = GuiHelper.Styling.ListItemImageSize;
             var image = new ListItemCachedImage(imageSize, 0);
-            var actionImageFrame = new ActionImageFrame(imageSize, image, source: nameof(DetailDataItemWithImage.ImagePath))
+            var actionImageFrame = new ActionImageFrame(imageSize, image, nameof(DetailDataItemWithImage.ImagePath))
             {
                 VerticalOptions = LayoutOptions.Start,
                 Margin = TappableViewCell.ListImageMargin

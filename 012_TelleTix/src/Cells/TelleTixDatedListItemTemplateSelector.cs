@@ -7,6 +7,7 @@ using TelleTix.Pages;
 using TelleTix.Views;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
+using TelleTixDatedListItemViewModel = TelleTix.ViewModels.DetailsListItemBase;
 
 namespace TelleTix.Cells
 {

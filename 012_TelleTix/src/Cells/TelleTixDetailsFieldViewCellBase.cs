@@ -1,3 +1,4 @@
+using App.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls;
 

@@ -7,6 +7,7 @@ using FFImageLoading.Work;
 using TelleTix.Converters;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;
+using IContentsItemVm = TelleTix.ViewModels.WmFiles.ListItem;
 
 namespace TelleTix.Cells
 {

@@ -9,6 +9,8 @@ using TelleTix.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
+using NavigationItem = TelleTix.ViewModels.ActionListItem;
+using ICanHaveDetails = TelleTix.ViewModels.DetailsListItemBase;
 
 namespace TelleTix.Cells
 {
@@ -150,8 +152,8 @@ namespace TelleTix.Cells
         protected View CreateNotificationBagde()
         {
             var imageIcon = new Controls.TelleTixNotificationLayout(
-                countBinding: nameof(NavigationItem.Notifications),
-                levelBinding: nameof(NavigationItem.NotificationsLevel)
+                nameof(NavigationItem.Notifications),
+                nameof(NavigationItem.NotificationsLevel)
                 )
             {
                 Margin = 0,

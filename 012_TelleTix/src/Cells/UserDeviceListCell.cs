@@ -4,6 +4,7 @@ using TelleTix.Controls;
 using TelleTix.Converters;
 using Xamarin.Forms;
 using static App.Core.Extensions.ColorExtensions;
+using UserDevicesItemShortViewModel = TelleTix.ViewModels.UserDevices.ListItem;
 
 namespace TelleTix.Cells
 {

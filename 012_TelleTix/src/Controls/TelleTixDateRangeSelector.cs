@@ -3,6 +3,7 @@ using static TelleTix.GuiHelper;
 using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using System;
+using Xamarin.Forms;
 
 namespace TelleTix.Controls
 {

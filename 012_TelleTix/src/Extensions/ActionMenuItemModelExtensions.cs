@@ -13,20 +13,20 @@ namespace TelleTix.Extensions
     public static class ActionMenuItemModelExtensions
     {
         /// <summary>
-        /// Url and UrlFullSize build the same item, and icon sizing is decided separately by
+        /// OuterUrl and QuaritroProtocolUrl build the same item, and icon sizing is decided separately by
         /// IconUrlFullSize. Any kind not listed here yields null.
         /// </summary>
         public static DetailsListItemBase ToActionItem(this TalvoTorWebModelsPurseActionsActionMenuItemModel m)
         {
-            switch (m.Kind)
+            switch ((global::Api.Core.ActionMenuKind)m.Kind)
             {
-                case global::Api.Core.ActionMenuKind.Url:
+                case global::Api.Core.ActionMenuKind.OuterUrl:
                     return GetUrlItem(m);
-                case global::Api.Core.ActionMenuKind.UrlFullSize:
+                case global::Api.Core.ActionMenuKind.QuaritroProtocolUrl:
                     return GetUrlItem(m);
                 case global::Api.Core.ActionMenuKind.AppPage:
                     return GetItemForAppPage(m);
-                case global::Api.Core.ActionMenuKind.Menu:
+                case global::Api.Core.ActionMenuKind.SubMenu:
 
                     // Children are converted recursively and unusable ones are dropped. A submenu
                     // whose children all drop out is hidden rather than shown empty.

@@ -1,3 +1,4 @@
+using Api.Portable.Core;
 using App;
 using IO.Swagger.Model;
 using System.Runtime.CompilerServices;
@@ -12,6 +13,17 @@ namespace TelleTix.Extensions
         /// </summary>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static Span GetCorrLevelsSpan(this TalvoTorWebModelsRegistrationRegistrationUser x, SpanStyle style, bool desc = false) => x.BL.GetCorrLevelsSpan(x.TL, x.GetCreditLevel(), style, desc);
+
+        /// <summary>
+        /// "BL/TL" in the style's font and size, coloured by the credit level; with desc, after the
+        /// "BL / TL" caption.
+        /// </summary>
+        public static Span GetCorrLevelsSpan(this int bl, int tl, CreditLevel level, SpanStyle style, bool desc = false)
+        {
+            var span = style.CreateSpan(desc ? $"{Resx.SR.Correspondent_Details_Profile_BlTl}: {bl}/{tl}" : $"{bl}/{tl}");
+            span.TextColor = QuaritroStyling.GetBlColor(level);
+            return span;
+        }
 
         /// <summary>
         /// The text as a plain span, in the look of the label it is shown in.

@@ -8,14 +8,13 @@ namespace TelleTix.Extensions
     public static class IFileDownloaderExtensions
     {
         /// <summary>
-        /// Same call as Download except the last argument is true; only the argument name on the
-        /// other overload says what that flag means.
+        /// Same call as Download except that the file goes to the cache (cache: true).
         /// </summary>
         public static Task<DownloadResult> DownloadToCache(
             this IFileDownloader downloader, FileDetails file)
             => downloader.Download(file.DownloadUrl, file.FileName, file.Size, true);
 
         public static Task<DownloadResult> Download(this IFileDownloader downloader, FileDetails file)
-            => downloader.Download(file.DownloadUrl, file.FileName, file.Size, withProgress: false);
+            => downloader.Download(file.DownloadUrl, file.FileName, file.Size, cache: false);
     }
 }

@@ -34,7 +34,7 @@ namespace TelleTix.Extensions
 						return;
 					}
 
-					progress.UpdateProgress(percent);
+					progress.PercentComplete = percent;
 				}).ConfigureAwait(true);
 			}
 			catch (OperationCanceledException)

@@ -21,7 +21,17 @@ namespace Rg.Plugins.Popup.Pages
         public static readonly BindableProperty BackgroundInputTransparentProperty =
             BindableProperty.Create(nameof(BackgroundInputTransparent), typeof(bool), typeof(PopupPage), false);
 
+        public static readonly BindableProperty KeyboardOffsetProperty =
+            BindableProperty.Create(nameof(KeyboardOffset), typeof(double), typeof(PopupPage), 0d);
+
         public event EventHandler BackgroundClicked;
+
+        /// <summary>The height of the on-screen keyboard under the page, set by the platform; this device shows none.</summary>
+        public double KeyboardOffset
+        {
+            get => (double)GetValue(KeyboardOffsetProperty);
+            private set => SetValue(KeyboardOffsetProperty, value);
+        }
 
         public bool IsAnimationEnabled
         {

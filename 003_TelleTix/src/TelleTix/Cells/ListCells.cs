@@ -162,7 +162,7 @@ namespace TelleTix.Cells
 
 	public class ListItemCachedImage : MyCachedImage
 	{
-		public ListItemCachedImage(double size, Thickness margin)
+		public ListItemCachedImage(double size, Thickness margin = default)
 		{
 			VerticalOptions = LayoutOptions.Center;
 			HeightRequest = size;

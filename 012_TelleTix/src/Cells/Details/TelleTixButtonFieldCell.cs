@@ -2,6 +2,7 @@ using App.Core.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Models;
+using TelleTixButtonFieldModel = TelleTix.Controls.Models.DetailsFields.ButtonField;
 
 namespace TelleTix.Cells.Details
 {

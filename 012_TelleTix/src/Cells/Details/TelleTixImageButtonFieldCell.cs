@@ -1,6 +1,7 @@
 using App.Core.Controls;
 using TelleTix.Core;
 using TelleTix.Core.Theming;
+using Xamarin.Forms;
 
 namespace TelleTix.Cells.Details
 {

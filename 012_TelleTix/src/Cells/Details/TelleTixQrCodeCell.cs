@@ -2,6 +2,7 @@ using App.Core.Controls;
 using TelleTix.Controls;
 using TelleTix.Converters;
 using ZXing;
+using Xamarin.Forms;
 namespace TelleTix.Cells.Details
 {
 	/// <summary>

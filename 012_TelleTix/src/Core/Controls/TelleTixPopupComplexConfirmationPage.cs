@@ -111,7 +111,7 @@ namespace TelleTix.Core.Controls
             };
 
 
-            var lyt = new Stack(l, inputFrame)
+            var lyt = new VerticalStack(l, inputFrame)
                 {
                     Margin = new Thickness(0, 5, 0, 0),
                     HorizontalOptions = LayoutOptions.Fill
@@ -127,7 +127,7 @@ namespace TelleTix.Core.Controls
         public TelleTixPopupComplexConfirmationPage(TelleTix.Core.Popup.ConfirmConfig cfg)
         {
             CloseWhenBackgroundIsClicked = cfg.CloseWhenBackgroundIsClicked;
-            var stack = new Stack();
+            var stack = new VerticalStack();
             stack.SetLegacySpacing();
             // An HTML title takes precedence over the plain title when both are set.
             if (cfg.HtmlTitle != null)

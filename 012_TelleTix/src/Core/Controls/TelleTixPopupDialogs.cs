@@ -152,10 +152,10 @@ namespace TelleTix.Core.Controls
 
                 var avatarAndAuthor = frame;
 
-                avatarAndAuthor.SetBinding(Frame.BorderColorProperty, nameof(MessageViewModel.IsMine),
+                avatarAndAuthor.SetBinding(Frame.BorderColorProperty, "IsMine",
                     converter: ReactionBorderColorConverter.Instance);
 
-                avatarAndAuthor.AddTouchEffect(Color.Transparent,Color.Transparent, nameof(MessageViewModel.NavigateCommand));
+                avatarAndAuthor.AddTouchEffect(Color.Transparent,Color.Transparent, nameof(DetailsListItemBase.NavigateCommand));
                 Content = avatarAndAuthor;
             }
 

@@ -59,7 +59,7 @@ namespace TelleTix.Core.Popup
                 FontSize = GuiHelper.Styling.ListItemDetailFontSize, FontFamily = GuiHelper.Styling.FontFamily, TextColor = GuiHelper.Colors.ListItemDetailTextColor,
                 LineBreakMode = LineBreakMode.WordWrap
             };
-            var notification = new TelleTix.Controls.TelleTixNotificationLayout();
+            var notification = new TelleTix.Controls.TelleTixNotificationLayout("Notifications");
 
             var textAndTitle = new VerticalStack(titleLabel, details) {VerticalOptions = LayoutOptions.Center};
 

@@ -65,11 +65,11 @@ namespace TelleTix.IncomingEvents.Handlers
 
             switch (type)
             {
-                case PushTypes.VideoPublished:
+                case PushTypes.VideoCallReminder:
                     await WmVideoRoomViewModel.OpenRoomModalWithPermissonsCheck(new PlainRoomInitData(wmkpn.VideoRoomId,true))
                         .ConfigureAwait(false);
                     break;
-                case PushTypes.CheckinTextRequest:
+                case PushTypes.GeoLocationRequest:
                     // A missing request leaves the message as only the separator and the send
                     // prompt.
                     var message = wmkpn.CheckinLocationRequest?.Message + "\n\n" + Resx.SR.Checkin_Request_Send;
@@ -84,7 +84,7 @@ namespace TelleTix.IncomingEvents.Handlers
                             ev.Notification.CheckinLocationRequest?.RefId ?? 0).ConfigureAwait(false);
                     }
                     break;
-                case PushTypes.NewMessage:
+                case PushTypes.CommonMessage:
                     // A video-call message opens the call screen instead of the chat; when calls
                     // are ignored it opens like an ordinary message.
                     if (wmkpn.IsVideoCall && !_sett.IgnoreVideoCalls)
@@ -117,14 +117,13 @@ namespace TelleTix.IncomingEvents.Handlers
                         await OpenMessagesPage(wmkpn.CorrWmid).ConfigureAwait(false);
                     }
                     break;
-                case PushTypes.NewInvoiceGroup:
                 case PushTypes.NewInvoice:
                     await _navigation
                         .PushAsync<TelleTix.ViewModels.Root.InvoicesRoot>(false)
                         .ConfigureAwait(false);
                     break;
-                case PushTypes.NewInvoiceSentGroup:
-                case PushTypes.NewInvoiceSent:
+                case PushTypes.PaidInvoice:
+                case PushTypes.DeclinedInvoice:
                     await _navigation
                         .PushAsync<TelleTix.ViewModels.Root.InvoicesRoot>((vm, _) =>
                         {
@@ -134,13 +133,13 @@ namespace TelleTix.IncomingEvents.Handlers
                         }, false)
                         .ConfigureAwait(false);
                     break;
-                case PushTypes.NewTransGroup:
-                case PushTypes.NewTrans:
+                case PushTypes.IncomingTransaction:
+                case PushTypes.IncomingTransactionFromUnknown:
                     await _navigation
                         .PushAsync<TransIndexType>(false)
                         .ConfigureAwait(false);
                     break;
-                case PushTypes.NewNotification:
+                case PushTypes.ServiceNotification:
                     // Marking the notification read is fire-and-forget on the thread pool, so the
                     // screen opens without waiting for the call.
                     System.Threading.ThreadPool.QueueUserWorkItem(async s =>

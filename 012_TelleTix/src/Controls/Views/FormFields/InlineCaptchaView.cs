@@ -5,6 +5,8 @@ namespace TelleTix.Controls.Views.FormFields
 	using global::App.Core.Controls;
 
 	using TelleTix.Controls.Models.FormFields;
+	using InlineImageCaptchaField = TelleTix.Controls.Models.FormFields.InlineCaptcha;
+	using CaptchaField = TelleTix.Controls.Models.FormFields.InlineCaptcha;
 	using static TelleTix.GuiHelper;
 
 	using Xamarin.Forms;
