@@ -1,6 +1,6 @@
-using App.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls;
+using App.Controls;
 
 namespace TelleTix.Cells
 {

@@ -31,12 +31,11 @@ namespace TelleTix.Core
 
         /// <summary>
         /// Binds the command to a property path on the BindingContext, and binds the parameter to
-        /// the context itself. addRipple turns on the platform's own (ripple) animation. Unless
-        /// allwaysActive, the view takes no touches while disabled.
+        /// the context itself. Unless allwaysActive, the view takes no touches while disabled.
         /// </summary>
-        public static void AddTouchEffect(this View v, Color bg, Color pressed, string commandName, double scale = 1.0, bool addRipple = true, bool allwaysActive = true)
+        public static void AddTouchEffect(this View v, Color bg, Color pressed, string commandName, double scale = 1.0, bool native = true, bool allwaysActive = true)
         {
-            AddEffect(v, bg, pressed, scale, addRipple);
+            AddEffect(v, bg, pressed, scale, native);
             v.SetBinding(TouchEffect.TouchEff.CommandProperty, commandName);
             v.SetBinding(TouchEffect.TouchEff.CommandParameterProperty, ".");
             if (!allwaysActive)

@@ -2,7 +2,7 @@ using App.Core.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Models;
-using TelleTixButtonFieldModel = TelleTix.Controls.Models.DetailsFields.ButtonField;
+using TelleTixButtonFieldModel = TelleTix.Controls.TelleTixButtonField;
 
 namespace TelleTix.Cells.Details
 {

@@ -36,7 +36,7 @@ namespace TelleTix.Cells.Details
 							   GuiHelper.Colors.GetAppSpecific().FabPressedColor,
 							   "Command",
 							   1,
-							   addRipple: true);
+							   native: true);
 			result.Padding = 10;
 			return result;
 		}
