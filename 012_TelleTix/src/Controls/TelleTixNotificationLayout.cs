@@ -28,7 +28,7 @@ namespace TelleTix.Controls
             IsVisible = false;
 
             this.SetBinding(IsVisibleProperty,
-                b,
+                path: b,
                 converter: InstancedValueConverter<NotZeroConverter>.Instance);
             var label = new Label()
             {

@@ -13,12 +13,12 @@ namespace TelleTix.Extensions
     public static class ActionMenuItemModelExtensions
     {
         /// <summary>
-        /// OuterUrl and QuaritroProtocolUrl build the same item, and icon sizing is decided separately by
+        /// Outer and quaritro:// links build the same item, and icon sizing is decided separately by
         /// IconUrlFullSize. Any kind not listed here yields null.
         /// </summary>
         public static DetailsListItemBase ToActionItem(this TalvoTorWebModelsPurseActionsActionMenuItemModel m)
         {
-            switch ((global::Api.Core.ActionMenuKind)m.Kind)
+            switch ((global::Api.Core.ActionMenuKind)(int)m.Kind)
             {
                 case global::Api.Core.ActionMenuKind.OuterUrl:
                     return GetUrlItem(m);

@@ -1,4 +1,3 @@
-using Api.Portable.Core;
 using App;
 using IO.Swagger.Model;
 using System.Runtime.CompilerServices;
@@ -15,12 +14,11 @@ namespace TelleTix.Extensions
         public static Span GetCorrLevelsSpan(this TalvoTorWebModelsRegistrationRegistrationUser x, SpanStyle style, bool desc = false) => x.BL.GetCorrLevelsSpan(x.TL, x.GetCreditLevel(), style, desc);
 
         /// <summary>
-        /// "BL/TL" in the style's font and size, coloured by the credit level; with desc, after the
-        /// "BL / TL" caption.
+        /// "BL / TL" in the colour of the credit level; desc puts the "BL / TL" caption before it.
         /// </summary>
-        public static Span GetCorrLevelsSpan(this int bl, int tl, CreditLevel level, SpanStyle style, bool desc = false)
+        public static Span GetCorrLevelsSpan(this int bl, int tl, Api.Portable.Core.CreditLevel level, SpanStyle style, bool desc = false)
         {
-            var span = style.CreateSpan(desc ? $"{Resx.SR.Correspondent_Details_Profile_BlTl}: {bl}/{tl}" : $"{bl}/{tl}");
+            var span = style.CreateSpan(desc ? $"{Resx.SR.Correspondent_Details_Profile_BlTl}: {bl} / {tl}" : $"{bl} / {tl}");
             span.TextColor = QuaritroStyling.GetBlColor(level);
             return span;
         }

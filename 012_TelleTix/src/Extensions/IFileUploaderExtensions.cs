@@ -214,8 +214,8 @@ namespace TelleTix.Extensions
                 // The popup may decline the upload; the comment it returns goes up as the file
                 // description.
                 var result = await Resolver.Resolve<ITelleTixPopupDialogs>().AskFileConfirmation(file, stream);
-                confirmUpload = result.upload;
-                comments = result.comments;
+                confirmUpload = result.Item1;
+                comments = result.Item2;
             }
 
             if (confirmUpload)

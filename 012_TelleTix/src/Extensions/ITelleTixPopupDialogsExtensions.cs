@@ -30,7 +30,7 @@ namespace TelleTix.Extensions
         /// start after the dialog. A preview copy is made only for files that can be previewed;
         /// otherwise no image is shown.
         /// </summary>
-        public static async Task<(bool upload, string comments)> AskFileConfirmation(
+        public static async Task<(bool, string)> AskFileConfirmation(
             this ITelleTixPopupDialogs pd, FileData file, Stream s)
         {
             Stream? imageStream = null;
