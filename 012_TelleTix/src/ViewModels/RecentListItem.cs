@@ -195,7 +195,8 @@ namespace TelleTix.ViewModels
 
 		protected override Task Navigate()
 		{
-			return Navigation.PushAsync<ChatIndexType>((v, page) => v.DataSource = new ChatInitDataSource(Wmid, Nick), false);
+			var text = (Navigation.Current as Messages.Index)?.Text;
+			return Navigation.PushAsync<ChatIndexType>((v, page) => v.DataSource = new ChatInitDataSource(Wmid, Nick) { Text = text }, false);
 		}
 
 		public override bool Equals(object obj)

@@ -165,7 +165,7 @@ namespace TelleTix.IncomingEvents.Handlers
                     else
                     {
                         await _navigation
-                            .PushAsync<List>(false)
+                            .PushAsync<TelleTix.ViewModels.Notifications.List>(false)
                             .ConfigureAwait(false);
                     }
 

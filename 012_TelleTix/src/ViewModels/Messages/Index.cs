@@ -44,6 +44,11 @@ namespace TelleTix.ViewModels.Messages
     {
         private readonly TopMenuItem _notificationTopToolbarItem;
 
+        /// <summary>
+        /// Shared text put into the input of the chat opened from this list.
+        /// </summary>
+        public string Text { get; set; }
+
         public Index(AppModel model, QuaritroUserModel user, BottomMenuHelper bm, IDevicePlatform device) : base(model, user)
         {
             TopToolbarLeftItem = new TopMenuItem
