@@ -45,6 +45,8 @@ namespace TelleTix.ServerStandIn
 			public List<TalvoTorWebModelsWmFilesFolderContentModel> Files { get; set; } = new List<TalvoTorWebModelsWmFilesFolderContentModel>();
 			public List<TalvoTorWebModelsCaldeTorGroupViewModel> EventGroups { get; set; } = new List<TalvoTorWebModelsCaldeTorGroupViewModel>();
 			public HashSet<int> EventsRead { get; set; } = new HashSet<int>();
+			/// <summary>The chats this user's history was cleared of, for the app to drop what it cached.</summary>
+			public List<TalvoTorWebModelsRecentRemoveItemInfoModel> Removed { get; set; } = new List<TalvoTorWebModelsRecentRemoveItemInfoModel>();
 		}
 
 		/// <summary>A transfer from one purse to another; an invoice's payment names the invoice.</summary>
@@ -107,6 +109,8 @@ namespace TelleTix.ServerStandIn
 		public List<Message> Messages { get; set; } = new List<Message>();
 		/// <summary>The events feed, newest last, and the call rooms' states (accepted or rejected).</summary>
 		public List<TalvoTorWebModelsCaldeTorFeedItemModel> Feed { get; set; } = new List<TalvoTorWebModelsCaldeTorFeedItemModel>();
+		/// <summary>The comments of the events, oldest first.</summary>
+		public List<TalvoTorWebModelsCaldeTorDiscussDataViewModel> Comments { get; set; } = new List<TalvoTorWebModelsCaldeTorDiscussDataViewModel>();
 		public Dictionary<string, string> Rooms { get; } = new Dictionary<string, string>();
 		/// <summary>Exchange rates by the purse letters of the pair, "ZR": how many R one Z buys.</summary>
 		public Dictionary<string, double> Rates { get; set; } = new Dictionary<string, double>();
