@@ -61,6 +61,26 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public async Task An_issued_invoice_reaches_its_payer_and_once_paid_shows_paid_to_the_issuer()
+        {
+            await using var server = new StandInServer();
+            string alpha = await SignIn(server, "alpha", "alpha-pass-1"), beta = await SignIn(server, "beta", "beta-pass-2");
+
+            var id = await new TalvoTor.Api.Requests.OutgoingInvoices.CreateInvoiceRequest(0, new TalvoTorWebModelsOutgoingInvoicesCreateInvoiceModel(
+                Wmid: "100000000002", Description: "lamp", Amount: 12m, Purse: "Z100000000011")).Execute(new OutgoingInvoicesApi(server.Config(alpha)));
+            var incoming = await new TalvoTor.Api.Requests.IncomingInvoices.GetInvoicesBeforeRequest(DateTime.Now.AddMinutes(1), 10).Execute(new IncomingInvoicesApi(server.Config(beta)));
+            Assert.Equal(("lamp", 12m, TalvoTorWebModelsInvoice.StateEnum.NUMBER_0), incoming.Where(x => x.Id == id).Select(x => (x.Description, x.Amount, x.State)).Single());
+
+            var pay = new PayInvoiceApi(server.Config(beta));
+            var started = await new PayInvoiceInitiateRequest(new TalvoTorWebModelsPayInvoiceInitiatePayInvoiceModel(InvoiceId: id, FromPurse: "Z100000000021")).Execute(pay);
+            await new PayInvoiceCompleteRequest(started.OperationId).Execute(pay);
+
+            var paid = await new GetOutgoingInvoiceRequest(id).Execute(new OutgoingInvoicesApi(server.Config(alpha)));
+            Assert.Equal(TalvoTorWebModelsInvoice.StateEnum.NUMBER_1, paid.State);
+            Assert.Equal(162m, (await new GetPursesRequest().Execute(new PursesApi(server.Config(alpha)))).Single(p => p.PurseName == "Z100000000011").Amount);
+        }
+
+        [Fact]
         public async Task A_folder_is_made_renamed_and_deleted_in_the_users_files()
         {
             await using var server = new StandInServer();

@@ -1,5 +1,6 @@
 using System;
 using Api.Portable.Core;
+using IO.Swagger.Model;
 
 namespace TelleTix.Extensions
 {
@@ -23,6 +24,23 @@ namespace TelleTix.Extensions
         public static ConfirmationMethods ToConfirmationMethods(this Enum methods)
         {
             return (ConfirmationMethods)Convert.ToInt32(methods);
+        }
+
+        /// <summary>
+        /// The link that hands a sign-in confirmation to the external confirmation app (enum://,
+        /// opened on this device or shown as a QR code): the account and the challenge to answer.
+        /// </summary>
+        public static string GetEnumLoginLinkValue(this TalvoTorWebModelsConfirmationConfirmationInitiateResult res)
+        {
+            return $"enum://login?account={Uri.EscapeDataString(res.Account ?? "")}&challenge={Uri.EscapeDataString(res.Challenge ?? "")}";
+        }
+
+        /// <summary>
+        /// As GetEnumLoginLinkValue, for confirming a payment: the amount goes with it.
+        /// </summary>
+        public static string GetEnumTransLinkValue(this TalvoTorWebModelsConfirmationConfirmationInitiateResult res)
+        {
+            return $"enum://trans?account={Uri.EscapeDataString(res.Account ?? "")}&challenge={Uri.EscapeDataString(res.Challenge ?? "")}&amount={res.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
     }
 }

@@ -1,3 +1,4 @@
+using App.Utils.Extensions;
 using IO.Swagger.Model;
 using Xamarin.Forms;
 
@@ -82,6 +83,13 @@ namespace TelleTix.Extensions
         public static FormattedString GetCorrListItemTitle(this TalvoTorWebModelsInvoice x)
         {
             return GetCorrListItemTitle(x.CorrWmid, x.CorrNick);
+        }
+        /// <summary>
+        /// An invoice row's second line: its amount in the purse's currency, then what it is for.
+        /// </summary>
+        public static FormattedString GetCorrListItemDetails(this TalvoTorWebModelsInvoice x)
+        {
+            return new FormattedString { Spans = { new Span { Text = $"{x.Amount:F2} {x.IssuerPurse.GetCurrency()} " + x.Description.ReplaceNewLineWithSpace() } } };
         }
         public static FormattedString GetCorrListItemTitle(this TalvoTorWebModelsTransactionsTransaction x)
         {

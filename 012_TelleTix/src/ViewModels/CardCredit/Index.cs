@@ -1,3 +1,4 @@
+using SR = Resx.SR;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

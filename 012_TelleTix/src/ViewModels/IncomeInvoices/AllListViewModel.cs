@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Api.Core;
 using App.Core;
 using App.Core.Mvvm;
+using DynamicData;
 using DynamicData.Binding;
 using Resx;
 using TelleTix.Cells;
@@ -61,7 +62,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
             SetSourceItems(Model.Items.Connect()
                 .MyTransform(p => new ListItem(_user, p, Navigation), false)
                 .Distinct()
-                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.IssueDate),paginationSize:50));
+                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.IssueDate)));
             base.BindModel();
         }
         protected override async Task LoadData(ApiRequestMode mode)

@@ -62,7 +62,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
         protected override async Task LoadData(ApiRequestMode mode)
         {
             var invoice = await _user.IncomingInvoices.Get(Id, SystemId).ConfigureAwait(true);
-            _invoice = invoice ?? throw new App.Core.Exceptions.ViewModelInitException(SR.ViewModelInitException_DefaultMessage);
+            _invoice = invoice ?? throw new global::App.Core.Exceptions.ViewModelInitException(SR.ViewModelInitException_DefaultMessage);
 
             Fields.Clear();
             ToolbarItems.Clear();

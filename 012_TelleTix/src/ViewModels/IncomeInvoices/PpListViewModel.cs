@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Api.Core;
 using App.Extensions;
 using App.Utils;
+using DynamicData;
 using DynamicData.Binding;
 using Resx;
 using TelleTix.Cells;
@@ -71,7 +72,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
         protected override void BindModel()
         {
             SetSourceItems(Model.Items.Connect().MyTransform(x => new ListItem(_user, x, Navigation))
-                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.IssueDate), paginationSize:50)); ;
+                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.IssueDate))); ;
 
 
             // During the first request, a nonzero ResultFrom that differs from From becomes the

@@ -134,7 +134,7 @@ namespace TelleTix.ViewModels.Indx
     /// </summary>
     protected override Task Navigate() =>
       Item.WmTransactionId != 0 ?
-      Navigation.PushAsync<Index>(
+      Navigation.PushAsync<TelleTix.ViewModels.Transactions.Details.Index>(
         (v, page) =>
         {
           v.Id = Item.WmTransactionId;

@@ -79,7 +79,7 @@ namespace TelleTix.ViewModels.Market
             });
 
             AddFabMenuItem(SR.Market_History_Title, ImageHelper.Actions.History,
-                new Command(async () => { await Navigation.PushAsync<History>(showLoading: false).ConfigureAwait(false); }));
+                new Command(async () => { await Navigation.PushAsync<History>().ConfigureAwait(false); }));
 
             PopOnInitException = true;
 
@@ -377,7 +377,7 @@ namespace TelleTix.ViewModels.Market
 
             if (subitems.Count > 0)
             {
-                item = new ActionListItem<MethodsActions>(text: x.Name, navAction: (t, p) =>
+                item = new ActionListItem<MethodsActions>(text: x.Name, link: (t, p) =>
                   {
                       t.Title = x.Name;
                       t.InitialItems.AddRange(subitems);
@@ -385,7 +385,7 @@ namespace TelleTix.ViewModels.Market
             }
             else
             {
-                item = new ActionListItem<Section>(text: x.Name, navAction: (v, page) =>
+                item = new ActionListItem<Section>(text: x.Name, link: (v, page) =>
                   {
                       v.Title = x.Name;
                       v.Item = x;
@@ -394,7 +394,7 @@ namespace TelleTix.ViewModels.Market
 
             item.ImagePath = x.GetIcon();
             // If the count text is null it becomes an empty string, so Details is never null here.
-            item.Details = x.Count.GetCountText(three: SR.Market_Index_Good, two: SR.Market_Index_2Goods, other: SR.Market_Index_Goods) ?? "";
+            item.Details = x.Count.GetCountText(SR.Market_Index_Good, SR.Market_Index_2Goods, SR.Market_Index_Goods) ?? "";
 
             return item;
         }

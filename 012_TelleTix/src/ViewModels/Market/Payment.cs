@@ -477,7 +477,7 @@ namespace TelleTix.ViewModels.Market
                     request.Count = 1;
                 }
 
-                var result = await _user.Execute<TalvoTorWebModelsMarketCalculatePriceResult, IMarketApi>(new CalculatePriceRequest(Item.Id, request), runAsync: false)
+                var result = await _user.Execute<TalvoTorWebModelsMarketCalculatePriceResult, IMarketApi>(new CalculatePriceRequest(Item.Id, request), false)
                                         .ConfigureAwait(true);
 
                 if (units > 0)
@@ -564,7 +564,7 @@ namespace TelleTix.ViewModels.Market
                                      .ToList()
             };
 
-            var res = await _user.Execute<TalvoTorWebModelsMarketInitiateResult, IMarketApi>(new InitPurchaseRequest(Item.Id, m) { SystemId = ppi.SystemId }, runAsync: false);
+            var res = await _user.Execute<TalvoTorWebModelsMarketInitiateResult, IMarketApi>(new InitPurchaseRequest(Item.Id, m) { SystemId = ppi.SystemId }, false);
 
             // The e-mail is saved only after the purchase starts, so later visits prefill it
             // without the profile lookup.

@@ -1,3 +1,4 @@
+using System.Reactive.Linq;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -50,7 +51,7 @@ namespace TelleTix.ViewModels.OutgoingInvoices
             SetSourceItems(Model.Items.Connect()
                 .MyTransform(p => new ListItem(p), false)
                 .Distinct()
-                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.IssueDate), paginationSize: 50));
+                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.IssueDate)));
             base.BindModel();
         }
 

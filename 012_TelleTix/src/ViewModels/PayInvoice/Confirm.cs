@@ -190,7 +190,7 @@ namespace TelleTix.ViewModels.PayInvoice
 
             CheckInUtil.QueueEventAndStartUpload(CheckInEventType.InvoicePaid, _details.InvoiceId);
 
-            await Navigation.PushAsync<Index>((vm, p) =>
+            await Navigation.PushAsync<Transactions.Details.Index>((vm, p) =>
             {
                 vm.Id = result.Id;
                 // The details page needs the source purse together with its system to resolve the

@@ -104,7 +104,7 @@ namespace TelleTix.ViewModels.PaymerPayoff
             await _user.Purses.WmPurses.Load(mode).ConfigureAwait(true);
             // Purses are filtered only after Load has completed, so the list reflects the
             // requested ApiRequestMode.
-            _allPurses = _user.Purses.WmPurses.ToList(x => !excludeTypes.Contains(x.Type));
+            _allPurses = _user.Purses.WmPurses.ToList(x => !excludeTypes.Contains((PurseTypes)x.Type));
             Purse.Values = new System.Collections.ObjectModel.ObservableCollection<PickerItem>(_allPurses.Select(x =>
                 new PickerItem
                 {

@@ -30,6 +30,19 @@ namespace TelleTix.ViewModels.Transactions
         public DateTime Date { get; set; }
         public TimeSpan RemainsTillCreditEnd { get; set; }
         public TalvoTorWebModelsTransactionsTransaction Item { get; set; }
+
+        public ListItem(QuaritroUserModel user, TalvoTorWebModelsTransactionsTransaction p)
+        {
+            Id = p.Id;
+            SystemId = p.SystemId;
+            Date = p.UpdateDate;
+            Item = p;
+            ImagePath = p.CorrWmid.GetCorrIcon();
+            DateText = p.UpdateDate.LocalPrettify();
+            Details = p.Purpose;
+            FormattedTextFunc = () => p.GetCorrListItemTitle();
+        }
+
         /// <summary>
         /// Two rows are the same payment when both Id and SystemId match.
         /// </summary>

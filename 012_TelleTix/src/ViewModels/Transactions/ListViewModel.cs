@@ -54,7 +54,7 @@ namespace TelleTix.ViewModels.Transactions
             // filter; with no filter, init stays null and the send form opens empty.
             AddMainAction(Resx.SR.Transaction_List_Send, ImageHelper.Fab.Add, new Xamarin.Forms.Command(async () =>
             {
-                Action<Index, Xamarin.Forms.Page> init = null;
+                Action<WmToPurse.Index, Xamarin.Forms.Page> init = null;
                 switch (Filter?.Type ?? TransactionsFilter.All)
                 {
                     case TransactionsFilter.Purse:
@@ -79,7 +79,7 @@ namespace TelleTix.ViewModels.Transactions
 
             // Newest first by default; set before BindModel subscribes, so it does not trigger a
             // refresh.
-            Sorting = new TransactionsSortingDescriptor(TransactionsSorting.Date, SortingDirs.Desc);
+            Sorting = new TransactionsSortingDescriptor(TransactionsSorting.UpdateDate, SortingDirs.Desc);
         }
 
         protected override void SetupModel()

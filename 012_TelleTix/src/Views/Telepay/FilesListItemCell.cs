@@ -21,12 +21,12 @@ namespace TelleTix.Views.Telepay
                 HeightRequest = double1,
                 WidthRequest = double1
             };
-            imagePath.SetBinding(FFImageLoading.Forms.CachedImage.CacheDurationProperty, nameof(Models.Row.ImageCacheDuration));
-            imagePath.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(Models.Row.ImagePath));
+            imagePath.SetBinding(FFImageLoading.Forms.CachedImage.CacheDurationProperty, nameof(ViewModels.WmFiles.ListItem.ImageCacheDuration));
+            imagePath.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, nameof(ViewModels.WmFiles.ListItem.ImagePath));
             // ErrorImagePath is shown when loading ImagePath fails.
             imagePath.SetBinding(FFImageLoading.Forms.CachedImage.ErrorPlaceholderProperty,
-                nameof(Models.Row.ErrorImagePath));
-            var image = new ActionImageFrame(imageSize, imagePath, nameof(Models.Row.ImagePath))
+                nameof(ViewModels.WmFiles.ListItem.ErrorImagePath));
+            var image = new ActionImageFrame(imageSize, imagePath, nameof(ViewModels.WmFiles.ListItem.ImagePath))
             {
                 Margin = ListImageMargin
             };
@@ -39,7 +39,7 @@ namespace TelleTix.Views.Telepay
                 TextColor = Colors.ListItemTitleTextColor,
                 FontFamily = TelleTixFonts.FontFamilyBold
             };
-            titleLabel.SetBinding(Label.FormattedTextProperty, nameof(Models.Row.FormattedText));
+            titleLabel.SetBinding(Label.FormattedTextProperty, nameof(ViewModels.WmFiles.ListItem.FormattedText));
 
             var detailLabel = new Label
             {
@@ -48,7 +48,7 @@ namespace TelleTix.Views.Telepay
                 TextColor = Colors.ListItemDetailTextColor,
                 FontFamily = TelleTixFonts.FontFamily
             };
-            detailLabel.SetBinding(Label.FormattedTextProperty, nameof(Models.Row.FormattedDetails));
+            detailLabel.SetBinding(Label.FormattedTextProperty, nameof(ViewModels.WmFiles.ListItem.FormattedDetails));
 
             // The detail icon is sized to the detail font size so that it lines up with the text;
             // the circle transformation crops it round.
@@ -59,10 +59,10 @@ namespace TelleTix.Views.Telepay
                 HorizontalOptions = LayoutOptions.Start,
             };
             // The whole stack, icon included, hides when FormattedDetails is empty.
-            detailStack.SetBinding(VisualElement.IsVisibleProperty, nameof(Models.Row.FormattedDetails), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
+            detailStack.SetBinding(VisualElement.IsVisibleProperty, nameof(ViewModels.WmFiles.ListItem.FormattedDetails), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
             var detailImageTap = new TapGestureRecognizer();
             // Taps anywhere on the detail stack run IconTapCommand, not only taps on the icon.
-            detailImageTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(Models.Row.IconTapCommand));
+            detailImageTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(ViewModels.WmFiles.ListItem.IconTapCommand));
             detailStack.GestureRecognizers.Add(detailImageTap);
 
             var dateLabel = new Label
@@ -73,7 +73,7 @@ namespace TelleTix.Views.Telepay
                 HorizontalOptions = LayoutOptions.End,
                 FontFamily = TelleTixFonts.FontFamily
             };
-            dateLabel.SetBinding(Label.TextProperty, nameof(Models.Row.DateText));
+            dateLabel.SetBinding(Label.TextProperty, nameof(ViewModels.WmFiles.ListItem.DateText));
             
             var grid = new Grid {ColumnSpacing = 0, RowSpacing = 0};
             grid.RowDefinitions.Add(new RowDefinition() {Height = new GridLength(1, GridUnitType.Star)});

@@ -1,5 +1,8 @@
 using App.Core.Controls;
 using Resx;
+using Xamarin.Forms;
+using TransferHistoryItem = TelleTix.ViewModels.TelsaNex.ListItem;
+using TelsaNexHistoryRow = TelleTix.ViewModels.TelsaNex.ListItem;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;

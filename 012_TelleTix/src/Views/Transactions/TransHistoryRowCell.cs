@@ -16,7 +16,7 @@ namespace TelleTix.Views.Transactions
         {
             var imageSize = Styling.ListItemImageSize;
             var image = new ListItemCachedImage(imageSize, 0);
-            var imageFrame = new ActionImageFrame(imageSize, image, nameof(Models.Row.ImagePath))
+            var imageFrame = new ActionImageFrame(imageSize, image, nameof(ViewModels.Transactions.ListItem.ImagePath))
                 {VerticalOptions = LayoutOptions.Start};
             var titleLabel = new TelleTixListItemTitleLabel();
             titleLabel.FontFamily = TelleTixFonts.FontFamilyBold;
@@ -27,10 +27,10 @@ namespace TelleTix.Views.Transactions
             // The text binding is dropped so that only the formatted RemainsText drives this
             // label.
             remainsLabel.RemoveBinding(Label.TextProperty);
-            remainsLabel.SetBinding(Label.FormattedTextProperty, nameof(Models.Row.RemainsText));
+            remainsLabel.SetBinding(Label.FormattedTextProperty, nameof(ViewModels.Transactions.ListItem.RemainsText));
             // Hidden when RemainsText is empty, so the row shows no blank line between detail and
             // date.
-            remainsLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(Models.Row.RemainsText), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
+            remainsLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(ViewModels.Transactions.ListItem.RemainsText), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
             // The status badge is 0.4 of the image size and sits in the same single cell as the
             // image, pinned top-right over it.

@@ -26,7 +26,7 @@ namespace App.Core.Model
     /// <summary>
     /// A list loaded through the user's API on every load; Items is empty until a load succeeds.
     /// </summary>
-    public class ListDataSource<T> : LoadableData<List<T>>
+    public class ListDataSource<T> : LoadableData<List<T>>, IEnumerable<T>
     {
         private readonly SourceList<T> _list = new SourceList<T>();
         private readonly bool _canStartAsBackground;
@@ -61,6 +61,13 @@ namespace App.Core.Model
         public List<T> ToList() => Items.ToList();
 
         public List<T> ToList(Func<T, bool> predicate) => Items.Where(predicate).ToList();
+
+        /// <summary>
+        /// The items held now, so a list is filtered and mapped in place (Where, Select).
+        /// </summary>
+        public IEnumerator<T> GetEnumerator() => Items.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
         /// <summary>
         /// Whether a list is held that can be shown without a load.

@@ -50,7 +50,7 @@ namespace App.Core.Validation
     {
         private readonly Regex _pattern;
 
-        public MaxValueDecimalValidator(string message, decimal max, string pattern = null) : base(message)
+        public MaxValueDecimalValidator(string message, decimal max = decimal.MaxValue, string pattern = null) : base(message)
         {
             Max = max;
             _pattern = pattern == null ? null : new Regex(pattern);
@@ -92,15 +92,16 @@ namespace App.Core.Validation
     public class IntegerValidator : ValidationRule<string>
     {
         private readonly int _min;
-        private readonly int _max;
         private readonly bool _required;
 
         public IntegerValidator(string message, int min = 0, int max = 0, bool required = false) : base(message)
         {
             _min = min;
-            _max = max;
+            Max = max;
             _required = required;
         }
+
+        public int Max { get; set; }
 
         protected override bool IsValid(string value)
         {
@@ -110,7 +111,7 @@ namespace App.Core.Validation
             }
 
             return int.TryParse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out var i)
-                   && (_min == 0 || i >= _min) && (_max == 0 || i <= _max);
+                   && (_min == 0 || i >= _min) && (Max == 0 || i <= Max);
         }
     }
 }

@@ -7,20 +7,26 @@ namespace App.Core.Validation
     /// </summary>
     public class RegexValidator : ValidationRule<string>
     {
-        private readonly Regex _regex;
-        private readonly bool _required;
+        private Regex _regex;
 
         public RegexValidator(string pattern, string message, bool required = false) : base(message)
         {
             _regex = new Regex(pattern);
-            _required = required;
+            Required = required;
         }
+
+        public bool Required { get; set; }
+
+        /// <summary>
+        /// Puts another pattern in force (e.g. once the length of an awaited code is known).
+        /// </summary>
+        public void SetRegex(string pattern) => _regex = new Regex(pattern);
 
         protected override bool IsValid(string value)
         {
             if (string.IsNullOrEmpty(value))
             {
-                return !_required;
+                return !Required;
             }
 
             return _regex.IsMatch(value);

@@ -19,13 +19,22 @@ namespace TelleTix.Core.Mvvm
 		public Task PushAsync<TViewModel>(bool animated = false)
 			where TViewModel : ViewModel
 		{
-			return PushAsync<TViewModel>(null, animated);
+			return PushAsync<TViewModel>((Action<TViewModel, Page>)null, animated);
 		}
 
 		public Task PushAsync<TViewModel>(Action<TViewModel, Page> activateAction, bool animated = false)
 			where TViewModel : ViewModel
 		{
 			return _implementor.PushAsync(ViewFactory.CreatePageParallel(activateAction), animated);
+		}
+
+		/// <summary>
+		/// As PushAsync(activateAction), for callers that need the view model alone.
+		/// </summary>
+		public Task PushAsync<TViewModel>(Action<TViewModel> initViewModel, bool animated = false)
+			where TViewModel : ViewModel
+		{
+			return PushAsync<TViewModel>((vm, _) => initViewModel?.Invoke(vm), animated);
 		}
 
 		public bool ModalStackNotEmpty()

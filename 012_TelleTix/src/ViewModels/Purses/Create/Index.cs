@@ -217,7 +217,7 @@ namespace TelleTix.ViewModels.Purses.Create
         {
             var model = new TalvoTorWebModelsPursesCreateModel
             {
-                Type = type.Id,
+                Type = (TalvoTorWebModelsPursesCreateModel.TypeEnum)type.Id,
                 Notes = _notes.Value,
             };
 

@@ -125,7 +125,7 @@ namespace TelleTix.ViewModels.Purses.Details
 
             AddFabMenuItem(SR.Purse_Details_Topup_IssueInvoice, Actions.SendInvoice,
                 new Command(async () =>
-                    await Navigation.PushAsync<Create>((t, p) =>
+                    await Navigation.PushAsync<OutgoingInvoices.Create>((t, p) =>
                     {
                         t.DataSource =
                             new CreateInvoiceDataSource
@@ -184,7 +184,7 @@ namespace TelleTix.ViewModels.Purses.Details
         {
             var tcs = new TaskCompletionSource<bool>();
 
-            var loading = Dialogs.Loading(SR.LoadingView_DefaultMessage, cancelAction: () => tcs.SetResult(false));
+            var loading = Dialogs.Loading(SR.LoadingView_DefaultMessage, onCancel: () => tcs.SetResult(false));
 
             try
             {

@@ -122,7 +122,7 @@ namespace TelleTix.ViewModels.Purses.Details
 
             // The purse card sorts first, then operations newest first.
             SetSourceItems(transactions.Or(purses)
-                                       .Sort(HistoryComparer.Instance, SortOptions.UseBinaryInsert, resetThreshold: 50));
+                                       .Sort(HistoryComparer.Instance, SortOptions.UseBinarySearch, resetThreshold: 50));
 
             Model.WhenValueChanged(x => x.Purse)
                  .Where(x => x != null)

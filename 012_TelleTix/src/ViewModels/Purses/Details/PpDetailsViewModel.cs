@@ -43,7 +43,7 @@ namespace TelleTix.ViewModels.Purses.Details
 
 			//+
 			AddFabMenuItem(SR.Purse_Details_Topup_IssueInvoice, Actions.SendInvoice,
-				new Command(async () => await Navigation.PushAsync<Create>((t, p) => t.DataSource = new CreateInvoiceDataSource
+				new Command(async () => await Navigation.PushAsync<OutgoingInvoices.Create>((t, p) => t.DataSource = new CreateInvoiceDataSource
 				{
 					Purse = Purse.PurseName,
 					SystemId = Purse.SystemId
@@ -92,7 +92,7 @@ namespace TelleTix.ViewModels.Purses.Details
 			Fields.Clear();
             var p = Purse;
 
-            Fields.Add(new ImageField(p.GetIcon(), SR.Purse_Details_Number, p.PurseName, up: true, copy: true) { WrapImage = true });
+            Fields.Add(new ImageField(p.GetIcon(), SR.Purse_Details_Number, p.PurseName, true, true) { WrapImage = true });
 
 			Fields.Add(new DetailsField(SR.Purse_Details_Amount, p.Amount.Format(), true, false));
 

@@ -177,16 +177,16 @@ namespace TelleTix.ViewModels.Purses.Details
         {
             var hTransactions = Model.Items
                                      .Connect()
-                                     .MyTransform(x => new Transactions.ListItem(_user, x));
+                                     .MyTransform(x => (DetailsListItemBase)new Transactions.ListItem(_user, x));
             var hWallets = Model.Purses
                                 .Connect()
-                                .MyTransform(x => new PseudoPurseCardListItem(x, _user));
+                                .MyTransform(x => (DetailsListItemBase)new PseudoPurseCardListItem(x, _user));
 
             // Transactions and linked cards are merged into one list and kept sorted with binary
             // insert for single changes; a batch of more than 50 changes re-sorts the whole list
             // instead.
             SetSourceItems(hTransactions.Or(hWallets)
-                                        .Sort(PurseHistoryComparer.Instance, SortOptions.UseBinaryInsert, resetThreshold: 50));
+                                        .Sort(PurseHistoryComparer.Instance, SortOptions.UseBinarySearch, resetThreshold: 50));
 
             // Null purses are skipped so the title keeps its initial value until a purse arrives;
             // updates are marshalled to the dispatcher before touching the bound title.
@@ -234,7 +234,7 @@ namespace TelleTix.ViewModels.Purses.Details
     {
         private readonly QuaritroUserModel _user;
         
-        public SendActions(QuaritroUserModel user) : base(null)
+        public SendActions(QuaritroUserModel user) : base((string)null)
         {
             _user = user;
             ForceGrouping = true;
@@ -287,7 +287,7 @@ namespace TelleTix.ViewModels.Purses.Details
     public class TopupActions : ActionsBase
     {
         private readonly QuaritroUserModel _user;
-        public TopupActions(QuaritroUserModel user) : base(null)
+        public TopupActions(QuaritroUserModel user) : base((string)null)
         {
             _user = user;
             ForceGrouping = true;

@@ -91,7 +91,7 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
         protected override System.Threading.Tasks.Task Navigate() => Navigation.PushAsync<CreditLine>((v, page) =>
         {
             v.Wmid = Item.CorrWmid;
-            v.Type = Item.Type;
+            v.Type = (CreditOperationTypes)Item.Type;
         });
     }
 
