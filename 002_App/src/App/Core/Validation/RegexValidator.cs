@@ -8,25 +8,25 @@ namespace App.Core.Validation
     public class RegexValidator : ValidationRule<string>
     {
         private Regex _regex;
-        private readonly bool _required;
 
         public RegexValidator(string pattern, string message, bool required = false) : base(message)
         {
             _regex = new Regex(pattern);
-            _required = required;
+            Required = required;
         }
 
-        /// <summary>The pattern becomes this one, e.g. once the expected answer's length is known.</summary>
-        public void SetRegex(string pattern)
-        {
-            _regex = new Regex(pattern);
-        }
+        public bool Required { get; set; }
+
+        /// <summary>
+        /// Puts another pattern in force (e.g. once the length of an awaited code is known).
+        /// </summary>
+        public void SetRegex(string pattern) => _regex = new Regex(pattern);
 
         protected override bool IsValid(string value)
         {
             if (string.IsNullOrEmpty(value))
             {
-                return !_required;
+                return !Required;
             }
 
             return _regex.IsMatch(value);
