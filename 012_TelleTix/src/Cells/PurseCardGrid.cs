@@ -293,15 +293,15 @@ namespace TelleTix.Cells
                 };
 
                 // The background is added first so the content grid is drawn on top of it.
-                Children.Add(new ContentView { Content = backgroundImageContentView }, width: Constraint.RelativeToParent(x => x.Width), height: Constraint.Constant(height));
-                Children.Add(new ContentView { Content = grid2ContentView }, width: Constraint.RelativeToParent(x => x.Width), height: Constraint.Constant(height));
+                Children.Add(new ContentView { Content = backgroundImageContentView }, widthConstraint: Constraint.RelativeToParent(x => x.Width), heightConstraint: Constraint.Constant(height));
+                Children.Add(new ContentView { Content = grid2ContentView }, widthConstraint: Constraint.RelativeToParent(x => x.Width), heightConstraint: Constraint.Constant(height));
             }
             else
             {
                 // On phones both layers are parent width by 0.625 x width, same order: background,
                 // then content.
-                Children.Add(backgroundImage, width: Constraint.RelativeToParent(x => x.Width), height: Constraint.RelativeToParent(x => mult * x.Width));
-                Children.Add(grid2, width: Constraint.RelativeToParent(x => x.Width), height: Constraint.RelativeToParent(x => mult * x.Width));
+                Children.Add(backgroundImage, widthConstraint: Constraint.RelativeToParent(x => x.Width), heightConstraint: Constraint.RelativeToParent(x => mult * x.Width));
+                Children.Add(grid2, widthConstraint: Constraint.RelativeToParent(x => x.Width), heightConstraint: Constraint.RelativeToParent(x => mult * x.Width));
             }
 
             // The fixed size request lets containers off-phone measure the card without a parent

@@ -72,8 +72,8 @@ namespace TelleTix.Cells
             ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
             ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
 
-            Add(imageFrame, 0, 0);
-            Add(detailContainer, 1, 0);
+            this.Add(imageFrame, 0, 0);
+            this.Add(detailContainer, 1, 0);
 
             Grid.SetRowSpan(imageFrame, 2);
         }

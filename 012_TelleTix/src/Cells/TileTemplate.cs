@@ -6,6 +6,7 @@ using App.Core.Fonts;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
+using TelleTix.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
@@ -150,8 +151,8 @@ namespace TelleTix.Cells
         protected View CreateNotificationBagde()
         {
             var imageIcon = new Controls.TelleTixNotificationLayout(
-                countBinding: nameof(NavigationItem.Notifications),
-                levelBinding: nameof(NavigationItem.NotificationsLevel)
+                nameof(ActionListItem.Notifications),
+                nameof(ActionListItem.NotificationsLevel)
                 )
             {
                 Margin = 0,
@@ -179,19 +180,19 @@ namespace TelleTix.Cells
             label.FontFamily = TelleTixFonts.FontFamily;
             label.SetBinding(
                 Label.TextProperty,
-                nameof(ICanHaveDetails.FormattedDetails),
+                nameof(DetailsListItemBase.FormattedDetails),
                 converter: InstancedValueConverter<FormattedToTextConverter>.Instance
                 );
             label.SetBinding(
              VisualElement.IsVisibleProperty,
-             nameof(ICanHaveDetails.FormattedDetails),
+             nameof(DetailsListItemBase.FormattedDetails),
              converter: InstancedValueConverter<NotEmptyConverter>.Instance
              );
             // MaxLines is bound after it is set to 2, so the converter's value replaces that
             // default once the binding resolves.
             label.SetBinding(
                 Label.MaxLinesProperty,
-                nameof(ICanHaveDetails.FormattedDetails),
+                nameof(DetailsListItemBase.FormattedDetails),
                 converter: InstancedValueConverter<TileMaxLinesConverter>.Instance
                 );
 

@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
 using static TelleTix.ImageHelper;

@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using TelleTix.Core;
 using TelleTix.Core.Theming;
@@ -35,7 +36,7 @@ namespace TelleTix.Cells.Details
 							   GuiHelper.Colors.GetAppSpecific().FabPressedColor,
 							   "Command",
 							   1,
-							   addRipple: true);
+							   native: true);
 			result.Padding = 10;
 			return result;
 		}

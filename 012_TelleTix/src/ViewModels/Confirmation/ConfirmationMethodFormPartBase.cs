@@ -48,7 +48,7 @@ namespace TelleTix.ViewModels.Confirmation
             var req = new TalvoTorWebModelsConfirmationConfirmationInitiateRequest
             {
                 OperationId = OperationId,
-                Type = cm,
+                Type = (TalvoTorWebModelsConfirmationConfirmationInitiateRequest.TypeEnum)cm,
                 VendorCheck = vm,
                 AndoidAppHash = apphash
             };

@@ -198,7 +198,7 @@ namespace TelleTix.ViewModels.Correspondents
 			// Saving is allowed at once for a non-contact, or when the added permissions differ
 			// from those granted. Example: granted Messages, added Messages gives false; added
 			// Invoices gives true.
-			CanBeSubmitted = !_isCorr || AddPermissions != UserPermissions.None && AddPermissions != permissions;
+			CanBeSubmitted = !_isCorr || AddPermissions != UserPermissions.None && AddPermissions != (UserPermissions)permissions;
 
 			EnableForm();
 		}

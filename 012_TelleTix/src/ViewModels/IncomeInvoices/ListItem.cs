@@ -52,7 +52,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
                     Text = Resx.SR.IncomingInvoice_List_Pay,
                     Command = new Command(async () =>
                     {
-                        await nav.PushAsync<Index>((vm, page) =>
+                        await nav.PushAsync<PayInvoice.Index>((vm, page) =>
                         {
                             vm.Id = p.Id;
                             vm.SystemId = p.SystemId;
@@ -100,7 +100,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
             {
                 v.Id = Id;
                 v.SystemId = SystemId;
-            }, removeCurrentPageFromStack:false);
+            });
         }
 
         /// <summary>

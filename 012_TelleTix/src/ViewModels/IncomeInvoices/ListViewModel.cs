@@ -65,7 +65,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
                 }).ConfigureAwait(false);
             }));
 
-            Sorting = new IncomingInvoicesSortingDescriptor(IncomingInvoiceSorting.CreateDate, SortingDirs.Desc);
+            Sorting = new IncomingInvoicesSortingDescriptor(IncomingInvoiceSorting.IssueDate, SortingDirs.Desc);
         }
 
         protected override void SetupModel()
@@ -83,7 +83,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
 
         protected override void BindModel()
         {
-            SetSourceItems(Model.Items.Connect().MyTransform(x => new ListItem(_user, x, Navigation), synchronizedViewModelAction: false));
+            SetSourceItems(Model.Items.Connect().MyTransform(x => new ListItem(_user, x, Navigation)));
 
             Model.WhenValueChanged(x => x.Total).MyObserveOnDispatcher().MyBindTo(this, x => x.Total);
 

@@ -147,7 +147,7 @@ namespace TelleTix.ViewModels.OutgoingInvoices
                 }).ConfigureAwait(false);
             }));
 
-            Sorting = new OutgoingInvoiceSortingDescriptor(OutgoingInvoiceSorting.SortByDate, SortingDirs.Desc);
+            Sorting = new OutgoingInvoiceSortingDescriptor(OutgoingInvoiceSorting.IssueDate, SortingDirs.Desc);
         }
 
         protected override void SetupModel()

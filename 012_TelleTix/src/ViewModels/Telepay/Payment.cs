@@ -40,7 +40,7 @@ public class Payment : DetailsViewModelBase
             // second even when the refresh returns at once.
             var delayTask = Task.Delay(500); // Delay for 1/2 second
 
-            var loadingDialog = Dialogs.Loading(SR.WaitingPage_Title);
+            var loadingDialog = Dialogs.Loading(SR.WaitingPage_Title, null);
             loadingDialog.Show();
 
             await DoRefresh();

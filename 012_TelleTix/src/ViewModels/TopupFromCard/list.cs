@@ -103,7 +103,7 @@ namespace TelleTix.ViewModels.TopupFromCard
                 // The number, target purse and fetched currencies are passed on so the next page
                 // does not query the server again.
                 await Navigation.PushAsync<TelleTix.ViewModels.TopupFromCard.Index>(
-                    init: (vm, p) =>
+                    activateAction: (vm, p) =>
                     {
                         vm.Number = _number.Value;
                         vm.PseudoPurseSystemId = PseudoPurseSystemId;
@@ -208,7 +208,7 @@ namespace TelleTix.ViewModels.TopupFromCard
             var ires = await _user.Purses.TopupFromCardInitiate(Context.Purse.PurseName, Context.Purse.SystemId, model).ConfigureAwait(true);
             // The bank verification page is pushed first and this page removed afterwards, so Back
             // from verification skips the confirmation step.
-            await Navigation.PushAsync<Confirm3ds>(init: (vm, page) =>
+            await Navigation.PushAsync<Confirm3ds>(activateAction: (vm, page) =>
             {
                 vm.Source = new UrlWebViewSource { Url = ires.RedirectUrl };
                 vm.CallbackUri = ires.ReturnUrl;

@@ -101,7 +101,7 @@ namespace TelleTix.ViewModels.UserDevices
         protected override Task Navigate()
         {
             // Only the device record is passed on; the details page rebuilds its fields from it.
-            return Navigation.PushAsync<Details>(init: (v, page) => v.Item = Item, animated: false);
+            return Navigation.PushAsync<Details>(activateAction: (v, page) => v.Item = Item, animated: false);
         }
     }
 

@@ -549,7 +549,7 @@ namespace TelleTix.ViewModels.WmToPurse
             else
                 type = ProtectionTypes.Code;
 
-            m.ProtectionType = type;
+            m.ProtectionType = (TalvoTorWebModelsWmTransactionInitiateTransactionModel.ProtectionTypeEnum)type;
             // The period is parsed only when protection is on; with None it is forced to 0 so a
             // stale entry in the hidden field is ignored.
             m.ProtectionPeriod = type == ProtectionTypes.None ? 0 : StringParser.ParseInt(_protectionPeriod.Value);

@@ -55,7 +55,7 @@ namespace TelleTix.ViewModels.WmToPurse
             else
             {
                 Purpose = t.Purpose;
-                ProtectionType = t.ProtectionType;
+                ProtectionType = (Api.Portable.Core.ProtectionTypes)t.ProtectionType;
                 ProtectionTime = t.ProtectionTime;
                 // The protection code is never carried over from the earlier transaction, so it
                 // must be entered again.

@@ -36,9 +36,18 @@ namespace App.Core.Validation
 
         public decimal Max { get; set; }
 
+        private int? _decimals;
+
+        /// <summary>At most this many digits after the point, e.g. 4 for a rate.</summary>
+        public void SetDecimalCount(int count)
+        {
+            _decimals = count;
+        }
+
         protected override bool IsValid(string value)
         {
-            return Numbers.TryParse(value, out var d) && (Min == 0m || d >= Min) && (Max == 0m || d <= Max);
+            return Numbers.TryParse(value, out var d) && (Min == 0m || d >= Min) && (Max == 0m || d <= Max)
+                   && (_decimals == null || ((decimal.GetBits(d)[3] >> 16) & 0xFF) <= _decimals);
         }
     }
 
@@ -50,7 +59,7 @@ namespace App.Core.Validation
     {
         private readonly Regex _pattern;
 
-        public MaxValueDecimalValidator(string message, decimal max, string pattern = null) : base(message)
+        public MaxValueDecimalValidator(string message, decimal max = 0m, string pattern = null) : base(message)
         {
             Max = max;
             _pattern = pattern == null ? null : new Regex(pattern);
@@ -92,13 +101,14 @@ namespace App.Core.Validation
     public class IntegerValidator : ValidationRule<string>
     {
         private readonly int _min;
-        private readonly int _max;
+        /// <summary>The upper limit, which a form may change with its other fields (0 = none).</summary>
+        public int Max { get; set; }
         private readonly bool _required;
 
         public IntegerValidator(string message, int min = 0, int max = 0, bool required = false) : base(message)
         {
             _min = min;
-            _max = max;
+            Max = max;
             _required = required;
         }
 
@@ -110,7 +120,7 @@ namespace App.Core.Validation
             }
 
             return int.TryParse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out var i)
-                   && (_min == 0 || i >= _min) && (_max == 0 || i <= _max);
+                   && (_min == 0 || i >= _min) && (Max == 0 || i <= Max);
         }
     }
 }

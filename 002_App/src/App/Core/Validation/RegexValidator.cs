@@ -8,12 +8,13 @@ namespace App.Core.Validation
     public class RegexValidator : ValidationRule<string>
     {
         private Regex _regex;
-        private readonly bool _required;
+        /// <summary>Whether an empty text fails; a form may change it with its other fields.</summary>
+        public bool Required { get; set; }
 
         public RegexValidator(string pattern, string message, bool required = false) : base(message)
         {
             _regex = new Regex(pattern);
-            _required = required;
+            Required = required;
         }
 
         /// <summary>The pattern becomes this one, e.g. once the expected answer's length is known.</summary>
@@ -26,7 +27,7 @@ namespace App.Core.Validation
         {
             if (string.IsNullOrEmpty(value))
             {
-                return !_required;
+                return !Required;
             }
 
             return _regex.IsMatch(value);

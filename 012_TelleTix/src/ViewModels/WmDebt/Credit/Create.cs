@@ -166,7 +166,7 @@ namespace TelleTix.ViewModels.WmDebt.Credit
 				var ask = await Dialogs.Confirm(SR.Transaction_Create_YouHaveNoAppropriatePursesDoYouWantToCreate);
 				if (ask)
 				{
-					await Navigation.PushAsync<Index>((t, _) => { t.Currency = CreditLine.Currency; }, false);
+					await Navigation.PushAsync<Purses.Create.Index>((t, _) => { t.Currency = CreditLine.Currency; }, false);
 				}
 
 				await Navigation.RemoveAsync(this, false);

@@ -49,10 +49,10 @@ namespace TelleTix.ViewModels.WmDebt.Tender
             _toPurse = new OneRowTextDisplayField { Label = SR.WmDebt_CreditLines_Create_FromPurse };
             AddField(_toPurse);
 
-            _amount = new OneRowTextDisplayField { Label = SR.WmDebt_Credit_Amount, TextColor = Colors.NegativeAmountColor };
+            _amount = new OneRowTextDisplayField { Label = SR.WmDebt_Credit_Amount, TextColor = GuiHelper.Colors.NegativeAmountColor };
             AddField(_amount);
 
-            _amountToReturn = new OneRowTextDisplayField {Label = SR.WmDebt_Tender_Index_AmountToReturn, TextColor = Colors.PositiveAmountColor};
+            _amountToReturn = new OneRowTextDisplayField {Label = SR.WmDebt_Tender_Index_AmountToReturn, TextColor = GuiHelper.Colors.PositiveAmountColor};
             AddField(_amountToReturn);
 
             _duration = new OneRowTextDisplayField {Label = SR.WmDebt_Tender_Index_Duration};
