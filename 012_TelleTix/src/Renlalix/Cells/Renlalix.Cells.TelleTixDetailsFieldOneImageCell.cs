@@ -31,7 +31,7 @@ namespace Renlalix.Cells
             };
             // The image source follows ImagePath on the cell's binding context, so it changes when
             // the bound field changes.
-            image.SetBinding(Img.SourceProperty, nameof(Field.ImagePath));
+            image.SetBinding(Img.SourceProperty, nameof(TelleTix.Controls.Models.DetailsFields.ImageField.ImagePath));
 
             var grid = new CompressedGrid
             {

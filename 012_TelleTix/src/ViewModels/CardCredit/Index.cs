@@ -20,6 +20,7 @@ using TelleTix.ViewModels.IncomeInvoices;
 using TelleTix.ViewModels.WmToPurse;
 using TalvoTor.Api.Core.PseudoPurses;
 using App.Utils;
+using Resx;
 
 namespace TelleTix.ViewModels.CardCredit
 {

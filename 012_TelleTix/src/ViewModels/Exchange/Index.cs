@@ -533,7 +533,7 @@ namespace TelleTix.ViewModels.Exchange
                 FromPurseSystemId = fromPurse.SystemId,
                 ToPurseSystemId = toPurse.SystemId,
                 Amount = StringParser.ParseDecimal(_amount.Value, 0),
-                Mode = (TalvoTorWebModelsExchangeInitiateModel.ModeEnum)GetMode(),
+                Mode = (IO.Swagger.Model.TalvoTorWebModelsExchangeInitiateModel.ModeEnum)GetMode(),
             };
 
             var res = await _user.Exchange.Initiate(req).ConfigureAwait(true);

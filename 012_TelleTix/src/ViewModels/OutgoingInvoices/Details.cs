@@ -85,7 +85,7 @@ namespace TelleTix.ViewModels.OutgoingInvoices
             if (invoice.PayDate != null)
             {
                 Fields.Add(new DetailsField(
-                    invoice.State == InvoiceStates.Refused ? SR.OutgoingInvoice_Details_RefuseDate : SR.OutgoingInvoice_Details_PayDate,
+                    (InvoiceStates)invoice.State == InvoiceStates.Refused ? SR.OutgoingInvoice_Details_RefuseDate : SR.OutgoingInvoice_Details_PayDate,
                     invoice.PayDate.FormatLocal()
                 ));
             }

@@ -32,7 +32,7 @@ namespace TelleTix.ViewModels.Telepay
 			}, false);
 		}
 
-        public TelepayIndexListItem(string title, string details = null, string image = null)
+        public TelepayIndexListItem(string title, string details = null, ImageSource image = null)
         {
             // The title is turned into a span only when the text is requested, not in the
             // constructor.

@@ -25,7 +25,7 @@ namespace TelleTix.Core.Push.EventHandlers
             // Notifications addressed to another account are ignored, so a shared device never
             // refreshes data for a user who is not signed in.
             if (pn.Wmid != _user.UserName) return Task.CompletedTask;
-            switch (pn.Type)
+            switch ((EventTypes)pn.Type)
             {
                 case EventTypes.SmsMessage:
                 case EventTypes.SmsMessageToSystemBot:

@@ -27,7 +27,7 @@ namespace TelleTix.Core.Push.EventHandlers
             // Only notifications for the signed-in account are handled; all others complete at
             // once.
             if (pn.Wmid != _user.UserName) return Task.CompletedTask;
-            switch (pn.Type)
+            switch ((EventTypes)pn.Type)
             {
                 case EventTypes.IncomeTransfer:
                 case EventTypes.OutgoingTransfer:
