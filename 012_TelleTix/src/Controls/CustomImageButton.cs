@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
+using Xamarin.Forms;
 
 namespace TelleTix.Controls
 {

@@ -41,7 +41,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
             State = (int) p.State;
             StatusImage = p.GetStateIcon();
             FormattedTextFunc = () => p.GetCorrListItemTitle();
-            FormattedDetailsFunc = () => p.GetInvoiceListDetails();
+            FormattedDetailsFunc = () => p.GetCorrListItemDetails();
 
             // Only invoices still in the first state get actions; paid or rejected rows open
             // details only.

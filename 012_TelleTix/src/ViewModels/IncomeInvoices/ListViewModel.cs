@@ -83,7 +83,7 @@ namespace TelleTix.ViewModels.IncomeInvoices
 
         protected override void BindModel()
         {
-            SetSourceItems(Model.Items.Connect().MyTransform(x => new ListItem(_user, x, Navigation)));
+            SetSourceItems(Model.Items.Connect().MyTransform(x => new ListItem(_user, x, Navigation), false));
 
             Model.WhenValueChanged(x => x.Total).MyObserveOnDispatcher().MyBindTo(this, x => x.Total);
 

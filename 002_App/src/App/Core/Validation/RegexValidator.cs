@@ -8,8 +8,6 @@ namespace App.Core.Validation
     public class RegexValidator : ValidationRule<string>
     {
         private Regex _regex;
-        /// <summary>Whether an empty text fails; a form may change it with its other fields.</summary>
-        public bool Required { get; set; }
 
         public RegexValidator(string pattern, string message, bool required = false) : base(message)
         {
@@ -17,11 +15,12 @@ namespace App.Core.Validation
             Required = required;
         }
 
-        /// <summary>The pattern becomes this one, e.g. once the expected answer's length is known.</summary>
-        public void SetRegex(string pattern)
-        {
-            _regex = new Regex(pattern);
-        }
+        public bool Required { get; set; }
+
+        /// <summary>
+        /// Puts another pattern in force (e.g. once the length of an awaited code is known).
+        /// </summary>
+        public void SetRegex(string pattern) => _regex = new Regex(pattern);
 
         protected override bool IsValid(string value)
         {

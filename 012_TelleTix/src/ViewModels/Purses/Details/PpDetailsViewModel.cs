@@ -92,7 +92,7 @@ namespace TelleTix.ViewModels.Purses.Details
 			Fields.Clear();
             var p = Purse;
 
-            Fields.Add(new ImageField(p.GetIcon(), SR.Purse_Details_Number, p.PurseName, isCopyable: true) { WrapImage = true });
+            Fields.Add(new ImageField(p.GetIcon(), SR.Purse_Details_Number, p.PurseName, true, true) { WrapImage = true });
 
 			Fields.Add(new DetailsField(SR.Purse_Details_Amount, p.Amount.Format(), true, false));
 
