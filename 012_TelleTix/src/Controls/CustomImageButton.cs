@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
 
@@ -56,7 +57,7 @@ namespace TelleTix.Controls
 			CornerRadius = 10;
 			Padding = new Xamarin.Forms.Thickness(15, 10);
 
-			SetBinding(Xamarin.Forms.Frame.BackgroundColorProperty, "BackgroundColor");
+			this.SetBinding(Xamarin.Forms.Frame.BackgroundColorProperty, "BackgroundColor");
 
 			Content = new InnerLayout();
 

@@ -129,6 +129,15 @@ namespace TelleTix.ViewModels
 		}
 
 		/// <summary>
+		/// Takes the main action button away until AddMainAction shows one again.
+		/// </summary>
+		public void HideMainAction()
+		{
+			MainActionCommand = null;
+			MainActionIcon = null;
+		}
+
+		/// <summary>
 		/// Toolbar items that go into the overflow menu rather than onto the bar.
 		/// </summary>
 		protected static ToolbarItemOrder GetSecondaryItemOrder()

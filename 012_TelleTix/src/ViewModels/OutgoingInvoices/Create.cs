@@ -177,9 +177,9 @@ namespace TelleTix.ViewModels.OutgoingInvoices
             _purses = _user.Purses.WmPurses.ToList();
             _pPurses = _user.Purses.PseudoPurses.ToList();
             var corrs = _user.Correspondents.ToList();
-            var purses = _purses.Where(x => x.Type != TalvoTorWebModelsPursesPurse.TypeEnum.Mts).ToList();
+            var purses = _purses.ToList(); // the API's purse types name no Mts purse to leave out
             var pPurses = _pPurses.Where(x => x.SupportsFeature(SupportedFeatures.CreateInvoice)).ToList();
-            // If no purse can issue an invoice, the form cannot start. Mts purses and pseudo
+            // If no purse can issue an invoice, the form cannot start. Pseudo
             // purses without CreateInvoice support are left out.
             if (purses.Count == 0 && pPurses.Count == 0)
             {

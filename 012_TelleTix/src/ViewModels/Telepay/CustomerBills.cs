@@ -19,6 +19,7 @@ using TelleTix.Core.Mvvm;
 using TelleTix.Core.Settings;
 using TelleTix.Core.Validation;
 using Xamarin.Forms;
+using App.Utils.Extensions;
 using TelleTix.Extensions;
 using TelleTix.Models;
 
@@ -44,7 +45,7 @@ namespace TelleTix.ViewModels.Telepay
 		protected override void BindModel()
 		{
 			SetSourceItems(_user.CustomerBills
-				.Connect(this, null)
+				.Connect(this)
 				.MyTransform(CreateListItem));
 
 			base.BindModel();
@@ -74,6 +75,14 @@ namespace TelleTix.ViewModels.Telepay
 		/// Opening a bill starts the payment flow prefilled from that bill.
 		/// </summary>
 		protected override Task Navigate() => Navigation.PushAsync<Pay>((v, page) => v.PayDataSource = new PayDataSource(Item));
+
+		/// <summary>
+		/// The bill's sum as its row's second line, e.g. "120.50 RUB".
+		/// </summary>
+		private static FormattedString FormatDetails(decimal amount, string currency)
+		{
+			return new FormattedString { Spans = { new Span { Text = $"{amount.Format()} {currency}" } } };
+		}
 
 		public CustomerBillsListItem(TalvoTorWebModelsTelepayCustomerBill p, TalvoTor.Api.Core.Telepay.ShortContractor contractor, 
 			ICommand refreshCommand, QuaritroUserModel user)

@@ -12,6 +12,7 @@ namespace TelleTix.ViewModels.TelsaNex
 	using Core.Mvvm;
 	using Extensions;
 	using IO.Swagger.Model;
+	using TalvoTor.Api.Core.TelsaNex;
 	using Models.Purses.Details;
 	using Pages;
 	using Views;

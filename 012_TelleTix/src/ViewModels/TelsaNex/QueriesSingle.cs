@@ -1,3 +1,4 @@
+using SR = Resx.SR;
 using System;
 using System.Collections.Generic;
 using System.Linq;

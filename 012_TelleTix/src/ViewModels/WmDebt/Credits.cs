@@ -1,3 +1,4 @@
+using TelleTix.Extensions;
 using System.Linq;
 using System.Threading.Tasks;
 using Api.Core;

@@ -174,9 +174,9 @@ namespace TelleTix.ViewModels.WmToPurse
             List<TalvoTorWebModelsCorrespondentsCorrespondent> corrs = _user.Correspondents.ToList();
             _pPurses = _user.Purses.PseudoPurses.ToList();
 
-            // P and Nsu purses are dropped from the picker lists; pseudo purses are appended after
-            // the real ones.
-            _allPurses = _purses.Where(x => x.Type != TalvoTorWebModelsPursesPurse.TypeEnum.P && x.Type != TalvoTorWebModelsPursesPurse.TypeEnum.Nsu).Select(x => new PursePickerItem(x))
+            // Pseudo purses are appended after the real ones (the API's purse types name no P or
+            // Nsu purse to drop).
+            _allPurses = _purses.Select(x => new PursePickerItem(x))
                 .Union(_pPurses.Select(x => new PursePickerItem(x))).ToList();
 
             // Only purses with a positive balance can be a source; with none the form cannot be

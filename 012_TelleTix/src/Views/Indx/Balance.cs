@@ -1,6 +1,7 @@
 using TelleTix.Converters;
 using TelleTix.Pages;
 using Xamarin.Forms;
+using BalanceViewModel = TelleTix.ViewModels.Indx.Balance;
 
 namespace TelleTix.Views.Indx
 {

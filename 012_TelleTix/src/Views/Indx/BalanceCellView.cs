@@ -4,6 +4,7 @@ using TelleTix.Converters;
 using TelleTix.Core.Theming;
 using TelleTix.Pages;
 using Xamarin.Forms;
+using Xamarin.CommunityToolkit.Markup;
 
 namespace TelleTix.Views.Indx
 {

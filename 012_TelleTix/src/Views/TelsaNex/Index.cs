@@ -6,6 +6,8 @@ using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using static TelleTix.Pages.ListPageBase;
+using Filter = TelleTix.ViewModels.TelsaNex.Index;
+using FilterValue = TelleTix.Controls.Models.FormFields.PickerItem;
 
 namespace TelleTix.Views.TelsaNex
 {

@@ -7,6 +7,8 @@ using App.Controls;
 using App.Core;
 using TelleTix.Pages;
 using Resx;
+using ListViewModel = TelleTix.ViewModels.TelsaNex.MyQueries;
+using ListFilterValue = TelleTix.Controls.Models.FormFields.PickerItem;
 
 namespace TelleTix.Views.TelsaNex
     {
@@ -16,7 +18,7 @@ namespace TelleTix.Views.TelsaNex
     public class MyQueries : ListPageBase<TelsaNexThreeRowTemplateSelector>
         {
         public MyQueries()
-            : base()
+            : base(0)
             {
             var labelFilter = new Label
                 {

@@ -36,9 +36,17 @@ namespace App.Core.Validation
 
         public decimal Max { get; set; }
 
+        private int? _decimalCount;
+
+        /// <summary>
+        /// Takes no more than count digits after the point (e.g. a rate to four places).
+        /// </summary>
+        public void SetDecimalCount(int count) => _decimalCount = count;
+
         protected override bool IsValid(string value)
         {
-            return Numbers.TryParse(value, out var d) && (Min == 0m || d >= Min) && (Max == 0m || d <= Max);
+            return Numbers.TryParse(value, out var d) && (Min == 0m || d >= Min) && (Max == 0m || d <= Max)
+                   && (_decimalCount == null || decimal.Round(d, _decimalCount.Value) == d);
         }
     }
 

@@ -6,6 +6,7 @@ using App.Core.Exceptions;
 using App.Core.Model;
 using App.Core.Validation;
 using App.Utils;
+using App.Utils.Extensions;
 using Api.Core;
 using IO.Swagger.Model;
 using Resx;

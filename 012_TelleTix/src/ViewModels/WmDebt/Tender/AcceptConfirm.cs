@@ -4,6 +4,7 @@ using App.Core.Validation;
 using App.Utils.Extensions;
 using IO.Swagger.Model;
 using Resx;
+using static TelleTix.GuiHelper;
 using TelleTix.Core;
 using TelleTix.Core.Model;
 using TelleTix.Core.Mvvm;
