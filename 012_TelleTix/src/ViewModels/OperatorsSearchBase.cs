@@ -7,6 +7,7 @@ using IO.Swagger.Model;
 using Resx;
 using TalvoTor.Api.Core.Telepay;
 using TelleTix.Core.Ioc;
+using TelleTix.Extensions;
 using TelleTix.Core.Model;
 using TelleTix.Models;
 
