@@ -7,8 +7,8 @@ using IO.Swagger.Model;
 using Resx;
 using TalvoTor.Api.Core.Telepay;
 using TelleTix.Core.Ioc;
-using TelleTix.Extensions;
 using TelleTix.Core.Model;
+using TelleTix.Extensions;
 using TelleTix.Models;
 
 namespace TelleTix.ViewModels

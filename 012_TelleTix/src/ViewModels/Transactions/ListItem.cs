@@ -31,16 +31,20 @@ namespace TelleTix.ViewModels.Transactions
         public TimeSpan RemainsTillCreditEnd { get; set; }
         public TalvoTorWebModelsTransactionsTransaction Item { get; set; }
 
+        /// <summary>
+        /// The correspondent's icon and name over the signed amount and the purpose.
+        /// </summary>
         public ListItem(QuaritroUserModel user, TalvoTorWebModelsTransactionsTransaction p)
         {
             Id = p.Id;
             SystemId = p.SystemId;
-            Date = p.UpdateDate;
+            Date = p.CreateDate;
             Item = p;
-            ImagePath = p.CorrWmid.GetCorrIcon();
-            DateText = p.UpdateDate.LocalPrettify();
-            Details = p.Purpose;
+            ImagePath = ImageExtensions.GetCorrIcon(p.CorrWmid);
+            DateText = p.CreateDate.LocalPrettify();
             FormattedTextFunc = () => p.GetCorrListItemTitle();
+            var amount = global::App.Utils.Extensions.StringFormatExtensions.Format(p.Amount);
+            Details = $"{(p.IsIncome ? "+" : "-")}{amount} {p.Purpose}";
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace TelleTix.ViewModels.Purses.Create
         {
             var model = new TalvoTorWebModelsPursesCreateModel
             {
-                Type = (TalvoTorWebModelsPursesCreateModel.TypeEnum)type.Id,
+                Type = (TalvoTorWebModelsPursesCreateModel.TypeEnum)(int)type.Id,
                 Notes = _notes.Value,
             };
 
