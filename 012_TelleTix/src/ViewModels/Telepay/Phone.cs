@@ -10,6 +10,7 @@ using Resx;
 using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
+using TelleTix.Extensions;
 using TelleTix.Pages;
 using Xamarin.Forms;
 using static Xamarin.Essentials.Permissions;
