@@ -11,6 +11,9 @@ using TelleTix.ViewModels.QrCode;
 using TelleTix.Cells;
 using BarcodeScanner.Mobile.Core;
 using TelleTix.Views.QrCode;
+using static TelleTix.GuiHelper;
+using TextFieldCell = TelleTix.Controls.Models.FormFields.HintTextField;
+using ICanAddChildren = Xamarin.Forms.Layout<Xamarin.Forms.View>;
 
 namespace TelleTix.Views
     {

@@ -13,6 +13,7 @@ using FFImageLoading.Forms;
 using Xamarin.Forms;
 
 using Xamarin.CommunityToolkit.Markup;
+using ListItemCell = TelleTix.Controls.Models.FormFields.ImageOneRowTextDisplayField;
 namespace TelleTix.Views
     {
     /// <summary>

@@ -5,6 +5,7 @@ using TelleTix.Converters;
 using TelleTix.Models.Notifications;
 using TelleTix.Views.Messages.Cells;
 using Xamarin.Forms;
+using Item = TelleTix.ViewModels.Notifications.ListItem;
 
 namespace TelleTix.Views.Notifications
 {
@@ -27,7 +28,7 @@ namespace TelleTix.Views.Notifications
             Padding = NotificationGridPadding;
 
             var img  = GetAvatarImage(GetImageSize());
-            var text = GetTextLabel(nameof(Item.FormattedText), nameof(Item.TextFontSize));
+            var text = GetTextLabel(nameof(Item.Text), nameof(Item.TextFontSize));
             // The quote menu is turned off for notifications.
             text.AddQuoteMenu = false;
             var time = GetTimeLabel(nameof(Item.Title), nameof(Item.TextFontSize));
@@ -80,7 +81,7 @@ namespace TelleTix.Views.Notifications
 
             // The flow direction flips with IsIncome, mirroring avatar and bubble between the two
             // sides.
-            SetBinding(FlowDirectionProperty, nameof(Item.IsIncome), converter: InstancedValueConverter<IsIncomeToLtrFlowDirectionConverter>.Instance);
+            this.SetBinding(FlowDirectionProperty, nameof(Item.IsIncome), converter: InstancedValueConverter<IsIncomeToLtrFlowDirectionConverter>.Instance);
 
             if (rotation!=0)
             {
@@ -97,5 +98,12 @@ namespace TelleTix.Views.Notifications
         {
             SetView(new DialogMessageCellView());
         }
+    }
+
+    /// <summary>
+    /// Row of the notification list (Notifications.List page).
+    /// </summary>
+    public class DialogMessageCell : DialogMessageCellBase
+    {
     }
 }

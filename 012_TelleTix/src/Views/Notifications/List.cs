@@ -102,7 +102,7 @@ namespace TelleTix.Views.Notifications
             // A short delay lets the list finish adding the item before scrolling to it; scrolling
             // straight away may target a row that is not laid out yet.
             await Task.Delay(50);
-            _list.Scroll(e.Item);
+            _list.Scroll(e.Item, e.Position);
         }
 
     }
