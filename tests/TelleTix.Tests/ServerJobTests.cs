@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Api.Core.Requests;
 using Api.Core.Requests.WmFiles;
+using TalvoTor.Api.Requests.Message;
 using TelleTix.ViewModels.CaldeTor;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
@@ -58,6 +59,44 @@ namespace TelleTix.Tests
             Assert.Equal((true, 25m, "Z100000000011", 65m), (received.IsIncome, received.Amount, received.CorrPurse, received.Balance));
             var betaPurses = await new GetPursesRequest().Execute(new PursesApi(server.Config(beta)));
             Assert.Equal(65m, betaPurses.Single(p => p.PurseName == "Z100000000021").Amount);
+        }
+
+        [Fact]
+        public async Task A_chat_message_reaches_the_correspondent_and_both_histories()
+        {
+            await using var server = new StandInServer();
+            string alpha = await SignIn(server, "alpha", "alpha-pass-1"), beta = await SignIn(server, "beta", "beta-pass-2");
+            var login = new LoginApi(server.Config());
+            var alphaWmid = (await new FindUserByLoginPassRequest("alpha", "alpha-pass-1").Execute(login)).Users.Single().Wmid;
+            var betaWmid = (await new FindUserByLoginPassRequest("beta", "beta-pass-2").Execute(login)).Users.Single().Wmid;
+            var alphaApi = new MessagesApi(server.Config(alpha));
+
+            var sent = await new CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel(betaWmid, "hello beta")).Execute(alphaApi);
+
+            var mine = (await new GetChatHistoryRequest(betaWmid, 0, 20).Execute(alphaApi)).Single(m => m.Text == "hello beta");
+            var theirs = (await new GetNewChatMessagesRequest(alphaWmid, 0).Execute(new MessagesApi(server.Config(beta)))).Single(m => m.Text == "hello beta");
+            Assert.Equal((sent.Id, false, "hello beta"), (mine.Id, mine.IsIncome, mine.Text));
+            Assert.Equal((sent.Id, true, "hello beta"), (theirs.Id, theirs.IsIncome, theirs.Text));
+        }
+
+        [Fact]
+        public async Task An_issued_invoice_reaches_its_payer_and_once_paid_shows_paid_to_the_issuer()
+        {
+            await using var server = new StandInServer();
+            string alpha = await SignIn(server, "alpha", "alpha-pass-1"), beta = await SignIn(server, "beta", "beta-pass-2");
+
+            var id = await new TalvoTor.Api.Requests.OutgoingInvoices.CreateInvoiceRequest(0, new TalvoTorWebModelsOutgoingInvoicesCreateInvoiceModel(
+                Wmid: "100000000002", Description: "lamp", Amount: 12m, Purse: "Z100000000011")).Execute(new OutgoingInvoicesApi(server.Config(alpha)));
+            var incoming = await new TalvoTor.Api.Requests.IncomingInvoices.GetInvoicesBeforeRequest(DateTime.Now.AddMinutes(1), 10).Execute(new IncomingInvoicesApi(server.Config(beta)));
+            Assert.Equal(("lamp", 12m, TalvoTorWebModelsInvoice.StateEnum.NUMBER_0), incoming.Where(x => x.Id == id).Select(x => (x.Description, x.Amount, x.State)).Single());
+
+            var pay = new PayInvoiceApi(server.Config(beta));
+            var started = await new PayInvoiceInitiateRequest(new TalvoTorWebModelsPayInvoiceInitiatePayInvoiceModel(InvoiceId: id, FromPurse: "Z100000000021")).Execute(pay);
+            await new PayInvoiceCompleteRequest(started.OperationId).Execute(pay);
+
+            var paid = await new GetOutgoingInvoiceRequest(id).Execute(new OutgoingInvoicesApi(server.Config(alpha)));
+            Assert.Equal(TalvoTorWebModelsInvoice.StateEnum.NUMBER_1, paid.State);
+            Assert.Equal(162m, (await new GetPursesRequest().Execute(new PursesApi(server.Config(alpha)))).Single(p => p.PurseName == "Z100000000011").Amount);
         }
 
         [Fact]
