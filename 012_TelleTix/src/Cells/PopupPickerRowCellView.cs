@@ -1,10 +1,9 @@
+using TelleTix.ViewModels;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DetailDataItemWithImage = TelleTix.ViewModels.PickerListItem;
-using NavigationItem = TelleTix.ViewModels.PickerListItem;
 
 namespace TelleTix.Cells
 {
@@ -22,7 +21,7 @@ namespace TelleTix.Cells
 
             var imageSize = GuiHelper.Styling.ListItemImageSize;
             var image = new ListItemCachedImage(imageSize, 0);
-            var actionImageFrame = new ActionImageFrame(imageSize, image, nameof(DetailDataItemWithImage.ImagePath))
+            var actionImageFrame = new ActionImageFrame(imageSize, image, nameof(DetailsListItemBase.ImagePath))
             {
                 VerticalOptions = LayoutOptions.Start,
                 Margin = TappableViewCell.ListImageMargin
@@ -37,7 +36,7 @@ namespace TelleTix.Cells
             var detailRowLayout = new global::App.Core.Controls.HorizontalStack(new StatusImage(GuiHelper.Styling.ListItemDetailFontSize, new Thickness(0, 2, 5, 0)), detailLabel);
             // Hides the whole status line when FormattedDetails is empty, so the title does not
             // leave a blank line under it.
-            detailRowLayout.SetBinding(VisualElement.IsVisibleProperty, nameof(NavigationItem.FormattedDetails), converter: Converters.InstancedValueConverter<Converters.NotEmptyConverter>.Instance);
+            detailRowLayout.SetBinding(VisualElement.IsVisibleProperty, nameof(DetailsListItemBase.FormattedDetails), converter: Converters.InstancedValueConverter<Converters.NotEmptyConverter>.Instance);
 
             var detailTextLayout = new global::App.Core.Controls.VerticalStack(titleLabel, detailRowLayout)
             { VerticalOptions = LayoutOptions.Center };

@@ -7,7 +7,6 @@ using TelleTix.Pages;
 using TelleTix.Views;
 using TelleTix.ViewModels;
 using Xamarin.Forms;
-using TelleTixDatedListItemViewModel = TelleTix.ViewModels.DetailsListItemBase;
 
 namespace TelleTix.Cells
 {
@@ -43,7 +42,7 @@ namespace TelleTix.Cells
         TelleTixDatedListItemCell(double imageSize)
         {
             var image = new ListItemCachedImage(imageSize, 0);
-            var imageFrame = new ActionImageFrame(imageSize, image, nameof(TelleTixDatedListItemViewModel.ImagePath))
+            var imageFrame = new ActionImageFrame(imageSize, image, nameof(DetailsListItemBase.ImagePath))
             {
                 Margin = ListImageMargin,
             };
@@ -65,12 +64,12 @@ namespace TelleTix.Cells
             // Row heights are bound through NotEmptyToGridLengthConverter, so an empty title or
             // detail can collapse its row and the remaining text uses the space.
             var titleRow = new RowDefinition();
-            titleRow.SetBinding(RowDefinition.HeightProperty, nameof(TelleTixDatedListItemViewModel.FormattedText),
+            titleRow.SetBinding(RowDefinition.HeightProperty, nameof(DetailsListItemBase.FormattedText),
                 converter: InstancedValueConverter<NotEmptyToGridLengthConverter>.Instance);
             topGrid.RowDefinitions.Add(titleRow);
 
             var detailRow = new RowDefinition();
-            detailRow.SetBinding(RowDefinition.HeightProperty, nameof(TelleTixDatedListItemViewModel.FormattedDetails),
+            detailRow.SetBinding(RowDefinition.HeightProperty, nameof(DetailsListItemBase.FormattedDetails),
                 converter: InstancedValueConverter<NotEmptyToGridLengthConverter>.Instance);
             topGrid.RowDefinitions.Add(detailRow);
             topGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });

@@ -6,11 +6,10 @@ using App.Core.Fonts;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Converters;
+using TelleTix.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using NavigationItem = TelleTix.ViewModels.ActionListItem;
-using ICanHaveDetails = TelleTix.ViewModels.DetailsListItemBase;
 
 namespace TelleTix.Cells
 {
@@ -152,8 +151,8 @@ namespace TelleTix.Cells
         protected View CreateNotificationBagde()
         {
             var imageIcon = new Controls.TelleTixNotificationLayout(
-                nameof(NavigationItem.Notifications),
-                nameof(NavigationItem.NotificationsLevel)
+                nameof(ActionListItem.Notifications),
+                nameof(ActionListItem.NotificationsLevel)
                 )
             {
                 Margin = 0,
@@ -181,19 +180,19 @@ namespace TelleTix.Cells
             label.FontFamily = TelleTixFonts.FontFamily;
             label.SetBinding(
                 Label.TextProperty,
-                nameof(ICanHaveDetails.FormattedDetails),
+                nameof(DetailsListItemBase.FormattedDetails),
                 converter: InstancedValueConverter<FormattedToTextConverter>.Instance
                 );
             label.SetBinding(
              VisualElement.IsVisibleProperty,
-             nameof(ICanHaveDetails.FormattedDetails),
+             nameof(DetailsListItemBase.FormattedDetails),
              converter: InstancedValueConverter<NotEmptyConverter>.Instance
              );
             // MaxLines is bound after it is set to 2, so the converter's value replaces that
             // default once the binding resolves.
             label.SetBinding(
                 Label.MaxLinesProperty,
-                nameof(ICanHaveDetails.FormattedDetails),
+                nameof(DetailsListItemBase.FormattedDetails),
                 converter: InstancedValueConverter<TileMaxLinesConverter>.Instance
                 );
 

@@ -4,7 +4,6 @@ using TelleTix.Controls;
 using TelleTix.Converters;
 using Xamarin.Forms;
 using static App.Core.Extensions.ColorExtensions;
-using UserDevicesItemShortViewModel = TelleTix.ViewModels.UserDevices.ListItem;
 
 namespace TelleTix.Cells
 {
@@ -20,7 +19,7 @@ namespace TelleTix.Cells
         {
             var size = TelleTix.GuiHelper.Styling.ListItemImageSize;
             var image = new ListItemCachedImage(size, 0);
-            var imageFrame = new ActionImageFrame(size, image, nameof(UserDevicesItemShortViewModel.ImagePath))
+            var imageFrame = new ActionImageFrame(size, image, nameof(ViewModels.UserDevices.ListItem.ImagePath))
             {
                 VerticalOptions = LayoutOptions.Start
             };
@@ -50,7 +49,7 @@ namespace TelleTix.Cells
             // The icon and detail line are hidden together when FormattedDetails is empty, so no
             // icon is shown without text.
             imageStatusContainer
-                .SetBinding(VisualElement.IsVisibleProperty, nameof(UserDevicesItemShortViewModel.FormattedDetails),
+                .SetBinding(VisualElement.IsVisibleProperty, nameof(ViewModels.UserDevices.ListItem.FormattedDetails),
                     converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
             var statusLabel = new Views.TelleTixListItemDateLabel
@@ -59,10 +58,10 @@ namespace TelleTix.Cells
                 Margin = new Thickness(10, 0, 0, 0)
             };
             statusLabel
-                .SetBinding(Label.TextProperty, nameof(UserDevicesItemShortViewModel.CurrentText));
+                .SetBinding(Label.TextProperty, nameof(ViewModels.UserDevices.ListItem.CurrentText));
             // Hidden when CurrentText is empty so the right column takes no width.
             statusLabel
-                .SetBinding(VisualElement.IsVisibleProperty, nameof(UserDevicesItemShortViewModel.CurrentText),
+                .SetBinding(VisualElement.IsVisibleProperty, nameof(ViewModels.UserDevices.ListItem.CurrentText),
                     converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
             var stackView = new VerticalStack(titleLabel, imageStatusContainer, dateDelabel)

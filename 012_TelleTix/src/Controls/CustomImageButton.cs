@@ -1,6 +1,6 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
-using Xamarin.Forms;
 
 namespace TelleTix.Controls
 {

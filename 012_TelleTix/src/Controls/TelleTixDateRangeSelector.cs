@@ -1,9 +1,9 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using static TelleTix.GuiHelper;
 using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using System;
-using Xamarin.Forms;
 
 namespace TelleTix.Controls
 {

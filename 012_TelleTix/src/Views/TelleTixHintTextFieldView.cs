@@ -2,6 +2,7 @@ using App.Controls;
 using App.Core;
 using App.Core.Controls;
 using TelleTix.Controls;
+using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Theming;
 using TelleTix.Controls.Views;
 using TelleTix.Pages;
@@ -11,9 +12,6 @@ using TelleTix.ViewModels.QrCode;
 using TelleTix.Cells;
 using BarcodeScanner.Mobile.Core;
 using TelleTix.Views.QrCode;
-using static TelleTix.GuiHelper;
-using TextFieldCell = TelleTix.Controls.Models.FormFields.HintTextField;
-using ICanAddChildren = Xamarin.Forms.Layout<Xamarin.Forms.View>;
 
 namespace TelleTix.Views
     {
@@ -26,8 +24,8 @@ namespace TelleTix.Views
         public TelleTixHintTextFieldView()
             : base()
             {
-            var label = CreateLabel().Bind(Label.TextProperty, nameof(TextFieldCell.Label));
-            ((ICanAddChildren)this).Children.Add(label);
+            var label = CreateLabel().Bind(Label.TextProperty, nameof(HintTextField.Label));
+            Children.Add(label);
 
             // Enabled and visibility come from the cell, so the button can be hidden or disabled
             // without rebuilding the row.
@@ -35,23 +33,23 @@ namespace TelleTix.Views
                 {
                     Margin = LeftSpacing,
                 }
-                 .Bind(IsEnabledProperty, nameof(TextFieldCell.Enabled))
-                 .Bind(IsVisibleProperty, nameof(TextFieldCell.HintVisible))
-                 .Bind(RoundBtn.SourceProperty, nameof(TextFieldCell.ButtonImage))
-                 .Bind(TappableRoundBtn.CommandProperty, nameof(TextFieldCell.ButtonCommand));
+                 .Bind(IsEnabledProperty, nameof(HintTextField.Enabled))
+                 .Bind(IsVisibleProperty, nameof(HintTextField.HintVisible))
+                 .Bind(RoundBtn.SourceProperty, nameof(HintTextField.ButtonImage))
+                 .Bind(TappableRoundBtn.CommandProperty, nameof(HintTextField.ButtonCommand));
 
-            var grid = new HorizontalStack(CreateTextInput(nameof(TextFieldCell.Value)), hintButton);
+            var grid = new HorizontalStack(CreateTextInput(nameof(HintTextField.Value)), hintButton);
 
             // The validation image is only appended when styling asks for it, so it always comes
             // after the hint button.
-            if (Styling.UseFieldValidationImage)
+            if (GuiHelper.Styling.UseFieldValidationImage)
                 {
                 grid.Add(CreateValidationImage());
                 }
-            ((ICanAddChildren)this).Children.Add(grid);
+            Children.Add(grid);
 
-            ((ICanAddChildren)this).Children.Add(CreateHint(false));
-            ((ICanAddChildren)this).Children.Add(CreateValidation());
+            Children.Add(CreateHint(false));
+            Children.Add(CreateValidation());
             }
         }
     }

@@ -4,6 +4,7 @@ using App.Core.Controls;
 using TelleTix.Cells;
 using TelleTix.Controls;
 using TelleTix.Controls.Models.DetailsFields;
+using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Theming;
 using TelleTix.Converters;
 using TelleTix.Controls.Views;
@@ -13,7 +14,6 @@ using FFImageLoading.Forms;
 using Xamarin.Forms;
 
 using Xamarin.CommunityToolkit.Markup;
-using ListItemCell = TelleTix.Controls.Models.FormFields.ImageOneRowTextDisplayField;
 namespace TelleTix.Views
     {
     /// <summary>
@@ -31,9 +31,9 @@ namespace TelleTix.Views
             var sourceSize = Styling.ListItemImageSize;
             // Image and action frame share one size, so the left column keeps a fixed width while
             // the image loads.
-            var Source = new TextFieldImage(sourceSize, nameof(ListItemCell.Source));
+            var Source = new TextFieldImage(sourceSize, nameof(ImageOneRowTextDisplayField.Source));
 
-            var imageAction = new ActionImageFrame(sourceSize, Source, nameof(ListItemCell.Source));
+            var imageAction = new ActionImageFrame(sourceSize, Source, nameof(ImageOneRowTextDisplayField.Source));
 
             var valueLabel = new Label()
                 {
@@ -42,8 +42,8 @@ namespace TelleTix.Views
                 LineBreakMode = LineBreakMode.WordWrap,
                 VerticalOptions = LayoutOptions.Center,
                 VerticalTextAlignment = TextAlignment.Center,
-                }.Bind(Label.TextProperty, nameof(ListItemCell.Value))
-                .Bind(Label.TextColorProperty, nameof(ListItemCell.TextColor));
+                }.Bind(Label.TextProperty, nameof(ImageOneRowTextDisplayField.Value))
+                .Bind(Label.TextColorProperty, nameof(ImageOneRowTextDisplayField.TextColor));
 
             var Details = new Label()
                 {
@@ -52,8 +52,8 @@ namespace TelleTix.Views
                 FontFamily = Styling.FontFamilyLight,
                 VerticalOptions = LayoutOptions.Start,
                 TextColor = Colors.ListItemSubdetailsTextColor
-                }.Bind(Label.TextProperty, nameof(ListItemCell.Details))
-                 .Bind(IsVisibleProperty, nameof(ListItemCell.Details), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
+                }.Bind(Label.TextProperty, nameof(ImageOneRowTextDisplayField.Details))
+                 .Bind(IsVisibleProperty, nameof(ImageOneRowTextDisplayField.Details), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
             TappableImage cachedImageRight = new TappableImage();
             int btnSize = 30;
@@ -61,9 +61,9 @@ namespace TelleTix.Views
             cachedImageRight.WidthRequest = btnSize;
             // The right image is hidden while RightImageSource is null, so an empty 30 by 30 tap
             // target is never shown.
-            cachedImageRight.Bind(CachedImage.SourceProperty, nameof(ListItemCell.RightImageSource))
-            .Bind(TappableImage.TapCommandProperty, nameof(ListItemCell.RightImageTap))
-            .Bind(IsVisibleProperty, nameof(ListItemCell.RightImageSource), converter: InstancedValueConverter<NotNullConverter>.Instance);
+            cachedImageRight.Bind(CachedImage.SourceProperty, nameof(ImageOneRowTextDisplayField.RightImageSource))
+            .Bind(TappableImage.TapCommandProperty, nameof(ImageOneRowTextDisplayField.RightImageTap))
+            .Bind(IsVisibleProperty, nameof(ImageOneRowTextDisplayField.RightImageSource), converter: InstancedValueConverter<NotNullConverter>.Instance);
 
             var leftPart = new VerticalStack(valueLabel, Details)
                 {

@@ -2,7 +2,6 @@ using App.Core.Controls;
 using Xamarin.Forms;
 using TelleTix.Controls.Views.FormFields;
 using TelleTix.Models;
-using TelleTixButtonFieldModel = TelleTix.Controls.TelleTixButtonField;
 
 namespace TelleTix.Cells.Details
 {
@@ -26,12 +25,12 @@ namespace TelleTix.Cells.Details
             };
             // Bindings use property names only, so any context exposing these names works; missing
             // names leave the button at its defaults.
-            button.SetBinding(Button.BackgroundColorProperty, nameof(TelleTixButtonFieldModel.BackgroundColor));
-            button.SetBinding(Button.BorderColorProperty, nameof(TelleTixButtonFieldModel.BorderColor));
-            button.SetBinding(Button.TextColorProperty, nameof(TelleTixButtonFieldModel.TextColor));
-            button.SetBinding(Button.TextProperty, nameof(TelleTixButtonFieldModel.Label));
-            button.SetBinding(Button.CommandProperty, nameof(TelleTixButtonFieldModel.Command));
-            button.SetBinding(Button.FontFamilyProperty, nameof(TelleTixButtonFieldModel.FontFamily));
+            button.SetBinding(Button.BackgroundColorProperty, nameof(Controls.TelleTixButtonField.BackgroundColor));
+            button.SetBinding(Button.BorderColorProperty, nameof(Controls.TelleTixButtonField.BorderColor));
+            button.SetBinding(Button.TextColorProperty, nameof(Controls.TelleTixButtonField.TextColor));
+            button.SetBinding(Button.TextProperty, nameof(Controls.TelleTixButtonField.Label));
+            button.SetBinding(Button.CommandProperty, nameof(Controls.TelleTixButtonField.Command));
+            button.SetBinding(Button.FontFamilyProperty, nameof(Controls.TelleTixButtonField.FontFamily));
             return button;
         }
     }

@@ -1,7 +1,7 @@
+using Xamarin.Forms;
 using App.Core.Controls;
 using TelleTix.Core;
 using TelleTix.Core.Theming;
-using Xamarin.Forms;
 
 namespace TelleTix.Cells.Details
 {

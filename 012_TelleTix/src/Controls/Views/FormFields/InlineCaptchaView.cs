@@ -5,8 +5,6 @@ namespace TelleTix.Controls.Views.FormFields
 	using global::App.Core.Controls;
 
 	using TelleTix.Controls.Models.FormFields;
-	using InlineImageCaptchaField = TelleTix.Controls.Models.FormFields.InlineCaptcha;
-	using CaptchaField = TelleTix.Controls.Models.FormFields.InlineCaptcha;
 	using static TelleTix.GuiHelper;
 
 	using Xamarin.Forms;
@@ -30,10 +28,10 @@ namespace TelleTix.Controls.Views.FormFields
 				HeightRequest = 100
 			};
 
-			img.SetBinding(Image.SourceProperty, nameof(InlineImageCaptchaField.Image));
+			img.SetBinding(Image.SourceProperty, nameof(InlineCaptcha.Image));
 
 			var tap = new TapGestureRecognizer();
-			tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(InlineImageCaptchaField.RefreshCommand));
+			tap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(InlineCaptcha.RefreshCommand));
 			img.GestureRecognizers.Add(tap);
 			this.Children.Add(img);
 
@@ -48,19 +46,19 @@ namespace TelleTix.Controls.Views.FormFields
 				HeightRequest = Styling.FormInputHeight
 			};
 
-			entryBox.SetBinding(Entry.TextProperty, nameof(InlineImageCaptchaField.Value));
-			entryBox.SetBinding(IsEnabledProperty, nameof(InlineImageCaptchaField.Enabled));
+			entryBox.SetBinding(Entry.TextProperty, nameof(InlineCaptcha.Value));
+			entryBox.SetBinding(IsEnabledProperty, nameof(InlineCaptcha.Enabled));
 			// IsFocused is bound both ways so the model can move focus into the entry.
-			entryBox.SetBinding(IsFocusedProperty, nameof(InlineImageCaptchaField.IsFocused));
+			entryBox.SetBinding(IsFocusedProperty, nameof(InlineCaptcha.IsFocused));
 			entryBox.Placeholder = Resx.SR.Captcha_Placeholder;
 			entryBox.MaxLength = 5;
-			entryBox.SetBinding(Entry.ReturnCommandProperty, nameof(CaptchaField.ReturnCommand));
+			entryBox.SetBinding(Entry.ReturnCommandProperty, nameof(InlineCaptcha.ReturnCommand));
 
 			// When IsFocused turns false this trigger leaves its active state, and
 			// EntryFocusTriggerAction runs as the exit action.
 			var exitTrigger = new DataTrigger(typeof(Entry))
 			{
-				Binding = new Binding(nameof(InlineImageCaptchaField.IsFocused)),
+				Binding = new Binding(nameof(InlineCaptcha.IsFocused)),
 				Value = false
 			};
 
