@@ -4,7 +4,6 @@ using static TelleTix.GuiHelper;
 using static TelleTix.ImageHelper;
 using TelleTix.Pages;
 using System;
-using Xamarin.Forms;
 
 namespace TelleTix.Controls
 {
