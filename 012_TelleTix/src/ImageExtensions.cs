@@ -384,6 +384,16 @@ namespace TelleTix
 			return ImageHelper.Actions.Indx;
 		}
 
+		public static ImageSource GetIcon(this TalvoTorWebModelsIndxTradeModel trade)
+		{
+			return ImageHelper.Actions.Indx;
+		}
+
+		public static ImageSource GetIcon(this TalvoTorWebModelsIndxTransactionModel transaction)
+		{
+			return ImageHelper.Actions.Indx;
+		}
+
 		public static ImageSource GetIcon(this TalvoTorWebModelsMarketSectionModel section)
 		{
 			return FromUrl(section.ImageUrl);

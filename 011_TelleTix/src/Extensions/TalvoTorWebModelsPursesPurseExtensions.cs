@@ -212,6 +212,27 @@ namespace TelleTix.Extensions
             return null;
         }
 
+        /// <summary>
+        /// The address a scanned text holds for one of the crypto currencies, or null. The text is
+        /// a bare address or a payment link "scheme:address?params"; an address is one word of
+        /// letters and digits, 26 to 100 long.
+        /// </summary>
+        public static string TryGetCryptoAddressForWmCurrency(this string text, string wmCurrency)
+        {
+            if (string.IsNullOrWhiteSpace(text) || wmCurrency.GetCryptoCurrencyName() == null)
+                return null;
+            var address = text.Trim();
+            var colon = address.IndexOf(':');
+            if (colon >= 0)
+                address = address.Substring(colon + 1).TrimStart('/');
+            var query = address.IndexOf('?');
+            if (query >= 0)
+                address = address.Substring(0, query);
+            if (address.Length < 26 || address.Length > 100 || !address.All(c => c < 128 && char.IsLetterOrDigit(c)))
+                return null;
+            return address;
+        }
+
         public static string GetShortCryptoCurrencyName(this PurseTypes pt)
         {
             switch (pt)

@@ -23,7 +23,7 @@ namespace TelleTix.ViewModels.Indx
 		{
 			// Substring throws if FromPurse is shorter than four characters, and ToLower throws on
 			// a null currency.
-			FormattedTextFunc = () => new FormattedString {Spans = {new Span() {Text = $"{p.TradeName} {p.Notes} {p.Currency.ToLower()} *{p.FromPurse.Substring(p.FromPurse.Length - 4)}"}}};
+			FormattedTextFunc = () => new FormattedString {Spans = {new Span() {Text = $"{p.Name} {p.Notes} {p.Currency.ToLower()} *{p.FromPurse.Substring(p.FromPurse.Length - 4)}"}}};
 			// Total is price times count, e.g. 2.5 × 3 = 7.5, which Math.Round shows as 8
 			// (banker's rounding, so 2.5 would show as 2).
 			var total = p.Price * p.Notes;

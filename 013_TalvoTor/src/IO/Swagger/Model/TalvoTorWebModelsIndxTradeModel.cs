@@ -97,5 +97,15 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name="Price", EmitDefaultValue=false)]
         public decimal Price { get; set; }
+        /// <summary>
+        /// Currency of the trade's purse, "WMZ" (the trades list shows it)
+        /// </summary>
+        [DataMember(Name="Currency", EmitDefaultValue=false)]
+        public string Currency { get; set; }
+        /// <summary>
+        /// The purse the trade was paid from (the trades list shows its last four characters)
+        /// </summary>
+        [DataMember(Name="FromPurse", EmitDefaultValue=false)]
+        public string FromPurse { get; set; }
     }
 }
