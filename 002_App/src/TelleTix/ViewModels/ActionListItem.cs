@@ -30,6 +30,10 @@ namespace TelleTix.ViewModels
 			_link = link;
 			Text = text;
 		}
+
+		public ActionListItem(string text, Action<T> link) : this(text, (v, page) => link(v))
+		{
+		}
 		
 		public override bool Equals(object obj)
 		{

@@ -183,7 +183,7 @@ namespace TelleTix.ViewModels.CaldeTor
 						}
 					}));
 
-					await popup.BottomActionSheet(items, caption: SR.Chat_AttachmentType_Select).ConfigureAwait(false);
+					await popup.BottomActionSheet(items, title: SR.Chat_AttachmentType_Select).ConfigureAwait(false);
 				}));
 
 		}

@@ -102,7 +102,7 @@ public class PaymentMethods : FormViewModelBase
             m.Method,
             Methods == null || d?.Enabled == true,
             purses,
-            m.PurseCurrencies.Concat(", ").ToUpperInvariant()
+            string.Join(", ", m.PurseCurrencies).ToUpperInvariant()
         );
 
         methodPart.AddField(sw);

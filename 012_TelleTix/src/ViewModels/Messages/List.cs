@@ -42,7 +42,7 @@ namespace TelleTix.ViewModels.Messages
 
             Title = SR.Messages_List_Title;
 
-            UpdateType = UpdateType.Messages;
+            UpdateType = UpdateTimes.UpdateTimesIds.Recent;
 
             Sorting = new MessagesSortingDescriptor(MessagesSorting.SentDate, SortingDirs.Desc);
         }

@@ -16,6 +16,7 @@ using IO.Swagger.Api;
 using TelleTix.Core.Dialogs;
 using Resx;
 using System.Reactive.Linq;
+using DynamicData;
 
 namespace TelleTix.ViewModels.UserDevices
 {
@@ -56,9 +57,9 @@ namespace TelleTix.ViewModels.UserDevices
                 Spans =
                 {
                     new Span { Text = "IP: " },
-                    new Span(p.LastIp, p.LastIpLink){ TextColor = TextColorLink },
+                    new Span { Text = p.LastIp, TextColor = GuiHelper.Colors.LinkColor, GestureRecognizers = { new TapGestureRecognizer { Command = NavigationHelper.OpenUri(p.LastIpLink) } } },
                     new Span { Text = " Os: " },
-                    new Span(p.Os, p.OsLink){ TextColor = TextColorLink }
+                    new Span { Text = p.Os }
                 }
             };
             DateText = p.LastActive.LocalPrettify();
@@ -113,10 +114,11 @@ namespace TelleTix.ViewModels.UserDevices
         /// <summary>
         /// The list refreshes when the app resumes, and no refresh action is added to the list.
         /// </summary>
-        public List(QuaritroUserModel user)
-            : base(listenForResume: true, includeRefreshAction: false)
+        public List(QuaritroUserModel user, global::App.Core.Model.AppModel app)
+            : base(addRefreshToolbarItem: false)
         {
             _user = user;
+            app.OnAppResume += global::App.Utils.WeakEventHandler.Wrap<EventArgs, global::App.Core.Model.AppModel>((s, e) => RefreshCommand.Execute(null), app, (m, h) => m.OnAppResume -= h);
             Title = SR.UserDevices_List_Title;
             UpdateType = 200;
             // Registering the device collection as a dependency ties this list's updates to that
@@ -142,7 +144,6 @@ namespace TelleTix.ViewModels.UserDevices
                .Connect()
                .Transform(p => new ListItem(p, _user, RefreshCommand))
                 .Sort(DynamicData.Binding.SortExpressionComparer<ListItem>.Descending(x => x.Item.LastActive))
-               .RefreshableBind()
                );
             base.BindModel();
         }
@@ -191,11 +192,11 @@ namespace TelleTix.ViewModels.UserDevices
             // added.
             if (!string.IsNullOrEmpty(Item.App))
             {
-                Fields.Add(new Controls.Models.DetailsFields.ImageField(Item.GetAppIcon(), SR.UserDevices_Details_App, Item.App, linebreak: false));
+                Fields.Add(new Controls.Models.DetailsFields.ImageField(Item.GetAppIcon(), SR.UserDevices_Details_App, Item.App));
             }
             if (!string.IsNullOrEmpty(Item.Os))
             {
-                Fields.Add(new Controls.Models.DetailsFields.ImageField(Item.GetOsIcon(), SR.UserDevices_Details_Os, Item.Os, linebreak: false));
+                Fields.Add(new Controls.Models.DetailsFields.ImageField(Item.GetOsIcon(), SR.UserDevices_Details_Os, Item.Os));
             }
             if (!string.IsNullOrEmpty(Item.DeviceName))
             {

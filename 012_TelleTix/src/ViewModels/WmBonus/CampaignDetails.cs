@@ -24,17 +24,16 @@ namespace TelleTix.ViewModels.WmBonus
 
 		protected override Task LoadData(ApiRequestMode mode)
 		{
-			// The image row and the first FAB item both open StoreTargetUrl; the description is
-			// shown unformatted with no web links.
-			this.Fields.Add(new ImageField(Item.GetIcon(), Item.Name, Item.Description, formatted: false, linkWebUrls: false)
+			// The image row and the first FAB item both open StoreTargetUrl.
+			this.Fields.Add(new ImageField(Item.GetIcon(), Item.Name, Item.Description)
             {
                 NavigateCommand = NavigationHelper.OpenUri(Item.StoreTargetUrl),
-                LabelFormats = DetailsField.LabelFormatIcons.ToWeb
+                LabelFormats = DetailsField.LabelFormatIcons.Url
             });
 			// Same eight-decimal format as the list row, so both screens show the same percentage.
-			this.Fields.Add(new DetailsField(Resx.SR.WmBonus_Campaign_Cashback, label2: string.Format("{0:0.########}%", Item.DiscountAmount)));
-			this.Fields.Add(new DetailsField(Resx.SR.WmBonus_Campaign_CashbackDescription, label2: Item.DiscountDescription));
-			this.Fields.Add(new DetailsField(Resx.SR.WmBonus_Campaign_ValidTill, label2: Item.DateEnd.ToShortDateString()));
+			this.Fields.Add(new DetailsField(Resx.SR.WmBonus_Campaign_Cashback, string.Format("{0:0.########}%", Item.DiscountAmount)));
+			this.Fields.Add(new DetailsField(Resx.SR.WmBonus_Campaign_CashbackDescription, Item.DiscountDescription));
+			this.Fields.Add(new DetailsField(Resx.SR.WmBonus_Campaign_ValidTill, Item.DateEnd.ToShortDateString()));
 
 			AddFabMenuItem(Resx.SR.WmBonus_Campaign_GoToStore, "assets/all/toolbar/toolbar_search.png", NavigationHelper.OpenUri(Item.StoreTargetUrl));
 			AddFabMenuItem(Resx.SR.WmBonus_Campaign_DetailsReferUrl, ImageHelper.Actions.Transactions, NavigationHelper.OpenUri(Item.DetailsReferUrl));

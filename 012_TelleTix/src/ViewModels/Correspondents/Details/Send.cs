@@ -196,7 +196,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
                                     x.Wmid = this.Wmid;
                                 })
                             {
-                                ImagePath = Files,
+                                ImagePath = ImageHelper.Actions.Files,
                                 Group = SR.Correspondent_Details_Group_History
                             });
                 }
