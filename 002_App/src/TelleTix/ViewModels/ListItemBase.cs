@@ -30,6 +30,11 @@ namespace TelleTix.ViewModels
 		public TimeSpan ImageCacheDuration { get; set; } = DefaultImageCacheDuration;
 
 		/// <summary>
+		/// Run by the row's image when it fails to load (ListItemCachedImage binds it).
+		/// </summary>
+		public ICommand ImageLoadErrorCommand { get; set; }
+
+		/// <summary>
 		/// The navigation of the page shown now.
 		/// </summary>
 		public static ViewModelNavigation Navigation => Resolver.Resolve<ViewModelNavigation>();
