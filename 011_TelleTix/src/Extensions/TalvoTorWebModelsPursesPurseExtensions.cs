@@ -15,6 +15,11 @@ namespace TelleTix.Extensions
     public static class TalvoTorWebModelsPursesPurseExtensions
     {
         /// <summary>
+        /// Wallet type of the transit (T) purses, which card payouts do not offer.
+        /// </summary>
+        public static readonly TalvoTorWebModelsPursesPurse.TypeEnum TransitionalPurseType = (TalvoTorWebModelsPursesPurse.TypeEnum)(int)PurseTypes.PurseT;
+
+        /// <summary>
         /// Wallet types that get no QR code; card and SBP pseudo-wallets are excluded here and
         /// again by the inline lists below.
         /// </summary>

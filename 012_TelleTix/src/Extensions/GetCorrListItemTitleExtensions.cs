@@ -103,6 +103,14 @@ namespace TelleTix.Extensions
         {
             return GetCorrListItemTitle(x.CorrWmid, x.CorrNick);
         }
+        /// <summary>
+        /// A credit line row's second line: its amount, then its state.
+        /// </summary>
+        public static FormattedString GetCorrListItemContent(TalvoTorWebModelsWmDebtCreditLine x, string wmid)
+        {
+            return new FormattedString { Spans = { new Span { Text = $"{x.AmountString} {x.StateDescription}".Trim() } } };
+        }
+
         public static FormattedString GetCorrListItemTitle(this TalvoTorWebModelsWmDebtCredit x)
         {
             return GetCorrListItemTitle(x.CorrWmid, x.CorrNick);

@@ -114,7 +114,7 @@ namespace TelleTix.ViewModels.CardCredit
             // merged in. _allPurses keeps empty purses so the amount limit can still be looked up
             // by value.
             _allPurses = wmPurses
-                .Where(x => x.Type != TalvoTorWebModelsPursesPurseExtensions.TransitionalPurseType && x.Type != TalvoTorWebModelsPursesPurse.TypeEnum.Number122)
+                .Where(x => x.Type != TalvoTorWebModelsPursesPurseExtensions.TransitionalPurseType && x.Type != (TalvoTorWebModelsPursesPurse.TypeEnum)122)
                 .Select(x => new PursePickerItem(x))
                 .Union(pPurses.Select(x => new PursePickerItem(x)))
                 .ToList();

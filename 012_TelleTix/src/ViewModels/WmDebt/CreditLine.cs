@@ -122,7 +122,7 @@ namespace TelleTix.ViewModels.WmDebt
             BottomFloatingField = null;
 
             string corrTypeString;
-            if (cl.Type == TalvoTorWebModelsWmDebtCreditLine.TypeEnum.Borrow)
+            if (cl.Type == TalvoTorWebModelsWmDebtCreditLine.TypeEnum.NUMBER_0)
             {
                 Title = SR.WmDebt_CreditLine_TitleBorrow;
                 corrTypeString = SR.WmDebt_CreditLine_Lender;
@@ -152,12 +152,12 @@ namespace TelleTix.ViewModels.WmDebt
                 : new DetailsField(SR.WmDebt_CreditLine_State, cl.StateDescription);
             Fields.Add(stateField);
 
-            // Reject or delete is offered only while the line is New or Opened; in any other state
+            // Reject or delete is offered only while the line waits for acceptance or is active; in any other state
             // the item stays removed.
-            switch (cl.State)
+            switch ((TalvoTor.Api.Core.WmDebt.CreditLineStates)cl.State)
             {
-                case TalvoTorWebModelsWmDebtCreditLine.StateEnum.New:
-                case TalvoTorWebModelsWmDebtCreditLine.StateEnum.Opened:
+                case TalvoTor.Api.Core.WmDebt.CreditLineStates.WaitingForAccept:
+                case TalvoTor.Api.Core.WmDebt.CreditLineStates.Active:
                     // The label is chosen from the view model's Type, while the title above uses
                     // the loaded line's type.
                     _rejectTi.Text = Type == TalvoTor.Api.Core.WmDebt.CreditOperationTypes.Lend ? SR.WmDebt_CreditLine_Delete : SR.WmDebt_CreditLine_Reject;
@@ -169,9 +169,9 @@ namespace TelleTix.ViewModels.WmDebt
             // button.
             if (Type == TalvoTor.Api.Core.WmDebt.CreditOperationTypes.Borrow)
             {
-                switch (cl.State)
+                switch ((TalvoTor.Api.Core.WmDebt.CreditLineStates)cl.State)
                 {
-                    case TalvoTorWebModelsWmDebtCreditLine.StateEnum.New:
+                    case TalvoTor.Api.Core.WmDebt.CreditLineStates.WaitingForAccept:
                         BottomFloatingField = new TelleTixButtonField(SR.WmDebt_CreditLine_AcceptTrustLimit, new ApiCallCommand(this, async () =>
                          {
                              var confirmed = await Dialogs.Confirm(SR.WmDebt_CreditLine_AcceptConfirm).ConfigureAwait(true);
@@ -195,7 +195,7 @@ namespace TelleTix.ViewModels.WmDebt
                              }).ConfigureAwait(true);
                          }));
                         break;
-                    case TalvoTorWebModelsWmDebtCreditLine.StateEnum.Opened:
+                    case TalvoTor.Api.Core.WmDebt.CreditLineStates.Active:
                         BottomFloatingField = new TelleTixButtonField(SR.WmDebt_CreditLine_GetALoan, new ApiCallCommand(this, async () =>
                         {
                             await Navigation.PushAsync<Create>((v, page) =>

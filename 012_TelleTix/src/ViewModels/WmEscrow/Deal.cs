@@ -135,14 +135,14 @@ namespace TelleTix.ViewModels.WmEscrow
 
             // The seller row is the counterparty when the user is the buyer, otherwise the user;
             // only the counterparty row navigates to that wmid.
-            var corrImageFiled = _item.IsBuyer ? new ImageField(_item.CorrWmid.GetCorrIcon(), SR.WmEscrow_Deal_Seller, _item.GetCorrText()) { NavigateCommand = _item.CorrWmid.CreateNavigateWmidCommand() } : new ImageField(_user.UserName.GetCorrIcon(), SR.WmEscrow_Deal_Seller, SR.WmEscrow_Deal_You, false);
+            var corrImageFiled = _item.IsBuyer ? new ImageField(_item.CorrWmid.GetCorrIcon(), SR.WmEscrow_Deal_Seller, _item.GetCorrText()) { NavigateCommand = CreateNavigateWmidCommand(_item.CorrWmid) } : new ImageField(_user.UserName.GetCorrIcon(), SR.WmEscrow_Deal_Seller, SR.WmEscrow_Deal_You, false);
             Fields.Add(corrImageFiled);
             Fields.Add(new DetailsField(SR.WmEscrow_Deal_DepositSeller, FormatAmount(_item.DepositSeller)));
             AddFieldIfNotEmpty(SR.WmEscrow_Deal_SellerState, _item.SellerState);
 
             // The buyer row mirrors the seller row: the user when buying, the counterparty when
             // selling.
-            corrImageFiled = _item.IsBuyer ? new ImageField(_user.UserName.GetCorrIcon(), SR.WmEscrow_Deal_Buyer, SR.WmEscrow_Deal_You, false) : new ImageField(_item.CorrWmid.GetCorrIcon(), SR.WmEscrow_Deal_Buyer, _item.GetCorrText()) { NavigateCommand = _item.CorrWmid.CreateNavigateWmidCommand() };
+            corrImageFiled = _item.IsBuyer ? new ImageField(_user.UserName.GetCorrIcon(), SR.WmEscrow_Deal_Buyer, SR.WmEscrow_Deal_You, false) : new ImageField(_item.CorrWmid.GetCorrIcon(), SR.WmEscrow_Deal_Buyer, _item.GetCorrText()) { NavigateCommand = CreateNavigateWmidCommand(_item.CorrWmid) };
             Fields.Add(corrImageFiled);
             Fields.Add(new DetailsField(SR.WmEscrow_Deal_DepositBuyer, FormatAmount(_item.DepositBuyer)));
             AddFieldIfNotEmpty(SR.WmEscrow_Deal_BuyerState, _item.BuyerState);

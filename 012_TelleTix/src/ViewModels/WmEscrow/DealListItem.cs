@@ -51,7 +51,7 @@ namespace TelleTix.ViewModels.WmEscrow
 				{
 					new Span {Text = $"{p.Amount}"},
 					new Span {Text = " ", FontAttributes = FontAttributes.Bold},
-					new Span {Text = $"{p.Currency.DisplayName}"},
+					new Span {Text = $"{Currency?.Name}"},
 				}};
 			}
 			else
@@ -60,7 +60,7 @@ namespace TelleTix.ViewModels.WmEscrow
 				{
 					new Span {Text = $"{p.Amount}"},
 					new Span {Text = " ", FontAttributes = FontAttributes.Bold},
-					new Span {Text = $"{p.Currency.DisplayName}"},
+					new Span {Text = $"{Currency?.Name}"},
 					new Span {Text = " " + global::App.Utils.MathHelper.PrettyDisp(p.Amount * currency.RateToRub) + "₽", FontAttributes = FontAttributes.Bold, FontSize = 13},
 				}};
 			}

@@ -53,10 +53,10 @@ namespace TelleTix.ViewModels.Settings.Parts
             var csr = _user.Execute<TalvoTorWebModelsSettingsCreditSettingsModel, ISettingsApi>(new GetCreditSettingsRequest());
             var wm = _user.Purses.WmPurses.Load(mode);
             await Task.WhenAll(csr, wm).ConfigureAwait(true);
-            // Only purses of type B0 can be chosen as the payout purse.
-            _purses = _user.Purses.WmPurses.ToList(x => x.Type == TalvoTorWebModelsPursesPurse.TypeEnum.B0);
+            // Only purses of type NUMBER_0 can be chosen as the payout purse.
+            _purses = _user.Purses.WmPurses.ToList(x => x.Type == TalvoTorWebModelsPursesPurse.TypeEnum.NUMBER_0);
 
-            // With no B0 purse, the purse picker is never created and _purse stays null.
+            // With no NUMBER_0 purse, the purse picker is never created and _purse stays null.
             if (_purses.Any())
             {
                 _purse = new PickerField {Label = SR.Settings_Credit_Purse, Title = SR.Settings_Credit_Purse_SelectorTitle};
@@ -72,9 +72,9 @@ namespace TelleTix.ViewModels.Settings.Parts
             _hideStatus = new SwitchField {Label = SR.Settings_Credit_HideStatus, Value = csr.Result.HideCreditStatus};
             AddOldValueTrackable(_hideStatus);
             AddField(_hideStatus);
-            // The switch is on for any allowed status except N0, so N0 stands for "issuing
+            // The switch is on for any allowed status except NUMBER_0, so NUMBER_0 stands for "issuing
             // disabled".
-            _allowIssueCreditInvoices = new SwitchField {Label = SR.Settings_Credit_AllowIssueCreditInvoices, Value = csr.Result.AllowedStatus != TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum.N0};
+            _allowIssueCreditInvoices = new SwitchField {Label = SR.Settings_Credit_AllowIssueCreditInvoices, Value = csr.Result.AllowedStatus != TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum.NUMBER_0};
             AddOldValueTrackable(_allowIssueCreditInvoices);
             AddField(_allowIssueCreditInvoices);
             _protection = new CompositeFormPart();
@@ -82,7 +82,7 @@ namespace TelleTix.ViewModels.Settings.Parts
             // Disable is left out of the picker because "off" is expressed by the switch above,
             // not by a status choice.
             var statuses = Enum.GetValues(typeof(CreditStatusesToIssueCreditInvoice)).Cast<CreditStatusesToIssueCreditInvoice>()
-                .Where(x => x != CreditStatusesToIssueCreditInvoice.Disable)
+                .Where(x => x != CreditStatusesToIssueCreditInvoice.Forbid)
                 .Select(x => new Controls.Models.FormFields.PickerItem {Text = GetStatusString(x), Value = ((int) x).ToString()}).ToList();
             _corrState.UpdateValues(statuses);
             // The picker stores enum values as integer strings; SubmitAction parses them back with
@@ -137,15 +137,15 @@ namespace TelleTix.ViewModels.Settings.Parts
             {
                 var settings = new TalvoTorWebModelsSettingsCreditSettingsModel();
                 settings.AllowedPassport = (TalvoTorWebModelsSettingsCreditSettingsModel.AllowedPassportEnum) int.Parse(_passport.Value);
-                // When no purse is selected, or no B0 purse exists, nothing is saved, yet the
+                // When no purse is selected, or no NUMBER_0 purse exists, nothing is saved, yet the
                 // baseline is still reset below.
                 var purse = _purses.FirstOrDefault(x => x.PurseName == _purse.Value);
                 if (purse != null)
                 {
                     settings.PurseId = purse.Id;
                     settings.HideCreditStatus = _hideStatus.Value;
-                    // With the switch off, N0 is sent whatever the status picker shows.
-                    if (!_allowIssueCreditInvoices.Value) settings.AllowedStatus = TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum.N0;
+                    // With the switch off, NUMBER_0 is sent whatever the status picker shows.
+                    if (!_allowIssueCreditInvoices.Value) settings.AllowedStatus = TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum.NUMBER_0;
                     else settings.AllowedStatus = (TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum) int.Parse(_corrState.Value);
                     await _user.Execute<ISettingsApi>(new SaveCreditSettingsRequest(settings)).ConfigureAwait(true);
                 }

@@ -134,7 +134,7 @@ public class SbpIndex : FormViewModelBase
 
 	private async void OnCreatePurse()
 	{
-		await Navigation.PushAsync<Index>((vm, p) =>
+		await Navigation.PushAsync<Purses.Create.Index>((vm, p) =>
 		{
 			vm.Currency = "WMP";
 		}, false).ConfigureAwait(false);

@@ -25,7 +25,7 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 		private readonly QuaritroUserModel _user;
 		private readonly IAppInfo _app;
 
-		public AutomateTenders(QuaritroUserModel user, IAppInfo app) : base(pullToRefresh: true)
+		public AutomateTenders(QuaritroUserModel user, IAppInfo app) : base()
 		{
 			_user = user;
 			_app = app;

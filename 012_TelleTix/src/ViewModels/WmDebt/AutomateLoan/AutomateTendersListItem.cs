@@ -32,5 +32,10 @@ namespace TelleTix.ViewModels.WmDebt.AutomateLoan
 				v.Item = Item;
 			});
 		}
+
+		/// <summary>
+		/// The same navigation as a tap, awaitable (the list opens a lone offer directly).
+		/// </summary>
+		public Task GetNavigateTask() => Navigate();
 	}
 }

@@ -17,11 +17,11 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
             DateText = $"{Resx.SR.WmDebt_Tender_Offers_UpTo} {p.ReturnPeriodString}, {Resx.SR.WmDebt_Tender_Index_ReturnPeriodicity} {p.ReturnPeriodicityString}";
             FormattedTextFunc = () => Extensions.GetCorrListItemTitleExtensions.GetCorrListItemTitle(p);
             FormattedDetailsFunc = () => Extensions.GetCorrListItemTitleExtensions.GetCorrListItemContent(p, user.Wmid);
-            ImagePath = ImageExtensions.GetCorrIcon(p);
+            ImagePath = ImageExtensions.GetCorrIcon(p.CorrWmid);
             StatusImage = ImageExtensions.GetStatusImage(p);
             Item = p;
 
-            var type = p.Type;
+            var type = (CreditOperationTypes)p.Type;
             // Only loan lines waiting for acceptance get an Accept action; both waiting states get
             // Reject or Delete below, so such a loan shows both actions.
             var state = (CreditLineStates)p.State;

@@ -38,6 +38,12 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name="Purse", EmitDefaultValue=false)]
         public string Purse { get; set; }
+
+        /// <summary>
+        /// Rate to the rouble (the deal rows show the amount in roubles)
+        /// </summary>
+        [DataMember(Name="RateToRub", EmitDefaultValue=false)]
+        public decimal RateToRub { get; set; }
         /// <summary>
         /// Initializes a new instance of the <see cref="TalvoTorWebModelsEscrowCurrency" /> class.
         /// </summary>
