@@ -26,7 +26,7 @@ namespace TelleTix.ViewModels
 		private readonly HashSet<object> _busyTokens = new HashSet<object>();
 
 		private string _title;
-		private string _icon;
+		private ImageSource _icon;
 		private bool _enableTitleView = GuiHelper.Styling?.AlwaysUseTitleView ?? false;
 		private bool _dataInitiated;
 		private bool _loadingVisible;
@@ -45,7 +45,7 @@ namespace TelleTix.ViewModels
 			set => SetProperty(ref _title, value);
 		}
 
-		public string Icon
+		public ImageSource Icon
 		{
 			get => _icon;
 			set => SetProperty(ref _icon, value);
