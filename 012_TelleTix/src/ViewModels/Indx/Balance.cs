@@ -66,7 +66,7 @@ namespace TelleTix.ViewModels.Indx
             (
                 _user.Indx.Balances.Connect(this)
                     .MyTransform(p => new BalanceListItem(p, _user))
-                    .Sort(SortExpressionComparer<BalanceListItem>.Descending(x => x.Item.Count > 0).ThenByAscending(x => x.Item.Name), maximumElementsPerUpdate: 50)
+                    .Sort(SortExpressionComparer<BalanceListItem>.Descending(x => x.Item.Count > 0).ThenByAscending(x => x.Item.Name), resetThreshold: 50)
             );
 
             base.BindModel();

@@ -3,6 +3,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using App.Utils.Extensions;
 using TalvoTor.Api.Core;
 using TalvoTor.Api.Core.Indx;
 using Xamarin.Forms;
@@ -20,6 +21,24 @@ namespace TelleTix.ViewModels.Indx
 
         private FormattedString wmzText;
         public FormattedString WmzText { get => wmzText; set => SetProperty(ref wmzText, value); }
+
+        /// <summary>
+        /// One holding: the instrument's name, the notes held and, when any are held, their value
+        /// at the current price; the row's menu opens the instrument's trades and own offers.
+        /// </summary>
+        public BalanceListItem(BalanceModel p, QuaritroUserModel user)
+        {
+            Item = p;
+            Text = p.Name;
+            Details = $"{Resx.SR.Indx_Balance_Notes}: {p.Count}";
+            if (p.Count > 0)
+            {
+                WmzText = $"{Resx.SR.Indx_Balance_ProtfolioPrice}: {(p.Count * p.CurrentPrice).FormatDecimal()}";
+            }
+
+            AddContextAction(new MenuItem { Text = Resx.SR.Indx_Balance_History, Command = IndxTrades(), CommandParameter = p });
+            AddContextAction(new MenuItem { Text = Resx.SR.Indx_Balance_MyOffers, Command = IndxMyOffers(), CommandParameter = p });
+        }
 
         /// <summary>
         /// The command parameter is cast with "as"; a parameter that is not a BalanceModel leaves

@@ -5,6 +5,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using App.Core;
+using App.Utils.Extensions;
 using Api.Core;
 using DynamicData;
 using DynamicData.Binding;
@@ -331,6 +332,15 @@ namespace TelleTix.ViewModels.Market
                 return GetPriceDetails(x, currency);
             };
             DateText = x.SellerName;
+        }
+
+        /// <summary>
+        /// The found good's price in the selected currency; empty when it has no price in it.
+        /// </summary>
+        private static FormattedString GetPriceDetails(IO.Swagger.Model.TalvoTorWebModelsMarketSearchRowModel x, string currency)
+        {
+            var price = x.Prices?.FirstOrDefault(p => string.Equals(p.Currency, currency, StringComparison.OrdinalIgnoreCase));
+            return new FormattedString { Spans = { new Span { Text = price == null ? string.Empty : price.Price.FormatDecimal() + " " + price.Currency } } };
         }
 
         public MarketIndexListItem(IEnumerable<IO.Swagger.Model.TalvoTorWebModelsMarketSectionModel> flat, List<IO.Swagger.Model.TalvoTorWebModelsMarketSectionModel> catalog, IO.Swagger.Model.TalvoTorWebModelsMarketTopSectionModel x)

@@ -181,9 +181,9 @@ public class Payment : DetailsViewModelBase
                 }))
             });
 
-            // Only unfinished payments get the refresh button and the auto-refresh. Finished ones
-            // get the repeat action instead.
-            if (payment.Status != TalvoTorWebModelsTelepayPaymentState.Complete)
+            // Only unfinished payments (status other than 0, the complete state) get the refresh
+            // button and the auto-refresh. Finished ones get the repeat action instead.
+            if (payment.Status != 0)
             {
                 ToolbarItems.Add(_refreshToolbarItem);
 

@@ -230,7 +230,7 @@ namespace TelleTix.ViewModels.TelsaNex
                     }));
             }
 
-            await Ioc.Resolver.Resolve<ITelleTixPopupDialogs>()
+            await Resolver.Resolve<ITelleTixPopupDialogs>()
                 .BottomActionSheet(dialogItems, Resx.SR.Indx_Offers_SelectAction).ConfigureAwait(false);
         }
 

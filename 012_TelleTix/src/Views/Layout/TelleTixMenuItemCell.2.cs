@@ -14,7 +14,7 @@ namespace TelleTix.Views.Layout
     {
         public TelleTixMenuItemCell()
         {
-            SetBinding(CommandProperty, "NavigateCommand");
+            this.SetBinding(CommandProperty, "NavigateCommand");
             SetView(new MenuItemView());
         }
     }

@@ -7,7 +7,7 @@ namespace TelleTix.Views.Layout
     {
         public TelleTixUserInfoMenuItemCell()
         {
-            SetBinding(CommandProperty, $"{nameof(ViewModels.MenuItemViewModel.NavigateCommand)}");
+            this.SetBinding(CommandProperty, nameof(ViewModels.Layout.MenuItem.NavigateCommand));
 
             SetView(new UserInfoMenuItemView());
         }

@@ -96,9 +96,9 @@ namespace TelleTix.ViewModels.Indx.Topup
 			await Task.WhenAll(new[] {purses}).ConfigureAwait(true);
 			
 			var allItems = _user.Purses.WmPurses.ToList();
-			// Only purses of type Item1 are offered; the lookup in SetMaxAmount also searches only
+			// Only purses of type 1 are offered; the lookup in SetMaxAmount also searches only
 			// these.
-			_allPurses = allItems.Where(x => x.Type == TalvoTorWebModelsPursesPurse.TypeEnum.Item1).ToList();
+			_allPurses = allItems.Where(x => x.Type == TalvoTorWebModelsPursesPurse.TypeEnum.NUMBER_1).ToList();
 			// Strictly more than 1, so a purse holding exactly 1 is left out.
 			_notEmptyPurses = _allPurses.Where(x => x.Amount > 1).ToList();
 			if (_notEmptyPurses.Count == 0)

@@ -120,10 +120,9 @@ namespace TelleTix.ViewModels.Telepay.Templates
     {
         public TalvoTorWebModelsTelepayCategory Item { get; set; }
 
-        public CreateTemplateCategoryListItem(string title, string details = null, string image = null)
+        public CreateTemplateCategoryListItem(string title, string details = null, ImageSource image = null)
         {
-            FormattedTextFunc = () => new FormattedString()
-                .AppendText(title);
+            FormattedTextFunc = () => new FormattedString { Spans = { title.CreateSpan() } };
             
             // An empty string is treated the same as no details, so Details keeps its default.
             if (!string.IsNullOrEmpty(details))

@@ -148,7 +148,7 @@ namespace TelleTix.ViewModels.Telepay.Templates
         private readonly QuaritroUserModel _user;
         private readonly QuaritroClientSettings _cs;
 
-        public Templates(QuaritroUserModel user, QuaritroClientSettings cs) : base(injectRefreshCommand: true, injectSortingCommand: true)
+        public Templates(QuaritroUserModel user, QuaritroClientSettings cs) : base(addRefreshToolbarItem: true)
         {
             UseCached = true;
             _user = user;

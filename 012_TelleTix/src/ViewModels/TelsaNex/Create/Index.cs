@@ -214,7 +214,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
                     // The pay button shows the operation that turns the pay sum into the receive
                     // sum, and the receive button shows the inverse. That is why "/" and "*" are
                     // swapped between the two.
-                    _payAmount.ButtonText = (Tool.RateType == TalvoTorWebModelsTelsaNexRateType.Multiply ? "/" : "*") + " " + rateText;
+                    _payAmount.ButtonText = (Tool.RateType == 1 ? "/" : "*") + " " + rateText;
                     _payAmount.ButtonCommand = new Command(() =>
                     {
                         var amount = _payAmount.Value.ParseDecimal();
@@ -228,7 +228,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
                     });
 
                     _receiveAmount.ButtonVisible = true;
-                    _receiveAmount.ButtonText = (Tool.RateType == TalvoTorWebModelsTelsaNexRateType.Multiply ? "*" : "/") + " " + rateText;
+                    _receiveAmount.ButtonText = (Tool.RateType == 1 ? "*" : "/") + " " + rateText;
                     _receiveAmount.ButtonCommand = new Command(() =>
                     {
                         var amount = _receiveAmount.Value.ParseDecimal();
@@ -290,10 +290,10 @@ namespace TelleTix.ViewModels.TelsaNex.Create
                 return 0m;
             }
 
-            // The rate is always quoted as the larger-side ratio the tool expects: for Multiply it
+            // The rate is always quoted as the larger-side ratio the tool expects: for Multiply (RateType 1) it
             // is pay/receive, otherwise receive/pay. For example, paying 100 and receiving 2 gives
             // 50 for Multiply and 0.02 otherwise.
-            return Tool.RateType != TalvoTorWebModelsTelsaNexRateType.Multiply ? receiveAmount / payAmount : payAmount / receiveAmount;
+            return Tool.RateType != 1 ? receiveAmount / payAmount : payAmount / receiveAmount;
         }
         
         private void ChangeRatesHint()

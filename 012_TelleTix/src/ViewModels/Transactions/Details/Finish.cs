@@ -43,10 +43,10 @@ namespace TelleTix.ViewModels.Transactions.Details
             // Without a pseudo purse, system id 0 and a null name are passed.
             var info = await _user.Transactions.Get(Id, PseudoPurse?.SystemId ?? 0, PseudoPurse?.Name)
                 .ConfigureAwait(true);
-            // Only incoming transfers with Instant protection can be finished here; anything else
+            // Only incoming transfers protected by code (ProtectionTypes.Code = 2) can be finished here; anything else
             // fails screen initialisation with a message.
             if (!(info.IsIncome &&
-                info.ProtectionType == IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction.ProtectionTypeEnum.Instant))
+                info.ProtectionType == IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction.ProtectionTypeEnum.NUMBER_2))
             {
                 throw new ViewModelInitException(Resx.SR.Transaction_Finish_TransactionCantBeFinished);
             }
