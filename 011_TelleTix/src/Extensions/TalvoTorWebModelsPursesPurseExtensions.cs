@@ -173,14 +173,6 @@ namespace TelleTix.Extensions
             return SR.Purse_Details_TopupAddress;
         }
 
-        /// <summary>
-        /// The purse's type letter: the first character of its number, "Z" of Z100000000011.
-        /// </summary>
-        public static string GetPrefix(this string purseName)
-        {
-            return string.IsNullOrEmpty(purseName) ? "" : purseName.Substring(0, 1).ToUpperInvariant();
-        }
-
         public static string GetCryptoCurrencyName(this TalvoTorWebModelsPursesPurse purse)
         {
             return purse.Currency.GetCryptoCurrencyName();
