@@ -294,6 +294,7 @@ namespace TelleTix.ServerStandIn
 				IsIncome = income,
 				IsCopyable = !income,
 				IsBackSendable = income,
+				IsRejectable = income,
 			};
 		}
 

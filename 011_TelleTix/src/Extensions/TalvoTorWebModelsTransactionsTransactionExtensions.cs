@@ -16,6 +16,18 @@ namespace TelleTix.Extensions
         public static decimal GetAmountToReturn(this TalvoTorWebModelsTransactionsTransaction t)
             => t.Amount - t.ReturnedAmount;
 
+        /// <summary>
+        /// An incoming transfer protected by a code: the receiver completes it by entering the code.
+        /// </summary>
+        public static bool IsConfirmable(this TalvoTorWebModelsTransactionsTransaction t)
+            => t.IsIncome && (TransactionStates)t.State == TransactionStates.InProtectedWithCode;
+
+        /// <summary>
+        /// An incoming transfer protected by time: the receiver may complete it before the term ends.
+        /// </summary>
+        public static bool IsExecutable(this TalvoTorWebModelsTransactionsTransaction t)
+            => t.IsIncome && (TransactionStates)t.State == TransactionStates.InProtectedWithTime;
+
         public static string GetMetadata(this TalvoTorWebModelsTransactionsTransaction t, string name)
         {
             // Returns null when there is no metadata or no entry with that id.

@@ -1,5 +1,7 @@
 using TelleTix.Controls.Models.DetailsFields;
+using System.Collections.Generic;
 using App.Utils;
+using Xamarin.Forms;
 
 namespace TelleTix.ViewModels
 {
@@ -7,9 +9,23 @@ namespace TelleTix.ViewModels
 	{
 		public ObservableCollectionFast<DetailsField> Fields { get; }
 
+		/// <summary>
+		/// Loads the data again; the header fields of the last load are removed first.
+		/// </summary>
+		public Command RefreshCommand { get; }
+
+		private readonly List<DetailsField> _headerFields = new List<DetailsField>();
+
 		protected DetailsViewModelBase()
 		{
 			this.Fields = new ObservableCollectionFast<DetailsField>();
+			RefreshCommand = new Command(async () =>
+			{
+				foreach (var f in _headerFields)
+					Fields.Remove(f);
+				_headerFields.Clear();
+				await DoRefresh().ConfigureAwait(false);
+			});
 			AllowBackgroundPreload = false;
 		}
 
@@ -22,6 +38,15 @@ namespace TelleTix.ViewModels
 				return;
 
 			Fields.Add(new DetailsField(label, value, isCopyable));
+		}
+
+		/// <summary>
+		/// Adds a field to the header: after the header fields already added, before the others.
+		/// </summary>
+		protected void AddHeaderField(DetailsField f)
+		{
+			Fields.Insert(_headerFields.Count, f);
+			_headerFields.Add(f);
 		}
 
 		/// <summary>

@@ -36,6 +36,10 @@ namespace TelleTix.Core.Model
         private readonly DataSourceBag _dsBag;
 
         public CommonPursesDataSource AllPurses => _allPurses.Value;
+        /// <summary>
+        /// Whether the user holds purses of his own (loaded purse list not empty).
+        /// </summary>
+        public bool IsRegistered => WmPurses.Count > 0;
         public WmPursesDataSource WmPurses => _wmPurses.Value;
         public PseudoPursesDataSource PseudoPurses => _pPurses.Value;
         public CacheableListDataSource<TalvoTorWebModelsPursesPseudoPurseSystem> PseudoPurseSystems => _pps.Value;

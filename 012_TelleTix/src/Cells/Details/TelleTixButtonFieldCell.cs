@@ -31,6 +31,7 @@ namespace TelleTix.Cells.Details
             button.SetBinding(Button.TextProperty, nameof(Controls.TelleTixButtonField.Label));
             button.SetBinding(Button.CommandProperty, nameof(Controls.TelleTixButtonField.Command));
             button.SetBinding(Button.FontFamilyProperty, nameof(Controls.TelleTixButtonField.FontFamily));
+            button.SetBinding(VisualElement.IsVisibleProperty, nameof(Controls.TelleTixButtonField.IsVisible));
             return button;
         }
     }

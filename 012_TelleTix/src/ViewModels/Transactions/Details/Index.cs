@@ -17,6 +17,7 @@ using Xamarin.Forms;
 using TelleTix.Controls;
 using TelleTix.Controls.Models;
 using Resx;
+using TelleTix.Extensions;
 
 namespace TelleTix.ViewModels.Transactions.Details
 {
@@ -41,6 +42,7 @@ namespace TelleTix.ViewModels.Transactions.Details
         public long Id { get; set; }
         public PseudoPurseId PseudoPurse { get; set; }
         readonly QuaritroUserModel _user;
+        public IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction DataSource { get; private set; }
 
         public Index(QuaritroUserModel user)
         {

@@ -498,6 +498,78 @@ namespace IO.Swagger.Model
         [DataMember(Name = "StateDescription", EmitDefaultValue = false)]
         public string StateDescription { get; set; }
 
+        /// <summary>
+        /// Id of the service (Telepay) payment this transaction paid, if any
+        /// </summary>
+        [DataMember(Name = "TelepayPaymentId", EmitDefaultValue = false)]
+        public int? TelepayPaymentId { get; set; }
+
+        /// <summary>
+        /// Id of the service provider of that payment
+        /// </summary>
+        [DataMember(Name = "TelepayContractorId", EmitDefaultValue = false)]
+        public int? TelepayContractorId { get; set; }
+
+        /// <summary>
+        /// Id of the market purchase this transaction paid, if any
+        /// </summary>
+        [DataMember(Name = "InnerRequestId", EmitDefaultValue = false)]
+        public int? InnerRequestId { get; set; }
+
+        /// <summary>
+        /// Id of the outside request (market order) this transaction belongs to, if any
+        /// </summary>
+        [DataMember(Name = "OuterRequestId", EmitDefaultValue = false)]
+        public int? OuterRequestId { get; set; }
+
+        /// <summary>
+        /// Whether the receiver may complete (confirm) this protected transaction
+        /// </summary>
+        [DataMember(Name = "IsConfirmationAllowed", EmitDefaultValue = false)]
+        public bool? IsConfirmationAllowed { get; set; }
+
+        /// <summary>
+        /// Whether the receiver may send this transaction back
+        /// </summary>
+        [DataMember(Name = "IsRejectable", EmitDefaultValue = false)]
+        public bool? IsRejectable { get; set; }
+
+        /// <summary>
+        /// Whether this transaction may still be completed or cancelled
+        /// </summary>
+        [DataMember(Name = "CancellationAvailable", EmitDefaultValue = false)]
+        public bool? CancellationAvailable { get; set; }
+
+        /// <summary>
+        /// Kind of the transaction as the server names it
+        /// </summary>
+        [DataMember(Name = "Type", EmitDefaultValue = false)]
+        public string Type { get; set; }
+
+        /// <summary>
+        /// State of the market order the transaction paid
+        /// </summary>
+        [DataMember(Name = "MarketStatus", EmitDefaultValue = false)]
+        public string MarketStatus { get; set; }
+
+        /// <summary>
+        /// Whether the user paid a service payment of his own with it
+        /// </summary>
+        [DataMember(Name = "IsSelfPayment", EmitDefaultValue = false)]
+        public bool? IsSelfPayment { get; set; }
+
+        /// <summary>
+        /// Whether it is a transfer from the user's account to a pseudo-purse
+        /// </summary>
+        [DataMember(Name = "IsWmToPurse", EmitDefaultValue = false)]
+        public bool? IsWmToPurse { get; set; }
+
+        /// <summary>
+        /// Whether it is a transfer from a pseudo-purse to the user's account
+        /// </summary>
+        [DataMember(Name = "IsWmFromPurse", EmitDefaultValue = false)]
+        public bool? IsWmFromPurse { get; set; }
+
     }
 
 }

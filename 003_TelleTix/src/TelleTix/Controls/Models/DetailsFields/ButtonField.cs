@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 
@@ -13,6 +15,7 @@ namespace TelleTix.Controls.Models.DetailsFields
         private Color border;
         private Color textColor;
         private string fontFamily;
+        private bool isVisible = true;
 
         public ButtonField()
         {
@@ -23,6 +26,19 @@ namespace TelleTix.Controls.Models.DetailsFields
         {
             this.Label = text;
             this.Command = cmd;
+        }
+
+        public ButtonField(string text, Func<Task> action) : this(text, new Xamarin.Forms.Command(async () => await action()))
+        {
+        }
+
+        /// <summary>
+        /// Whether the button is shown; true unless set otherwise.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return isVisible; }
+            set { SetProperty(ref isVisible, value); }
         }
 
         public ICommand Command

@@ -191,7 +191,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
         }
 
         /// <summary>
-        /// A null transaction is written as nil. Otherwise a map of 29 key/value pairs is written,
+        /// A null transaction is written as nil. Otherwise a map of 41 key/value pairs is written,
         /// with nested values handed to the resolver's formatters.
         /// </summary>
         public void Serialize(ref MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction value, MessagePackSerializerOptions options)
@@ -205,7 +205,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var formatterResolver = options.Resolver;
             // This count has to equal the number of pairs written below. Adding or removing a
             // field without changing it leaves a map that readers mis-parse from that point on.
-            writer.WriteMapHeader(29);
+            writer.WriteMapHeader(41);
             // The enums, decimals, strings, dates and lists go through the resolver, so options
             // can change their encoding. The ints, longs and bools are written directly.
             writer.WriteRaw(GetSpan_ProtectionType()); formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction.ProtectionTypeEnum>().Serialize(ref writer, value.ProtectionType, options); // ProtectionType
@@ -237,6 +237,19 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             writer.WriteRaw(GetSpan_AdditionalFields()); formatterResolver.GetFormatterWithVerify<System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransactionAdditionalFieldModel>>().Serialize(ref writer, value.AdditionalFields, options); // AdditionalFields
             writer.WriteRaw(GetSpan_Metadata()); formatterResolver.GetFormatterWithVerify<System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransactionMetadataFieldModel>>().Serialize(ref writer, value.Metadata, options); // Metadata
             writer.WriteRaw(GetSpan_StateDescription()); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.StateDescription, options); // StateDescription
+            // The keys added after the first 29 are written as plain strings.
+            writer.Write("TelepayPaymentId"); formatterResolver.GetFormatterWithVerify<int?>().Serialize(ref writer, value.TelepayPaymentId, options);
+            writer.Write("TelepayContractorId"); formatterResolver.GetFormatterWithVerify<int?>().Serialize(ref writer, value.TelepayContractorId, options);
+            writer.Write("InnerRequestId"); formatterResolver.GetFormatterWithVerify<int?>().Serialize(ref writer, value.InnerRequestId, options);
+            writer.Write("OuterRequestId"); formatterResolver.GetFormatterWithVerify<int?>().Serialize(ref writer, value.OuterRequestId, options);
+            writer.Write("IsConfirmationAllowed"); formatterResolver.GetFormatterWithVerify<bool?>().Serialize(ref writer, value.IsConfirmationAllowed, options);
+            writer.Write("IsRejectable"); formatterResolver.GetFormatterWithVerify<bool?>().Serialize(ref writer, value.IsRejectable, options);
+            writer.Write("CancellationAvailable"); formatterResolver.GetFormatterWithVerify<bool?>().Serialize(ref writer, value.CancellationAvailable, options);
+            writer.Write("Type"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Type, options);
+            writer.Write("MarketStatus"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.MarketStatus, options);
+            writer.Write("IsSelfPayment"); formatterResolver.GetFormatterWithVerify<bool?>().Serialize(ref writer, value.IsSelfPayment, options);
+            writer.Write("IsWmToPurse"); formatterResolver.GetFormatterWithVerify<bool?>().Serialize(ref writer, value.IsWmToPurse, options);
+            writer.Write("IsWmFromPurse"); formatterResolver.GetFormatterWithVerify<bool?>().Serialize(ref writer, value.IsWmFromPurse, options);
         }
 
         /// <summary>
@@ -284,6 +297,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var __AdditionalFields__ = default(System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransactionAdditionalFieldModel>);
             var __Metadata__ = default(System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransactionMetadataFieldModel>);
             var __StateDescription__ = default(string);
+            // Holds the values of the keys added after the first 29 until the result is built.
+            var __added__ = new global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction();
             // Each pass reads one key and then either reads its value or skips it. Every branch
             // must consume exactly one value, or the next key is read from the middle of a value.
             for (int i = 0; i < length; i++)
@@ -291,6 +306,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                 // The span holds only the key's bytes, without the header, which is why the
                 // single-name cases compare against the spans with Slice(1).
                 var stringKey = global::MessagePack.Internal.CodeGenHelpers.ReadStringSpan(ref reader);
+                // GetKey advances stringKey, so the whole key is kept for the added keys.
+                var __key__ = stringKey;
                 // Dispatches on key length first, so a key of a length no field uses goes straight
                 // to the skip. Comparison is byte-exact, so keys differing only in case are
                 // skipped as unknown.
@@ -300,6 +317,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                     // Every unmatched key ends up here. Skip consumes the value whatever its type,
                     // so nested maps or arrays under unknown keys are passed over whole.
                     FAIL:
+                        if (ReadAdded(ref reader, __key__, __added__, options)) continue;
                         reader.Skip();
                         continue;
                     case 2:
@@ -500,10 +518,48 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             // neighbours share a type (the decimals, the strings, the longs, the bools), so
             // swapping two of them still compiles but puts values into the wrong properties.
             var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction(__SystemId__, __Id__, __Amount__, __Comission__, __Balance__, __Purse__, __CorrNick__, __CorrWmid__, __CorrPurse__, __CreateDate__, __UpdateDate__, __UpdateStamp__, __InvoiceId__, __Purpose__, __ReceiptUrl__, __ProtectionCode__, __ProtectionCodeMinLength__, __ProtectionTime__, __ProtectionType__, __State__, __IsIncome__, __IsCreditReturnable__, __IsCredit__, __IsCopyable__, __IsBackSendable__, __ReturnedAmount__, __AdditionalFields__, __Metadata__, __StateDescription__);
+            ____result.TelepayPaymentId = __added__.TelepayPaymentId;
+            ____result.TelepayContractorId = __added__.TelepayContractorId;
+            ____result.InnerRequestId = __added__.InnerRequestId;
+            ____result.OuterRequestId = __added__.OuterRequestId;
+            ____result.IsConfirmationAllowed = __added__.IsConfirmationAllowed;
+            ____result.IsRejectable = __added__.IsRejectable;
+            ____result.CancellationAvailable = __added__.CancellationAvailable;
+            ____result.Type = __added__.Type;
+            ____result.MarketStatus = __added__.MarketStatus;
+            ____result.IsSelfPayment = __added__.IsSelfPayment;
+            ____result.IsWmToPurse = __added__.IsWmToPurse;
+            ____result.IsWmFromPurse = __added__.IsWmFromPurse;
             // Undoes the DepthStep above so sibling values are measured from the same level. It is
             // reached only on normal return.
             reader.Depth--;
             return ____result;
+        }
+
+        /// <summary>
+        /// Reads the value of a key added after the first 29 into target; false for any other key,
+        /// whose value is left unread.
+        /// </summary>
+        private static bool ReadAdded(ref MessagePackReader reader, ReadOnlySpan<byte> key, global::IO.Swagger.Model.TalvoTorWebModelsTransactionsTransaction target, MessagePackSerializerOptions options)
+        {
+            var r = options.Resolver;
+            switch (System.Text.Encoding.UTF8.GetString(key))
+            {
+                case "TelepayPaymentId": target.TelepayPaymentId = r.GetFormatterWithVerify<int?>().Deserialize(ref reader, options); return true;
+                case "TelepayContractorId": target.TelepayContractorId = r.GetFormatterWithVerify<int?>().Deserialize(ref reader, options); return true;
+                case "InnerRequestId": target.InnerRequestId = r.GetFormatterWithVerify<int?>().Deserialize(ref reader, options); return true;
+                case "OuterRequestId": target.OuterRequestId = r.GetFormatterWithVerify<int?>().Deserialize(ref reader, options); return true;
+                case "IsConfirmationAllowed": target.IsConfirmationAllowed = r.GetFormatterWithVerify<bool?>().Deserialize(ref reader, options); return true;
+                case "IsRejectable": target.IsRejectable = r.GetFormatterWithVerify<bool?>().Deserialize(ref reader, options); return true;
+                case "CancellationAvailable": target.CancellationAvailable = r.GetFormatterWithVerify<bool?>().Deserialize(ref reader, options); return true;
+                case "Type": target.Type = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "MarketStatus": target.MarketStatus = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "IsSelfPayment": target.IsSelfPayment = r.GetFormatterWithVerify<bool?>().Deserialize(ref reader, options); return true;
+                case "IsWmToPurse": target.IsWmToPurse = r.GetFormatterWithVerify<bool?>().Deserialize(ref reader, options); return true;
+                case "IsWmFromPurse": target.IsWmFromPurse = r.GetFormatterWithVerify<bool?>().Deserialize(ref reader, options); return true;
+                default:
+                    return false;
+            }
         }
     }
     /// <summary>
