@@ -236,5 +236,167 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name = "Units", EmitDefaultValue = false)]
         public TalvoTorWebModelsMarketGoodUnitsModel Units { get; set; }
+
+        /// <summary>
+        /// Seller's description of the good, as HTML text
+        /// </summary>
+        [DataMember(Name = "Comment", EmitDefaultValue = false)]
+        public string Comment { get; set; }
+
+        /// <summary>
+        /// Price of the good in Bitcoin (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceBitcoin", EmitDefaultValue = false)]
+        public decimal PriceBitcoin { get; set; }
+
+        /// <summary>
+        /// Price of the good in Blackcoin (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceBlackcoin", EmitDefaultValue = false)]
+        public decimal PriceBlackcoin { get; set; }
+
+        /// <summary>
+        /// Price of the good in Dash (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceDash", EmitDefaultValue = false)]
+        public decimal PriceDash { get; set; }
+
+        /// <summary>
+        /// Price of the good in Ethereum (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceEthereum", EmitDefaultValue = false)]
+        public decimal PriceEthereum { get; set; }
+
+        /// <summary>
+        /// Price of the good in Ifludac (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceIfludac", EmitDefaultValue = false)]
+        public decimal PriceIfludac { get; set; }
+
+        /// <summary>
+        /// Price of the good in Kladcoin (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceKladcoin", EmitDefaultValue = false)]
+        public decimal PriceKladcoin { get; set; }
+
+        /// <summary>
+        /// Price of the good in Matrixcoin (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceMatrixcoin", EmitDefaultValue = false)]
+        public decimal PriceMatrixcoin { get; set; }
+
+        /// <summary>
+        /// Price of the good in Nexium (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceNexium", EmitDefaultValue = false)]
+        public decimal PriceNexium { get; set; }
+
+        /// <summary>
+        /// Price of the good in Rightcoin (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceRightcoin", EmitDefaultValue = false)]
+        public decimal PriceRightcoin { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmbtc (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmbtc", EmitDefaultValue = false)]
+        public decimal PriceWmbtc { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmbst (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmbst", EmitDefaultValue = false)]
+        public decimal PriceWmbst { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmusdb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmusdb", EmitDefaultValue = false)]
+        public decimal PriceWmusdb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmeurb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmeurb", EmitDefaultValue = false)]
+        public decimal PriceWmeurb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmrubb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmrubb", EmitDefaultValue = false)]
+        public decimal PriceWmrubb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmzwdb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmzwdb", EmitDefaultValue = false)]
+        public decimal PriceWmzwdb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmuahb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmuahb", EmitDefaultValue = false)]
+        public decimal PriceWmuahb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmbcbb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmbcbb", EmitDefaultValue = false)]
+        public decimal PriceWmbcbb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmbelb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmbelb", EmitDefaultValue = false)]
+        public decimal PriceWmbelb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmgbpb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmgbpb", EmitDefaultValue = false)]
+        public decimal PriceWmgbpb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmsamp (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmsamp", EmitDefaultValue = false)]
+        public decimal PriceWmsamp { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmuzsb (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmuzsb", EmitDefaultValue = false)]
+        public decimal PriceWmuzsb { get; set; }
+
+        /// <summary>
+        /// Price of the good in Wmvendist (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmvendist", EmitDefaultValue = false)]
+        public decimal PriceWmvendist { get; set; }
+
+        /// <summary>
+        /// Price of the good in WmWLG (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmWLG", EmitDefaultValue = false)]
+        public decimal PriceWmWLG { get; set; }
+
+        /// <summary>
+        /// Price of the good in WmWMPOINT (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmWMPOINT", EmitDefaultValue = false)]
+        public decimal PriceWmWMPOINT { get; set; }
+
+        /// <summary>
+        /// Price of the good in WmWMX (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmWMX", EmitDefaultValue = false)]
+        public decimal PriceWmWMX { get; set; }
+
+        /// <summary>
+        /// Price of the good in WmWMZ (0 when not sold for it)
+        /// </summary>
+        [DataMember(Name = "PriceWmWMZ", EmitDefaultValue = false)]
+        public decimal PriceWmWMZ { get; set; }
     }
 }

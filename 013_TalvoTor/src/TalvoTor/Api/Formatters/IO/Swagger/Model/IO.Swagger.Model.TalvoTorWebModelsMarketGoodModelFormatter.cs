@@ -8,7 +8,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 {
     /// <summary>
     /// Converts a full product record, including nested prices, discounts, previews, options,
-    /// seller and statistics, as a 23-entry map keyed by property name.
+    /// seller and statistics, as a 50-entry map keyed by property name (23 first keys, then the
+    /// comment and the 26 per-currency prices).
     /// </summary>
     public sealed class TalvoTorWebModelsMarketGoodModelFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodModel>
     {
@@ -26,10 +27,10 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             }
 
             var formatterResolver = options.Resolver;
-            // The value 23 must equal the number of key/value pairs written below. When a property
+            // The value 50 must equal the number of key/value pairs written below. When a property
             // is added or removed, the count, the writes, the locals, the switch and the
             // constructor call must all change together.
-            writer.WriteMapHeader(23);
+            writer.WriteMapHeader(50);
 
             writer.WriteRaw(GetSpan_Id());
             writer.Write(value.Id);
@@ -104,6 +105,35 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             writer.WriteRaw(GetSpan_Units());
             formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodUnitsModel>().Serialize(ref writer, value.Units, options);
+
+            // The keys added after the first 23 are written as plain strings.
+            writer.Write("Comment"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Comment, options);
+            writer.Write("PriceBitcoin"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceBitcoin, options);
+            writer.Write("PriceBlackcoin"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceBlackcoin, options);
+            writer.Write("PriceDash"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceDash, options);
+            writer.Write("PriceEthereum"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceEthereum, options);
+            writer.Write("PriceIfludac"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceIfludac, options);
+            writer.Write("PriceKladcoin"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceKladcoin, options);
+            writer.Write("PriceMatrixcoin"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceMatrixcoin, options);
+            writer.Write("PriceNexium"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceNexium, options);
+            writer.Write("PriceRightcoin"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceRightcoin, options);
+            writer.Write("PriceWmbtc"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmbtc, options);
+            writer.Write("PriceWmbst"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmbst, options);
+            writer.Write("PriceWmusdb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmusdb, options);
+            writer.Write("PriceWmeurb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmeurb, options);
+            writer.Write("PriceWmrubb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmrubb, options);
+            writer.Write("PriceWmzwdb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmzwdb, options);
+            writer.Write("PriceWmuahb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmuahb, options);
+            writer.Write("PriceWmbcbb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmbcbb, options);
+            writer.Write("PriceWmbelb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmbelb, options);
+            writer.Write("PriceWmgbpb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmgbpb, options);
+            writer.Write("PriceWmsamp"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmsamp, options);
+            writer.Write("PriceWmuzsb"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmuzsb, options);
+            writer.Write("PriceWmvendist"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmvendist, options);
+            writer.Write("PriceWmWLG"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmWLG, options);
+            writer.Write("PriceWmWMPOINT"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmWMPOINT, options);
+            writer.Write("PriceWmWMX"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmWMX, options);
+            writer.Write("PriceWmWMZ"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.PriceWmWMZ, options);
         }
 
         /// <summary>
@@ -145,10 +175,14 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var __PricesUnit__ = default(global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodPricesUnitModel);
             var __Options__ = default(global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodOptionModel>);
             var __Units__ = default(global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodUnitsModel);
+            // Holds the values of the keys added after the first 23 until the result is built.
+            var __added__ = new global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodModel();
 
             for (int i = 0; i < length; i++)
             {
                 var stringKey = global::MessagePack.Internal.CodeGenHelpers.ReadStringSpan(ref reader);
+                // GetKey advances stringKey, so the whole key is kept for the added keys.
+                var __key__ = stringKey;
                 // Dispatch goes first on key length, then on packed key bytes. Two keys of the
                 // same length must produce distinct values within their case.
                 switch (stringKey.Length)
@@ -336,16 +370,85 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
                 // Unmatched keys, including same-length keys whose bytes differ, fall through
                 // here. Skipping the value keeps the next iteration aligned on a key.
+                if (ReadAdded(ref reader, __key__, __added__, options)) continue;
                 reader.Skip();
             }
 
             // The argument order must match the constructor's parameter order. Several are strings
             // or lists of the same type, so a swap would still compile.
             var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodModel(__Id__, __SectionId__, __Name__, __Url__, __WebSiteProductUrl__, __Description__, __AdditionalDescription__, __PropGoods__, __AvailableCount__, __Type__, __Collection__, __ImageUrl__, __OptionsCheck__, __Prices__, __TextInfo__, __FileInfo__, __DiscountInfo__, __Statistics__, __Seller__, __Previews__, __PricesUnit__, __Options__, __Units__);
+            ____result.Comment = __added__.Comment;
+            ____result.PriceBitcoin = __added__.PriceBitcoin;
+            ____result.PriceBlackcoin = __added__.PriceBlackcoin;
+            ____result.PriceDash = __added__.PriceDash;
+            ____result.PriceEthereum = __added__.PriceEthereum;
+            ____result.PriceIfludac = __added__.PriceIfludac;
+            ____result.PriceKladcoin = __added__.PriceKladcoin;
+            ____result.PriceMatrixcoin = __added__.PriceMatrixcoin;
+            ____result.PriceNexium = __added__.PriceNexium;
+            ____result.PriceRightcoin = __added__.PriceRightcoin;
+            ____result.PriceWmbtc = __added__.PriceWmbtc;
+            ____result.PriceWmbst = __added__.PriceWmbst;
+            ____result.PriceWmusdb = __added__.PriceWmusdb;
+            ____result.PriceWmeurb = __added__.PriceWmeurb;
+            ____result.PriceWmrubb = __added__.PriceWmrubb;
+            ____result.PriceWmzwdb = __added__.PriceWmzwdb;
+            ____result.PriceWmuahb = __added__.PriceWmuahb;
+            ____result.PriceWmbcbb = __added__.PriceWmbcbb;
+            ____result.PriceWmbelb = __added__.PriceWmbelb;
+            ____result.PriceWmgbpb = __added__.PriceWmgbpb;
+            ____result.PriceWmsamp = __added__.PriceWmsamp;
+            ____result.PriceWmuzsb = __added__.PriceWmuzsb;
+            ____result.PriceWmvendist = __added__.PriceWmvendist;
+            ____result.PriceWmWLG = __added__.PriceWmWLG;
+            ____result.PriceWmWMPOINT = __added__.PriceWmWMPOINT;
+            ____result.PriceWmWMX = __added__.PriceWmWMX;
+            ____result.PriceWmWMZ = __added__.PriceWmWMZ;
             // This balances the DepthStep at the start. An exception thrown earlier leaves the
             // decrement undone.
             reader.Depth--;
             return ____result;
+        }
+
+        /// <summary>
+        /// Reads the value of a key added after the first 23 into target; false for any other key,
+        /// whose value is left unread.
+        /// </summary>
+        private static bool ReadAdded(ref MessagePackReader reader, global::System.ReadOnlySpan<byte> key, global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodModel target, MessagePackSerializerOptions options)
+        {
+            var r = options.Resolver;
+            switch (global::System.Text.Encoding.UTF8.GetString(key))
+            {
+                case "Comment": target.Comment = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "PriceBitcoin": target.PriceBitcoin = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceBlackcoin": target.PriceBlackcoin = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceDash": target.PriceDash = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceEthereum": target.PriceEthereum = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceIfludac": target.PriceIfludac = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceKladcoin": target.PriceKladcoin = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceMatrixcoin": target.PriceMatrixcoin = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceNexium": target.PriceNexium = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceRightcoin": target.PriceRightcoin = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmbtc": target.PriceWmbtc = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmbst": target.PriceWmbst = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmusdb": target.PriceWmusdb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmeurb": target.PriceWmeurb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmrubb": target.PriceWmrubb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmzwdb": target.PriceWmzwdb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmuahb": target.PriceWmuahb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmbcbb": target.PriceWmbcbb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmbelb": target.PriceWmbelb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmgbpb": target.PriceWmgbpb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmsamp": target.PriceWmsamp = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmuzsb": target.PriceWmuzsb = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmvendist": target.PriceWmvendist = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmWLG": target.PriceWmWLG = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmWMPOINT": target.PriceWmWMPOINT = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmWMX": target.PriceWmWMX = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                case "PriceWmWMZ": target.PriceWmWMZ = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                default:
+                    return false;
+            }
         }
         /// <summary>
         /// Each span is a string header byte followed by the key bytes. Slice(1) in Deserialize
