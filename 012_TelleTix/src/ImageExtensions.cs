@@ -297,6 +297,14 @@ namespace TelleTix
 		}
 
 		/// <summary>
+		/// A credit transaction: still to be returned, or settled.
+		/// </summary>
+		public static ImageSource GetIcon(this TalvoTorWebModelsTransactionsTransaction transaction)
+		{
+			return transaction.IsCreditReturnable ? CommonImageHelper.Icons.Invoices.New : CommonImageHelper.Icons.Invoices.Paid;
+		}
+
+		/// <summary>
 		/// A payment: done once completed (status 0 with a completion date), else in progress -
 		/// as its status text tells it.
 		/// </summary>

@@ -37,13 +37,13 @@ namespace TelleTix.ViewModels.Credit
 			Description = p.Purpose.ReplaceNewLineWithSpace();
 			UpdateDate = date;
 			Amount = p.Amount;
-			AmountString = $"{p.Amount:F2} {p.GetCurrency()}";
+			AmountString = $"{p.Amount:F2} {p.Purse.GetCurrency()}";
 			Purse = p.Purse;
 			CorrPurse = p.CorrPurse;
 			DateText = date.LocalPrettify();
 			// Title and details are built lazily, only when the cell asks for them.
 			FormattedTextFunc = () => p.GetCorrListItemTitle();
-			FormattedDetailsFunc = () => new FormattedStringBuilder().AppendString(ListStrings.Transaction_List_From_To + " ", FormattedString.Colors.Gray).AppendString($"{Purse} -> {CorrPurse}", FormattedString.Colors.Greenish).ToFormattedString();
+			FormattedDetailsFunc = () => new FormattedString { Spans = { new Span { Text = SR.Purses_List_Title + ": ", TextColor = GuiHelper.Colors.ListItemSubdetailsTextColor }, new Span { Text = $"{Purse} -> {CorrPurse}", TextColor = GuiHelper.Colors.PositiveAmountColor } } };
 		}
 
 		protected override Task Navigate()

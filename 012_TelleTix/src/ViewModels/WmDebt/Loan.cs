@@ -7,6 +7,8 @@ using TelleTix.Core.Model;
 using TelleTix.Core.Extensions;
 using TelleTix.Core.Attributes;
 using TelleTix.Pages;
+using TelleTix.Extensions;
+using TelleTix.Controls.Models.DetailsFields;
 
 namespace TelleTix.ViewModels.WmDebt
 {
@@ -47,39 +49,19 @@ namespace TelleTix.ViewModels.WmDebt
         protected override async Task LoadData(ApiRequestMode mode)
         {
             // ConfigureAwait(true) keeps the continuation on the captured context, since the
-            // groups added below feed the bound page.
+            // rows added below feed the bound page.
             var cl = await _user.WmDebt.GetCredit(Id).ConfigureAwait(true);
-            {
-                var coreInfoGroup = new GroupModel();
-                Add(coreInfoGroup);
-                // Prefers the short entity name and falls back to the full name when the short one
-                // is null.
-                coreInfoGroup.AddField(Resx.SR.Scannerit_Core_EntityName, cl.CreditLine.EntityNameShort ?? cl.CreditLine.EntityName);
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Loan_LoanName, cl.CreditLine.Name);
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Amount, cl.CreditLine.AmountString);
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Loan_LoanStatus, cl.StatusDescription(), TextColor.Accent);
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Loan_NextReturnAmount, cl.RemaindAmountString);
-                // A missing next return date yields a null value rather than a formatted string.
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Loan_NextReturnDate, cl.NearestReturnDate?.ToString("dd.MM.yyyy"));
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Credit_InterestRate, cl.CreditLine.ReturnPercentString);
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Loan_ReturnTermsPeriodicity, cl.CreditLine.ReturnPeriodicityString);
-                coreInfoGroup.AddField(Resx.SR.WmDebt_Loan_Period, cl.CreditLine.ReturnPeriodString);
-            }
-
-            // The conditions group is added only when there is visible text, so empty or
-            // whitespace conditions leave no titled empty section.
-            if (!string.IsNullOrWhiteSpace(cl.CreditLine.ReturnConditions))
-            {
-                var reasonGroup = new GroupModel()
-                {
-                    Title = Resx.SR.WmDebt_Loan_ReturnConditions
-                };
-                Add(reasonGroup);
-                reasonGroup.Add(new DescriptionModel()
-                {
-                    Label = cl.CreditLine.ReturnConditions
-                });
-            }
+            // Every load rebuilds the rows, so a refresh does not stack them.
+            Fields.Clear();
+            var currency = string.IsNullOrEmpty(cl.Currency) ? cl.PurseRet.GetCurrency() : cl.Currency;
+            Fields.Add(new DetailsField(Resx.SR.Scannerit_Core_EntityName, cl.CorrWmid.GetCorrText(cl.CorrNick)));
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Amount, $"{cl.Amount:0.00} {currency}"));
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_LoanStatus, new FormattedString { Spans = { new Span { Text = cl.StateDescription, TextColor = GuiHelper.Colors.Accent } } }));
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_NextReturnAmount, $"{cl.NextPaymentAmount:0.00} {currency}"));
+            // A missing next return date yields a null value rather than a formatted string.
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_NextReturnDate, cl.NextPaymentDate == default ? null : cl.NextPaymentDate.ToString("dd.MM.yyyy")));
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_ReturnTermsPeriodicity, cl.ReturnPeriodicityString));
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_Period, cl.ReturnDate.ToString("dd.MM.yyyy")));
             return;
         }
     }
