@@ -11,6 +11,7 @@ using TelleTix.Extensions;
 using TelleTix.Models.Telepay;
 using Xamarin.Forms;
 using TelleTix.Cells;
+using App.Utils.Extensions;
 
 namespace TelleTix.ViewModels.Telepay
 {
@@ -32,7 +33,7 @@ namespace TelleTix.ViewModels.Telepay
             var d = Model.Payments.Connect().MyTransform(p =>
             {
                 // When no contractor matches the payment, null is passed, and the details line
-                // reads contractor.Description without a null check.
+                // reads contractor.Name without a null check.
                 return new HistoryListItem(p, Model.Contractors.FirstOrDefault(x => x.Id == p.Contractor));
             }, false).Sort(SortExpressionComparer<HistoryListItem>.Descending(x => (IComparable)x.Item.Stamp), SortOptions.None,
                 null, null, 50);
@@ -61,15 +62,15 @@ namespace TelleTix.ViewModels.Telepay
             FormattedTextFunc = () =>
             {
                 var span = new Span();
-                span.Text = p.Source.FormatNumber() + "\t";
-                span.FontSize = ThemeConstants.Small;
-                span.SetAppThemeColor(Span.TextColorProperty, Theme.MainText, Theme.MainTextForDark);
+                span.Text = p.Source + "\t";
+                span.FontSize = QuaritroStyling.SmallFontSize;
+                span.TextColor = GuiHelper.Colors.ListItemDetailTextColor;
 
                 var span1 = new Span();
-                span1.Text = p.Amount.FormatCurrency(p.Currency);
+                span1.Text = p.Amount.Format() + " " + p.Currency;
                 // Negative amounts are red and all others, including zero, are green.
                 span1.TextColor = p.Amount < 0 ? Color.Red : Color.Green;
-                span1.FontSize = ThemeConstants.Small;
+                span1.FontSize = QuaritroStyling.SmallFontSize;
                 span1.FontAttributes = FontAttributes.Bold;
 
                 var ret = new FormattedString();
@@ -88,15 +89,15 @@ namespace TelleTix.ViewModels.Telepay
             {
                 var span = new Span
                 {
-                    Text = contractor.Description
+                    Text = contractor.Name
                 };
-                span.FontSize = ThemeConstants.Small;
-                span.SetAppThemeColor(Span.TextColorProperty, Theme.SecondaryText, Theme.SecondaryTextForDark);
+                span.FontSize = QuaritroStyling.SmallFontSize;
+                span.TextColor = GuiHelper.Colors.ListItemSubdetailsTextColor;
 
-                var wallet = TagsHelper.GetWalletTag(p.WalletType);
+                var wallet = " " + p.Source.GetCurrency();
                 var span1 = new Span { Text = wallet };
-                span1.FontSize = ThemeConstants.Small;
-                span1.SetAppResources(Span.TextColorProperty, TagsHelper.GetWalletTagColor(p.WalletType));
+                span1.FontSize = QuaritroStyling.SmallFontSize;
+                span1.TextColor = GuiHelper.Colors.ListItemTitleTextColor;
                 span1.FontAttributes = FontAttributes.Bold;
 
                 var x = new FormattedString();

@@ -85,7 +85,7 @@ namespace TelleTix.ViewModels.TelsaNex
                 {
                     new Span
                     {
-                        Text = p.RateIn.ToCurrency() + " " + SR.TelsaNex_Query_BalanceSuffix,
+                        Text = p.RateIn.Format() + " " + SR.TelsaNex_Query_BalanceSuffix,
                         FontSize = 12
                     }
                 }

@@ -191,5 +191,11 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name="ReceiptParameters", EmitDefaultValue=false)]
         public List<TalvoTorWebModelsTelepayPaymentParameter> ReceiptParameters { get; set; }
+
+        /// <summary>
+        /// The purse the payment was paid from
+        /// </summary>
+        [DataMember(Name="Source", EmitDefaultValue=false)]
+        public string Source { get; set; }
     }
 }

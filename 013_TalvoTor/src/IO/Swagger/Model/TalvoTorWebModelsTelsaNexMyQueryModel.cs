@@ -149,5 +149,29 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name="Updated", EmitDefaultValue=false)]
         public DateTime Updated { get; set; }
+
+        /// <summary>
+        /// Title pieces the offers list shows in turn: TextLeft, Cs, TextMiddle, Cide, TextRight
+        /// </summary>
+        [DataMember(Name="TextLeft", EmitDefaultValue=false)]
+        public string TextLeft { get; set; }
+
+        [DataMember(Name="Cs", EmitDefaultValue=false)]
+        public string Cs { get; set; }
+
+        [DataMember(Name="TextMiddle", EmitDefaultValue=false)]
+        public string TextMiddle { get; set; }
+
+        [DataMember(Name="Cide", EmitDefaultValue=false)]
+        public string Cide { get; set; }
+
+        [DataMember(Name="TextRight", EmitDefaultValue=false)]
+        public string TextRight { get; set; }
+
+        /// <summary>
+        /// Gets or Sets RateIn
+        /// </summary>
+        [DataMember(Name="RateIn", EmitDefaultValue=false)]
+        public decimal RateIn { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Buffers;
 namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 {
     /// <summary>
-    /// Writes a payment as a MessagePack map of 15 string-keyed fields and reads it back by key, so
+    /// Writes a payment as a MessagePack map of 16 string-keyed fields (the 15 first ones, then Source) and reads it back by key, so
     /// field order on the wire does not matter to the reader.
     /// </summary>
     public sealed class TalvoTorWebModelsTelepayPaymentFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPayment>
@@ -47,8 +47,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             var formatterResolver = options.Resolver;
             // The count must equal the number of key/value pairs written below; adding or removing
-            // a field without changing 15 produces a map that readers will misparse.
-            writer.WriteMapHeader(15);
+            // a field without changing 16 produces a map that readers will misparse.
+            writer.WriteMapHeader(16);
             writer.WriteRaw(GetSpan_Id());
             writer.Write(value.Id);
             writer.WriteRaw(GetSpan_Account());
@@ -79,6 +79,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             formatterResolver.GetFormatterWithVerify<global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPaymentParameter>>().Serialize(ref writer, value.Parameters, options);
             writer.WriteRaw(GetSpan_ReceiptParameters());
             formatterResolver.GetFormatterWithVerify<global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPaymentParameter>>().Serialize(ref writer, value.ReceiptParameters, options);
+            // The key added after the first 15 is written as a plain string.
+            writer.Write("Source"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Source, options);
         }
 
         public global::IO.Swagger.Model.TalvoTorWebModelsTelepayPayment Deserialize(ref global::MessagePack.MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
@@ -108,6 +110,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             global::System.DateTime __Completed__ = default(global::System.DateTime);
             global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPaymentParameter> __Parameters__ = default(global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPaymentParameter>);
             global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPaymentParameter> __ReceiptParameters__ = default(global::System.Collections.Generic.List<global::IO.Swagger.Model.TalvoTorWebModelsTelepayPaymentParameter>);
+            string __Source__ = default(string);
             
             for (int i = 0; i < length; i++)
             {
@@ -115,6 +118,11 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                 // little-endian into a ulong, so most keys are matched without a byte-by-byte
                 // string comparison.
                 var stringKey = global::MessagePack.Internal.CodeGenHelpers.ReadStringSpan(ref reader);
+                if (global::System.MemoryExtensions.SequenceEqual<byte>(stringKey, global::System.Text.Encoding.UTF8.GetBytes("Source")))
+                {
+                    __Source__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                    continue;
+                }
                 switch (stringKey.Length)
                 {
                     default:
@@ -209,6 +217,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             // If a key appears twice, the later value overwrites the earlier one before the object
             // is constructed.
             var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsTelepayPayment(__Id__, __Account__, __Contractor__, __Amount__, __CurrencyId__, __Currency__, __PayAmount__, __PayCurrencyId__, __PayCurrency__, __Status__, __PayTranId__, __Stamp__, __Completed__, __Parameters__, __ReceiptParameters__);
+            ____result.Source = __Source__;
             // Undoes the DepthStep above; skipping it would leave the depth raised for sibling
             // objects that are read afterwards.
             reader.Depth--;

@@ -86,7 +86,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
         }
 
         /// <summary>
-        /// A null model is written as nil. Otherwise exactly sixteen key/value pairs follow.
+        /// A null model is written as nil. Otherwise exactly twenty-two key/value pairs follow (the
+        /// sixteen first keys, then the title pieces and RateIn).
         /// </summary>
         public void Serialize(ref MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsTelsaNexMyQueryModel value, MessagePackSerializerOptions options)
         {
@@ -99,7 +100,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             IFormatterResolver formatterResolver = options.Resolver;
             // The count must equal the number of key/value pairs written below. Adding or removing
             // a property without updating it corrupts the stream for every reader.
-            writer.WriteMapHeader(16);
+            writer.WriteMapHeader(22);
             writer.WriteRaw(GetSpan_State());
             formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsTelsaNexMyQueryModel.StateEnum>().Serialize(ref writer, value.State, options);
             writer.WriteRaw(GetSpan_ExchangedAmountIn());
@@ -134,6 +135,13 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.OutInRate, options);
             writer.WriteRaw(GetSpan_Updated());
             formatterResolver.GetFormatterWithVerify<DateTime>().Serialize(ref writer, value.Updated, options);
+            // The keys added after the first sixteen are written as plain strings.
+            writer.Write("TextLeft"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.TextLeft, options);
+            writer.Write("Cs"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Cs, options);
+            writer.Write("TextMiddle"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.TextMiddle, options);
+            writer.Write("Cide"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Cide, options);
+            writer.Write("TextRight"); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.TextRight, options);
+            writer.Write("RateIn"); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.RateIn, options);
         }
 
         /// <summary>
@@ -168,12 +176,15 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var __InOutRate__ = default(decimal);
             var __OutInRate__ = default(decimal);
             var __Updated__ = default(DateTime);
+            // Holds the values of the keys added after the first sixteen until the result is built.
+            var __added__ = new global::IO.Swagger.Model.TalvoTorWebModelsTelsaNexMyQueryModel();
 
             for (int i = 0; i < length; i++)
             {
                 // Keys are matched first by byte length, then by an integer built from their
                 // leading bytes. Longer keys also get a byte comparison of the rest.
                 var stringKey = global::MessagePack.Internal.CodeGenHelpers.ReadStringSpan(ref reader);
+                if (ReadAdded(ref reader, stringKey, __added__, options)) continue;
                 switch (stringKey.Length)
                 {
                     // An unknown key, or one that fails a check, has its value skipped so the
@@ -280,8 +291,33 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             // The constructor's argument order differs from the wire order. It follows the model's
             // constructor signature, so keep it matched to that, not to the map.
             var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsTelsaNexMyQueryModel(__ExchangedAmountIn__, __ExchangedAmountOut__, __InitialAmountIn__, __InPurse__, __Type__, __Created__, __State__, __OutPurse__, __SupportedFeatures__, __Id__, __Src__, __AmountIn__, __AmountOut__, __InOutRate__, __OutInRate__, __Updated__);
+            ____result.TextLeft = __added__.TextLeft;
+            ____result.Cs = __added__.Cs;
+            ____result.TextMiddle = __added__.TextMiddle;
+            ____result.Cide = __added__.Cide;
+            ____result.TextRight = __added__.TextRight;
+            ____result.RateIn = __added__.RateIn;
             reader.Depth--;
             return ____result;
+        }
+
+        /// <summary>
+        /// Reads the value of a key added after the first sixteen into target; false for any other
+        /// key, whose value is left unread.
+        /// </summary>
+        private static bool ReadAdded(ref MessagePackReader reader, global::System.ReadOnlySpan<byte> key, global::IO.Swagger.Model.TalvoTorWebModelsTelsaNexMyQueryModel target, MessagePackSerializerOptions options)
+        {
+            var r = options.Resolver;
+            switch (global::System.Text.Encoding.UTF8.GetString(key))
+            {
+                case "TextLeft": target.TextLeft = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "Cs": target.Cs = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "TextMiddle": target.TextMiddle = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "Cide": target.Cide = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "TextRight": target.TextRight = r.GetFormatterWithVerify<string>().Deserialize(ref reader, options); return true;
+                case "RateIn": target.RateIn = r.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options); return true;
+                default: return false;
+            }
         }
     }
 }
