@@ -17,6 +17,7 @@ using TelleTix.Core.Settings;
 using Xamarin.Forms;
 using Resx;
 using IO.Swagger.Model;
+using IO.Swagger.Client;
 
 namespace TelleTix.ViewModels.Market
 {
@@ -55,29 +56,29 @@ namespace TelleTix.ViewModels.Market
             var items = await _user.Market.GetGood(GoodId).Get(mode);
             // A null good is raised as an ApiException, so it fails like a request error instead
             // of showing an empty page.
-            _item = items ?? throw new ApiException(new HttpRequestException(), "Item is empty");
+            _item = items ?? throw new ApiException((int)HttpStatusCode.NotFound, "Item is empty");
 
             // Any() throws if Previews is null; the screenshots field is added only when there is
             // at least one preview.
             if (_item.Previews.Any())
             {
-                var prevItems = _item.Previews.Select(ToPreviewItem).ToList();
+                var prevItems = _item.Previews.Select(ToPreviewItem).ToArray();
 
-                Items.Add(new ImageCollectionField(prevItems) { LabelText = SR.Market_GoodDetails_Screenshots });
+                Fields.Add(new ImageCollectionField(prevItems) { Label = SR.Market_GoodDetails_Screenshots });
             }
 
-            Items.Add(new InlinedDetailField()
+            Fields.Add(new DetailsField()
             {
-                FieldName = SR.Market_GoodDetails_Name,
-                FieldValue = _item.Name
+                Label = SR.Market_GoodDetails_Name,
+                Value = _item.Name
             });
             
-            if (!_item.Comment.IsNullOrWhitespace())
+            if (!string.IsNullOrWhiteSpace(_item.Comment))
             {
-                Items.Add(new InlinedDetailField()
+                Fields.Add(new DetailsField()
                 {
-                    FieldName = SR.Market_GoodDetails_Description,
-                    FieldValue = PrepareText(_item.Comment)
+                    Label = SR.Market_GoodDetails_Description,
+                    Value = PrepareText(_item.Comment)
                 });
             }
 
@@ -113,20 +114,17 @@ namespace TelleTix.ViewModels.Market
 
             // If every price is zero or less, text stays null and the price field still gets added
             // with no value.
-            Items.Add(new InlinedDetailField()
+            Fields.Add(new DetailsField()
             {
-                FieldName = SR.Market_GoodDetails_Price,
-                FieldValue = text
+                Label = SR.Market_GoodDetails_Price,
+                Value = text
             });
 
             if (_item.Seller != null)
             {
-                Items.Add(new AssociationField()
+                Fields.Add(new UriDetailsField(SR.Market_GoodDetails_Seller, _item.Seller.Name, _item.Seller.ProfileUrl)
                 {
-                    Url = _item.Seller.ProfileUrl,
-                    FieldValue = _item.Seller.Name,
-                    FieldName = SR.Market_GoodDetails_Seller,
-                    Command = new Command(() =>
+                    NavigateCommand = new Command(() =>
                     {
                         // Reads _item when tapped, so the seller shown is the one from the latest
                         // load.

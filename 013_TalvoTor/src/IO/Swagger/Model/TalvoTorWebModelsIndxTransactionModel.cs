@@ -94,5 +94,37 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name="WmTransactionId", EmitDefaultValue=false)]
         public long WmTransactionId { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Type
+        /// </summary>
+        [JsonConverter(typeof(StringEnumConverter))]
+        public enum TypeEnum
+        {
+            [EnumMember(Value = "Income")]
+            Income,
+            [EnumMember(Value = "Buy")]
+            Buy,
+            [EnumMember(Value = "Sell")]
+            Sell
+        }
+
+        /// <summary>
+        /// Gets or Sets Type
+        /// </summary>
+        [DataMember(Name="Type", EmitDefaultValue=false)]
+        public TypeEnum Type { get; set; }
+
+        /// <summary>
+        /// Gets or Sets SenderPurse
+        /// </summary>
+        [DataMember(Name="SenderPurse", EmitDefaultValue=false)]
+        public string SenderPurse { get; set; }
+
+        /// <summary>
+        /// The signed amount as the server formats it for display.
+        /// </summary>
+        [DataMember(Name="FormattedDelta", EmitDefaultValue=false)]
+        public string FormattedDelta { get; set; }
     }
 }

@@ -48,5 +48,11 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name = "Name", EmitDefaultValue = false)]
         public string Name { get; set; }
+
+        /// <summary>
+        /// Gets or Sets ProfileUrl
+        /// </summary>
+        [DataMember(Name = "ProfileUrl", EmitDefaultValue = false)]
+        public string ProfileUrl { get; set; }
     }
 }

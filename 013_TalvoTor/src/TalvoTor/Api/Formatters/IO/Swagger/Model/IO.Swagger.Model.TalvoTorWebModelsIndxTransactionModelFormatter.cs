@@ -28,6 +28,9 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
         static ReadOnlySpan<byte> GetSpan_IsBuy() => new byte[]{165, 73, 115, 66, 117, 121};
         static ReadOnlySpan<byte> GetSpan_ReceiverPurse() => new byte[]{173, 82, 101, 99, 101, 105, 118, 101, 114, 80, 117, 114, 115, 101};
         static ReadOnlySpan<byte> GetSpan_WmTransactionId() => new byte[]{175, 87, 109, 84, 114, 97, 110, 115, 97, 99, 116, 105, 111, 110, 73, 100};
+        static ReadOnlySpan<byte> GetSpan_Type() => new byte[]{164, 84, 121, 112, 101};
+        static ReadOnlySpan<byte> GetSpan_SenderPurse() => new byte[]{171, 83, 101, 110, 100, 101, 114, 80, 117, 114, 115, 101};
+        static ReadOnlySpan<byte> GetSpan_FormattedDelta() => new byte[]{174, 70, 111, 114, 109, 97, 116, 116, 101, 100, 68, 101, 108, 116, 97};
 
         public void Serialize(ref MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel value, global::MessagePack.MessagePackSerializerOptions options)
         {
@@ -42,7 +45,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             IFormatterResolver formatterResolver = options.Resolver;
             // The count must equal the number of key/value pairs written below. A mismatch
             // desynchronises any reader of the map.
-            writer.WriteMapHeader(6);
+            writer.WriteMapHeader(9);
             // Each key is written as raw bytes straight before its value. Writing a value without
             // its key, or a key without its value, breaks the map layout.
             writer.WriteRaw(GetSpan_Amount()); formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.Amount, options);
@@ -53,6 +56,9 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             writer.WriteRaw(GetSpan_IsBuy()); writer.Write(value.IsBuy);
             writer.WriteRaw(GetSpan_ReceiverPurse()); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.ReceiverPurse, options);
             writer.WriteRaw(GetSpan_WmTransactionId()); writer.Write(value.WmTransactionId);
+            writer.WriteRaw(GetSpan_Type()); formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel.TypeEnum>().Serialize(ref writer, value.Type, options);
+            writer.WriteRaw(GetSpan_SenderPurse()); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.SenderPurse, options);
+            writer.WriteRaw(GetSpan_FormattedDelta()); formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.FormattedDelta, options);
         }
 
         public global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
@@ -75,6 +81,9 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             bool __IsBuy__ = default(bool);
             string __ReceiverPurse__ = default(string);
             long __WmTransactionId__ = default(long);
+            var __Type__ = default(global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel.TypeEnum);
+            string __SenderPurse__ = default(string);
+            string __FormattedDelta__ = default(string);
 
             for (int i = 0; i < length; i++)
             {
@@ -108,9 +117,15 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                         }
                         break;
                     case 4:
-                        if (global::MessagePack.Internal.AutomataKeyGen.GetKey(ref stringKey) == 1668506948UL)
+                        var keyL4 = global::MessagePack.Internal.AutomataKeyGen.GetKey(ref stringKey);
+                        if (keyL4 == 1668506948UL)
                         {
                             __Desc__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                            continue;
+                        }
+                        if (keyL4 == 1701869908UL)
+                        {
+                            __Type__ = formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel.TypeEnum>().Deserialize(ref reader, options);
                             continue;
                         }
                         break;
@@ -130,6 +145,20 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                             continue;
                         }
                         break;
+                    case 11:
+                        if (stringKey.SequenceEqual(GetSpan_SenderPurse().Slice(1)))
+                        {
+                            __SenderPurse__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                            continue;
+                        }
+                        break;
+                    case 14:
+                        if (stringKey.SequenceEqual(GetSpan_FormattedDelta().Slice(1)))
+                        {
+                            __FormattedDelta__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                            continue;
+                        }
+                        break;
                 }
 
                 // Unknown keys, and known lengths whose content does not match, fall through here.
@@ -140,7 +169,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             // The record is built through its constructor only after the whole map is consumed, so
             // it is never exposed half-read.
-            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel(__Amount__, __Stamp__, __Desc__, __IsBuy__, __ReceiverPurse__, __WmTransactionId__);
+            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsIndxTransactionModel(__Amount__, __Stamp__, __Desc__, __IsBuy__, __ReceiverPurse__, __WmTransactionId__) { Type = __Type__, SenderPurse = __SenderPurse__, FormattedDelta = __FormattedDelta__ };
             reader.Depth--;
             return ____result;
         }

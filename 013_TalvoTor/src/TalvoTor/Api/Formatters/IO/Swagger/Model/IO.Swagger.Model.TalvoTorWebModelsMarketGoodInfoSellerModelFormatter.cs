@@ -10,7 +10,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
     {
 
         /// <summary>
-        /// Writes the seller as a two-entry map keyed by property name, so a reader matches entries
+        /// Writes the seller as a three-entry map keyed by property name, so a reader matches entries
         /// by name and not by position.
         /// </summary>
         public void Serialize(ref global::MessagePack.MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodInfoSellerModel value, global::MessagePack.MessagePackSerializerOptions options)
@@ -26,7 +26,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var formatterResolver = options.Resolver;
             // The header count must equal the number of key/value pairs written below; adding a
             // property means changing both.
-            writer.WriteMapHeader(2);
+            writer.WriteMapHeader(3);
 
             // The key bytes are written raw and already include their string header, so no
             // per-call encoding of the name is needed.
@@ -35,6 +35,9 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             writer.WriteRaw(GetSpan_Name());
             formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Name, options);
+
+            writer.WriteRaw(GetSpan_ProfileUrl());
+            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.ProfileUrl, options);
         }
 
         /// <summary>
@@ -55,6 +58,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var length = reader.ReadMapHeader();
             var __Id__ = default(int);
             var __Name__ = default(string);
+            var __ProfileUrl__ = default(string);
 
             for (int i = 0; i < length; i++)
             {
@@ -79,6 +83,14 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                             continue;
                         }
                         break;
+                    case 10:
+                        // Longer than 8 bytes, so the whole key is compared with its span.
+                        if (global::System.MemoryExtensions.SequenceEqual(stringKey, GetSpan_ProfileUrl().Slice(1)))
+                        {
+                            __ProfileUrl__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                            continue;
+                        }
+                        break;
                 }
 
                 // Covers unknown keys and known lengths whose bytes did not match. Skipping the
@@ -88,7 +100,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             // The constructor is called only after the whole map has been read, because the values
             // can arrive in any order.
-            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodInfoSellerModel(__Id__, __Name__);
+            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsMarketGoodInfoSellerModel(__Id__, __Name__) { ProfileUrl = __ProfileUrl__ };
             reader.Depth--;
             return ____result;
         }
@@ -97,6 +109,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
         /// </summary>
         private static global::System.ReadOnlySpan<byte> GetSpan_Id() { return new byte[] { 162, 73, 100 }; }
         private static global::System.ReadOnlySpan<byte> GetSpan_Name() { return new byte[] { 164, 78, 97, 109, 101 }; }
+        private static global::System.ReadOnlySpan<byte> GetSpan_ProfileUrl() { return new byte[] { 170, 80, 114, 111, 102, 105, 108, 101, 85, 114, 108 }; }
     }
 }
 
