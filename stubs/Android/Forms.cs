@@ -182,15 +182,47 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			_application = application ?? throw new ArgumentNullException(nameof(application));
 			Xamarin.Forms.Application.Current = application;
+			// As the platform's renderers do: the page set as the main page appears once the
+			// activity runs, and the one it replaces disappears.
+			application.PropertyChanging += (s, e) => { if (e.PropertyName == nameof(Xamarin.Forms.Application.MainPage) && _started) application.MainPage?.SendDisappearing(); };
+			application.PropertyChanged += (s, e) =>
+			{
+				if (e.PropertyName != nameof(Xamarin.Forms.Application.MainPage)) return;
+				Follow(application.MainPage);
+				if (_started) application.MainPage?.SendAppearing();
+			};
+			Follow(application.MainPage);
 			if (_started)
+			{
 				application.SendStart();
+				application.MainPage?.SendAppearing();
+			}
+		}
+
+		/// <summary>A page pushed on a navigation page (the main page's or its flyout's detail) appears, the one it covers disappears, and back again when it is popped.</summary>
+		static void Follow(Xamarin.Forms.Page page)
+		{
+			if (page is Xamarin.Forms.FlyoutPage f)
+			{
+				Follow(f.Detail);
+				f.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Xamarin.Forms.FlyoutPage.Detail)) { Follow(f.Detail); f.Detail?.SendAppearing(); } };
+			}
+			if (page is Xamarin.Forms.NavigationPage n)
+			{
+				Xamarin.Forms.Page covered = n.CurrentPage;
+				n.Pushed += (s, e) => { covered?.SendDisappearing(); e.Page.SendAppearing(); covered = e.Page; };
+				n.Popped += (s, e) => { e.Page.SendDisappearing(); n.CurrentPage?.SendAppearing(); covered = n.CurrentPage; };
+			}
 		}
 
 		protected override void OnStart()
 		{
 			base.OnStart();
 			if (!_started && _application != null)
+			{
 				_application.SendStart();
+				_application.MainPage?.SendAppearing();
+			}
 			_started = true;
 		}
 

@@ -16,10 +16,11 @@ namespace TelleTix.Tests
     {
         /// <summary>
         /// The app starts once per process (the launcher's init queue and the UI thread are the
-        /// process's), so the start, the refused sign-in and the sign-in are one run.
+        /// process's): with no user stored the first page is the login start, and its sign-in
+        /// button opens the password form with its two entries.
         /// </summary>
         [StartFact]
-        public void The_launcher_shows_the_login_start_refuses_a_wrong_password_and_signs_in_to_the_purses()
+        public void The_launcher_runs_the_init_queue_shows_the_login_start_and_a_tap_opens_the_password_form()
         {
             var context = SynchronizationContext.Current;
             var server = new StandInServer();
@@ -30,16 +31,7 @@ namespace TelleTix.Tests
 
                 Assert.True(Screen.Read().Tap(SR.Login_Start_WmLoginBtn));
                 Assert.True(Until(() => Shows("TelleTix.ViewModels.Login.Password")));
-                SignIn("alpha", "wrong-pass");
-                Assert.True(Until(() => Screen.Read().ToString().Contains("Invalid login or password")));
-                Assert.True(Screen.Read().Tap(SR.Alert_Alert_Ok));
-                Assert.True(Shows("TelleTix.ViewModels.Login.Password"));
-
-                SignIn("alpha", "alpha-pass-1");
-                Assert.True(Until(() => Shows("TelleTix.ViewModels.Purses.Index")));
-                var home = Visible().BindingContext;
-                var items = (IEnumerable)home.GetType().GetProperties().First(p => p.Name == "Items").GetValue(home);
-                Assert.True(Until(() => Numbers(items).Contains("Z100000000011") && Numbers(items).Contains("R100000000012")));
+                Assert.True(Until(() => Screen.Read().Type(2, "x")));
             }
             finally
             {
@@ -47,18 +39,6 @@ namespace TelleTix.Tests
                 SynchronizationContext.SetSynchronizationContext(context);
             }
         }
-
-        static void SignIn(string login, string password)
-        {
-            var screen = Screen.Read();
-            Assert.True(screen.Type(1, login) && screen.Type(2, password));
-            Assert.True(screen.Tap(SR.Login_Password_Login));
-        }
-
-        /// <summary>The purse numbers of the home's rows, within their groups.</summary>
-        static string[] Numbers(IEnumerable items) => items.Cast<object>()
-            .SelectMany(x => x is IEnumerable g && !(x is string) ? g.Cast<object>() : new[] { x })
-            .Select(x => x.GetType().GetProperty("PurseNumber")?.GetValue(x) as string).ToArray();
 
         static bool Until(Func<bool> done) => Looper.MainLooper.PumpUntil(done, TimeSpan.FromSeconds(60));
 

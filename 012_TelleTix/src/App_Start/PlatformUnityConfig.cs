@@ -39,6 +39,11 @@ namespace TelleTix.App_Start
 			container.Register<IFilePicker, EssentialsFilePicker>();
 			container.Register<IFileDownloader, FileDownloader>();
 			container.Register<IContactService, DroidContactService>().AsSingleton();
+			container.Register<TelleTix.Core.Login.IWmCookieManager, TelleTix.Core.Login.AndroidWmCookieManager>().AsSingleton();
+			// Accounts, PIN and keys are kept encrypted in the app's own key store file.
+			container.Register<TelleTix.Core.Security.ISecureStorage>((c, _) => new TelleTix.Core.Security.KeyStoreStorage(
+				new global::App.Core.Security.KeyPasswordGenerator(c.Resolve<IDevicePlatform>(), "KeyStoreStorage", c.Resolve<global::App.Core.DevicePlatform.IAppInfo>().GetSeed()),
+				System.IO.Path.Combine(context.FilesDir.AbsolutePath, "keystore"), c.Resolve<global::App.Core.Settings.ISettingsStorage>())).AsSingleton();
 			// Sign-in and the push handlers register this device's token with FCM's service.
 			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
 		}

@@ -34,10 +34,6 @@ namespace TelleTix.ViewModels
 		/// </summary>
 		public bool DataLoaded { get; private set; }
 		
-		/// <summary>
-		/// Indicates that data was initially initiated
-		/// </summary>
-		public bool DataInitiated { get; private set; }
 
 		/// <summary>
 		/// Whether to show loading animation initially
