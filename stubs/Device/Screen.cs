@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Rg.Plugins.Popup.Services;
+using TouchEffect;
+using TouchEffect.Enums;
 using Xamarin.Forms;
 
 namespace TelleTix.DeviceStandIn
@@ -117,15 +119,43 @@ namespace TelleTix.DeviceStandIn
 				return;
 			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
 				tap = () => g.SendTapped(view);
+			Action press = null;
+			if (element is VisualElement touched && touched.Effects.OfType<TouchEff>().FirstOrDefault() is TouchEff touch && TouchEff.GetCommand(touched) != null)
+			{
+				// A touch effect's view (a round button, a key): the finger goes down and up on it.
+				tap = press = () =>
+				{
+					touch.HandleUserInteraction(UserInteractionState.Pressed);
+					touch.HandleUserInteraction(UserInteractionState.Regular);
+				};
+			}
+			var read = _taps.Count;
+			ReadOwn(element, tap, press);
+			if (press != null && _taps.Count == read)
+			{
+				// Nothing to read on it but its icon.
+				var icon = IconText(new[] { element }.Concat(Descendants(element)).OfType<Image>().FirstOrDefault()?.Source);
+				Add($"[ {icon} ]");
+				_taps.Add((icon, press));
+			}
+		}
 
+		void ReadOwn(Element element, Action tap, Action press)
+		{
 			switch (element)
 			{
+				case TelleTix.Controls.ParseableTextLabel parsed when string.IsNullOrEmpty(parsed.Text):
+					// Its platform renderer would show the parsed source text.
+					Text(parsed.SourceText?.ToString(), tap);
+					return;
 				case Label label:
 					Text(label.FormattedText?.ToString() ?? label.Text, tap);
 					return;
 				case Button button:
+					if (string.IsNullOrEmpty(button.Text))
+						return;
 					Add($"[ {button.Text} ]");
-					_taps.Add((button.Text ?? "", button.SendClicked));
+					_taps.Add((button.Text, press ?? button.SendClicked));
 					return;
 				case Entry entry:
 					Input(entry, entry.Placeholder, entry.IsPassword);
@@ -147,6 +177,17 @@ namespace TelleTix.DeviceStandIn
 			foreach (var child in ((IElementController)element).LogicalChildren)
 				Read(child, tap);
 		}
+
+		/// <summary>How the screen shows an icon: a font glyph by its code, an image by its file.</summary>
+		public static string IconText(ImageSource source) => source switch
+		{
+			FontImageSource f => "icon " + string.Join(" ", (f.Glyph ?? "").Select(c => ((int)c).ToString("X4"))),
+			FileImageSource f => "icon " + f.File,
+			_ => "icon",
+		};
+
+		static IEnumerable<Element> Descendants(Element element) =>
+			((IElementController)element).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
 		void Text(string text, Action tap)
 		{

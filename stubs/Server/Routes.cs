@@ -9,9 +9,14 @@ using TalvoTor.Api.Core;
 
 namespace TelleTix.ServerStandIn
 {
-	public static class Routes
+	public static partial class Routes
 	{
 		public delegate object Handler(Call c);
+
+		static partial void Shell();
+		static partial void Money();
+		static partial void Trade();
+		static partial void Talk();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -628,6 +633,12 @@ namespace TelleTix.ServerStandIn
 				var ids = c.Body<TalvoTorWebModelsRecentMarkReadModel>().MsgIds ?? new List<long?>();
 				return MarkRead(c, m => ids.Contains(m.Id));
 			});
+
+			// The routes of each group of jobs, in files of their own beside this one.
+			Shell();
+			Money();
+			Trade();
+			Talk();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace TelleTix.ServerStandIn
 {
-	public class Store
+	public partial class Store
 	{
 		public class User
 		{

@@ -1,12 +1,4 @@
-using System;
-using System.Collections;
-using System.IO;
-using System.Linq;
-using System.Threading;
-using Android.OS;
-using Resx;
 using TelleTix.DeviceStandIn;
-using Xamarin.Forms;
 using Xunit;
 
 namespace TelleTix.Tests
@@ -15,49 +7,21 @@ namespace TelleTix.Tests
     public class StartTests
     {
         /// <summary>
-        /// The app starts once per process (the launcher's init queue and the UI thread are the
-        /// process's): with no user stored the first page is the login start, and its sign-in
-        /// button opens the password form with its two entries.
+        /// The launcher runs the init queue and, with no user stored, shows the login start; its
+        /// sign-in button opens the password form; a wrong password is refused with the server's
+        /// message in the app's alert; the right one, after a new PIN, reaches the purses home
+        /// with the seed balances.
         /// </summary>
         [StartFact]
-        public void The_launcher_runs_the_init_queue_shows_the_login_start_and_a_tap_opens_the_password_form()
+        public void A_seed_user_signs_in_through_the_login_form_to_the_purses_home_and_a_wrong_password_is_refused()
         {
-            var context = SynchronizationContext.Current;
-            var server = new StandInServer();
-            try
-            {
-                Host.Start(Path.Combine(Path.GetTempPath(), "telletix-start-" + Guid.NewGuid().ToString("N")), server.Url);
-                Assert.True(Until(() => Shows("TelleTix.ViewModels.Login.Start")));
+            var app = RunningApp.Instance;
 
-                Assert.True(Screen.Read().Tap(SR.Login_Start_WmLoginBtn));
-                Assert.True(Until(() => Shows("TelleTix.ViewModels.Login.Password")));
-                Assert.True(Until(() => Screen.Read().Type(2, "x")));
-            }
-            finally
-            {
-                server.DisposeAsync().AsTask().Wait();
-                SynchronizationContext.SetSynchronizationContext(context);
-            }
-        }
-
-        static bool Until(Func<bool> done) => Looper.MainLooper.PumpUntil(done, TimeSpan.FromSeconds(60));
-
-        /// <summary>The page on screen: the innermost page of the main page's navigation.</summary>
-        static Page Visible()
-        {
-            var page = Application.Current?.MainPage;
-            while (page is NavigationPage || page is FlyoutPage)
-                page = page is NavigationPage n ? n.CurrentPage : ((FlyoutPage)page).Detail;
-            return page;
-        }
-
-        /// <summary>Whether the page on screen is the screen of this view model (or one derived from it).</summary>
-        static bool Shows(string viewModel)
-        {
-            for (var t = Visible()?.BindingContext?.GetType(); t != null; t = t.BaseType)
-                if (t.FullName == viewModel)
-                    return true;
-            return false;
+            Assert.True(app.LoginStartShown);
+            Assert.True(app.PasswordFormShown);
+            Assert.Contains("Invalid login or password", app.Refusal);
+            Assert.Contains("Z100000000011 | Main | 150 | WMZ", app.Home);
+            Assert.Contains("R100000000012 | 5 000 | WMR", app.Home);
         }
     }
 

@@ -39,7 +39,10 @@ namespace TelleTix.Tests
     [Collection("Resolver")]
     public class UserRequestTests : IDisposable
     {
-        public void Dispose() => Resolver.SetResolver(null);
+        // The running app's resolver (the app starts once per process) comes back after each test.
+        private readonly object _appResolver = typeof(Resolver).GetField("_resolver", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
+        public void Dispose() => Resolver.SetResolver((IResolver)_appResolver);
 
         private class Accounts : ISecureAccountStorage
         {

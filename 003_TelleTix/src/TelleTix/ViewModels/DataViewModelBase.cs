@@ -7,6 +7,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Api.Core;
 using Api.Core.Exceptions;
+using App.Core.Exceptions;
 using App.Extensions;
 using App.Utils;
 using DynamicData;
@@ -236,6 +237,10 @@ namespace TelleTix.ViewModels
 
 					await HandleInitException( ex ).ConfigureAwait( false );
 				}
+			}
+			catch ( ViewModelInitException ) when ( mode == ApiRequestMode.CacheOnly )
+			{
+				// Nothing cached yet: the default load follows.
 			}
 			finally
 			{

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.OS;
+using Resx;
+using TelleTix.DeviceStandIn;
+using Xamarin.Forms;
+
+namespace TelleTix.Tests
+{
+    /// <summary>
+    /// The app as the device runs it, once per process (its init queue and UI thread are the
+    /// process's): started from its launcher against the server stand-in on a UI thread of its
+    /// own, and signed in through the login form as alpha, first with a wrong password. What the
+    /// start showed on the way is kept for StartTests; the job tests go on from the purses home.
+    /// </summary>
+    public sealed class RunningApp
+    {
+        private static readonly Lazy<RunningApp> Started = new Lazy<RunningApp>(() => new RunningApp());
+
+        public static RunningApp Instance => Started.Value;
+
+        private readonly SynchronizationContext _ui;
+
+        public StandInServer Server { get; } = new StandInServer();
+        public Host Host { get; private set; }
+
+        public bool LoginStartShown { get; }
+        public bool PasswordFormShown { get; }
+        public string Refusal { get; }
+        public string Home { get; }
+
+        private RunningApp()
+        {
+            var ready = new TaskCompletionSource<SynchronizationContext>();
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    Host = Host.Start(Path.Combine(Path.GetTempPath(), "telletix-app-" + Guid.NewGuid().ToString("N")), Server.Url);
+                    ready.SetResult(SynchronizationContext.Current);
+                    Looper.Loop();
+                }
+                catch (Exception e)
+                {
+                    ready.TrySetException(e);
+                }
+            }) { IsBackground = true, Name = "UI" };
+            thread.Start();
+            _ui = ready.Task.Result;
+
+            LoginStartShown = Until(() => Shows("TelleTix.ViewModels.Login.Start"));
+            Tap(SR.Login_Start_WmLoginBtn);
+            PasswordFormShown = Until(() => Shows("TelleTix.ViewModels.Login.Password"));
+            Type(1, "alpha");
+            Type(2, "alpha-wrong");
+            Submit();
+            Until(() => Screen.Read().ToString().Contains("--- popup ---"));
+            Refusal = Text;
+            Tap(SR.Alert_Alert_Ok);
+            Type(2, "alpha-pass-1");
+            Submit();
+            // A new account sets its PIN: four digits, then again.
+            Until(() => Shows("TelleTix.ViewModels.PinLock.SetPin"));
+            foreach (var digit in "1357")
+                Tap(digit.ToString());
+            Until(() => Screen.Read().ToString().Contains(SR.Settings_PinLock_PinConfirm));
+            foreach (var digit in "1357")
+                Tap(digit.ToString());
+            Until(() => Shows("TelleTix.ViewModels.Purses.Index") && Screen.Read().ToString().Contains("Z100000000011"));
+            Home = Text;
+        }
+
+        /// <summary>Runs on the UI thread and waits for it.</summary>
+        public T OnUi<T>(Func<T> f)
+        {
+            var result = default(T);
+            _ui.Send(_ => result = f(), null);
+            return result;
+        }
+
+        /// <summary>Waits (the UI loop going on) until this is true on the UI thread.</summary>
+        public bool Until(Func<bool> done, int seconds = 60)
+        {
+            var end = DateTime.UtcNow.AddSeconds(seconds);
+            while (!OnUi(done))
+            {
+                if (DateTime.UtcNow > end)
+                    return false;
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>What the screen shows now.</summary>
+        public string Text => OnUi(() => Screen.Read().ToString());
+
+        /// <summary>Taps what shows this text, once it shows.</summary>
+        public bool Tap(string text) => Until(() => Screen.Read().Tap(text));
+
+        public bool Type(int number, string text) => Until(() => Screen.Read().Type(number, text));
+
+        /// <summary>Taps the form's round main-action button.</summary>
+        public bool Submit() => Tap(OnUi(() => Screen.IconText(CommonImageHelper.Fab.Ok)));
+
+        /// <summary>The page on screen: the innermost page of the main page's navigation.</summary>
+        public static Page Visible()
+        {
+            var page = Application.Current?.MainPage;
+            while (page is NavigationPage || page is FlyoutPage)
+                page = page is NavigationPage n ? n.CurrentPage : ((FlyoutPage)page).Detail;
+            return page;
+        }
+
+        /// <summary>Whether the page on screen is the screen of this view model (or one derived from it).</summary>
+        public static bool Shows(string viewModel)
+        {
+            for (var t = Visible()?.BindingContext?.GetType(); t != null; t = t.BaseType)
+                if (t.FullName == viewModel)
+                    return true;
+            return false;
+        }
+    }
+}
