@@ -72,6 +72,24 @@ namespace TelleTix.Tests
             Home = Text;
         }
 
+        /// <summary>
+        /// Back to the purses home, as a user gets there: popups and dialogs closed, back through
+        /// the pages pushed, then the bottom menu's purses tab.
+        /// </summary>
+        public void GoHome()
+        {
+            Until(() =>
+            {
+                if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0 || Android.App.Dialog.Showing.Count > 0
+                    || Application.Current.MainPage.Navigation.ModalStack.Count > 0 || Visible()?.Navigation.NavigationStack.Count > 1)
+                {
+                    Host.Back();
+                    return false;
+                }
+                return Shows("TelleTix.ViewModels.Purses.Index") || Screen.Read().Tap(SR.MainMenu_Purses) && false;
+            });
+        }
+
         /// <summary>Runs on the UI thread and waits for it.</summary>
         public T OnUi<T>(Func<T> f)
         {
