@@ -117,9 +117,9 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (element is VisualElement ve && !ve.IsVisible)
 				return;
-			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
-				tap = () => g.SendTapped(view);
 			Action press = null;
+			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
+				tap = press = () => g.SendTapped(view);
 			if (element is VisualElement touched && touched.Effects.OfType<TouchEff>().FirstOrDefault() is TouchEff touch && TouchEff.GetCommand(touched) != null)
 			{
 				// A touch effect's view (a round button, a key): the finger goes down and up on it.
@@ -133,7 +133,7 @@ namespace TelleTix.DeviceStandIn
 			ReadOwn(element, tap, press);
 			if (press != null && _taps.Count == read)
 			{
-				// Nothing to read on it but its icon.
+				// Nothing to read on it (a touch-effect or tappable view) but its icon.
 				var icon = IconText(new[] { element }.Concat(Descendants(element)).OfType<Image>().FirstOrDefault()?.Source);
 				Add($"[ {icon} ]");
 				_taps.Add((icon, press));
