@@ -601,6 +601,8 @@ namespace Android.App
 
 		public Java.Lang.ICharSequence Title { get; set; }
 		public Java.Lang.ICharSequence[] Items { get; set; }
+		/// <summary>The dialog's own content view (a prompt's text field).</summary>
+		public Android.Views.View View { get; set; }
 		internal EventHandler<DialogClickEventArgs> ItemClick;
 
 		public Android.Widget.Button GetButton(int whichButton)
@@ -635,6 +637,7 @@ namespace Android.App
 			public Builder SetTitle(Java.Lang.ICharSequence title) { _dialog.Title = title; return this; }
 			public Builder SetTitle(string title) => SetTitle(new Java.Lang.String(title));
 			public Builder SetItems(Java.Lang.ICharSequence[] items, EventHandler<DialogClickEventArgs> handler) { _dialog.Items = items; _dialog.ItemClick = handler; return this; }
+			public Builder SetView(Android.Views.View view) { _dialog.View = view; return this; }
 			public Builder SetAdapter(Android.Widget.IListAdapter adapter, EventHandler<DialogClickEventArgs> handler) { _dialog.ItemClick = handler; return this; }
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { _dialog.Buttons[(int)DialogButtonType.Negative] = (text, handler); return this; }
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { _dialog.Buttons[(int)DialogButtonType.Positive] = (text, handler); return this; }

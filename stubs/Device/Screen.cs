@@ -17,7 +17,7 @@ namespace TelleTix.DeviceStandIn
 	{
 		readonly StringBuilder _text = new StringBuilder();
 		readonly List<(string text, Action tap)> _taps = new List<(string, Action)>();
-		readonly List<InputView> _inputs = new List<InputView>();
+		readonly List<Action<string>> _inputs = new List<Action<string>>();
 		string _line;
 
 		/// <summary>What the app shows now: the main page's visible page, then the modal and popup pages over it.</summary>
@@ -53,9 +53,7 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (number < 1 || number > _inputs.Count)
 				return false;
-			var input = _inputs[number - 1];
-			input.Text = text;
-			(input as Entry)?.SendCompleted();
+			_inputs[number - 1](text);
 			return true;
 		}
 
@@ -87,6 +85,11 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (dialog.Title != null)
 				Add($"== {dialog.Title} ==");
+			if (dialog.View is Android.Widget.EditText field)
+			{
+				_inputs.Add(x => field.TextFormatted = new Java.Lang.String(x));
+				Add($"[{_inputs.Count}] {field.TextFormatted}");
+			}
 			var items = dialog.Items ?? Array.Empty<Java.Lang.ICharSequence>();
 			for (var i = 0; i < items.Length; i++)
 			{
@@ -203,7 +206,11 @@ namespace TelleTix.DeviceStandIn
 
 		void Input(InputView input, string placeholder, bool password)
 		{
-			_inputs.Add(input);
+			_inputs.Add(x =>
+			{
+				input.Text = x;
+				(input as Entry)?.SendCompleted();
+			});
 			var text = password ? new string('*', input.Text?.Length ?? 0) : input.Text;
 			Add($"[{_inputs.Count}] {placeholder}: {text}");
 		}

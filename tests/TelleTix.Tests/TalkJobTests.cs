@@ -4,7 +4,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using IO.Swagger.Api;
 using Resx;
+using TalvoTor.Api.Requests.CaldeTor;
 using Api.Core.Requests;
+using Api.Core.Requests.WmFiles;
 using Xunit;
 
 namespace TelleTix.Tests
@@ -60,6 +62,43 @@ namespace TelleTix.Tests
 			app.Host.Open("quaritro://message?id=31");
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Details") && Screen().Contains("Hi, I sent you the invoice")), app.Text);
 			Assert.Contains("beta (100000000002)", app.Text);
+		}
+
+		void Menu(string item)
+		{
+			app.GoHome();
+			app.OnUi(() => ((Xamarin.Forms.FlyoutPage)Xamarin.Forms.Application.Current.MainPage).IsPresented = true);
+			app.Tap(item);
+		}
+
+		[Fact]
+		public async Task Files_a_folder_is_created_in_the_personal_files()
+		{
+			Menu(SR.MainMenu_Files);
+			app.Tap(SR.Files_Index_Personal);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FolderViewModel")));
+			app.Tap(SR.Files_Index_Create);
+			app.Type(2, "Receipts");
+			app.Tap("OK");
+
+			Assert.True(app.Until(() => Screen().Contains("Receipts")), app.Text);
+			var root = await new GetFolderRequest(1, 30).Execute(new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
+			Assert.Contains(root.Content, x => x.IsDir && x.Name == "Receipts");
+		}
+
+		[Fact]
+		public async Task Events_a_post_from_the_feed_opens_its_discussion_and_is_in_the_feed()
+		{
+			Menu(SR.MainMenu_Events);
+			app.Tap(SR.CaldeTor_Index_Feed);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.FeedViewModel")));
+			app.Tap(app.OnUi(() => DeviceStandIn.Screen.IconText(ImageHelper.Fab.Add)));
+			app.Type(1, "Picnic on Sunday");
+			app.Submit();
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("Picnic on Sunday")), app.Text);
+			var feed = await new GetFeedRequest(0, 20).Execute(new CaldeTorApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
+			Assert.Contains(feed, x => x.Data.Message == "Picnic on Sunday" && x.Data.Author.Wmid == Alpha);
 		}
 
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();

@@ -38,6 +38,7 @@ namespace TelleTix.App_Start
 			container.Register<IFontImageRenderer, FontImageRenderer>().AsSingleton();
 			container.Register<IFilePicker, EssentialsFilePicker>();
 			container.Register<IFileDownloader, FileDownloader>();
+			container.Register<TelleTix.Core.WmFiles.IFileUploader, TelleTix.Core.WmFiles.FileUploader>();
 			container.Register<IContactService, DroidContactService>().AsSingleton();
 			container.Register<TelleTix.Core.Login.IWmCookieManager, TelleTix.Core.Login.AndroidWmCookieManager>().AsSingleton();
 			// Accounts, PIN and keys are kept encrypted in the app's own key store file.

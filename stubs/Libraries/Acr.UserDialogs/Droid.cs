@@ -70,6 +70,7 @@ namespace Acr.UserDialogs.Builders
             var input = new EditText(activity) { TextFormatted = new Java.Lang.String(config.Text ?? string.Empty) };
             return new AlertDialog.Builder(activity)
                 .SetTitle(config.Title ?? string.Empty)
+                .SetView(input)
                 .SetPositiveButton(config.OkText, (s, a) => config.OnAction?.Invoke(new PromptResult(true, input.TextFormatted.ToString())))
                 .SetNegativeButton(config.CancelText, (s, a) => config.OnAction?.Invoke(new PromptResult(false, input.TextFormatted.ToString())))
                 .Create();
