@@ -64,12 +64,18 @@ namespace TelleTix.DeviceStandIn
 		}
 
 		/// <summary>Hands a link to the running activity, as the system does for a single-task launcher.</summary>
-		public void Open(string uri)
+		public void Open(string uri) => Open(new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri)));
+
+		/// <summary>Hands an intent (a link's, a tapped notification's) to the running activity and brings it to the front.</summary>
+		public void Open(Intent intent)
 		{
 			_inst.CallActivityOnPause(Activity);
-			_inst.CallActivityOnNewIntent(Activity, new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri)));
+			_inst.CallActivityOnNewIntent(Activity, intent);
 			_inst.CallActivityOnResume(Activity);
 		}
+
+		/// <summary>The user leaves the app (home button): the activity pauses.</summary>
+		public void Pause() => _inst.CallActivityOnPause(Activity);
 
 		/// <summary>The device's back button (it closes an open dialog first); returns false once the activity has finished.</summary>
 		public bool Back()

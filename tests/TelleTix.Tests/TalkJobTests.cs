@@ -101,6 +101,46 @@ namespace TelleTix.Tests
 			Assert.Contains(feed, x => x.Data.Message == "Picnic on Sunday" && x.Data.Author.Wmid == Alpha);
 		}
 
+		/// <summary>What the push service hands the device for a message from beta (its data, as FCM carries it).</summary>
+		static System.Collections.Generic.Dictionary<string, string> MessagePush(long id, string text) => new System.Collections.Generic.Dictionary<string, string>
+		{
+			["user"] = Alpha, ["count"] = "1", ["title"] = "beta", ["text"] = text,
+			["jsonData"] = $"{{\"type\":609,\"data\":{{\"Sender\":\"{Beta}\",\"SenderNick\":\"beta\",\"Id\":{id}}}}}",
+		};
+
+		async Task<long> FromBeta(string text) => (await new TalvoTor.Api.Requests.Message.CreateMessageRequest(new IO.Swagger.Model.TalvoTorWebModelsMessagesCreateModel(Alpha, text))
+			.Execute(new MessagesApi(app.Server.Config(await SignIn("beta", "beta-pass-2"))))).Id;
+
+		[Fact]
+		public async Task Push_a_message_push_on_a_huawei_device_shows_the_message_in_the_open_chats_list()
+		{
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Index")));
+			var id = await FromBeta("see you at six");
+
+			new TelleTix.Push.Huawei.HmsMessagingService().OnMessageReceived(new Huawei.Hms.Push.RemoteMessage(Newtonsoft.Json.JsonConvert.SerializeObject(MessagePush(id, "see you at six"))));
+
+			Assert.True(app.Until(() => Screen().Contains("beta | see you at six")), app.Text);
+		}
+
+		[Fact]
+		public async Task Push_a_message_push_in_the_background_shows_a_notification_whose_tap_opens_the_chat()
+		{
+			app.GoHome();
+			var id = await FromBeta("are you there?");
+			app.OnUi(() => { app.Host.Pause(); return 0; });
+
+			new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(MessagePush(id, "are you there?")));
+
+			var shown = app.OnUi(() => ((Android.App.NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService))
+				.GetActiveNotifications().Select(x => x.Notification).LastOrDefault(x => x.Text == "are you there?"));
+			Assert.NotNull(shown);
+			app.OnUi(() => { app.Host.Open(shown.ContentIntent.Intent); return 0; });
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("are you there?")), app.Text);
+			Assert.Contains("== beta ==", app.Text);
+		}
+
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
 	}
 }
