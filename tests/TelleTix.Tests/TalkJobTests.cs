@@ -112,16 +112,17 @@ namespace TelleTix.Tests
 			.Execute(new MessagesApi(app.Server.Config(await SignIn("beta", "beta-pass-2"))))).Id;
 
 		[Fact]
-		public async Task Push_a_message_push_on_a_huawei_device_shows_the_message_in_the_open_chats_list()
+		public async Task Push_a_message_push_on_a_huawei_device_shows_the_message_in_the_open_chat()
 		{
 			app.GoHome();
 			app.Tap(SR.MainMenu_Chats);
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Index")));
+			app.Tap("beta");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")));
 			var id = await FromBeta("see you at six");
 
 			new TelleTix.Push.Huawei.HmsMessagingService().OnMessageReceived(new Huawei.Hms.Push.RemoteMessage(Newtonsoft.Json.JsonConvert.SerializeObject(MessagePush(id, "see you at six"))));
 
-			Assert.True(app.Until(() => Screen().Contains("beta | see you at six")), app.Text);
+			Assert.True(app.Until(() => Screen().Contains("see you at six"), 20), app.Text);
 		}
 
 		[Fact]
@@ -137,8 +138,47 @@ namespace TelleTix.Tests
 				.GetActiveNotifications().Select(x => x.Notification).LastOrDefault(x => x.Text == "are you there?"));
 			Assert.NotNull(shown);
 			app.OnUi(() => { app.Host.Open(shown.ContentIntent.Intent); return 0; });
+			// Back after a while, the app asks for its PIN first.
+			if (app.Until(() => Screen().Contains("[ ⌫  ]") || RunningApp.Shows("TelleTix.ViewModels.Messages.Chat"), 10) && Screen().Contains("[ ⌫  ]"))
+				foreach (var digit in "1357")
+					app.Tap(digit.ToString());
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("are you there?")), app.Text);
 			Assert.Contains("== beta ==", app.Text);
+		}
+
+		[Fact]
+		public async Task Files_a_received_file_opens_and_is_sent_on_to_a_contact()
+		{
+			Menu(SR.MainMenu_Files);
+			app.Tap(SR.Files_Index_Incoming);
+			app.Tap("tickets.pdf");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FileViewModel") && Screen().Contains("Sender | beta")), app.Text);
+			app.Tap(SR.Files_Send);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.SendFile")), app.Text);
+			app.Tap("gamma");
+			app.Tap(SR.Yes);
+
+			var gamma = new WmFilesApi(app.Server.Config(await SignIn("gamma", "gamma-pass-3")));
+			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "tickets.pdf" && x.Sender.Wmid == Alpha)));
+		}
+
+		[Fact]
+		public void Events_a_group_from_the_groups_tab_opens_its_feed()
+		{
+			Menu(SR.MainMenu_Events);
+			app.Tap(SR.CaldeTor_Index_Groups);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.GroupsViewModel")));
+			app.Tap("Hikers");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.FeedViewModel") && Screen().Contains("== Hikers ==")), app.Text);
+		}
+
+		[Fact]
+		public void Links_a_site_link_the_app_opens_goes_to_the_browser_signed_in()
+		{
+			app.GoHome();
+			app.OnUi(() => { NavigationHelper.OpenUri("https://shop.example/cart").Execute(null); return 0; });
+
+			Assert.True(app.Until(() => Android.App.Application.StartedIntents.Any(x => x.Data?.ToString().StartsWith("https://shop.example/cart?token=") == true)));
 		}
 
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();

@@ -37,7 +37,7 @@ namespace TelleTix.App_Start
 			container.Register<IScreenBrightnessService, ScreenBrightnessService>().AsSingleton();
 			container.Register<IFontImageRenderer, FontImageRenderer>().AsSingleton();
 			container.Register<IFilePicker, EssentialsFilePicker>();
-			container.Register<IFileDownloader, FileDownloader>();
+			container.Register<IFileDownloader, TelleTix.Core.Http.HttpClientAndroidFileDownloader>();
 			container.Register<TelleTix.Core.WmFiles.IFileUploader, TelleTix.Core.WmFiles.FileUploader>();
 			container.Register<IContactService, DroidContactService>().AsSingleton();
 			container.Register<TelleTix.Core.Login.IWmCookieManager, TelleTix.Core.Login.AndroidWmCookieManager>().AsSingleton();
