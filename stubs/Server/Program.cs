@@ -15,6 +15,7 @@ using MessagePack.Resolvers;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
@@ -63,8 +64,9 @@ namespace TelleTix.ServerStandIn
 			var builder = WebApplication.CreateBuilder(rest.ToArray());
 			if (port != null || !rest.Contains("--urls"))
 				builder.WebHost.UseUrls($"http://127.0.0.1:{port ?? "5080"}");
-			var app = builder.Build();
 			var store = Store.Load(seed);
+			builder.Services.AddSingleton(store);
+			var app = builder.Build();
 			app.Run(ctx => Answer(ctx, store, app.Logger));
 			app.StartAsync().GetAwaiter().GetResult();
 			return app;

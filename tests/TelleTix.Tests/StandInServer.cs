@@ -15,7 +15,7 @@ namespace TelleTix.Tests
     /// </summary>
     public sealed class StandInServer : IAsyncDisposable
     {
-        private readonly IAsyncDisposable _app;
+        private readonly Microsoft.AspNetCore.Builder.WebApplication _app;
 
         public StandInServer()
         {
@@ -28,6 +28,9 @@ namespace TelleTix.Tests
         }
 
         public string Url { get; }
+
+        /// <summary>The server's state, for what no request of the app reads back (push registrations, check-in points).</summary>
+        public Store Store => (Store)_app.Services.GetService(typeof(Store));
 
         public Configuration Config(string token = null)
         {

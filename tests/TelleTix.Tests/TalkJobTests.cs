@@ -181,6 +181,16 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => Android.App.Application.StartedIntents.Any(x => x.Data?.ToString().StartsWith("https://shop.example/cart?token=") == true)));
 		}
 
+		[Fact]
+		public void Push_a_new_device_token_is_registered_for_the_signed_in_user()
+		{
+			app.GoHome();
+
+			new TelleTix.Push.FcmMessagingService().OnNewToken("fcm-token-1");
+
+			Assert.True(app.Until(() => app.Server.Store.FindUser(Alpha).PushRegIds.Any(x => x.RegId == "fcm-token-1")));
+		}
+
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
 	}
 }
