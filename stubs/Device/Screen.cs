@@ -73,6 +73,12 @@ namespace TelleTix.DeviceStandIn
 			var visible = shown[shown.Count - 1];
 
 			Add($"== {shown.Select(p => p.Title).LastOrDefault(t => !string.IsNullOrEmpty(t)) ?? visible.GetType().Name} ==");
+			if (shown.OfType<FlyoutPage>().FirstOrDefault(f => !f.IsPresented) is FlyoutPage flyout)
+			{
+				// The navigation bar's menu button opens the flyout.
+				Add("[ menu ]");
+				_taps.Add(("menu", () => flyout.IsPresented = true));
+			}
 			var toolbar = shown.SelectMany(p => p.ToolbarItems).Where(t => !string.IsNullOrEmpty(t.Text)).ToList();
 			if (toolbar.Count > 0)
 			{

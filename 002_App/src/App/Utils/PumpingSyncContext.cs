@@ -8,16 +8,28 @@ namespace App.Utils
     /// <summary>
     /// Runs asynchronous work to completion on the calling thread: while the work runs, this
     /// context is current and the continuations it posts are executed here, one by one, until
-    /// the task is done. Any error of the task is thrown from Run.
+    /// the task is done. Any error of the task is thrown from Run. A continuation posted after
+    /// that goes to the context that was current before Run.
     /// </summary>
     public class PumpingSyncContext : SynchronizationContext
     {
         private readonly BlockingCollection<(SendOrPostCallback, object)> _queue =
             new BlockingCollection<(SendOrPostCallback, object)>();
+        private SynchronizationContext _previous;
 
         public override void Post(SendOrPostCallback d, object state)
         {
-            _queue.Add((d, state));
+            try
+            {
+                _queue.Add((d, state));
+            }
+            catch (InvalidOperationException) when (_queue.IsAddingCompleted)
+            {
+                if (_previous != null)
+                    _previous.Post(d, state);
+                else
+                    ThreadPool.QueueUserWorkItem(_ => d(state));
+            }
         }
 
         public override void Send(SendOrPostCallback d, object state)
@@ -27,7 +39,7 @@ namespace App.Utils
 
         public void Run(Func<Task> func, CancellationToken cancellationToken = default)
         {
-            var previous = Current;
+            var previous = _previous = Current;
             SetSynchronizationContext(this);
             try
             {

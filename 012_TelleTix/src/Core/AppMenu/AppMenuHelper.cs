@@ -125,7 +125,7 @@ namespace TelleTix.Core.AppMenu
 
         private static Func<ViewModelNavigation, Task> Link(string uri)
         {
-            return nav => Resolver.Resolve<global::App.Core.AppScheme.IAppLinkHelper>().OpenInApp(new global::App.Core.AppScheme.LinkData(uri, global::App.Core.IncomingEvents.EventSource.Other));
+            return nav => Resolver.Resolve<global::App.Core.AppScheme.IAppLinkHelper>().OpenInApp(new global::App.Core.AppScheme.LinkData(uri, global::App.Core.IncomingEvents.EventSource.InAppLink));
         }
 
         private static List<AppMenuItem> CreateItems()

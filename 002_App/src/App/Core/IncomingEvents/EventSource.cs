@@ -10,7 +10,6 @@ namespace App.Core.IncomingEvents {
         Camera,
         InAppLink,
         Nfc,
-        Link,
         BuiltIn,
         Clipboard,
         External,
@@ -18,6 +17,10 @@ namespace App.Core.IncomingEvents {
         Unknown,
         WmDesktopMain,
         WmSiteContent,
-        YandexMapUriData
+        YandexMapUriData,
+        /// <summary>
+        /// A link the device opens the app with (the activity's intent): a deep link.
+        /// </summary>
+        Link = DeepLink
     }
 }

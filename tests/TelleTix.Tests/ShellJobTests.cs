@@ -1,0 +1,109 @@
+using Resx;
+using TelleTix.DeviceStandIn;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+    /// <summary>
+    /// The shell's jobs as a user does them in the running app: the side and bottom menus, the
+    /// login start, the PIN lock, security, the profile, correspondents and QR codes.
+    /// </summary>
+    [Collection("Resolver")]
+    public class ShellJobTests
+    {
+        private readonly RunningApp app = RunningApp.Instance;
+
+        private bool Shows(string text) => app.Until(() => Screen.Read().ToString().Contains(text));
+
+        private bool Opens(string viewModel) => app.Until(() => RunningApp.Shows(viewModel));
+
+        [Fact]
+        public void The_side_menu_lists_the_items_the_features_allow_and_its_header_opens_the_profile()
+        {
+            app.GoHome();
+            app.Tap("menu");
+
+            Assert.True(Shows(SR.MainMenu_WmEscrow));
+            Assert.DoesNotContain(SR.MainMenu_Market, app.Text);
+            app.Tap(SR.MainMenu_Profile);
+            Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
+            Assert.True(Shows("alpha | 100000000001"));
+        }
+
+        [Fact]
+        public void The_bottom_menu_opens_payments_chats_and_more_and_goes_back_to_the_purses()
+        {
+            app.GoHome();
+
+            app.Tap(SR.Transactions_PaymentsIndex_Title);
+            Assert.True(Opens("TelleTix.ViewModels.Transactions.PaymentsIndex"));
+            app.Tap(SR.MainMenu_Chats);
+            Assert.True(Opens("TelleTix.ViewModels.Messages.Index"));
+            app.Tap(SR.BottomMenu_More);
+            Assert.True(Opens("TelleTix.ViewModels.Services.More"));
+            app.Tap(SR.MainMenu_Purses);
+            Assert.True(Opens("TelleTix.ViewModels.Purses.Index"));
+        }
+
+        [Fact]
+        public void The_services_show_the_available_ones_and_open_them()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Services);
+
+            Assert.True(Opens("TelleTix.ViewModels.Services.Index") && Shows(SR.MainMenu_Files));
+            Assert.DoesNotContain(SR.MainMenu_Market, app.Text);
+            app.Tap(SR.MainMenu_Files);
+            Assert.True(Opens("TelleTix.ViewModels.WmFiles.Index"));
+        }
+
+        [Fact]
+        public void The_correspondents_list_shows_them_in_their_group_and_a_row_opens_the_card()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Correspondents);
+
+            Assert.True(Shows("General") && Shows("beta | 100000000002") && Shows("gamma | 100000000003"));
+            app.Tap("gamma");
+            Assert.True(Opens("TelleTix.CorrDetailsIndex"));
+        }
+
+        [Fact]
+        public void The_security_state_lists_the_failed_checks_and_a_check_tells_how_to_fix_it()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_Index_SecurityState);
+
+            Assert.True(Shows("Photo ID | " + SR.SecurityState_Details_Failed));
+            app.Tap("Photo ID");
+            Assert.True(Shows("Upload a photo of yourself holding your ID"));
+        }
+
+        [Fact]
+        public void The_profile_shows_a_qr_token_for_a_new_device()
+        {
+            app.GoHome();
+            app.Host.Open("quaritro://me");
+            app.Tap(SR.SelfInfo_ShowQrCodeForNewDevice);
+
+            Assert.True(Opens("TelleTix.ViewModels.UserDevices.QrToken"));
+            Assert.True(Shows("Valid for"));
+        }
+
+        [Fact]
+        public void Shared_text_is_sent_to_a_contact_through_the_chat()
+        {
+            app.GoHome();
+            app.Host.Open("quaritro://share?text=see-you");
+            app.Tap(SR.Share_Options_SendToContact);
+            app.Tap("beta");
+
+            Assert.True(Opens("TelleTix.ChatIndexType"));
+            Assert.True(Shows(": see-you"));
+        }
+    }
+}
