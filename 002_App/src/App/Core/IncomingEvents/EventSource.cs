@@ -10,6 +10,7 @@ namespace App.Core.IncomingEvents {
         Camera,
         InAppLink,
         Nfc,
+        Link,
         BuiltIn,
         Clipboard,
         External,
@@ -17,10 +18,6 @@ namespace App.Core.IncomingEvents {
         Unknown,
         WmDesktopMain,
         WmSiteContent,
-        YandexMapUriData,
-        /// <summary>
-        /// A link the device opens the app with (the activity's intent): a deep link.
-        /// </summary>
-        Link = DeepLink
+        YandexMapUriData
     }
 }
