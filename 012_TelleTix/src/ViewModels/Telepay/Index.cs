@@ -184,7 +184,7 @@ namespace TelleTix.ViewModels.Telepay
                 Observable.Merge(
                     _user.Telepay.EnabledShortContractors.Connect(this).Where(x => !string.IsNullOrWhiteSpace(SearchValue)).Select(x => 1).Skip(1),
                     _user.Templates.Connect(this).Where(x => !string.IsNullOrWhiteSpace(SearchValue)).Select(x => 1).Skip(1),
-                    _categories.Connect().Select(x => 1).Skip(1)));
+                    _categories.Connect().Select(x => 1)));
             // The customer-bills row badge follows the notification count on the dispatcher, held
             // weakly so this view model can be collected.
             _user.Notifications.WhenValueChanged(x => x.CustomerBills, false).ToWeakObservable(this).MyObserveOnDispatcher().MyBindTo(_cbItem, x => x.NotificationsCount);

@@ -1,0 +1,51 @@
+// Stands in for the TelleTix back end's data of the trade jobs: pay for services (the providers,
+// their forms, the payments made), market purchases, coupons, credit and exchange.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IO.Swagger.Model;
+using Newtonsoft.Json;
+
+namespace TelleTix.ServerStandIn
+{
+	public partial class Store
+	{
+		/// <summary>
+		/// Pay for services: the categories and providers (with their forms), the number prefixes
+		/// that name a mobile operator, and the service's own account whose purses receive what
+		/// users pay.
+		/// </summary>
+		public class TelepayData
+		{
+			public string Wmid { get; set; }
+			public List<TalvoTorWebModelsTelepayCategory> Categories { get; set; } = new List<TalvoTorWebModelsTelepayCategory>();
+			public List<TalvoTorWebModelsTelepayFrontendContractorModel> Contractors { get; set; } = new List<TalvoTorWebModelsTelepayFrontendContractorModel>();
+			public Dictionary<string, int> PhonePrefixes { get; set; } = new Dictionary<string, int>();
+		}
+
+		/// <summary>A payment started to a provider: who, which provider, what the provider's form held.</summary>
+		public class TelepayContext
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsTelepayFrontendContractorModel Contractor { get; set; }
+			public TalvoTorWebModelsTelepayPaymentStatusResult Payment { get; set; }
+			public Guid OperationId { get; set; }
+		}
+
+		public TelepayData Telepay { get; set; } = new TelepayData();
+
+		[JsonIgnore]
+		public Dictionary<Guid, TelepayContext> TelepayContexts { get; } = new Dictionary<Guid, TelepayContext>();
+
+		/// <summary>The payments made to providers, and by whom.</summary>
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsTelepayPayment Payment)> TelepayPayments { get; } = new List<(string, TalvoTorWebModelsTelepayPayment)>();
+
+		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>
+			Telepay.Contractors.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such provider");
+
+		/// <summary>The purse of the service's account in that currency: where a provider's payments go.</summary>
+		public string ServicePurse(string wmid, string currency) =>
+			FindUser(wmid)?.Purses.FirstOrDefault(p => p.Currency == currency)?.PurseName ?? throw new Refusal(400, "The service takes no " + currency);
+	}
+}
