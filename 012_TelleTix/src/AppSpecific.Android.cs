@@ -269,7 +269,7 @@ namespace TelleTix
 				// Room creation runs inside the auth wrapper for this wmid. ConfigureAwait(true)
 				// keeps the continuation on the UI context so the modal push below starts from it.
 				var roomid = await NavigationHelper.WrapWithAuth(() => user.RecentMessages.CreateWmVideoRoom(wmid, audioonly), wmid).ConfigureAwait(true);
-				await Resolver.Resolve<ViewModelNavigation>().PushModalAsync<WmVideoRoomViewModel>((t, p) => t.InitData = new OutgoingRoomInitData(roomid, wmid, v) { Nick = nick }, true).ConfigureAwait(false);
+				await Resolver.Resolve<ViewModelNavigation>().PushModalAsync<WmVideoRoomViewModel>((t, p) => { t.InitData = new OutgoingRoomInitData(roomid, wmid, v) { Nick = nick }; t.UserName = user.UserName; }, true).ConfigureAwait(false);
 			}
 
 			return true;

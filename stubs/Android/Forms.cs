@@ -192,6 +192,9 @@ namespace Xamarin.Forms.Platform.Android
 				if (_started) application.MainPage?.SendAppearing();
 			};
 			Follow(application.MainPage);
+			// A modal page appears as it is pushed and disappears as it is popped.
+			application.ModalPushed += (s, e) => e.Modal.SendAppearing();
+			application.ModalPopped += (s, e) => e.Modal.SendDisappearing();
 			if (_started)
 			{
 				application.SendStart();

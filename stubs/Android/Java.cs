@@ -317,6 +317,14 @@ namespace Java.Lang
 		}
 
 		public static implicit operator Object(string value) => value == null ? null : new String(value);
+		public static implicit operator Object(int value) => new Integer(value);
+		public static implicit operator Object(bool value) => new Boolean(value);
+	}
+
+	public sealed class Boolean : Object
+	{
+		public Boolean(bool value) { Value = value; }
+		public bool Value { get; }
 	}
 
 	public sealed class String : Object, ICharSequence

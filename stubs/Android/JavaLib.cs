@@ -480,7 +480,11 @@ namespace Org.Json
 		readonly Newtonsoft.Json.Linq.JObject _json;
 		public JSONObject() { _json = new Newtonsoft.Json.Linq.JObject(); }
 		public JSONObject(string json) { _json = Newtonsoft.Json.Linq.JObject.Parse(json); }
-		public JSONObject Put(string name, Java.Lang.Object value) { _json[name] = value is JSONObject o ? o._json : (Newtonsoft.Json.Linq.JToken)value?.ToString(); return this; }
+		public JSONObject Put(string name, Java.Lang.Object value)
+		{
+			_json[name] = value is JSONObject o ? o._json : value is Java.Lang.Integer i ? i.Value : value is Java.Lang.Boolean b ? b.Value : (Newtonsoft.Json.Linq.JToken)value?.ToString();
+			return this;
+		}
 		public JSONObject Put(string name, string value) { _json[name] = value; return this; }
 		public JSONObject Put(string name, int value) { _json[name] = value; return this; }
 		public JSONObject Put(string name, long value) { _json[name] = value; return this; }

@@ -209,6 +209,7 @@ namespace Android.Util
 	{
 		public static int Debug(string tag, string msg) { global::System.Diagnostics.Debug.WriteLine($"D/{tag}: {msg}"); return 0; }
 		public static int Error(string tag, string msg) { global::System.Diagnostics.Debug.WriteLine($"E/{tag}: {msg}"); return 0; }
+		public static int Error(string tag, string format, params object[] args) => Error(tag, string.Format(format, args));
 		public static int Info(string tag, string msg) { global::System.Diagnostics.Debug.WriteLine($"I/{tag}: {msg}"); return 0; }
 	}
 

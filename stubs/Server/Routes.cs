@@ -17,6 +17,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Money();
 		static partial void Trade();
 		static partial void Talk();
+		static partial void Video();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -639,6 +640,7 @@ namespace TelleTix.ServerStandIn
 			Money();
 			Trade();
 			Talk();
+			Video();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>

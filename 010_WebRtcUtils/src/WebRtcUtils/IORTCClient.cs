@@ -38,7 +38,7 @@ namespace WebRtcUtils
         IRTCChannel rtcChannel = null;
         string serverTime;
 
-        private CallMode callMode = CallMode.UnKnown;
+        private CallMode callMode = CallMode.Unknown;
 
         private string version;
         public IORTCClient(SignalingEvents events, CallMode callMode, string version)

@@ -1,4 +1,5 @@
 using System; 
+using System.Linq;
 using System.Runtime.CompilerServices; 
 using Java.IO;
 using Java.Lang;
@@ -12,7 +13,7 @@ namespace WebRtcUtils
     // ------------------------------------------------------------------
     public class RTCChannelNew : IRTCChannel
     {
-        private SocketIO.Client.Socket _socket;
+        private SocketIOClient.SocketIO _socket;
         private readonly MessageHandler _messageHandler;
 
         private bool socketConnecting;
@@ -37,7 +38,7 @@ namespace WebRtcUtils
             if (_socket != null)
             {
                 JSONObject js = new JSONObject(obj.ToString(Newtonsoft.Json.Formatting.None));
-                _socket.Emit(e, js, new Ack(_messageHandler));
+                _socket.EmitAsync(e, Calls(new Ack(_messageHandler).Call), Json(js));
                 return true;
             }
             return false;
@@ -47,25 +48,25 @@ namespace WebRtcUtils
         {
             if (_socket != null)
             {         
-                _socket.Emit(e, obj, new Ack(_messageHandler));
+                _socket.EmitAsync(e, Calls(new Ack(_messageHandler).Call), Json(obj));
                 return true;
             }
             return false;
         }
         public void close()
         {
-            _socket?.Disconnect();
+            _socket?.DisconnectAsync();
         }
 
         public void disconnectFromRoom()
         {
             // Unlike close, Java exceptions from the disconnect are swallowed here.
-            try { _socket?.Disconnect(); } catch (Java.Lang.Exception) { }
+            try { _socket?.DisconnectAsync(); } catch (Java.Lang.Exception) { }
         }
 
    
         public bool isConnecting() => socketConnecting;
-        public bool isConnected()  => _socket?.IsConnected ?? false;
+        public bool isConnected()  => _socket?.Connected ?? false;
 
         public bool connect(string roomName, string url, string userName)
         {
@@ -80,7 +81,7 @@ namespace WebRtcUtils
             {
                 _socket = connectInternal(url);
             } 
-            else if (!_socket.IsConnected) 
+            else if (!_socket.Connected) 
             {
                 socketConnect(_socket);
             }
@@ -91,10 +92,10 @@ namespace WebRtcUtils
         //--------------------------------------------------------------
         //  private helpers
         //--------------------------------------------------------------
-        private SocketIO.Client.Socket connectInternal(string url)
+        private SocketIOClient.SocketIO connectInternal(string url)
         {
-            SocketIO.Client.IO.Options opts = new SocketIO.Client.IO.Options();
-            opts.Transports       = new string[] { "websocket", "polling" };
+            SocketIOClient.SocketIOOptions opts = new SocketIOClient.SocketIOOptions();
+            opts.Transport        = SocketIOClient.Transport.TransportProtocol.WebSocket;
             // Reconnection is off, so after a drop the socket stays down until connect is called
             // again, which reuses this socket instead of building a new one.
             opts.Reconnection     = false;
@@ -102,10 +103,10 @@ namespace WebRtcUtils
             opts.ReconnectionDelay    = 2000;
             // With the delay of 2000 this is 2000 * 3 / 2 = 3000 ms; integer math multiplies first
             // so nothing is lost.
-            opts.ReconnectionDelayMax = opts.ReconnectionDelay * 3/2;
-            opts.Timeout          = 2900;
+            opts.ReconnectionDelayMax = (int)opts.ReconnectionDelay * 3/2;
+            opts.ConnectionTimeout = TimeSpan.FromMilliseconds(2900);
 
-            var socket = SocketIO.Client.IO.Socket(url, opts);
+            var socket = new SocketIOClient.SocketIO(url, opts);
             // Assigned before the listeners below are added, because setRequestHeaders and the
             // loop read the field.
             _socket    = socket;
@@ -115,14 +116,13 @@ namespace WebRtcUtils
             // not passed on.
             foreach (string evt in new[] { "easyrtcMsg", "easyrtcCmd", "easyrtcAuth", "setVideoDisabled" })
             {
-                _socket.On(evt, new EmitterListener(_messageHandler));
+                _socket.On(evt, Calls(new EmitterListener(_messageHandler).Call));
             }
 
-            // The reason is the first argument as text, or null when the event carries none.
-            socket.On("disconnect", new ActionEmitterListener(args =>
-                onDisconnected(args.Length > 0 ? args[0]?.ToString() : null)));
+            // The reason is the client's text for it.
+            socket.OnDisconnected += (s, reason) => onDisconnected(reason);
 
-            socket.On("connect", new ActionEmitterListener(args => onConnected()));
+            socket.OnConnected += (s, args) => onConnected();
 
             socketConnect(socket);
             return socket;
@@ -153,7 +153,7 @@ namespace WebRtcUtils
         private void sendAuth(string roomName, string userName)
         {
             JSONObject authMsg = ServerMsgUtils.MakeConnectJSON(roomName, userName);
-            _socket.Emit("easyrtcAuth", authMsg, new ActionAck(rj =>
+            _socket.EmitAsync("easyrtcAuth", Calls(new ActionAck(rj =>
             {   
                 // The connecting flag clears only when the server answers the auth emit, not on
                 // the transport connect, so isConnecting stays true through sign-in.
@@ -161,27 +161,30 @@ namespace WebRtcUtils
                 // An auth reply with no arguments skips onMessage but still reports the connect.
                 if (rj.Length != 0) _messageHandler.onMessage(rj[0].ToString());
                 _messageHandler.onSocketConnect();
-            }));
+            }).Call), Json(authMsg));
         }
 
 
-        private void socketConnect(SocketIO.Client.Socket socket)
+        private void socketConnect(SocketIOClient.SocketIO socket)
         {
-            if (socket != null) socket.Connect();
+            if (socket != null) socket.ConnectAsync();
         }
 
         private void setRequestHeaders()
         {
-            _socket.Manager.On("transport", new ActionEmitterListener(transportName =>
-            {
-                WriteLog($"connectToServer socket transportName: {transportName}");
-            }));
+            WriteLog($"connectToServer socket transportName: {_socket.Options.Transport}");
         }
+
+        // The served client hands an event's or ack's arguments as JSON; the wrappers take them as text.
+        private static Action<SocketIOClient.SocketIOResponse> Calls(Action<Java.Lang.Object[]> call) =>
+            r => call(Enumerable.Range(0, r.Count).Select(i => (Java.Lang.Object)r.GetValue(i).GetRawText()).ToArray());
+
+        private static System.Text.Json.JsonElement Json(JSONObject obj) => System.Text.Json.JsonDocument.Parse(obj.ToString()).RootElement;
 
         //--------------------------------------------------------------
         //  Emitter / callback wrappers
         //--------------------------------------------------------------
-        private class EmitterListener : Java.Lang.Object ,EngineIO.Emitter.IListener
+        private class EmitterListener : Java.Lang.Object
         {
             private readonly MessageHandler _h;
             public EmitterListener(MessageHandler h) => _h = h;
@@ -193,7 +196,7 @@ namespace WebRtcUtils
             }
         }
 
-        private class ActionEmitterListener : Java.Lang.Object, EngineIO.Emitter.IListener
+        private class ActionEmitterListener : Java.Lang.Object
         {
             private readonly Action<Java.Lang.Object[]> _h;
             public ActionEmitterListener(Action<Java.Lang.Object[]> a) => _h = a;
@@ -201,7 +204,7 @@ namespace WebRtcUtils
             public void Call(params Java.Lang.Object[] args) => _h?.Invoke(args);
         }
         
-        private class Ack : Java.Lang.Object, SocketIO.Client.IAck
+        private class Ack : Java.Lang.Object
         {
             private readonly MessageHandler _h;
             public Ack(MessageHandler h) => _h = h;
@@ -212,7 +215,7 @@ namespace WebRtcUtils
             }
         }
 
-        private class ActionAck : Java.Lang.Object,SocketIO.Client.IAck
+        private class ActionAck : Java.Lang.Object
         {
             private readonly Action<Java.Lang.Object[]> _a;
             public ActionAck(Action<Java.Lang.Object[]> a) => _a = a;

@@ -46,6 +46,8 @@ namespace TelleTix.App_Start
 				System.IO.Path.Combine(context.FilesDir.AbsolutePath, "keystore"), c.Resolve<global::App.Core.Settings.ISettingsStorage>())).AsSingleton();
 			// Sign-in and the push handlers register this device's token with FCM's service.
 			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
+			// The call screens' ringing: the tree has no Android player for it, so calls ring silently.
+			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.NotSupportedIncomingCallSound>().AsSingleton();
 		}
 	}
 }

@@ -332,7 +332,7 @@ public class ProfileV2 : DataViewModelBase
 
             // An authorization request is offered unless the contact is in the list and already
             // allows sending one.
-            if (!ta.IsInCorrespondentList || !ta.Permissions.HasFlag(UserPermissions.SendAuthorizationRequest))
+            if (!ta.IsInCorrespondentList || !((UserPermissions)ta.Permissions).HasFlag(UserPermissions.SendAuthorizationRequest))
                 acts.Add(new ActionListItem(SR.Correspondent_Details_Send_AuthorizationRequest, ImageHelper.Actions.AuthorizationRequest,
                 new Command(async () => await Navigation.PushAsync<AuthRequest.Index>((v, page) => v.Wmid = Wmid))));
 
