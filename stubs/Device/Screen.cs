@@ -117,16 +117,19 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (element is VisualElement ve && !ve.IsVisible)
 				return;
+			Action gesture = null;
 			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
-				tap = () => g.SendTapped(view);
+				tap = gesture = () => g.SendTapped(view);
 			Action press = null;
 			if (element is VisualElement touched && touched.Effects.OfType<TouchEff>().FirstOrDefault() is TouchEff touch && TouchEff.GetCommand(touched) != null)
 			{
-				// A touch effect's view (a round button, a key): the finger goes down and up on it.
+				// A touch effect's view (a round button, a key): the finger goes down and up on it,
+				// and the view's own tap, if it has one, is made too.
 				tap = press = () =>
 				{
 					touch.HandleUserInteraction(UserInteractionState.Pressed);
 					touch.HandleUserInteraction(UserInteractionState.Regular);
+					gesture?.Invoke();
 				};
 			}
 			var read = _taps.Count;

@@ -44,7 +44,8 @@ namespace TelleTix.Tests
             Assert.Equal("calling", await RoomState(app.Server, room));
             Assert.Contains(SR.Video_OutgoingCallIntro, app.Text);
 
-            app.OnUi(() => { Call().EndCallCommand.Execute(null); return 0; });
+            // The round red button ends the call.
+            Assert.True(app.Tap("video_call_reject"), app.Text);
             Assert.True(app.Until(() => Call() == null), app.Text);
             Assert.Equal("rejected", await RoomState(app.Server, room));
         }
