@@ -123,9 +123,9 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (element is VisualElement ve && !ve.IsVisible)
 				return;
-			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
-				tap = () => g.SendTapped(view);
 			Action press = null;
+			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
+				tap = press = () => g.SendTapped(view);
 			if (element is VisualElement touched && touched.Effects.OfType<TouchEff>().FirstOrDefault() is TouchEff touch && TouchEff.GetCommand(touched) != null)
 			{
 				// A touch effect's view (a round button, a key): the finger goes down and up on it.
@@ -139,7 +139,7 @@ namespace TelleTix.DeviceStandIn
 			ReadOwn(element, tap, press);
 			if (press != null && _taps.Count == read)
 			{
-				// Nothing to read on it but its icon.
+				// Nothing to read on it (a touch effect's or a tapped view) but its icon.
 				var icon = IconText(new[] { element }.Concat(Descendants(element)).OfType<Image>().FirstOrDefault()?.Source);
 				Add($"[ {icon} ]");
 				_taps.Add((icon, press));
@@ -171,6 +171,15 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
+					return;
+				case Picker picker:
+					// The picker shows its choice; a tap on one of its items (in the dialog it opens) picks it.
+					Add($"< {picker.Title}: {picker.SelectedItem} >");
+					for (var i = 0; i < picker.Items.Count; i++)
+					{
+						var index = i;
+						_taps.Add((picker.Items[i], () => picker.SelectedIndex = index));
+					}
 					return;
 				case ListView list:
 					ReadList(list);

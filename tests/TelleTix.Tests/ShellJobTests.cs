@@ -17,6 +17,8 @@ namespace TelleTix.Tests
 
         private bool Opens(string viewModel) => app.Until(() => RunningApp.Shows(viewModel));
 
+        private void Open(string link) => app.OnUi(() => { app.Host.Open(link); return 0; });
+
         [Fact]
         public void The_side_menu_lists_the_items_the_features_allow_and_its_header_opens_the_profile()
         {
@@ -87,7 +89,7 @@ namespace TelleTix.Tests
         public void The_profile_shows_a_qr_token_for_a_new_device()
         {
             app.GoHome();
-            app.Host.Open("quaritro://me");
+            Open("quaritro://me");
             app.Tap(SR.SelfInfo_ShowQrCodeForNewDevice);
 
             Assert.True(Opens("TelleTix.ViewModels.UserDevices.QrToken"));
@@ -98,12 +100,57 @@ namespace TelleTix.Tests
         public void Shared_text_is_sent_to_a_contact_through_the_chat()
         {
             app.GoHome();
-            app.Host.Open("quaritro://share?text=see-you");
+            Open("quaritro://share?text=see-you");
             app.Tap(SR.Share_Options_SendToContact);
             app.Tap("beta");
 
             Assert.True(Opens("TelleTix.ChatIndexType"));
             Assert.True(Shows(": see-you"));
+        }
+
+        [Fact]
+        public void Back_from_the_background_the_pin_lock_refuses_a_wrong_pin_and_the_right_one_goes_on_to_the_link()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_Index_AppLock);
+            app.Tap(SR.ResourceManager.GetString("Settings_AppLock_Timeout_0"));
+            try
+            {
+                Open("quaritro://me");
+                Assert.True(Opens("TelleTix.ViewModels.PinLock.Index"));
+                foreach (var digit in "0000")
+                    app.Tap(digit.ToString());
+                Assert.True(Shows(SR.PinLock_InvalidPin));
+                app.Tap(SR.Alert_Alert_Ok);
+                foreach (var digit in "1357")
+                    app.Tap(digit.ToString());
+                Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
+            }
+            finally
+            {
+                app.OnUi(() => Core.Ioc.Resolver.Resolve<Core.Security.PinLockManager>().SuspendTimeout = System.TimeSpan.FromMinutes(5));
+            }
+        }
+
+        [Fact]
+        public void The_login_start_adds_an_account_and_switches_back()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            app.Tap(SR.Login_Index_LoginPassword);
+            app.Type(1, "beta");
+            app.Type(2, "beta-pass-2");
+            app.Submit();
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Index") && global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000002"));
+
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            Assert.True(Shows("100000000001") && Shows("100000000002"));
+            app.Tap("100000000001");
+            Assert.True(Shows("Z100000000011"));
         }
     }
 }

@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
+using SQLite;
 
 namespace TelleTix.Core.Caching
 {
     /// <summary>
     /// One SQLite table of T (its columns and primary key as SQLite-net maps them) in the given
-    /// database; the table is created on first use.
+    /// database; the table is created on first use, and again when the file was removed or
+    /// cleared under it (a user's log-off, a cleared cache).
     /// </summary>
     public class SqliteObjectCache<T> : ISqliteObjectCache<T> where T : new()
     {
@@ -13,10 +16,23 @@ namespace TelleTix.Core.Caching
         public SqliteObjectCache(SqLiteDb db)
         {
             _db = db;
+            Locked(cn => cn.CreateTable<T>());
+        }
+
+        private R Locked<R>(Func<SQLiteConnectionWithLock, R> f)
+        {
             var cn = _db.GetConnectionWithLock();
             using (cn.Lock())
             {
-                cn.CreateTable<T>();
+                try
+                {
+                    return f(cn);
+                }
+                catch (SQLiteException) when (cn.GetTableInfo(cn.GetMapping<T>().TableName).Count == 0)
+                {
+                    cn.CreateTable<T>();
+                    return f(cn);
+                }
             }
         }
 
@@ -25,8 +41,7 @@ namespace TelleTix.Core.Caching
         /// </summary>
         public void Store(List<T> data)
         {
-            var cn = _db.GetConnectionWithLock();
-            using (cn.Lock())
+            Locked(cn =>
             {
                 cn.RunInTransaction(() =>
                 {
@@ -36,16 +51,13 @@ namespace TelleTix.Core.Caching
                         cn.InsertOrReplace(item);
                     }
                 });
-            }
+                return 0;
+            });
         }
 
         public void Store(T data)
         {
-            var cn = _db.GetConnectionWithLock();
-            using (cn.Lock())
-            {
-                cn.InsertOrReplace(data);
-            }
+            Locked(cn => cn.InsertOrReplace(data));
         }
 
         /// <summary>
@@ -53,38 +65,22 @@ namespace TelleTix.Core.Caching
         /// </summary>
         public T Find<TKey>(TKey key)
         {
-            var cn = _db.GetConnectionWithLock();
-            using (cn.Lock())
-            {
-                return cn.Find<T>(key);
-            }
+            return Locked(cn => cn.Find<T>(key));
         }
 
         public void Remove<TKey>(TKey key)
         {
-            var cn = _db.GetConnectionWithLock();
-            using (cn.Lock())
-            {
-                cn.Delete<T>(key);
-            }
+            Locked(cn => cn.Delete<T>(key));
         }
 
         public List<T> List()
         {
-            var cn = _db.GetConnectionWithLock();
-            using (cn.Lock())
-            {
-                return cn.Table<T>().ToList();
-            }
+            return Locked(cn => cn.Table<T>().ToList());
         }
 
         public void Clear()
         {
-            var cn = _db.GetConnectionWithLock();
-            using (cn.Lock())
-            {
-                cn.DeleteAll<T>();
-            }
+            Locked(cn => cn.DeleteAll<T>());
         }
     }
 }
