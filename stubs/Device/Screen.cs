@@ -177,6 +177,15 @@ namespace TelleTix.DeviceStandIn
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
 					return;
+				case Picker picker:
+					// The picker shows its choice; a tap on one of its items (in the dialog it opens) picks it.
+					Add($"< {picker.Title}: {picker.SelectedItem} >");
+					for (var i = 0; i < picker.Items.Count; i++)
+					{
+						var index = i;
+						_taps.Add((picker.Items[i], () => picker.SelectedIndex = index));
+					}
+					return;
 				case ListView list:
 					ReadList(list);
 					return;
