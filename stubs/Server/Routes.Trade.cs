@@ -96,6 +96,79 @@ namespace TelleTix.ServerStandIn
 				?? throw new Refusal(404, "No such payment"));
 			Get("/telepay/payments/{from}/{to}", c => c.Store.TelepayPayments.Where(x => x.Wmid == c.User.Wmid)
 				.Select(x => x.Payment).Where(x => x.Stamp >= c.Date("from") && x.Stamp <= c.Date("to")).OrderByDescending(x => x.Stamp).ToList());
+
+			// Market: sections, search, goods and sellers
+			Get("/market/sections/top", c => c.Store.Market.TopSections);
+			Get("/market/categories", c => c.Store.Market.Sections);
+			Get("/market/currencies", c => c.Store.Market.Currencies);
+			Get("/market/search/{page}/{pageSize}", c =>
+			{
+				var found = c.Store.Market.Goods.Where(g => g.Name.Contains(c["query"] ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
+				return new TalvoTorWebModelsMarketSearchResultModel
+				{
+					Count = found.Count, Pages = 1, Rows = found.Skip((Math.Max(c.Int("page"), 1) - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).Select(g => new TalvoTorWebModelsMarketSearchRowModel
+					{
+						Id = g.Id, Name = g.Name, Description = g.Description, Image = g.ImageUrl, SectionId = g.SectionId, SellerId = g.Seller?.Id ?? 0, SellerName = g.Seller?.Name, Prices = g.Prices,
+					}).ToList(),
+				};
+			});
+			Get("/market/section/{id}/{page}/{pageSize}", c =>
+			{
+				var rows = c.Store.Market.Goods.Where(g => g.SectionId == c.Int("id")).Select((g, i) => new TalvoTorWebModelsMarketSectionRowModel
+				{
+					RowNo = i + 1, Id = g.Id, Name = g.Name, ImageUrl = g.ImageUrl, SellerId = g.Seller?.Id ?? 0, SellerName = g.Seller?.Name,
+					Currency = (g.Prices.FirstOrDefault(p => p.Currency == c["currency"]) ?? g.Prices.First()).Currency,
+					Price = (g.Prices.FirstOrDefault(p => p.Currency == c["currency"]) ?? g.Prices.First()).Price,
+				}).ToList();
+				return new TalvoTorWebModelsMarketSectionContentModel { Count = rows.Count, Pages = 1, Rows = Page(rows.Skip((Math.Max(c.Int("page"), 1) - 1) * c.Int("pageSize")), c.Int("pageSize")) };
+			});
+			Get("/market/goods/{id}", c => c.Store.Good(c.Int("id")));
+			Get("/market/sellers/{id}", c => c.Store.Market.Sellers.GetValueOrDefault(c.Int("id")) ?? throw new Refusal(404, "No such seller"));
+			Post("/market/goods/{id}/calculate", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsMarketCalculatePriceModel>();
+				var price = c.Store.Good(c.Int("id")).Prices.FirstOrDefault(p => p.Currency == m.Currency) ?? throw new Refusal(400, "The good is not sold for " + m.Currency);
+				var count = Math.Max(m.Count, 1);
+				return new TalvoTorWebModelsMarketCalculatePriceResult { Price = price.Price, Count = count, Amount = price.Price * count, Currency = price.Currency };
+			});
+
+			// A purchase: started from a purse of a price's currency, confirmed, then paid to the seller's purse and delivered
+			Post("/market/purchase/{id}", c =>
+			{
+				var good = c.Store.Good(c.Int("id"));
+				var m = c.Body<TalvoTorWebModelsMarketPurchaseModel>();
+				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.FromPurse) ?? throw new Refusal(400, "The purse is not yours");
+				var price = good.Prices.FirstOrDefault(p => p.Currency == purse.Currency) ?? throw new Refusal(400, "The good is not sold for " + purse.Currency);
+				var seller = c.Store.Market.Sellers.GetValueOrDefault(good.Seller?.Id ?? 0) ?? throw new Refusal(404, "No such seller");
+				var id = c.Store.Initiate(c.User, purse.PurseName, c.Store.ServicePurse(seller.Wmid, purse.Currency), price.Price, "Market: " + good.Name);
+				c.Store.MarketOperations[id] = (c.User.Wmid, new TalvoTorWebModelsMarketPurchaseDetailsModel
+				{
+					GoodId = good.Id, GoodName = good.Name, ImageUrl = good.ImageUrl, SellerId = good.Seller.Id, SellerName = good.Seller.Name, Price = price.Price,
+					FromPurse = purse.PurseName, Text = c.Store.Market.Contents.GetValueOrDefault(good.Id), State = 1, StateDescription = "Paid",
+				});
+				return new TalvoTorWebModelsMarketInitiateResult
+				{
+					OperationId = id, Name = good.Name, Email = m.Email, ConfirmationMethods = TalvoTorWebModelsMarketInitiateResult.ConfirmationMethodsEnum.NUMBER_128,
+				};
+			});
+			Put("/market/{operationId}", c =>
+			{
+				if (!c.Store.MarketOperations.TryGetValue(c.Guid("operationId"), out var op) || op.Wmid != c.User.Wmid)
+					throw new Refusal(404, "No such operation");
+				var t = c.Store.Complete(c.User, c.Guid("operationId"));
+				c.Store.MarketOperations.Remove(c.Guid("operationId"));
+				op.Purchase.Id = (int)c.Store.NextId();
+				op.Purchase.Created = t.Date;
+				c.Store.Purchases.Add(op);
+				return new TalvoTorWebModelsMarketMarketPurchaseResult { HistoryItemId = op.Purchase.Id, Id = t.Id };
+			});
+			Get("/market/history/{id}/{count}", c => Page(c.Store.Purchases.Where(x => x.Wmid == c.User.Wmid && (c.Int("id") == 0 || x.Purchase.Id < c.Int("id")))
+				.Select(x => x.Purchase).OrderByDescending(x => x.Id).Select(p => new TalvoTorWebModelsMarketPurchaseHistoryItemModel
+				{
+					Id = p.Id, Created = p.Created, GoodId = p.GoodId, GoodName = p.GoodName, ImageUrl = p.ImageUrl, SellerId = p.SellerId, SellerName = p.SellerName, Price = p.Price, FromPurse = p.FromPurse,
+				}), c.Int("count")));
+			Get("/market/purchase/{id}", c => c.Store.Purchases.FirstOrDefault(x => x.Wmid == c.User.Wmid && x.Purchase.Id == c.Int("id")).Purchase
+				?? throw new Refusal(404, "No such purchase"));
 		}
 
 		static Store.TelepayContext TelepayContext(Call c, Guid id) =>

@@ -41,6 +41,30 @@ namespace TelleTix.ServerStandIn
 		[JsonIgnore]
 		public List<(string Wmid, TalvoTorWebModelsTelepayPayment Payment)> TelepayPayments { get; } = new List<(string, TalvoTorWebModelsTelepayPayment)>();
 
+		/// <summary>
+		/// The market: its sections and goods, the sellers (a seller's account receives what its
+		/// goods are paid) and what each good delivers once bought.
+		/// </summary>
+		public class MarketData
+		{
+			public List<TalvoTorWebModelsMarketTopSectionModel> TopSections { get; set; } = new List<TalvoTorWebModelsMarketTopSectionModel>();
+			public List<TalvoTorWebModelsMarketSectionModel> Sections { get; set; } = new List<TalvoTorWebModelsMarketSectionModel>();
+			public List<TalvoTorWebModelsMarketCurrency> Currencies { get; set; } = new List<TalvoTorWebModelsMarketCurrency>();
+			public List<TalvoTorWebModelsMarketGoodModel> Goods { get; set; } = new List<TalvoTorWebModelsMarketGoodModel>();
+			public Dictionary<int, TalvoTorWebModelsMarketSellerModel> Sellers { get; set; } = new Dictionary<int, TalvoTorWebModelsMarketSellerModel>();
+			public Dictionary<int, string> Contents { get; set; } = new Dictionary<int, string>();
+		}
+
+		public MarketData Market { get; set; } = new MarketData();
+
+		/// <summary>Purchases started (by operation) and made, with who bought them.</summary>
+		[JsonIgnore]
+		public Dictionary<Guid, (string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> MarketOperations { get; } = new Dictionary<Guid, (string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> Purchases { get; } = new List<(string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
+
+		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
+
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>
 			Telepay.Contractors.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such provider");
 

@@ -1,5 +1,8 @@
 using System.Linq;
 using IO.Swagger.Api;
+using IO.Swagger.Client;
+using IO.Swagger.Model;
+using TalvoTor.Api.Requests.Market;
 using Resx;
 using Api.Core.Requests;
 using TalvoTor.Api.Requests.Login;
@@ -22,13 +25,16 @@ namespace TelleTix.Tests
             _app.GoHome();
         }
 
-        /// <summary>What alpha's purse holds on the server now.</summary>
-        private decimal Balance(string purse)
+        /// <summary>The server configuration of alpha signed in on another device.</summary>
+        private Configuration Alpha()
         {
-            var login = new LoginApi(_app.Server.Config());
-            var token = new LoginPasswordRequest("100000000001", "alpha-pass-1").Execute(login).Result.Token;
-            return new GetPursesRequest().Execute(new PursesApi(_app.Server.Config(token))).Result.Single(p => p.PurseName == purse).Amount;
+            var token = new LoginPasswordRequest("100000000001", "alpha-pass-1").Execute(new LoginApi(_app.Server.Config())).Result.Token;
+            return _app.Server.Config(token);
         }
+
+        /// <summary>What alpha's purse holds on the server now.</summary>
+        private decimal Balance(string purse) =>
+            new GetPursesRequest().Execute(new PursesApi(Alpha())).Result.Single(p => p.PurseName == purse).Amount;
 
         [Fact]
         public void Paying_a_provider_of_a_category_takes_the_money_from_the_purse()
@@ -62,6 +68,42 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Pay") && Screen.Read().ToString().Contains("Other Mobile")), _app.Text);
             Assert.Contains(": 79011234567", _app.Text);
+        }
+
+        [Fact]
+        public void Buying_a_good_found_in_the_market_pays_the_seller_and_delivers_it()
+        {
+            var before = Balance("Z100000000011");
+
+            _app.Host.Open("quaritro://market");
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.Index") && Screen.Read().Type(1, "book")));
+            _app.Tap("Demo e-book");
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.GoodDetails") && Screen.Read().ToString().Contains("4 WMZ")), _app.Text);
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.Payment")));
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.Confirm")), _app.Text);
+            _app.Submit();
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.PurchaseDetails") && Screen.Read().ToString().Contains("EBOOK-701")), _app.Text);
+            Assert.Equal(before - 4m, Balance("Z100000000011"));
+        }
+
+        [Fact]
+        public void The_purchase_history_lists_a_purchase_and_opens_its_content()
+        {
+            var market = new MarketApi(Alpha());
+            var started = new InitPurchaseRequest(701, new TalvoTorWebModelsMarketPurchaseModel { FromPurse = "R100000000012" }).Execute(market).Result;
+            var bought = new CompletePurchaseRequest(started.OperationId).Execute(market).Result;
+
+            _app.Host.Open("quaritro://market");
+            _app.Tap("settings_mainmenu"); // the round menu button
+            _app.Tap(SR.Market_History_Title);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.History") && Screen.Read().ToString().Contains("360.00 WMR")), _app.Text);
+            _app.Tap("360.00 WMR");
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.PurchaseDetails") && Screen.Read().ToString().Contains("EBOOK-701")), _app.Text);
+            Assert.Contains($"ID | {bought.HistoryItemId}", _app.Text);
         }
     }
 }

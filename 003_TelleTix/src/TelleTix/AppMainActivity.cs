@@ -621,7 +621,7 @@ namespace TelleTix
             try
             {
                 var data = intent.Data?.ToString();
-                var evt = TryGetEventFromUri(data, EventSource.Link);
+                var evt = TryGetEventFromUri(data, EventSource.DeepLink);
                 if (evt != null)
                 {
                     Logger.Info(this, "UriIncomingEvent " + data);

@@ -64,11 +64,13 @@ namespace TelleTix.ViewModels
 		}
 
 		/// <summary>
-		/// A confirmation method is ready: the form can be sent.
+		/// A confirmation method is ready: the form can be sent, and its submit button (the main
+		/// action, which a confirm screen hides until then) shows.
 		/// </summary>
 		public void EnableSubmitButton()
 		{
 			CanBeSubmitted = true;
+			MainActionVisible = true;
 			EnableForm();
 		}
 
