@@ -169,7 +169,38 @@ namespace TelleTix.ServerStandIn
 				}), c.Int("count")));
 			Get("/market/purchase/{id}", c => c.Store.Purchases.FirstOrDefault(x => x.Wmid == c.User.Wmid && x.Purchase.Id == c.Int("id")).Purchase
 				?? throw new Refusal(404, "No such purchase"));
+
+			// Coupons: campaigns running, a coupon reserved (each campaign's limit per user kept), the user's coupons
+			Get("/megaseller/categories", c => c.Store.Megaseller.Categories);
+			Get("/megaseller/campaigns", c => c.Store.Megaseller.Campaigns);
+			Get("/megaseller/campaign/{id}", c => Campaign(c, c.Int("id")));
+			Get("/megaseller/coupons", c => c.Store.Coupons.Where(x => x.Wmid == c.User.Wmid).Select(x => x.Coupon).ToList());
+			Get("/megaseller/coupon/{id}", c => c.Store.Coupons.FirstOrDefault(x => x.Wmid == c.User.Wmid && x.Coupon.Id == c.Int("id")).Coupon
+				?? throw new Refusal(404, "No such coupon"));
+			Post("/megaseller/reserve/{id}", c =>
+			{
+				var campaign = Campaign(c, c.Int("id"));
+				if (campaign.DateEnd < DateTime.UtcNow)
+					throw new Refusal(400, "The campaign is over");
+				if (c.Store.Coupons.Count(x => x.Wmid == c.User.Wmid && x.Coupon.CampaignId == campaign.Id) >= (campaign.CouponLimitPerUser ?? int.MaxValue))
+					throw new Refusal(400, "You have all the coupons of this campaign you may have");
+				var id = (int)c.Store.NextId();
+				var coupon = new TalvoTorWebModelsMegasellerCouponModel
+				{
+					Id = id, CampaignId = campaign.Id, Campaign = campaign, CreatedAt = DateTime.UtcNow, ReservedAt = DateTime.UtcNow, Type = campaign.CouponType,
+					Promocode = $"{campaign.CouponNumber}-{id}", Price = campaign.Price, PriceCurrency = campaign.PriceCurrency,
+					ExpirationDate = DateTime.UtcNow.AddDays(campaign.CouponValidityDays ?? 30),
+				};
+				c.Store.Coupons.Add((c.User.Wmid, coupon));
+				return new TalvoTorWebModelsMegasellerReserveResult
+				{
+					Coupon = coupon, Reserve = new TalvoTorWebModelsMegasellerReserveModel { Id = id, CampaignId = campaign.Id, Price = campaign.Price },
+				};
+			});
 		}
+
+		static TalvoTorWebModelsMegasellerCampaignModel Campaign(Call c, int id) =>
+			c.Store.Megaseller.Campaigns.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such campaign");
 
 		static Store.TelepayContext TelepayContext(Call c, Guid id) =>
 			c.Store.TelepayContexts.TryGetValue(id, out var ctx) && ctx.Wmid == c.User.Wmid ? ctx : throw new Refusal(404, "No such payment");

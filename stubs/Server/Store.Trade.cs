@@ -63,6 +63,18 @@ namespace TelleTix.ServerStandIn
 		[JsonIgnore]
 		public List<(string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> Purchases { get; } = new List<(string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
 
+		/// <summary>Coupon campaigns and their categories; the coupons users reserved, by user.</summary>
+		public class CouponData
+		{
+			public List<TalvoTorWebModelsMegasellerCategoryModel> Categories { get; set; } = new List<TalvoTorWebModelsMegasellerCategoryModel>();
+			public List<TalvoTorWebModelsMegasellerCampaignModel> Campaigns { get; set; } = new List<TalvoTorWebModelsMegasellerCampaignModel>();
+		}
+
+		public CouponData Megaseller { get; set; } = new CouponData();
+
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsMegasellerCouponModel Coupon)> Coupons { get; } = new List<(string, TalvoTorWebModelsMegasellerCouponModel)>();
+
 		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
 
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>

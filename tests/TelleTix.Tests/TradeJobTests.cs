@@ -3,6 +3,7 @@ using IO.Swagger.Api;
 using IO.Swagger.Client;
 using IO.Swagger.Model;
 using TalvoTor.Api.Requests.Market;
+using TalvoTor.Api.Requests.Megaseller;
 using Resx;
 using Api.Core.Requests;
 using TalvoTor.Api.Requests.Login;
@@ -30,6 +31,22 @@ namespace TelleTix.Tests
         {
             var token = new LoginPasswordRequest("100000000001", "alpha-pass-1").Execute(new LoginApi(_app.Server.Config())).Result.Token;
             return _app.Server.Config(token);
+        }
+
+        /// <summary>
+        /// Opens a link from outside the app and waits for its screen; back in the app, the PIN is
+        /// entered when the lock asks for it.
+        /// </summary>
+        private void Open(string link, string viewModel)
+        {
+            _app.Host.Open(link);
+            var unlocked = false;
+            Assert.True(_app.Until(() =>
+            {
+                if (!unlocked && RunningApp.Shows("TelleTix.ViewModels.PinLock.Index"))
+                    unlocked = "1357".All(d => Screen.Read().Tap(d.ToString()));
+                return RunningApp.Shows(viewModel);
+            }), _app.Text);
         }
 
         /// <summary>What alpha's purse holds on the server now.</summary>
@@ -75,8 +92,8 @@ namespace TelleTix.Tests
         {
             var before = Balance("Z100000000011");
 
-            _app.Host.Open("quaritro://market");
-            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.Index") && Screen.Read().Type(1, "book")));
+            Open("quaritro://market", "TelleTix.ViewModels.Market.Index");
+            _app.Type(1, "book");
             _app.Tap("Demo e-book");
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.GoodDetails") && Screen.Read().ToString().Contains("4 WMZ")), _app.Text);
             _app.Submit();
@@ -96,7 +113,7 @@ namespace TelleTix.Tests
             var started = new InitPurchaseRequest(701, new TalvoTorWebModelsMarketPurchaseModel { FromPurse = "R100000000012" }).Execute(market).Result;
             var bought = new CompletePurchaseRequest(started.OperationId).Execute(market).Result;
 
-            _app.Host.Open("quaritro://market");
+            Open("quaritro://market", "TelleTix.ViewModels.Market.Index");
             _app.Tap("settings_mainmenu"); // the round menu button
             _app.Tap(SR.Market_History_Title);
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.History") && Screen.Read().ToString().Contains("360.00 WMR")), _app.Text);
@@ -104,6 +121,33 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.PurchaseDetails") && Screen.Read().ToString().Contains("EBOOK-701")), _app.Text);
             Assert.Contains($"ID | {bought.HistoryItemId}", _app.Text);
+        }
+
+        [Fact]
+        public void A_coupon_of_a_running_campaign_is_reserved_with_its_own_code()
+        {
+            Open("quaritro://coupons", "TelleTix.ViewModels.Megaseller.Index");
+            _app.Tap("Pizza at half price");
+            _app.Tap(SR.Megaseller_Action_GetCoupon);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Megaseller.Coupon") && Screen.Read().ToString().Contains("PIZZA-")), _app.Text);
+            var code = _app.Text.Split('\n').Single(l => l.Contains("PIZZA-")).Split('|').Last().Trim();
+            var mine = new GetCouponsRequest().Execute(new MegasellerApi(Alpha())).Result;
+            Assert.Contains(mine, x => x.Promocode == code && x.CampaignId == 801);
+        }
+
+        [Fact]
+        public void My_coupons_list_a_coupon_reserved_on_another_device()
+        {
+            var api = new MegasellerApi(Alpha());
+            _ = new CouponReserveRequest(801).Execute(api).Result;
+            var count = new GetCouponsRequest().Execute(api).Result.Count;
+
+            Open("quaritro://mycoupons", "TelleTix.ViewModels.Megaseller.Coupons");
+            _app.Until(() => ((TelleTix.ViewModels.DataViewModelBase)RunningApp.Visible().BindingContext).DataInitiated);
+            _app.Tap(SR.List_Refresh);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price")) == count), _app.Text);
         }
     }
 }

@@ -48,7 +48,16 @@ namespace TelleTix.ViewModels
 
 		public ObservableCollectionFast<BottomMenuItem> BottomMenuItems { get; } = new ObservableCollectionFast<BottomMenuItem>();
 
-		public ButtonField BottomFloatingField { get; protected set; }
+		/// <summary>
+		/// The button floating at the page's bottom; a page shows it as it is set, after loading too.
+		/// </summary>
+		public ButtonField BottomFloatingField
+		{
+			get => _bottomFloatingField;
+			protected set => SetProperty(ref _bottomFloatingField, value);
+		}
+
+		private ButtonField _bottomFloatingField;
 		#endregion
 
 		public ObservableCollection<TopMenuItem> TopToolbarItems { get; } = new ObservableCollection<TopMenuItem>();
