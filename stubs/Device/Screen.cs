@@ -80,6 +80,18 @@ namespace TelleTix.DeviceStandIn
 				foreach (var t in toolbar)
 					_taps.Add((t.Text, ((IMenuItemController)t).Activate));
 			}
+			foreach (var tabs in shown.OfType<TabbedPage>())
+			{
+				// The tab strip: a tap on a tab's title shows its page, which appears as the other goes.
+				Add("tabs: " + string.Join("  ", tabs.Children.Select(t => $"[{t.Title}]")));
+				foreach (var t in tabs.Children)
+					_taps.Add((t.Title ?? "", () =>
+					{
+						((IPageController)tabs.CurrentPage)?.SendDisappearing();
+						tabs.CurrentPage = t;
+						((IPageController)t).SendAppearing();
+					}));
+			}
 			Read(visible, null);
 		}
 

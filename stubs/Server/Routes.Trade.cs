@@ -13,6 +13,8 @@ namespace TelleTix.ServerStandIn
 	{
 		static partial void Trade()
 		{
+			Debt();
+
 			// Pay for services: categories and providers, a mobile number's operator
 			Get("/telepay/categories", c => c.Store.Telepay.Categories.Select(x => new TalvoTorWebModelsTelepayCategory
 			{
@@ -197,6 +199,52 @@ namespace TelleTix.ServerStandIn
 					Coupon = coupon, Reserve = new TalvoTorWebModelsMegasellerReserveModel { Id = id, CampaignId = campaign.Id, Price = campaign.Price },
 				};
 			});
+		}
+
+		static void Debt()
+		{
+			// Loans: those lent (type Loan) or borrowed (type Credit), else both; the other side is the correspondent
+			Handler credits = c => c.Store.Debt.Loans
+				.Where(l => c.Int("type") == 5 ? l.Lender == c.User.Wmid : c.Int("type") == 4 ? l.Borrower == c.User.Wmid : l.Lender == c.User.Wmid || l.Borrower == c.User.Wmid)
+				.Where(l => c["wmid"] == null || l.Lender == c["wmid"] || l.Borrower == c["wmid"])
+				.Where(l => c["onlyActive"] != "true" || l.Credit.AmountRestToReturn > 0)
+				.Select(l =>
+				{
+					var corr = c.Store.FindUser(l.Lender == c.User.Wmid ? l.Borrower : l.Lender);
+					var v = Newtonsoft.Json.JsonConvert.DeserializeObject<TalvoTorWebModelsWmDebtCredit>(Newtonsoft.Json.JsonConvert.SerializeObject(l.Credit));
+					v.CorrWmid = corr?.Wmid;
+					v.CorrNick = corr?.Nick;
+					return v;
+				}).ToList();
+			Get("/wmDebtCredits/credits/{type}", credits);
+			Get("/wmDebtCredits/credits/{wmid}/{type}", credits);
+			Get("/wmDebtCredits/credit/{id}", c => ((List<TalvoTorWebModelsWmDebtCredit>)credits(c)).FirstOrDefault(x => x.Id == c.Int("id")) ?? throw new Refusal(404, "No such loan"));
+			Get("/wmDebtCredits/creditPayments/{id}", c => new List<TalvoTorWebModelsWmDebtCreditPayment>());
+			Get("/wmDebtCreditLines/creditLines/{type}/{state}", c => new List<TalvoTorWebModelsWmDebtCreditLine>());
+
+			// Requests for a loan: the user's own (type TenderCreate) or the others' open ones, a request by its id
+			Get("/wmDebtTender/tenders/{type}", c => new TalvoTorWebModelsWmDebtGetTendersModel
+			{
+				Items = c.Store.Debt.Tenders.Where(t => t.Active && (c.Int("type") == 13) == (t.Wmid == c.User.Wmid)).ToList(),
+				Requirements = new List<TalvoTorWebModelsWmDebtDebtRequirement>(),
+			});
+			Get("/wmDebtTender/tender/{id}", c => c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such request"));
+
+			// Escrow: the user's deals, either side
+			Get("/wmEscrow/contracts", c => new List<TalvoTorWebModelsEscrowContract>());
+			Get("/wmEscrow/currencies", c => new List<TalvoTorWebModelsEscrowCurrency>());
+			Get("/wmEscrow/deals", c => c.Store.Debt.Deals.Where(d => d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid).Select(d => EscrowDeal(c, d)).ToList());
+			Get("/wmEscrow/deal/{id}", c => c.Store.Debt.Deals.Where(d => (d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid) && d.Deal.Id == c.Int("id"))
+				.Select(d => EscrowDeal(c, d)).FirstOrDefault() ?? throw new Refusal(404, "No such deal"));
+		}
+
+		static TalvoTorWebModelsEscrowDeal EscrowDeal(Call c, Store.EscrowDeal d)
+		{
+			var corr = c.Store.FindUser(d.Buyer == c.User.Wmid ? d.Seller : d.Buyer);
+			d.Deal.IsBuyer = d.Buyer == c.User.Wmid;
+			d.Deal.CorrWmid = corr?.Wmid;
+			d.Deal.CorrNick = corr?.Nick;
+			return d.Deal;
 		}
 
 		static TalvoTorWebModelsMegasellerCampaignModel Campaign(Call c, int id) =>

@@ -75,6 +75,32 @@ namespace TelleTix.ServerStandIn
 		[JsonIgnore]
 		public List<(string Wmid, TalvoTorWebModelsMegasellerCouponModel Coupon)> Coupons { get; } = new List<(string, TalvoTorWebModelsMegasellerCouponModel)>();
 
+		/// <summary>A loan between two users, as the lender sees it (the borrower sees the lender as correspondent).</summary>
+		public class Loan
+		{
+			public string Lender { get; set; }
+			public string Borrower { get; set; }
+			public TalvoTorWebModelsWmDebtCredit Credit { get; set; }
+		}
+
+		/// <summary>An escrow deal between a buyer and a seller.</summary>
+		public class EscrowDeal
+		{
+			public string Buyer { get; set; }
+			public string Seller { get; set; }
+			public TalvoTorWebModelsEscrowDeal Deal { get; set; }
+		}
+
+		/// <summary>Credit and debt: the loans, the open requests for a loan (tenders); escrow deals with their two sides.</summary>
+		public class DebtData
+		{
+			public List<Loan> Loans { get; set; } = new List<Loan>();
+			public List<TalvoTorWebModelsWmDebtDebtTender> Tenders { get; set; } = new List<TalvoTorWebModelsWmDebtDebtTender>();
+			public List<EscrowDeal> Deals { get; set; } = new List<EscrowDeal>();
+		}
+
+		public DebtData Debt { get; set; } = new DebtData();
+
 		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
 
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>

@@ -149,5 +149,28 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price")) == count), _app.Text);
         }
+
+        [Fact]
+        public void The_loans_taken_list_a_loan_with_what_is_left_to_pay()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Debt);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.TileMethodsActions")));
+            _app.Tap(SR.MainMenu_WmDebt_Loans);
+            _app.Tap(SR.WmDebt_CreditsRoot_BorrowTitle);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("beta | ") && Screen.Read().ToString().Contains("33.00 WMZ")), _app.Text);
+        }
+
+        [Fact]
+        public void A_loan_request_link_opens_the_request_to_accept()
+        {
+            Open("quaritro://debt_tender/951", "TelleTix.ViewModels.WmDebt.Tender.Details");
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("gamma") && Screen.Read().ToString().Contains("50 WMZ")), _app.Text);
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Accept")), _app.Text);
+        }
     }
 }
