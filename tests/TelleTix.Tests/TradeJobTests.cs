@@ -172,5 +172,17 @@ namespace TelleTix.Tests
             _app.Submit();
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Accept")), _app.Text);
         }
+
+        [Fact]
+        public void The_escrow_deals_list_a_deal_with_its_other_side()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_WmEscrow);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmEscrow.Root")));
+            _app.Tap(SR.WmEscrow_Deals_Title);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("beta | 80.00")), _app.Text);
+        }
     }
 }

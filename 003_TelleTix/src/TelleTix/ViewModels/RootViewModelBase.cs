@@ -16,12 +16,13 @@ namespace TelleTix.ViewModels
 		public TabModel(RootViewModelBase root, Type t, Action<IViewModel, Xamarin.Forms.Page> initAction = null, string title = null)
 		{
 			Type = t;
-			// ViewModel stays null until this initializer runs. Title is set after initAction,
-			// so it overrides any title set there, and vm must be a ViewModelBase.
+			// ViewModel stays null until this initializer runs. A tab's title is set after
+			// initAction, so it overrides any title set there; without one the view model keeps
+			// its own. vm must be a ViewModelBase.
 			Initializer = (vm, p) =>
 				{
 					initAction?.Invoke(vm, p);
-					((ViewModelBase)vm).Title = title;
+					((ViewModelBase)vm).Title = title ?? ((ViewModelBase)vm).Title;
 					if (vm is DataViewModelBase d) d.Parent = root;
 					ViewModel = vm;
 				};
