@@ -13,6 +13,8 @@ namespace TelleTix.ServerStandIn
 	{
 		static partial void Trade()
 		{
+			Debt();
+
 			// Pay for services: categories and providers, a mobile number's operator
 			Get("/telepay/categories", c => c.Store.Telepay.Categories.Select(x => new TalvoTorWebModelsTelepayCategory
 			{
@@ -96,7 +98,157 @@ namespace TelleTix.ServerStandIn
 				?? throw new Refusal(404, "No such payment"));
 			Get("/telepay/payments/{from}/{to}", c => c.Store.TelepayPayments.Where(x => x.Wmid == c.User.Wmid)
 				.Select(x => x.Payment).Where(x => x.Stamp >= c.Date("from") && x.Stamp <= c.Date("to")).OrderByDescending(x => x.Stamp).ToList());
+
+			// Market: sections, search, goods and sellers
+			Get("/market/sections/top", c => c.Store.Market.TopSections);
+			Get("/market/categories", c => c.Store.Market.Sections);
+			Get("/market/currencies", c => c.Store.Market.Currencies);
+			Get("/market/search/{page}/{pageSize}", c =>
+			{
+				var found = c.Store.Market.Goods.Where(g => g.Name.Contains(c["query"] ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
+				return new TalvoTorWebModelsMarketSearchResultModel
+				{
+					Count = found.Count, Pages = 1, Rows = found.Skip((Math.Max(c.Int("page"), 1) - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).Select(g => new TalvoTorWebModelsMarketSearchRowModel
+					{
+						Id = g.Id, Name = g.Name, Description = g.Description, Image = g.ImageUrl, SectionId = g.SectionId, SellerId = g.Seller?.Id ?? 0, SellerName = g.Seller?.Name, Prices = g.Prices,
+					}).ToList(),
+				};
+			});
+			Get("/market/section/{id}/{page}/{pageSize}", c =>
+			{
+				var rows = c.Store.Market.Goods.Where(g => g.SectionId == c.Int("id")).Select((g, i) => new TalvoTorWebModelsMarketSectionRowModel
+				{
+					RowNo = i + 1, Id = g.Id, Name = g.Name, ImageUrl = g.ImageUrl, SellerId = g.Seller?.Id ?? 0, SellerName = g.Seller?.Name,
+					Currency = (g.Prices.FirstOrDefault(p => p.Currency == c["currency"]) ?? g.Prices.First()).Currency,
+					Price = (g.Prices.FirstOrDefault(p => p.Currency == c["currency"]) ?? g.Prices.First()).Price,
+				}).ToList();
+				return new TalvoTorWebModelsMarketSectionContentModel { Count = rows.Count, Pages = 1, Rows = Page(rows.Skip((Math.Max(c.Int("page"), 1) - 1) * c.Int("pageSize")), c.Int("pageSize")) };
+			});
+			Get("/market/goods/{id}", c => c.Store.Good(c.Int("id")));
+			Get("/market/sellers/{id}", c => c.Store.Market.Sellers.GetValueOrDefault(c.Int("id")) ?? throw new Refusal(404, "No such seller"));
+			Post("/market/goods/{id}/calculate", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsMarketCalculatePriceModel>();
+				var price = c.Store.Good(c.Int("id")).Prices.FirstOrDefault(p => p.Currency == m.Currency) ?? throw new Refusal(400, "The good is not sold for " + m.Currency);
+				var count = Math.Max(m.Count, 1);
+				return new TalvoTorWebModelsMarketCalculatePriceResult { Price = price.Price, Count = count, Amount = price.Price * count, Currency = price.Currency };
+			});
+
+			// A purchase: started from a purse of a price's currency, confirmed, then paid to the seller's purse and delivered
+			Post("/market/purchase/{id}", c =>
+			{
+				var good = c.Store.Good(c.Int("id"));
+				var m = c.Body<TalvoTorWebModelsMarketPurchaseModel>();
+				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.FromPurse) ?? throw new Refusal(400, "The purse is not yours");
+				var price = good.Prices.FirstOrDefault(p => p.Currency == purse.Currency) ?? throw new Refusal(400, "The good is not sold for " + purse.Currency);
+				var seller = c.Store.Market.Sellers.GetValueOrDefault(good.Seller?.Id ?? 0) ?? throw new Refusal(404, "No such seller");
+				var id = c.Store.Initiate(c.User, purse.PurseName, c.Store.ServicePurse(seller.Wmid, purse.Currency), price.Price, "Market: " + good.Name);
+				c.Store.MarketOperations[id] = (c.User.Wmid, new TalvoTorWebModelsMarketPurchaseDetailsModel
+				{
+					GoodId = good.Id, GoodName = good.Name, ImageUrl = good.ImageUrl, SellerId = good.Seller.Id, SellerName = good.Seller.Name, Price = price.Price,
+					FromPurse = purse.PurseName, Text = c.Store.Market.Contents.GetValueOrDefault(good.Id), State = 1, StateDescription = "Paid",
+				});
+				return new TalvoTorWebModelsMarketInitiateResult
+				{
+					OperationId = id, Name = good.Name, Email = m.Email, ConfirmationMethods = TalvoTorWebModelsMarketInitiateResult.ConfirmationMethodsEnum.NUMBER_128,
+				};
+			});
+			Put("/market/{operationId}", c =>
+			{
+				if (!c.Store.MarketOperations.TryGetValue(c.Guid("operationId"), out var op) || op.Wmid != c.User.Wmid)
+					throw new Refusal(404, "No such operation");
+				var t = c.Store.Complete(c.User, c.Guid("operationId"));
+				c.Store.MarketOperations.Remove(c.Guid("operationId"));
+				op.Purchase.Id = (int)c.Store.NextId();
+				op.Purchase.Created = t.Date;
+				c.Store.Purchases.Add(op);
+				return new TalvoTorWebModelsMarketMarketPurchaseResult { HistoryItemId = op.Purchase.Id, Id = t.Id };
+			});
+			Get("/market/history/{id}/{count}", c => Page(c.Store.Purchases.Where(x => x.Wmid == c.User.Wmid && (c.Int("id") == 0 || x.Purchase.Id < c.Int("id")))
+				.Select(x => x.Purchase).OrderByDescending(x => x.Id).Select(p => new TalvoTorWebModelsMarketPurchaseHistoryItemModel
+				{
+					Id = p.Id, Created = p.Created, GoodId = p.GoodId, GoodName = p.GoodName, ImageUrl = p.ImageUrl, SellerId = p.SellerId, SellerName = p.SellerName, Price = p.Price, FromPurse = p.FromPurse,
+				}), c.Int("count")));
+			Get("/market/purchase/{id}", c => c.Store.Purchases.FirstOrDefault(x => x.Wmid == c.User.Wmid && x.Purchase.Id == c.Int("id")).Purchase
+				?? throw new Refusal(404, "No such purchase"));
+
+			// Coupons: campaigns running, a coupon reserved (each campaign's limit per user kept), the user's coupons
+			Get("/megaseller/categories", c => c.Store.Megaseller.Categories);
+			Get("/megaseller/campaigns", c => c.Store.Megaseller.Campaigns);
+			Get("/megaseller/campaign/{id}", c => Campaign(c, c.Int("id")));
+			Get("/megaseller/coupons", c => c.Store.Coupons.Where(x => x.Wmid == c.User.Wmid).Select(x => x.Coupon).ToList());
+			Get("/megaseller/coupon/{id}", c => c.Store.Coupons.FirstOrDefault(x => x.Wmid == c.User.Wmid && x.Coupon.Id == c.Int("id")).Coupon
+				?? throw new Refusal(404, "No such coupon"));
+			Post("/megaseller/reserve/{id}", c =>
+			{
+				var campaign = Campaign(c, c.Int("id"));
+				if (campaign.DateEnd < DateTime.UtcNow)
+					throw new Refusal(400, "The campaign is over");
+				if (c.Store.Coupons.Count(x => x.Wmid == c.User.Wmid && x.Coupon.CampaignId == campaign.Id) >= (campaign.CouponLimitPerUser ?? int.MaxValue))
+					throw new Refusal(400, "You have all the coupons of this campaign you may have");
+				var id = (int)c.Store.NextId();
+				var coupon = new TalvoTorWebModelsMegasellerCouponModel
+				{
+					Id = id, CampaignId = campaign.Id, Campaign = campaign, CreatedAt = DateTime.UtcNow, ReservedAt = DateTime.UtcNow, Type = campaign.CouponType,
+					Promocode = $"{campaign.CouponNumber}-{id}", Price = campaign.Price, PriceCurrency = campaign.PriceCurrency,
+					ExpirationDate = DateTime.UtcNow.AddDays(campaign.CouponValidityDays ?? 30),
+				};
+				c.Store.Coupons.Add((c.User.Wmid, coupon));
+				return new TalvoTorWebModelsMegasellerReserveResult
+				{
+					Coupon = coupon, Reserve = new TalvoTorWebModelsMegasellerReserveModel { Id = id, CampaignId = campaign.Id, Price = campaign.Price },
+				};
+			});
 		}
+
+		static void Debt()
+		{
+			// Loans: those lent (type Loan) or borrowed (type Credit), else both; the other side is the correspondent
+			Handler credits = c => c.Store.Debt.Loans
+				.Where(l => c.Int("type") == 5 ? l.Lender == c.User.Wmid : c.Int("type") == 4 ? l.Borrower == c.User.Wmid : l.Lender == c.User.Wmid || l.Borrower == c.User.Wmid)
+				.Where(l => c["wmid"] == null || l.Lender == c["wmid"] || l.Borrower == c["wmid"])
+				.Where(l => c["onlyActive"] != "true" || l.Credit.AmountRestToReturn > 0)
+				.Select(l =>
+				{
+					var corr = c.Store.FindUser(l.Lender == c.User.Wmid ? l.Borrower : l.Lender);
+					var v = Newtonsoft.Json.JsonConvert.DeserializeObject<TalvoTorWebModelsWmDebtCredit>(Newtonsoft.Json.JsonConvert.SerializeObject(l.Credit));
+					v.CorrWmid = corr?.Wmid;
+					v.CorrNick = corr?.Nick;
+					return v;
+				}).ToList();
+			Get("/wmDebtCredits/credits/{type}", credits);
+			Get("/wmDebtCredits/credits/{wmid}/{type}", credits);
+			Get("/wmDebtCredits/credit/{id}", c => ((List<TalvoTorWebModelsWmDebtCredit>)credits(c)).FirstOrDefault(x => x.Id == c.Int("id")) ?? throw new Refusal(404, "No such loan"));
+			Get("/wmDebtCredits/creditPayments/{id}", c => new List<TalvoTorWebModelsWmDebtCreditPayment>());
+			Get("/wmDebtCreditLines/creditLines/{type}/{state}", c => new List<TalvoTorWebModelsWmDebtCreditLine>());
+
+			// Requests for a loan: the user's own (type TenderCreate) or the others' open ones, a request by its id
+			Get("/wmDebtTender/tenders/{type}", c => new TalvoTorWebModelsWmDebtGetTendersModel
+			{
+				Items = c.Store.Debt.Tenders.Where(t => t.Active && (c.Int("type") == 13) == (t.Wmid == c.User.Wmid)).ToList(),
+				Requirements = new List<TalvoTorWebModelsWmDebtDebtRequirement>(),
+			});
+			Get("/wmDebtTender/tender/{id}", c => c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such request"));
+
+			// Escrow: the user's deals, either side
+			Get("/wmEscrow/contracts", c => new List<TalvoTorWebModelsEscrowContract>());
+			Get("/wmEscrow/currencies", c => new List<TalvoTorWebModelsEscrowCurrency>());
+			Get("/wmEscrow/deals", c => c.Store.Debt.Deals.Where(d => d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid).Select(d => EscrowDeal(c, d)).ToList());
+			Get("/wmEscrow/deal/{id}", c => c.Store.Debt.Deals.Where(d => (d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid) && d.Deal.Id == c.Int("id"))
+				.Select(d => EscrowDeal(c, d)).FirstOrDefault() ?? throw new Refusal(404, "No such deal"));
+		}
+
+		static TalvoTorWebModelsEscrowDeal EscrowDeal(Call c, Store.EscrowDeal d)
+		{
+			var corr = c.Store.FindUser(d.Buyer == c.User.Wmid ? d.Seller : d.Buyer);
+			d.Deal.IsBuyer = d.Buyer == c.User.Wmid;
+			d.Deal.CorrWmid = corr?.Wmid;
+			d.Deal.CorrNick = corr?.Nick;
+			return d.Deal;
+		}
+
+		static TalvoTorWebModelsMegasellerCampaignModel Campaign(Call c, int id) =>
+			c.Store.Megaseller.Campaigns.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such campaign");
 
 		static Store.TelepayContext TelepayContext(Call c, Guid id) =>
 			c.Store.TelepayContexts.TryGetValue(id, out var ctx) && ctx.Wmid == c.User.Wmid ? ctx : throw new Refusal(404, "No such payment");

@@ -41,6 +41,68 @@ namespace TelleTix.ServerStandIn
 		[JsonIgnore]
 		public List<(string Wmid, TalvoTorWebModelsTelepayPayment Payment)> TelepayPayments { get; } = new List<(string, TalvoTorWebModelsTelepayPayment)>();
 
+		/// <summary>
+		/// The market: its sections and goods, the sellers (a seller's account receives what its
+		/// goods are paid) and what each good delivers once bought.
+		/// </summary>
+		public class MarketData
+		{
+			public List<TalvoTorWebModelsMarketTopSectionModel> TopSections { get; set; } = new List<TalvoTorWebModelsMarketTopSectionModel>();
+			public List<TalvoTorWebModelsMarketSectionModel> Sections { get; set; } = new List<TalvoTorWebModelsMarketSectionModel>();
+			public List<TalvoTorWebModelsMarketCurrency> Currencies { get; set; } = new List<TalvoTorWebModelsMarketCurrency>();
+			public List<TalvoTorWebModelsMarketGoodModel> Goods { get; set; } = new List<TalvoTorWebModelsMarketGoodModel>();
+			public Dictionary<int, TalvoTorWebModelsMarketSellerModel> Sellers { get; set; } = new Dictionary<int, TalvoTorWebModelsMarketSellerModel>();
+			public Dictionary<int, string> Contents { get; set; } = new Dictionary<int, string>();
+		}
+
+		public MarketData Market { get; set; } = new MarketData();
+
+		/// <summary>Purchases started (by operation) and made, with who bought them.</summary>
+		[JsonIgnore]
+		public Dictionary<Guid, (string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> MarketOperations { get; } = new Dictionary<Guid, (string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> Purchases { get; } = new List<(string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
+
+		/// <summary>Coupon campaigns and their categories; the coupons users reserved, by user.</summary>
+		public class CouponData
+		{
+			public List<TalvoTorWebModelsMegasellerCategoryModel> Categories { get; set; } = new List<TalvoTorWebModelsMegasellerCategoryModel>();
+			public List<TalvoTorWebModelsMegasellerCampaignModel> Campaigns { get; set; } = new List<TalvoTorWebModelsMegasellerCampaignModel>();
+		}
+
+		public CouponData Megaseller { get; set; } = new CouponData();
+
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsMegasellerCouponModel Coupon)> Coupons { get; } = new List<(string, TalvoTorWebModelsMegasellerCouponModel)>();
+
+		/// <summary>A loan between two users, as the lender sees it (the borrower sees the lender as correspondent).</summary>
+		public class Loan
+		{
+			public string Lender { get; set; }
+			public string Borrower { get; set; }
+			public TalvoTorWebModelsWmDebtCredit Credit { get; set; }
+		}
+
+		/// <summary>An escrow deal between a buyer and a seller.</summary>
+		public class EscrowDeal
+		{
+			public string Buyer { get; set; }
+			public string Seller { get; set; }
+			public TalvoTorWebModelsEscrowDeal Deal { get; set; }
+		}
+
+		/// <summary>Credit and debt: the loans, the open requests for a loan (tenders); escrow deals with their two sides.</summary>
+		public class DebtData
+		{
+			public List<Loan> Loans { get; set; } = new List<Loan>();
+			public List<TalvoTorWebModelsWmDebtDebtTender> Tenders { get; set; } = new List<TalvoTorWebModelsWmDebtDebtTender>();
+			public List<EscrowDeal> Deals { get; set; } = new List<EscrowDeal>();
+		}
+
+		public DebtData Debt { get; set; } = new DebtData();
+
+		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
+
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>
 			Telepay.Contractors.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such provider");
 

@@ -1,5 +1,9 @@
 using System.Linq;
 using IO.Swagger.Api;
+using IO.Swagger.Client;
+using IO.Swagger.Model;
+using TalvoTor.Api.Requests.Market;
+using TalvoTor.Api.Requests.Megaseller;
 using Resx;
 using Api.Core.Requests;
 using TalvoTor.Api.Requests.Login;
@@ -22,13 +26,32 @@ namespace TelleTix.Tests
             _app.GoHome();
         }
 
-        /// <summary>What alpha's purse holds on the server now.</summary>
-        private decimal Balance(string purse)
+        /// <summary>The server configuration of alpha signed in on another device.</summary>
+        private Configuration Alpha()
         {
-            var login = new LoginApi(_app.Server.Config());
-            var token = new LoginPasswordRequest("100000000001", "alpha-pass-1").Execute(login).Result.Token;
-            return new GetPursesRequest().Execute(new PursesApi(_app.Server.Config(token))).Result.Single(p => p.PurseName == purse).Amount;
+            var token = new LoginPasswordRequest("100000000001", "alpha-pass-1").Execute(new LoginApi(_app.Server.Config())).Result.Token;
+            return _app.Server.Config(token);
         }
+
+        /// <summary>
+        /// Opens a link from outside the app and waits for its screen; back in the app, the PIN is
+        /// entered when the lock asks for it.
+        /// </summary>
+        private void Open(string link, string viewModel)
+        {
+            _app.Host.Open(link);
+            var unlocked = false;
+            Assert.True(_app.Until(() =>
+            {
+                if (!unlocked && RunningApp.Shows("TelleTix.ViewModels.PinLock.Index"))
+                    unlocked = "1357".All(d => Screen.Read().Tap(d.ToString()));
+                return RunningApp.Shows(viewModel);
+            }), _app.Text);
+        }
+
+        /// <summary>What alpha's purse holds on the server now.</summary>
+        private decimal Balance(string purse) =>
+            new GetPursesRequest().Execute(new PursesApi(Alpha())).Result.Single(p => p.PurseName == purse).Amount;
 
         [Fact]
         public void Paying_a_provider_of_a_category_takes_the_money_from_the_purse()
@@ -62,6 +85,104 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Pay") && Screen.Read().ToString().Contains("Other Mobile")), _app.Text);
             Assert.Contains(": 79011234567", _app.Text);
+        }
+
+        [Fact]
+        public void Buying_a_good_found_in_the_market_pays_the_seller_and_delivers_it()
+        {
+            var before = Balance("Z100000000011");
+
+            Open("quaritro://market", "TelleTix.ViewModels.Market.Index");
+            _app.Type(1, "book");
+            _app.Tap("Demo e-book");
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.GoodDetails") && Screen.Read().ToString().Contains("4 WMZ")), _app.Text);
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.Payment")));
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.Confirm")), _app.Text);
+            _app.Submit();
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.PurchaseDetails") && Screen.Read().ToString().Contains("EBOOK-701")), _app.Text);
+            Assert.Equal(before - 4m, Balance("Z100000000011"));
+        }
+
+        [Fact]
+        public void The_purchase_history_lists_a_purchase_and_opens_its_content()
+        {
+            var market = new MarketApi(Alpha());
+            var started = new InitPurchaseRequest(701, new TalvoTorWebModelsMarketPurchaseModel { FromPurse = "R100000000012" }).Execute(market).Result;
+            var bought = new CompletePurchaseRequest(started.OperationId).Execute(market).Result;
+
+            Open("quaritro://market", "TelleTix.ViewModels.Market.Index");
+            _app.Tap("settings_mainmenu"); // the round menu button
+            _app.Tap(SR.Market_History_Title);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.History") && Screen.Read().ToString().Contains("360.00 WMR")), _app.Text);
+            _app.Tap("360.00 WMR");
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Market.PurchaseDetails") && Screen.Read().ToString().Contains("EBOOK-701")), _app.Text);
+            Assert.Contains($"ID | {bought.HistoryItemId}", _app.Text);
+        }
+
+        [Fact]
+        public void A_coupon_of_a_running_campaign_is_reserved_with_its_own_code()
+        {
+            Open("quaritro://coupons", "TelleTix.ViewModels.Megaseller.Index");
+            _app.Tap("Pizza at half price");
+            _app.Tap(SR.Megaseller_Action_GetCoupon);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Megaseller.Coupon") && Screen.Read().ToString().Contains("PIZZA-")), _app.Text);
+            var code = _app.Text.Split('\n').Single(l => l.Contains("PIZZA-")).Split('|').Last().Trim();
+            var mine = new GetCouponsRequest().Execute(new MegasellerApi(Alpha())).Result;
+            Assert.Contains(mine, x => x.Promocode == code && x.CampaignId == 801);
+        }
+
+        [Fact]
+        public void My_coupons_list_a_coupon_reserved_on_another_device()
+        {
+            var api = new MegasellerApi(Alpha());
+            _ = new CouponReserveRequest(801).Execute(api).Result;
+            var count = new GetCouponsRequest().Execute(api).Result.Count;
+
+            Open("quaritro://mycoupons", "TelleTix.ViewModels.Megaseller.Coupons");
+            _app.Until(() => ((TelleTix.ViewModels.DataViewModelBase)RunningApp.Visible().BindingContext).DataInitiated);
+            _app.Tap(SR.List_Refresh);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price")) == count), _app.Text);
+        }
+
+        [Fact]
+        public void The_loans_taken_list_a_loan_with_what_is_left_to_pay()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Debt);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.TileMethodsActions")));
+            _app.Tap(SR.MainMenu_WmDebt_Loans);
+            _app.Tap(SR.WmDebt_CreditsRoot_BorrowTitle);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("beta | ") && Screen.Read().ToString().Contains("33.00 WMZ")), _app.Text);
+        }
+
+        [Fact]
+        public void A_loan_request_link_opens_the_request_to_accept()
+        {
+            Open("quaritro://debt_tender/951", "TelleTix.ViewModels.WmDebt.Tender.Details");
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("gamma") && Screen.Read().ToString().Contains("50 WMZ")), _app.Text);
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Accept")), _app.Text);
+        }
+
+        [Fact]
+        public void The_escrow_deals_list_a_deal_with_its_other_side()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_WmEscrow);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmEscrow.Root")));
+            _app.Tap(SR.WmEscrow_Deals_Title);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("beta | 80.00")), _app.Text);
         }
     }
 }
