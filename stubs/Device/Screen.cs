@@ -71,12 +71,30 @@ namespace TelleTix.DeviceStandIn
 			var visible = shown[shown.Count - 1];
 
 			Add($"== {shown.Select(p => p.Title).LastOrDefault(t => !string.IsNullOrEmpty(t)) ?? visible.GetType().Name} ==");
+			if (shown.OfType<FlyoutPage>().FirstOrDefault(f => !f.IsPresented) is FlyoutPage flyout)
+			{
+				// The navigation bar's menu button opens the flyout.
+				Add("[ menu ]");
+				_taps.Add(("menu", () => flyout.IsPresented = true));
+			}
 			var toolbar = shown.SelectMany(p => p.ToolbarItems).Where(t => !string.IsNullOrEmpty(t.Text)).ToList();
 			if (toolbar.Count > 0)
 			{
 				Add("toolbar: " + string.Join("  ", toolbar.Select(t => $"[{t.Text}]")));
 				foreach (var t in toolbar)
 					_taps.Add((t.Text, ((IMenuItemController)t).Activate));
+			}
+			foreach (var tabs in shown.OfType<TabbedPage>())
+			{
+				// The tab strip: a tap on a tab's title shows its page, which appears as the other goes.
+				Add("tabs: " + string.Join("  ", tabs.Children.Select(t => $"[{t.Title}]")));
+				foreach (var t in tabs.Children)
+					_taps.Add((t.Title ?? "", () =>
+					{
+						((IPageController)tabs.CurrentPage)?.SendDisappearing();
+						tabs.CurrentPage = t;
+						((IPageController)t).SendAppearing();
+					}));
 			}
 			Read(visible, null);
 		}
@@ -120,16 +138,18 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (element is VisualElement ve && !ve.IsVisible)
 				return;
-			Action press = null;
+			Action press = null, gesture = null;
 			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
-				tap = press = () => g.SendTapped(view);
+				tap = press = gesture = () => g.SendTapped(view);
 			if (element is VisualElement touched && touched.Effects.OfType<TouchEff>().FirstOrDefault() is TouchEff touch && TouchEff.GetCommand(touched) != null)
 			{
-				// A touch effect's view (a round button, a key): the finger goes down and up on it.
+				// A touch effect's view (a round button, a key): the finger goes down and up on it,
+				// and the view's own tap, if it has one, is made too.
 				tap = press = () =>
 				{
 					touch.HandleUserInteraction(UserInteractionState.Pressed);
 					touch.HandleUserInteraction(UserInteractionState.Regular);
+					gesture?.Invoke();
 				};
 			}
 			var read = _taps.Count;
@@ -168,6 +188,15 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
+					return;
+				case Picker picker:
+					// The picker shows its choice; a tap on one of its items (in the dialog it opens) picks it.
+					Add($"< {picker.Title}: {picker.SelectedItem} >");
+					for (var i = 0; i < picker.Items.Count; i++)
+					{
+						var index = i;
+						_taps.Add((picker.Items[i], () => picker.SelectedIndex = index));
+					}
 					return;
 				case ListView list:
 					ReadList(list);

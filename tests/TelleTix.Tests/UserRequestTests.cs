@@ -29,20 +29,18 @@ using Xunit;
 namespace TelleTix.Tests
 {
     /// <summary>
-    /// Tests that set the app-wide resolver run alone, after the others; they leave it unset.
+    /// Tests that set the app-wide resolver run alone, after the others and before the running
+    /// app starts (<see cref="RequestsFirst"/>); they leave it unset.
     /// </summary>
-    [CollectionDefinition("Resolver", DisableParallelization = true)]
-    public class ResolverCollection
+    [CollectionDefinition("Requests", DisableParallelization = true)]
+    public class RequestsCollection
     {
     }
 
-    [Collection("Resolver")]
+    [Collection("Requests")]
     public class UserRequestTests : IDisposable
     {
-        // The running app's resolver (the app starts once per process) comes back after each test.
-        private readonly object _appResolver = typeof(Resolver).GetField("_resolver", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-
-        public void Dispose() => Resolver.SetResolver((IResolver)_appResolver);
+        public void Dispose() => Resolver.SetResolver(null);
 
         private class Accounts : ISecureAccountStorage
         {

@@ -8,14 +8,13 @@ namespace App.Utils
     /// <summary>
     /// Runs asynchronous work to completion on the calling thread: while the work runs, this
     /// context is current and the continuations it posts are executed here, one by one, until
-    /// the task is done. Any error of the task is thrown from Run. What is posted after that (the
-    /// continuation of work the task started and left running) goes to the context Run was called in.
+    /// the task is done. Any error of the task is thrown from Run. A continuation posted after
+    /// that goes to the context that was current before Run.
     /// </summary>
     public class PumpingSyncContext : SynchronizationContext
     {
         private readonly BlockingCollection<(SendOrPostCallback, object)> _queue =
             new BlockingCollection<(SendOrPostCallback, object)>();
-
         private SynchronizationContext _previous;
 
         public override void Post(SendOrPostCallback d, object state)
@@ -23,16 +22,14 @@ namespace App.Utils
             try
             {
                 _queue.Add((d, state));
-                return;
             }
-            catch (InvalidOperationException)
+            catch (InvalidOperationException) when (_queue.IsAddingCompleted)
             {
-                // the run is over
+                if (_previous != null)
+                    _previous.Post(d, state);
+                else
+                    ThreadPool.QueueUserWorkItem(_ => d(state));
             }
-            if (_previous != null)
-                _previous.Post(d, state);
-            else
-                ThreadPool.QueueUserWorkItem(_ => d(state));
         }
 
         public override void Send(SendOrPostCallback d, object state)

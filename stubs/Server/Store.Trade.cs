@@ -1,0 +1,113 @@
+// Stands in for the TelleTix back end's data of the trade jobs: pay for services (the providers,
+// their forms, the payments made), market purchases, coupons, credit and exchange.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IO.Swagger.Model;
+using Newtonsoft.Json;
+
+namespace TelleTix.ServerStandIn
+{
+	public partial class Store
+	{
+		/// <summary>
+		/// Pay for services: the categories and providers (with their forms), the number prefixes
+		/// that name a mobile operator, and the service's own account whose purses receive what
+		/// users pay.
+		/// </summary>
+		public class TelepayData
+		{
+			public string Wmid { get; set; }
+			public List<TalvoTorWebModelsTelepayCategory> Categories { get; set; } = new List<TalvoTorWebModelsTelepayCategory>();
+			public List<TalvoTorWebModelsTelepayFrontendContractorModel> Contractors { get; set; } = new List<TalvoTorWebModelsTelepayFrontendContractorModel>();
+			public Dictionary<string, int> PhonePrefixes { get; set; } = new Dictionary<string, int>();
+		}
+
+		/// <summary>A payment started to a provider: who, which provider, what the provider's form held.</summary>
+		public class TelepayContext
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsTelepayFrontendContractorModel Contractor { get; set; }
+			public TalvoTorWebModelsTelepayPaymentStatusResult Payment { get; set; }
+			public Guid OperationId { get; set; }
+		}
+
+		public TelepayData Telepay { get; set; } = new TelepayData();
+
+		[JsonIgnore]
+		public Dictionary<Guid, TelepayContext> TelepayContexts { get; } = new Dictionary<Guid, TelepayContext>();
+
+		/// <summary>The payments made to providers, and by whom.</summary>
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsTelepayPayment Payment)> TelepayPayments { get; } = new List<(string, TalvoTorWebModelsTelepayPayment)>();
+
+		/// <summary>
+		/// The market: its sections and goods, the sellers (a seller's account receives what its
+		/// goods are paid) and what each good delivers once bought.
+		/// </summary>
+		public class MarketData
+		{
+			public List<TalvoTorWebModelsMarketTopSectionModel> TopSections { get; set; } = new List<TalvoTorWebModelsMarketTopSectionModel>();
+			public List<TalvoTorWebModelsMarketSectionModel> Sections { get; set; } = new List<TalvoTorWebModelsMarketSectionModel>();
+			public List<TalvoTorWebModelsMarketCurrency> Currencies { get; set; } = new List<TalvoTorWebModelsMarketCurrency>();
+			public List<TalvoTorWebModelsMarketGoodModel> Goods { get; set; } = new List<TalvoTorWebModelsMarketGoodModel>();
+			public Dictionary<int, TalvoTorWebModelsMarketSellerModel> Sellers { get; set; } = new Dictionary<int, TalvoTorWebModelsMarketSellerModel>();
+			public Dictionary<int, string> Contents { get; set; } = new Dictionary<int, string>();
+		}
+
+		public MarketData Market { get; set; } = new MarketData();
+
+		/// <summary>Purchases started (by operation) and made, with who bought them.</summary>
+		[JsonIgnore]
+		public Dictionary<Guid, (string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> MarketOperations { get; } = new Dictionary<Guid, (string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsMarketPurchaseDetailsModel Purchase)> Purchases { get; } = new List<(string, TalvoTorWebModelsMarketPurchaseDetailsModel)>();
+
+		/// <summary>Coupon campaigns and their categories; the coupons users reserved, by user.</summary>
+		public class CouponData
+		{
+			public List<TalvoTorWebModelsMegasellerCategoryModel> Categories { get; set; } = new List<TalvoTorWebModelsMegasellerCategoryModel>();
+			public List<TalvoTorWebModelsMegasellerCampaignModel> Campaigns { get; set; } = new List<TalvoTorWebModelsMegasellerCampaignModel>();
+		}
+
+		public CouponData Megaseller { get; set; } = new CouponData();
+
+		[JsonIgnore]
+		public List<(string Wmid, TalvoTorWebModelsMegasellerCouponModel Coupon)> Coupons { get; } = new List<(string, TalvoTorWebModelsMegasellerCouponModel)>();
+
+		/// <summary>A loan between two users, as the lender sees it (the borrower sees the lender as correspondent).</summary>
+		public class Loan
+		{
+			public string Lender { get; set; }
+			public string Borrower { get; set; }
+			public TalvoTorWebModelsWmDebtCredit Credit { get; set; }
+		}
+
+		/// <summary>An escrow deal between a buyer and a seller.</summary>
+		public class EscrowDeal
+		{
+			public string Buyer { get; set; }
+			public string Seller { get; set; }
+			public TalvoTorWebModelsEscrowDeal Deal { get; set; }
+		}
+
+		/// <summary>Credit and debt: the loans, the open requests for a loan (tenders); escrow deals with their two sides.</summary>
+		public class DebtData
+		{
+			public List<Loan> Loans { get; set; } = new List<Loan>();
+			public List<TalvoTorWebModelsWmDebtDebtTender> Tenders { get; set; } = new List<TalvoTorWebModelsWmDebtDebtTender>();
+			public List<EscrowDeal> Deals { get; set; } = new List<EscrowDeal>();
+		}
+
+		public DebtData Debt { get; set; } = new DebtData();
+
+		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
+
+		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>
+			Telepay.Contractors.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such provider");
+
+		/// <summary>The purse of the service's account in that currency: where a provider's payments go.</summary>
+		public string ServicePurse(string wmid, string currency) =>
+			FindUser(wmid)?.Purses.FirstOrDefault(p => p.Currency == currency)?.PurseName ?? throw new Refusal(400, "The service takes no " + currency);
+	}
+}
