@@ -14,6 +14,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Trade()
 		{
 			Debt();
+			Exchanger();
 
 			// Pay for services: categories and providers, a mobile number's operator
 			Get("/telepay/categories", c => c.Store.Telepay.Categories.Select(x => new TalvoTorWebModelsTelepayCategory
@@ -236,6 +237,18 @@ namespace TelleTix.ServerStandIn
 			Get("/wmEscrow/deals", c => c.Store.Debt.Deals.Where(d => d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid).Select(d => EscrowDeal(c, d)).ToList());
 			Get("/wmEscrow/deal/{id}", c => c.Store.Debt.Deals.Where(d => (d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid) && d.Deal.Id == c.Int("id"))
 				.Select(d => EscrowDeal(c, d)).FirstOrDefault() ?? throw new Refusal(404, "No such deal"));
+		}
+
+		static void Exchanger()
+		{
+			// The exchanger: its directions, the user's offers (none kept yet) and counter offers
+			Get("/telsaNex/tools", c => c.Store.TelsaNex.Tools);
+			Get("/telsaNex/myQueries", c => new TalvoTorWebModelsTelsaNexMyQueriesModel { Queries = new List<TalvoTorWebModelsTelsaNexMyQueryModel>() });
+			Get("/telsaNex/myQueries/{purseType}", c => new TalvoTorWebModelsTelsaNexMyQueriesModel { Queries = new List<TalvoTorWebModelsTelsaNexMyQueryModel>() });
+			Get("/telsaNex/myCounterQueries", c => new TalvoTorWebModelsTelsaNexMyCounterQueriesModel
+			{
+				Queries = c.Store.TelsaNex.CounterQueries.Where(q => q.Wmid == c.User.Wmid).Select(q => q.Query).ToList(),
+			});
 		}
 
 		static TalvoTorWebModelsEscrowDeal EscrowDeal(Call c, Store.EscrowDeal d)

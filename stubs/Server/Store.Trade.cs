@@ -101,6 +101,22 @@ namespace TelleTix.ServerStandIn
 
 		public DebtData Debt { get; set; } = new DebtData();
 
+		/// <summary>A counter offer a user made to another's offer on the exchanger.</summary>
+		public class CounterQuery
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsTelsaNexMyCounterQueryModel Query { get; set; }
+		}
+
+		/// <summary>The exchanger: its directions (tools) and the users' counter offers.</summary>
+		public class ExchangerData
+		{
+			public List<TalvoTorWebModelsTelsaNexExchangeTypeModel> Tools { get; set; } = new List<TalvoTorWebModelsTelsaNexExchangeTypeModel>();
+			public List<CounterQuery> CounterQueries { get; set; } = new List<CounterQuery>();
+		}
+
+		public ExchangerData TelsaNex { get; set; } = new ExchangerData();
+
 		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
 
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>

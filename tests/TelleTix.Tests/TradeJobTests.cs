@@ -184,5 +184,19 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => Screen.Read().ToString().Contains("beta | 80.00")), _app.Text);
         }
+
+        [Fact]
+        public void My_counter_bids_list_a_bid_with_its_amounts_and_rate()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Exchanger);
+            _app.Tap(SR.TelsaNex_MyOffers_Title);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.TelsaNex.MyQueries")));
+            _app.Tap("settings_mainmenu"); // the round menu button
+            _app.Tap(SR.TelsaNex_MyOffers_MyCounterQueries);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("10.00 WMZ → 900.00 WMR | Rate 90")), _app.Text);
+        }
     }
 }
