@@ -241,10 +241,18 @@ namespace TelleTix.ServerStandIn
 
 		static void Exchanger()
 		{
-			// The exchanger: its directions, the user's offers (none kept yet) and counter offers
+			// The exchanger: its directions, the user's offers (of the states the mask names) with the counter offers made to each, the user's own counter offers
 			Get("/telsaNex/tools", c => c.Store.TelsaNex.Tools);
-			Get("/telsaNex/myQueries", c => new TalvoTorWebModelsTelsaNexMyQueriesModel { Queries = new List<TalvoTorWebModelsTelsaNexMyQueryModel>() });
-			Get("/telsaNex/myQueries/{purseType}", c => new TalvoTorWebModelsTelsaNexMyQueriesModel { Queries = new List<TalvoTorWebModelsTelsaNexMyQueryModel>() });
+			Handler mine = c => new TalvoTorWebModelsTelsaNexMyQueriesModel
+			{
+				Queries = c.Store.TelsaNex.Queries.Where(q => q.Wmid == c.User.Wmid && (c["state"] == null || (c.Int("state") & (1 << (int)q.Query.State)) != 0)).Select(q => q.Query).ToList(),
+			};
+			Get("/telsaNex/myQueries", mine);
+			Get("/telsaNex/myQueries/{purseType}", mine);
+			Get("/telsaNex/counterQueries/{id}", c => new TalvoTorWebModelsTelsaNexCounterQueriesModel
+			{
+				Queries = (c.Store.TelsaNex.Queries.FirstOrDefault(q => q.Wmid == c.User.Wmid && q.Query.Id == c.Int("id")) ?? throw new Refusal(404, "No such offer")).Counters,
+			});
 			Get("/telsaNex/myCounterQueries", c => new TalvoTorWebModelsTelsaNexMyCounterQueriesModel
 			{
 				Queries = c.Store.TelsaNex.CounterQueries.Where(q => q.Wmid == c.User.Wmid).Select(q => q.Query).ToList(),

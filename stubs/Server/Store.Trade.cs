@@ -113,6 +113,15 @@ namespace TelleTix.ServerStandIn
 		{
 			public List<TalvoTorWebModelsTelsaNexExchangeTypeModel> Tools { get; set; } = new List<TalvoTorWebModelsTelsaNexExchangeTypeModel>();
 			public List<CounterQuery> CounterQueries { get; set; } = new List<CounterQuery>();
+			public List<MyQuery> Queries { get; set; } = new List<MyQuery>();
+		}
+
+		/// <summary>An offer a user made on the exchanger, and the counter offers made to it.</summary>
+		public class MyQuery
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsTelsaNexMyQueryModel Query { get; set; }
+			public List<TalvoTorWebModelsTelsaNexCounterQueryModel> Counters { get; set; } = new List<TalvoTorWebModelsTelsaNexCounterQueryModel>();
 		}
 
 		public ExchangerData TelsaNex { get; set; } = new ExchangerData();

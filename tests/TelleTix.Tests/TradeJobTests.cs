@@ -198,5 +198,19 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => Screen.Read().ToString().Contains("10.00 WMZ → 900.00 WMR | Rate 90")), _app.Text);
         }
+
+        [Fact]
+        public void An_offer_s_history_lists_the_counter_bids_made_to_it()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Exchanger);
+            _app.Tap(SR.TelsaNex_MyOffers_Title);
+            _app.Tap("11.12.2026");
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.TelsaNex.MyQueryViewModel") && Screen.Read().ToString().Contains("ID | 62")), _app.Text);
+            _app.Tap(SR.TelsaNex_MyOffer_History);
+
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("5.00 WMZ → 460.00 WMR | Rate 92")), _app.Text);
+        }
     }
 }
