@@ -229,6 +229,13 @@ namespace TelleTix.ServerStandIn
 				Items = c.Store.Debt.Tenders.Where(t => t.Active && (c.Int("type") == 13) == (t.Wmid == c.User.Wmid)).ToList(),
 				Requirements = new List<TalvoTorWebModelsWmDebtDebtRequirement>(),
 			});
+			// Getting a loan automatically: the lenders ask for a formal passport at least; those who have one get the open offers
+			Get("/wmDebtAutomate/automateTenders", c => new TalvoTorWebModelsWmDebtGetTendersModel
+			{
+				Requirements = (int)c.User.Passport.Passport >= 110 ? new List<TalvoTorWebModelsWmDebtDebtRequirement>()
+					: new List<TalvoTorWebModelsWmDebtDebtRequirement> { new TalvoTorWebModelsWmDebtDebtRequirement { Code = 1, Text = "A formal passport is required", ResolutionInnerUrl = "quaritro://formalpassport" } },
+				Items = (int)c.User.Passport.Passport >= 110 ? c.Store.Debt.Tenders.Where(t => t.Active && t.Wmid != c.User.Wmid).ToList() : new List<TalvoTorWebModelsWmDebtDebtTender>(),
+			});
 			Get("/wmDebtTender/tender/{id}", c => c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such request"));
 
 			// Escrow: the user's deals, either side

@@ -212,5 +212,16 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => Screen.Read().ToString().Contains("5.00 WMZ → 460.00 WMR | Rate 92")), _app.Text);
         }
+
+        [Fact]
+        public void Getting_a_loan_without_a_formal_passport_shows_what_the_lenders_require()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Debt);
+            _app.Tap(SR.MainMenu_WmDebt_GetALoan);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Requirements") && Screen.Read().ToString().Contains("A formal passport is required")), _app.Text);
+        }
     }
 }
