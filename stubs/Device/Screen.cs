@@ -17,7 +17,7 @@ namespace TelleTix.DeviceStandIn
 	{
 		readonly StringBuilder _text = new StringBuilder();
 		readonly List<(string text, Action tap)> _taps = new List<(string, Action)>();
-		readonly List<InputView> _inputs = new List<InputView>();
+		readonly List<Action<string>> _inputs = new List<Action<string>>();
 		string _line;
 
 		/// <summary>What the app shows now: the main page's visible page, then the modal and popup pages over it.</summary>
@@ -53,9 +53,7 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (number < 1 || number > _inputs.Count)
 				return false;
-			var input = _inputs[number - 1];
-			input.Text = text;
-			(input as Entry)?.SendCompleted();
+			_inputs[number - 1](text);
 			return true;
 		}
 
@@ -73,6 +71,12 @@ namespace TelleTix.DeviceStandIn
 			var visible = shown[shown.Count - 1];
 
 			Add($"== {shown.Select(p => p.Title).LastOrDefault(t => !string.IsNullOrEmpty(t)) ?? visible.GetType().Name} ==");
+			if (shown.OfType<FlyoutPage>().FirstOrDefault(f => !f.IsPresented) is FlyoutPage flyout)
+			{
+				// The navigation bar's menu button opens the flyout.
+				Add("[ menu ]");
+				_taps.Add(("menu", () => flyout.IsPresented = true));
+			}
 			var toolbar = shown.SelectMany(p => p.ToolbarItems).Where(t => !string.IsNullOrEmpty(t.Text)).ToList();
 			if (toolbar.Count > 0)
 			{
@@ -99,6 +103,11 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (dialog.Title != null)
 				Add($"== {dialog.Title} ==");
+			if (dialog.View is Android.Widget.EditText field)
+			{
+				_inputs.Add(x => field.TextFormatted = new Java.Lang.String(x));
+				Add($"[{_inputs.Count}] {field.TextFormatted}");
+			}
 			var items = dialog.Items ?? Array.Empty<Java.Lang.ICharSequence>();
 			for (var i = 0; i < items.Length; i++)
 			{
@@ -129,23 +138,25 @@ namespace TelleTix.DeviceStandIn
 		{
 			if (element is VisualElement ve && !ve.IsVisible)
 				return;
+			Action press = null, gesture = null;
 			if (element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer g)
-				tap = () => g.SendTapped(view);
-			Action press = null;
+				tap = press = gesture = () => g.SendTapped(view);
 			if (element is VisualElement touched && touched.Effects.OfType<TouchEff>().FirstOrDefault() is TouchEff touch && TouchEff.GetCommand(touched) != null)
 			{
-				// A touch effect's view (a round button, a key): the finger goes down and up on it.
+				// A touch effect's view (a round button, a key): the finger goes down and up on it,
+				// and the view's own tap, if it has one, is made too.
 				tap = press = () =>
 				{
 					touch.HandleUserInteraction(UserInteractionState.Pressed);
 					touch.HandleUserInteraction(UserInteractionState.Regular);
+					gesture?.Invoke();
 				};
 			}
 			var read = _taps.Count;
 			ReadOwn(element, tap, press);
 			if (press != null && _taps.Count == read)
 			{
-				// Nothing to read on it but its icon.
+				// Nothing to read on it (a touch-effect or tappable view) but its icon.
 				var icon = IconText(new[] { element }.Concat(Descendants(element)).OfType<Image>().FirstOrDefault()?.Source);
 				Add($"[ {icon} ]");
 				_taps.Add((icon, press));
@@ -177,6 +188,15 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
+					return;
+				case Picker picker:
+					// The picker shows its choice; a tap on one of its items (in the dialog it opens) picks it.
+					Add($"< {picker.Title}: {picker.SelectedItem} >");
+					for (var i = 0; i < picker.Items.Count; i++)
+					{
+						var index = i;
+						_taps.Add((picker.Items[i], () => picker.SelectedIndex = index));
+					}
 					return;
 				case ListView list:
 					ReadList(list);
@@ -215,7 +235,11 @@ namespace TelleTix.DeviceStandIn
 
 		void Input(InputView input, string placeholder, bool password)
 		{
-			_inputs.Add(input);
+			_inputs.Add(x =>
+			{
+				input.Text = x;
+				(input as Entry)?.SendCompleted();
+			});
 			var text = password ? new string('*', input.Text?.Length ?? 0) : input.Text;
 			Add($"[{_inputs.Count}] {placeholder}: {text}");
 		}

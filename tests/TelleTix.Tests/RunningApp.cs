@@ -1,14 +1,36 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.OS;
 using Resx;
 using TelleTix.DeviceStandIn;
 using Xamarin.Forms;
+using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("TelleTix.Tests.RequestsFirst", "TelleTix.Tests")]
 
 namespace TelleTix.Tests
 {
+    /// <summary>The tests of the running app (they share it, one at a time).</summary>
+    [CollectionDefinition("Resolver", DisableParallelization = true)]
+    public class ResolverCollection
+    {
+    }
+
+    /// <summary>
+    /// The tests that set the app-wide resolver themselves run before the app starts, which sets
+    /// it for good.
+    /// </summary>
+    public sealed class RequestsFirst : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections) =>
+            collections.OrderBy(c => c.DisplayName == "Requests" ? 0 : 1);
+    }
+
     /// <summary>
     /// The app as the device runs it, once per process (its init queue and UI thread are the
     /// process's): started from its launcher against the server stand-in on a UI thread of its

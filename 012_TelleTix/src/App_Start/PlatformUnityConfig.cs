@@ -38,6 +38,7 @@ namespace TelleTix.App_Start
 			container.Register<IFontImageRenderer, FontImageRenderer>().AsSingleton();
 			container.Register<IFilePicker, EssentialsFilePicker>();
 			container.Register<IFileDownloader, FileDownloader>();
+			container.Register<TelleTix.Core.WmFiles.IFileUploader, TelleTix.Core.WmFiles.FileUploader>();
 			container.Register<IContactService, DroidContactService>().AsSingleton();
 			container.Register<TelleTix.Core.Login.IWmCookieManager, TelleTix.Core.Login.AndroidWmCookieManager>().AsSingleton();
 			// Accounts, PIN and keys are kept encrypted in the app's own key store file.
@@ -46,6 +47,8 @@ namespace TelleTix.App_Start
 				System.IO.Path.Combine(context.FilesDir.AbsolutePath, "keystore"), c.Resolve<global::App.Core.Settings.ISettingsStorage>())).AsSingleton();
 			// Sign-in and the push handlers register this device's token with FCM's service.
 			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
+			// The call screens' ringing: the tree has no Android player for it, so calls ring silently.
+			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.NotSupportedIncomingCallSound>().AsSingleton();
 		}
 	}
 }
