@@ -14,6 +14,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Trade()
 		{
 			Debt();
+			Exchanger();
 
 			// Pay for services: categories and providers, a mobile number's operator
 			Get("/telepay/categories", c => c.Store.Telepay.Categories.Select(x => new TalvoTorWebModelsTelepayCategory
@@ -228,6 +229,13 @@ namespace TelleTix.ServerStandIn
 				Items = c.Store.Debt.Tenders.Where(t => t.Active && (c.Int("type") == 13) == (t.Wmid == c.User.Wmid)).ToList(),
 				Requirements = new List<TalvoTorWebModelsWmDebtDebtRequirement>(),
 			});
+			// Getting a loan automatically: the lenders ask for a formal passport at least; those who have one get the open offers
+			Get("/wmDebtAutomate/automateTenders", c => new TalvoTorWebModelsWmDebtGetTendersModel
+			{
+				Requirements = (int)c.User.Passport.Passport >= 110 ? new List<TalvoTorWebModelsWmDebtDebtRequirement>()
+					: new List<TalvoTorWebModelsWmDebtDebtRequirement> { new TalvoTorWebModelsWmDebtDebtRequirement { Code = 1, Text = "A formal passport is required", ResolutionInnerUrl = "quaritro://formalpassport" } },
+				Items = (int)c.User.Passport.Passport >= 110 ? c.Store.Debt.Tenders.Where(t => t.Active && t.Wmid != c.User.Wmid).ToList() : new List<TalvoTorWebModelsWmDebtDebtTender>(),
+			});
 			Get("/wmDebtTender/tender/{id}", c => c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such request"));
 
 			// Escrow: the user's deals, either side
@@ -236,6 +244,26 @@ namespace TelleTix.ServerStandIn
 			Get("/wmEscrow/deals", c => c.Store.Debt.Deals.Where(d => d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid).Select(d => EscrowDeal(c, d)).ToList());
 			Get("/wmEscrow/deal/{id}", c => c.Store.Debt.Deals.Where(d => (d.Buyer == c.User.Wmid || d.Seller == c.User.Wmid) && d.Deal.Id == c.Int("id"))
 				.Select(d => EscrowDeal(c, d)).FirstOrDefault() ?? throw new Refusal(404, "No such deal"));
+		}
+
+		static void Exchanger()
+		{
+			// The exchanger: its directions, the user's offers (of the states the mask names) with the counter offers made to each, the user's own counter offers
+			Get("/telsaNex/tools", c => c.Store.TelsaNex.Tools);
+			Handler mine = c => new TalvoTorWebModelsTelsaNexMyQueriesModel
+			{
+				Queries = c.Store.TelsaNex.Queries.Where(q => q.Wmid == c.User.Wmid && (c["state"] == null || (c.Int("state") & (1 << (int)q.Query.State)) != 0)).Select(q => q.Query).ToList(),
+			};
+			Get("/telsaNex/myQueries", mine);
+			Get("/telsaNex/myQueries/{purseType}", mine);
+			Get("/telsaNex/counterQueries/{id}", c => new TalvoTorWebModelsTelsaNexCounterQueriesModel
+			{
+				Queries = (c.Store.TelsaNex.Queries.FirstOrDefault(q => q.Wmid == c.User.Wmid && q.Query.Id == c.Int("id")) ?? throw new Refusal(404, "No such offer")).Counters,
+			});
+			Get("/telsaNex/myCounterQueries", c => new TalvoTorWebModelsTelsaNexMyCounterQueriesModel
+			{
+				Queries = c.Store.TelsaNex.CounterQueries.Where(q => q.Wmid == c.User.Wmid).Select(q => q.Query).ToList(),
+			});
 		}
 
 		static TalvoTorWebModelsEscrowDeal EscrowDeal(Call c, Store.EscrowDeal d)

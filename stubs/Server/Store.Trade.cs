@@ -101,6 +101,31 @@ namespace TelleTix.ServerStandIn
 
 		public DebtData Debt { get; set; } = new DebtData();
 
+		/// <summary>A counter offer a user made to another's offer on the exchanger.</summary>
+		public class CounterQuery
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsTelsaNexMyCounterQueryModel Query { get; set; }
+		}
+
+		/// <summary>The exchanger: its directions (tools) and the users' counter offers.</summary>
+		public class ExchangerData
+		{
+			public List<TalvoTorWebModelsTelsaNexExchangeTypeModel> Tools { get; set; } = new List<TalvoTorWebModelsTelsaNexExchangeTypeModel>();
+			public List<CounterQuery> CounterQueries { get; set; } = new List<CounterQuery>();
+			public List<MyQuery> Queries { get; set; } = new List<MyQuery>();
+		}
+
+		/// <summary>An offer a user made on the exchanger, and the counter offers made to it.</summary>
+		public class MyQuery
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsTelsaNexMyQueryModel Query { get; set; }
+			public List<TalvoTorWebModelsTelsaNexCounterQueryModel> Counters { get; set; } = new List<TalvoTorWebModelsTelsaNexCounterQueryModel>();
+		}
+
+		public ExchangerData TelsaNex { get; set; } = new ExchangerData();
+
 		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
 
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>
