@@ -124,6 +124,7 @@ namespace TelleTix.Tests
                     app.Tap(digit.ToString());
                 Assert.True(Shows(SR.PinLock_InvalidPin));
                 app.Tap(SR.Alert_Alert_Ok);
+                app.Until(() => !Screen.Read().ToString().Contains(SR.PinLock_InvalidPin));
                 foreach (var digit in "1357")
                     app.Tap(digit.ToString());
                 Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
@@ -151,6 +152,23 @@ namespace TelleTix.Tests
             Assert.True(Shows("100000000001") && Shows("100000000002"));
             app.Tap("100000000001");
             Assert.True(Shows("Z100000000011"));
+        }
+    
+        [Fact]
+        public void The_storage_shows_the_cache_size_and_clears_it()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_Storage_Title);
+
+            Assert.True(Shows(SR.FileSize_KB));
+            app.Submit();
+            Assert.True(Shows(SR.Settings_Storage_CacheSize_Cleared));
+            // The cleared cache fills again.
+            app.GoHome();
+            app.Tap(SR.List_Refresh);
+            Assert.True(Shows("Z100000000011 | Main | 150 | WMZ"));
         }
     }
 }

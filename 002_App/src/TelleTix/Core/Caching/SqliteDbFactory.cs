@@ -20,6 +20,11 @@ namespace TelleTix.Core.Caching
         }
 
         /// <summary>
+        /// The folder the files are in.
+        /// </summary>
+        public string Folder => _folder;
+
+        /// <summary>
         /// With a key the file is encrypted with it.
         /// </summary>
         public SqLiteDb GetDb(string name, string key)

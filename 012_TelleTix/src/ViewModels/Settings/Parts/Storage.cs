@@ -6,6 +6,7 @@ using Api.Core;
 using Resx;
 using TelleTix.Controls.Models.FormFields;
 using App.Core.Caching;
+using TelleTix.Core.Caching;
 using TelleTix.Pages;
 
 namespace TelleTix.ViewModels.Settings.Parts
@@ -26,10 +27,10 @@ namespace TelleTix.ViewModels.Settings.Parts
         private readonly string _folder;
         private readonly TextDisplayField _size;
 
-        public Storage(SqliteCacheManager cache)
+        public Storage(SqliteCacheManager cache, SqliteDbFactory dbf)
         {
             _cache = cache;
-            _folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            _folder = dbf.Folder;
             Title = SR.Settings_Storage_Title;
             SubmitButtonText = SR.Notifications_List_Clear;
 
