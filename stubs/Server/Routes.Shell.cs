@@ -1,5 +1,7 @@
 // The server stand-in's routes for the shell's jobs (login, security, profile, correspondents).
+using System;
 using System.Collections.Generic;
+using System.Web;
 using IO.Swagger.Model;
 
 namespace TelleTix.ServerStandIn
@@ -23,6 +25,19 @@ namespace TelleTix.ServerStandIn
 					},
 				};
 			});
+
+			// Pairing with another application from its link (quaritro://app2appinit?app=NAME), confirmed by the user.
+			Get("/coApp/{uri}", c =>
+			{
+				var app = HttpUtility.ParseQueryString(new Uri(Uri.UnescapeDataString(c["uri"])).Query)["app"] ?? throw new Refusal(400, "No application in the link");
+				return new TalvoTorWebModelsCoAppCoAppAuthDetailsModel
+				{
+					OperationId = c.Store.StartCoApp(c.User, app),
+					ConfirmationMethods = TalvoTorWebModelsCoAppCoAppAuthDetailsModel.ConfirmationMethodsEnum.NUMBER_128,
+					Items = new List<TalvoTorWebModelsAppAuthAuthDetailsItemModel> { new TalvoTorWebModelsAppAuthAuthDetailsItemModel { Name = "Application", Value = app } },
+				};
+			});
+			Put("/coApp/complete/{operationId}", c => { c.Store.CompleteCoApp(c.User, c.Guid("operationId")); return new TalvoTorWebModelsCoAppCoAppPairingResult(); });
 		}
 	}
 }

@@ -170,5 +170,17 @@ namespace TelleTix.Tests
             app.Tap(SR.List_Refresh);
             Assert.True(Shows("Z100000000011 | Main | 150 | WMZ"));
         }
+    
+        [Fact]
+        public void An_app_link_pairs_the_named_application_once_confirmed()
+        {
+            app.GoHome();
+            Open("quaritro://app2appinit?app=shop");
+
+            Assert.True(Opens("TelleTix.ViewModels.CoApp.Index") && Shows("shop"));
+            app.Submit();
+            // The screen closes once the server has completed the pairing.
+            Assert.True(Opens("TelleTix.ViewModels.Purses.Index"));
+        }
     }
 }
