@@ -182,5 +182,28 @@ namespace TelleTix.Tests
             // The screen closes once the server has completed the pairing.
             Assert.True(Opens("TelleTix.ViewModels.Purses.Index"));
         }
+    
+        /// <summary>The device has neither camera nor gallery: the screen says it found no image source.</summary>
+        [Fact]
+        public void The_photo_id_link_opens_the_upload_that_finds_no_image_source_on_this_device()
+        {
+            app.GoHome();
+            Open("quaritro://photoid");
+
+            Assert.True(Opens("TelleTix.ViewModels.PhotoId.Index"));
+            Assert.True(Shows(SR.PhotoId_FailedToFindImageSource));
+        }
+
+        [Fact]
+        public void The_login_start_opens_the_scanner_for_a_sign_in_qr_code()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            app.Tap(SR.Login_Index_ScanWebProQr);
+
+            Assert.True(Opens("TelleTix.ViewModels.QrCode.SimpleScanViewModel"));
+            Assert.True(Shows(SR.Login_Index_ScanWebProQr_BottomText));
+        }
     }
 }
