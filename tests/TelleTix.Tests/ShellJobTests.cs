@@ -124,6 +124,7 @@ namespace TelleTix.Tests
                     app.Tap(digit.ToString());
                 Assert.True(Shows(SR.PinLock_InvalidPin));
                 app.Tap(SR.Alert_Alert_Ok);
+                app.Until(() => !Screen.Read().ToString().Contains(SR.PinLock_InvalidPin));
                 foreach (var digit in "1357")
                     app.Tap(digit.ToString());
                 Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
@@ -151,6 +152,58 @@ namespace TelleTix.Tests
             Assert.True(Shows("100000000001") && Shows("100000000002"));
             app.Tap("100000000001");
             Assert.True(Shows("Z100000000011"));
+        }
+    
+        [Fact]
+        public void The_storage_shows_the_cache_size_and_clears_it()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_Storage_Title);
+
+            Assert.True(Shows(SR.FileSize_KB));
+            app.Submit();
+            Assert.True(Shows(SR.Settings_Storage_CacheSize_Cleared));
+            // The cleared cache fills again.
+            app.GoHome();
+            app.Tap(SR.List_Refresh);
+            Assert.True(Shows("Z100000000011 | Main | 150 | WMZ"));
+        }
+    
+        [Fact]
+        public void An_app_link_pairs_the_named_application_once_confirmed()
+        {
+            app.GoHome();
+            Open("quaritro://app2appinit?app=shop");
+
+            Assert.True(Opens("TelleTix.ViewModels.CoApp.Index") && Shows("shop"));
+            app.Submit();
+            // The screen closes once the server has completed the pairing.
+            Assert.True(Opens("TelleTix.ViewModels.Purses.Index"));
+        }
+    
+        /// <summary>The device has neither camera nor gallery: the screen says it found no image source.</summary>
+        [Fact]
+        public void The_photo_id_link_opens_the_upload_that_finds_no_image_source_on_this_device()
+        {
+            app.GoHome();
+            Open("quaritro://photoid");
+
+            Assert.True(Opens("TelleTix.ViewModels.PhotoId.Index"));
+            Assert.True(Shows(SR.PhotoId_FailedToFindImageSource));
+        }
+
+        [Fact]
+        public void The_login_start_opens_the_scanner_for_a_sign_in_qr_code()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            app.Tap(SR.Login_Index_ScanWebProQr);
+
+            Assert.True(Opens("TelleTix.ViewModels.QrCode.SimpleScanViewModel"));
+            Assert.True(Shows(SR.Login_Index_ScanWebProQr_BottomText));
         }
     }
 }
