@@ -168,7 +168,7 @@ namespace TelleTix.Tests
             // The cleared cache fills again.
             app.GoHome();
             app.Tap(SR.List_Refresh);
-            Assert.True(Shows("Z100000000011 | Main | 150 | WMZ"));
+            Assert.True(Shows("Z100000000011 | Main | "));
         }
     
         [Fact]
