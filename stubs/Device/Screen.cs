@@ -80,6 +80,22 @@ namespace TelleTix.DeviceStandIn
 				foreach (var t in toolbar)
 					_taps.Add((t.Text, ((IMenuItemController)t).Activate));
 			}
+			foreach (var tabbed in shown.OfType<TabbedPage>())
+			{
+				// Its tabs, each tapped to show its page (which appears, as the platform's tabs make it).
+				Add("tabs: " + string.Join("  ", tabbed.Children.Select(t => $"[{t.Title}]")));
+				foreach (var tab in tabbed.Children)
+					_taps.Add((tab.Title ?? "", () =>
+					{
+						var old = tabbed.CurrentPage;
+						tabbed.CurrentPage = tab;
+						if (old != tab)
+						{
+							old?.SendDisappearing();
+							tab.SendAppearing();
+						}
+					}));
+			}
 			Read(visible, null);
 		}
 
@@ -165,6 +181,15 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
+					return;
+				case Picker picker:
+					// A picker shows its choice; tapping it lists the items, one of which a tap picks.
+					Add($"< {picker.SelectedItem} > " + string.Join(" ", picker.Items.Select(i => $"({i})")));
+					for (var i = 0; i < picker.Items.Count; i++)
+					{
+						var index = i;
+						_taps.Add((picker.Items[i], () => picker.SelectedIndex = index));
+					}
 					return;
 				case ListView list:
 					ReadList(list);

@@ -21,7 +21,7 @@ namespace TelleTix.Tests
     /// </summary>
     public class ServerJobTests
     {
-        private static async Task<string> SignIn(StandInServer server, string login, string password)
+        internal static async Task<string> SignIn(StandInServer server, string login, string password)
         {
             var api = new LoginApi(server.Config());
             var found = await new FindUserByLoginPassRequest(login, password).Execute(api);

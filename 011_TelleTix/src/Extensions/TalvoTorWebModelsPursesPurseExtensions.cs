@@ -109,17 +109,17 @@ namespace TelleTix.Extensions
         {
             // HasFlag is true only when every bit of feature is set, so a combined value needs all
             // its features supported.
-            return x.SupportedFeatures.HasFlag(feature);
+            return ((SupportedFeatures)(int)x.SupportedFeatures).HasFlag(feature);
         }
 
         public static bool SupportsFeature(this TalvoTorWebModelsPursesPseudoPurse x, SupportedFeatures feature)
         {
-            return x.SupportedFeatures.HasFlag(feature);
+            return ((SupportedFeatures)(int)x.SupportedFeatures).HasFlag(feature);
         }
 
         public static bool SupportsFeature(this TalvoTorWebModelsPursesPseudoPurseType x, SupportedFeatures feature)
         {
-            return x.SupportedFeatures.HasFlag(feature);
+            return ((SupportedFeatures)(int)x.SupportedFeatures).HasFlag(feature);
         }
 
         /// <summary>

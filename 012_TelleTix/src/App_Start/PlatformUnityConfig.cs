@@ -35,6 +35,7 @@ namespace TelleTix.App_Start
 			container.Register<IHttpClientFactory, AndroidHttpClientFactory>().AsSingleton();
 			container.Register<IUserDialog, AndroidUserDialog>().AsSingleton();
 			container.Register<IScreenBrightnessService, ScreenBrightnessService>().AsSingleton();
+			container.Register<ICardService, CardService>().AsSingleton();
 			container.Register<IFontImageRenderer, FontImageRenderer>().AsSingleton();
 			container.Register<IFilePicker, EssentialsFilePicker>();
 			container.Register<IFileDownloader, FileDownloader>();

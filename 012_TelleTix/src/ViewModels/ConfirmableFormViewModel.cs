@@ -64,10 +64,12 @@ namespace TelleTix.ViewModels
 		}
 
 		/// <summary>
-		/// A confirmation method is ready: the form can be sent.
+		/// A confirmation method is ready: the submit button (hidden by the confirm screens until
+		/// then) shows, and the form can be sent.
 		/// </summary>
 		public void EnableSubmitButton()
 		{
+			MainActionVisible = true;
 			CanBeSubmitted = true;
 			EnableForm();
 		}

@@ -242,6 +242,13 @@ namespace TelleTix.ViewModels
 			{
 				// Nothing cached yet: the default load follows.
 			}
+			catch ( ViewModelInitException e )
+			{
+				// The screen has nothing to work with: the user is told why and it closes.
+				await Dialogs.Alert( e.Message ).ConfigureAwait( true );
+				if ( Navigation.Current == this )
+					await Navigation.RemoveAsync( this ).ConfigureAwait( false );
+			}
 			finally
 			{
 			}

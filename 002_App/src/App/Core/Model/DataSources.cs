@@ -138,14 +138,15 @@ namespace App.Core.Model
         {
         }
 
-        /// <param name="key">The cache entry's key; without one, the key is the list's item type.</param>
+        /// <param name="key">The cache entry's key; without one, the key is the data source's type (the
+        /// incoming and the outgoing invoices hold the same item type).</param>
         /// <param name="isCultureDependent">The list holds texts of the UI language, so each
         /// language has its own entry.</param>
         public CacheableListDataSource(IAsyncCache cache, UserModel user, string key, Func<UserModel, ApiRequestMode, Task<List<T>>> func,
             TimeSpan? validity = null, bool isCultureDependent = false, bool canStartAsBackground = false)
             : base(user, func, canStartAsBackground)
         {
-            _cache = new DataSourceCache<List<T>>(cache, key ?? "List_" + typeof(T).FullName, validity, isCultureDependent);
+            _cache = new DataSourceCache<List<T>>(cache, key ?? "List_" + GetType().FullName, validity, isCultureDependent);
         }
 
         public override Task Load(ApiRequestMode mode = ApiRequestMode.Default)

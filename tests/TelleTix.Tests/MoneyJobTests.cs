@@ -1,0 +1,172 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Api.Core.Requests;
+using IO.Swagger.Api;
+using IO.Swagger.Model;
+using Resx;
+using TalvoTor.Api.Requests.Transactions;
+using Xunit;
+using Outgoing = TalvoTor.Api.Requests.OutgoingInvoices;
+using Incoming = TalvoTor.Api.Requests.IncomingInvoices;
+
+namespace TelleTix.Tests
+{
+    /// <summary>
+    /// The jobs of purses, transfers, cards and invoices, driven on the running app (signed in as
+    /// alpha) from the purses home as a user reaches them; their effects read on the server
+    /// stand-in as beta or alpha through the app's request classes.
+    /// </summary>
+    [Collection("Resolver")]
+    public class MoneyJobTests
+    {
+        private readonly RunningApp app = RunningApp.Instance;
+
+        private Task<string> Token(string who) => ServerJobTests.SignIn(app.Server, who, who + (who == "alpha" ? "-pass-1" : "-pass-2"));
+
+        /// <summary>Waits for the screen of this view model (showing this text); fails showing the screen.</summary>
+        private void Shows(string viewModel, string text = "") =>
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel) && app.Text.Contains(text)), app.Text);
+
+        private async Task<decimal> Balance(string who, string purse) =>
+            (await new GetPursesRequest().Execute(new PursesApi(app.Server.Config(await Token(who))))).Single(p => p.PurseName == purse).Amount;
+
+        [Fact]
+        public async Task A_purse_sends_money_to_another_purse_through_its_send_menu_and_the_confirmation()
+        {
+            var before = await Balance("beta", "R100000000022");
+            app.GoHome();
+            app.Tap("R100000000012");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("Send to a purse");
+            app.Type(1, "R100000000022");
+            app.Type(2, "7");
+            app.Type(3, "for books");
+            app.Submit();
+            Shows("WmToPurse.Confirm", "for books");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before + 7, await Balance("beta", "R100000000022"));
+        }
+
+        [Fact]
+        public void A_purse_row_opens_the_purses_history()
+        {
+            app.GoHome();
+            app.Tap("Z100000000011");
+
+            Shows("Purses.Details.DetailsHistoryViewModel", "-10.00 Lunch");
+        }
+
+        [Fact]
+        public void More_transactions_lists_the_operations()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Transactions);
+
+            Shows("Transactions.AllListViewModel", "-10.00 Lunch");
+        }
+
+        [Fact]
+        public async Task A_new_purse_is_opened_from_the_purses_toolbar()
+        {
+            app.GoHome();
+            app.Tap(SR.Purse_List_CreateNew);
+            app.Tap("WME");
+            app.Type(1, "Euro");
+            app.Submit();
+
+            Shows("Purses.Details.DetailsHistoryViewModel", "Euro");
+            var purses = await new GetPursesRequest().Execute(new PursesApi(app.Server.Config(await Token("alpha"))));
+            Assert.Contains(purses, p => p.Currency == "WME" && p.Notes == "Euro");
+        }
+
+        [Fact]
+        public async Task An_invoice_is_issued_from_the_payments_menu_and_reaches_its_payer()
+        {
+            app.GoHome();
+            app.Tap(SR.Transactions_PaymentsIndex_Title);
+            app.Tap("Issue an invoice");
+            app.Type(1, "100000000002");
+            app.Type(2, "3");
+            app.Tap("Z100000000011");
+            app.Type(3, "Concert tickets");
+            app.Type(4, "Main street 1");
+            app.Submit();
+
+            Shows("OutgoingInvoices.Details");
+            var incoming = await new Incoming.GetInvoicesBeforeRequest(DateTime.Now.AddMinutes(1), 20).Execute(new IncomingInvoicesApi(app.Server.Config(await Token("beta"))));
+            Assert.Contains(incoming, i => i.Description == "Concert tickets" && i.Amount == 3m && i.IssuerPurse == "Z100000000011");
+        }
+
+        [Fact]
+        public async Task An_incoming_invoice_is_paid_from_the_invoices_list()
+        {
+            var beta = new OutgoingInvoicesApi(app.Server.Config(await Token("beta")));
+            var id = await new Outgoing.CreateInvoiceRequest(0, new TalvoTorWebModelsOutgoingInvoicesCreateInvoiceModel(
+                Wmid: "100000000001", Description: "Desk lamp", Amount: 4m, Purse: "Z100000000021")).Execute(beta);
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Invoices);
+            // The list shown may be the one cached before the invoice came: once loaded, it is refreshed.
+            app.Until(() => app.Text.Contains("Desk lamp") || app.Text.Contains("•") && DeviceStandIn.Screen.Read().Tap(SR.List_Refresh) && false);
+            app.Tap("Desk lamp");
+            Shows("IncomeInvoices.Details");
+            app.Submit();
+            Shows("PayInvoice.Index");
+            app.Submit();
+            Shows("PayInvoice.Confirm");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(TalvoTorWebModelsInvoice.StateEnum.NUMBER_1, (await new GetOutgoingInvoiceRequest(id).Execute(beta)).State);
+        }
+
+        [Fact]
+        public async Task The_invoices_outgoing_tab_lists_the_invoices_issued()
+        {
+            await new Outgoing.CreateInvoiceRequest(0, new TalvoTorWebModelsOutgoingInvoicesCreateInvoiceModel(
+                Wmid: "100000000003", Description: "Garden chairs", Amount: 9m, Purse: "Z100000000011")).Execute(new OutgoingInvoicesApi(app.Server.Config(await Token("alpha"))));
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Invoices);
+            app.Tap(SR.Root_Invoices_Outgoing);
+
+            Shows("Root.InvoicesRoot", "Garden chairs");
+        }
+    
+        [Fact]
+        public async Task A_purse_is_topped_up_from_an_attached_card_through_its_top_up_menu()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnTopup);
+            app.Tap("From my card");
+            app.Type(1, "5");
+            app.Submit();
+
+            Assert.True(app.Until(() => !RunningApp.Shows("TelleTix.ViewModels.CardDebit.Index")), app.Text);
+            Assert.Equal(before + 5, await Balance("alpha", "Z100000000011"));
+        }
+
+        [Fact]
+        public async Task A_purse_sends_money_to_an_attached_card_by_paying_the_cards_invoice()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("To my card");
+            app.Type(1, "6");
+            app.Submit();
+            Shows("CardCredit.Confirm", "**** 0002");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before - 6, await Balance("alpha", "Z100000000011"));
+        }
+    }
+}
