@@ -1,5 +1,5 @@
 // Stands in for the TelleTix back end's web API: the routes of the card jobs (top up a purse from
-// an attached card, send a purse's money to it). Handlers read and answer with the app's own models.
+// an attached card, send a purse's money to it) and of money sent to a phone. Handlers read and answer with the app's own models.
 using System.Linq;
 using IO.Swagger.Model;
 
@@ -9,6 +9,7 @@ namespace TelleTix.ServerStandIn
 	{
 		static partial void Money()
 		{
+			MoneyToPhone();
 			// A card debit without the bank's 3-D Secure step: the card's money goes into the purse at once
 			Post("/cardDebit/initiate/{id}/{type}", c =>
 			{
@@ -37,6 +38,35 @@ namespace TelleTix.ServerStandIn
 				c.Store.Invoices.Add(b);
 				return new TalvoTorWebModelsCardCreditCreateResult { Id = b.Id };
 			});
+		}
+
+		static void MoneyToPhone()
+		{
+			// Money to a phone goes to the purse of the same type of the user who signs in with that phone
+			Get("/wmToPhone/limits", c => c.Store.PurseTypes.Select(t => new TalvoTorWebModelsWmToPhoneWmToPhoneLimitModel { Type = t.Name, Min = 1, Max = 15000 }).ToList());
+			Post("/wmToPhone/initiate", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsWmToPhoneWmToPhoneInitiateModel>();
+				var digits = new string((m.ToPhone ?? "").Where(char.IsDigit).ToArray());
+				var owner = c.Store.Users.FirstOrDefault(u => digits.Length > 0 && new string((u.Login ?? "").Where(char.IsDigit).ToArray()) == digits)
+					?? throw new Refusal(404, "No user has this phone");
+				var type = c.User.Purses.FirstOrDefault(p => p.PurseName == m.FromPurse)?.Type ?? throw new Refusal(400, "The purse is not yours");
+				var to = owner.Purses.FirstOrDefault(p => p.Type == type) ?? throw new Refusal(404, "The phone's owner has no purse of this type");
+				var id = c.Store.Initiate(c.User, m.FromPurse, to.PurseName, m.Amount, m.Notes);
+				c.Store.Phones[id] = m.ToPhone;
+				return new TalvoTorWebModelsInitiateWmToPhoneResult { OperationId = id, ConfirmationMethods = TalvoTorWebModelsInitiateWmToPhoneResult.ConfirmationMethodsEnum.NUMBER_128 };
+			});
+			Get("/wmToPhone/{operationId}", c =>
+			{
+				var op = c.Store.GetOperation(c.User, c.Guid("operationId"));
+				var owner = c.Store.FindUser(c.Store.OwnerOf(op.To));
+				return new TalvoTorWebModelsWmToPhoneTransDetailsModel
+				{
+					Phone = c.Store.Phones[c.Guid("operationId")], FromPurse = op.From, Amount = op.Amount, Notes = op.Notes,
+					Recepient = new TalvoTorWebModelsWmToPhoneWmRecepientModel { Name = owner.Nick, Wmid = owner.Wmid, Purse = op.To },
+				};
+			});
+			Put("/wmToPhone/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.Complete(c.User, c.Guid("operationId")).Id));
 		}
 
 		static TalvoTorWebModelsCardsCard Card(Call c, int id) => c.User.Cards.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such card");

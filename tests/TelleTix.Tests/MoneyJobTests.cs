@@ -168,5 +168,24 @@ namespace TelleTix.Tests
             Shows("Transactions.Details.Index");
             Assert.Equal(before - 6, await Balance("alpha", "Z100000000011"));
         }
+    
+        [Fact]
+        public async Task A_purse_sends_money_to_a_phone_through_its_send_menu_and_the_confirmation()
+        {
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("Send to a phone");
+            app.Tap("- Z100000000011");
+            app.Type(1, "+79990000004");
+            app.Type(2, "2");
+            app.Submit();
+            Shows("WmToPhone.Confirm", "Z100000000041");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            var delta = await ServerJobTests.SignIn(app.Server, "+79990000004", "delta-pass-4");
+            Assert.Equal(2m, (await new GetPursesRequest().Execute(new PursesApi(app.Server.Config(delta)))).Single().Amount);
+        }
     }
 }
