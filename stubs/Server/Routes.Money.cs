@@ -29,14 +29,17 @@ namespace TelleTix.ServerStandIn
 				var m = c.Body<TalvoTorWebModelsCardCreditCardCreditModel>();
 				if (!card.CanCredit || m.Amount < card.MinCreditAmount || m.Amount > card.MaxCreditAmount)
 					throw new Refusal(400, "The card cannot take this amount");
-				var service = c.Store.Users.First(u => u.Login == "cards");
-				var b = new Store.Bill
-				{
-					Id = c.Store.NextId(), Issuer = service.Wmid, Purse = service.Purses.First(p => p.Currency == card.WmCurrency).PurseName, Payer = c.User.Wmid,
-					Amount = m.Amount, Description = $"To the card {card.Number}", IssueDate = System.DateTime.UtcNow,
-				};
-				c.Store.Invoices.Add(b);
-				return new TalvoTorWebModelsCardCreditCreateResult { Id = b.Id };
+				return CardInvoice(c, card.WmCurrency, m.Amount, $"To the card {card.Number}");
+			});
+			// Money to a card given by its number: the same invoice of the card service, in the purse's currency
+			Post("/cardCredit/withdrawToCard", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsCardCreditWithdrawToCardModel>();
+				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.Purse) ?? throw new Refusal(400, "The purse is not yours");
+				var digits = new string((m.Number ?? "").Where(char.IsDigit).ToArray());
+				if (digits.Length < 16)
+					throw new Refusal(400, "No such card number");
+				return CardInvoice(c, purse.Currency, m.Amount, $"To the card *{digits.Substring(digits.Length - 4)}");
 			});
 		}
 
@@ -67,6 +70,19 @@ namespace TelleTix.ServerStandIn
 				};
 			});
 			Put("/wmToPhone/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.Complete(c.User, c.Guid("operationId")).Id));
+		}
+
+		/// <summary>The card service's invoice to the user, whose payment the service sends to the card.</summary>
+		static TalvoTorWebModelsCardCreditCreateResult CardInvoice(Call c, string currency, decimal amount, string description)
+		{
+			var service = c.Store.Users.First(u => u.Login == "cards");
+			var b = new Store.Bill
+			{
+				Id = c.Store.NextId(), Issuer = service.Wmid, Payer = c.User.Wmid, Amount = amount, Description = description, IssueDate = System.DateTime.UtcNow,
+				Purse = (service.Purses.FirstOrDefault(p => p.Currency == currency) ?? throw new Refusal(400, "The card service takes no " + currency)).PurseName,
+			};
+			c.Store.Invoices.Add(b);
+			return new TalvoTorWebModelsCardCreditCreateResult { Id = b.Id };
 		}
 
 		static TalvoTorWebModelsCardsCard Card(Call c, int id) => c.User.Cards.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such card");

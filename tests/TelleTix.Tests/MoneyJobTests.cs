@@ -187,5 +187,24 @@ namespace TelleTix.Tests
             var delta = await ServerJobTests.SignIn(app.Server, "+79990000004", "delta-pass-4");
             Assert.Equal(2m, (await new GetPursesRequest().Execute(new PursesApi(app.Server.Config(delta)))).Single().Amount);
         }
+    
+        [Fact]
+        public async Task A_purse_sends_money_to_a_card_by_its_number_by_paying_the_cards_invoice()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("To my card account");
+            app.Tap("- Z100000000011");
+            app.Type(1, "4111111111111111");
+            app.Type(2, "8");
+            app.Submit();
+            Shows("CardCredit.WmsConfirm", "1111");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before - 8, await Balance("alpha", "Z100000000011"));
+        }
     }
 }
