@@ -22,6 +22,25 @@ namespace TelleTix.ServerStandIn
 				purse.Amount += m.Amount;
 				return new TalvoTorWebModelsCardDebitCardDebitInitiateResultModel { ResultMessage = $"{m.Amount:F2} {purse.Currency} came from the card" };
 			});
+			// A card given by its number pays into the purse through the card service's purse of that currency
+			Post("/cardDebit/replenishFromCard", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsCardDebitReplenishFromCardModel>();
+				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.Purse) ?? throw new Refusal(400, "The purse is not yours");
+				if ((m.Number ?? "").Count(char.IsDigit) < 16 || string.IsNullOrEmpty(m.ExpiryMonth) || string.IsNullOrEmpty(m.ExpiryYear) || m.Amount <= 0)
+					throw new Refusal(400, "The card cannot pay this amount");
+				var service = c.Store.Users.First(u => u.Login == "cards").Purses.FirstOrDefault(p => p.Currency == purse.Currency)
+					?? throw new Refusal(400, "The card service takes no " + purse.Currency);
+				purse.Amount += m.Amount;
+				var t = new Store.Transfer
+				{
+					Id = c.Store.NextId(), From = service.PurseName, To = purse.PurseName, Amount = m.Amount, Notes = "From a bank card", Date = System.DateTime.UtcNow,
+					FromBalance = service.Amount, ToBalance = purse.Amount,
+				};
+				c.Store.NextId();
+				c.Store.Transactions.Add(t);
+				return new TalvoTorWebModelsTransactionCreateResult { Id = t.Id + 1 };
+			});
 			// A card credit: the card's service issues the user an invoice, whose payment goes to the card
 			Put("/cardCredit/{id}", c =>
 			{

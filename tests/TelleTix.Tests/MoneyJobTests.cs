@@ -206,5 +206,24 @@ namespace TelleTix.Tests
             Shows("Transactions.Details.Index");
             Assert.Equal(before - 8, await Balance("alpha", "Z100000000011"));
         }
+    
+        [Fact]
+        public async Task A_purse_is_topped_up_from_a_card_given_by_its_number()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnTopup);
+            app.Tap("From my card account");
+            app.Tap("- Z100000000011");
+            app.Type(1, "4111111111111111");
+            app.Tap("09");
+            app.Tap("2030");
+            app.Type(2, "4");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before + 4, await Balance("alpha", "Z100000000011"));
+        }
     }
 }
