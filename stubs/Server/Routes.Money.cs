@@ -10,6 +10,36 @@ namespace TelleTix.ServerStandIn
 		static partial void Money()
 		{
 			MoneyToPhone();
+			// A Paymer voucher pays into a purse of its currency, up to what is left on it
+			Post("/paymerPayoff/initiate", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsPaymerPayoffInitiateModel>();
+				var v = c.Store.Vouchers.FirstOrDefault(x => x.Number == m.Number && x.Code == m.Code) ?? throw new Refusal(404, "No such voucher");
+				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.Purse) ?? throw new Refusal(400, "The purse is not yours");
+				var amount = m.Amount > 0 ? m.Amount : v.Amount;
+				if (purse.Currency != v.Currency || amount > v.Amount)
+					throw new Refusal(400, "The voucher cannot pay this into the purse");
+				var id = System.Guid.NewGuid();
+				c.Store.Payoffs[id] = (v, purse.PurseName, amount, c.User.Wmid);
+				c.Store.Started(id, c.User.Wmid);
+				return Started(id);
+			});
+			Get("/paymerPayoff/details/{operationId}", c =>
+			{
+				var p = Payoff(c);
+				return new TalvoTorWebModelsPaymerPayoffDetailsModel { Purse = p.Purse, Number = p.Voucher.Number, Amount = p.Amount };
+			});
+			Put("/paymerPayoff/complete/{operationId}", c =>
+			{
+				var p = Payoff(c);
+				if (p.Amount > p.Voucher.Amount)
+					throw new Refusal(400, "The voucher has been used");
+				c.Store.Payoffs.Remove(c.Guid("operationId"));
+				c.Store.Ended(c.Guid("operationId"));
+				p.Voucher.Amount -= p.Amount;
+				c.User.Purses.First(x => x.PurseName == p.Purse).Amount += p.Amount;
+				return null;
+			});
 			// A card debit without the bank's 3-D Secure step: the card's money goes into the purse at once
 			Post("/cardDebit/initiate/{id}/{type}", c =>
 			{
@@ -103,6 +133,9 @@ namespace TelleTix.ServerStandIn
 			c.Store.Invoices.Add(b);
 			return new TalvoTorWebModelsCardCreditCreateResult { Id = b.Id };
 		}
+
+		static (Store.Voucher Voucher, string Purse, decimal Amount, string Wmid) Payoff(Call c) =>
+			c.Store.Payoffs.TryGetValue(c.Guid("operationId"), out var p) && p.Wmid == c.User.Wmid ? p : throw new Refusal(404, "No such operation");
 
 		static TalvoTorWebModelsCardsCard Card(Call c, int id) => c.User.Cards.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such card");
 	}

@@ -225,5 +225,25 @@ namespace TelleTix.Tests
             Shows("Transactions.Details.Index");
             Assert.Equal(before + 4, await Balance("alpha", "Z100000000011"));
         }
+    
+        [Fact]
+        public async Task A_paymer_voucher_is_redeemed_into_a_purse_through_its_top_up_menu()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnTopup);
+            app.Tap("Redeem a voucher");
+            app.Tap("- Z100000000011");
+            app.Type(1, "70001");
+            app.Type(2, "1234567890");
+            app.Type(3, "10");
+            app.Submit();
+            Shows("PaymerPayoff.Confirm", "70001");
+            app.Submit();
+
+            Shows("Purses.Details.DetailsHistoryViewModel");
+            Assert.Equal(before + 10, await Balance("alpha", "Z100000000011"));
+        }
     }
 }
