@@ -190,8 +190,8 @@ namespace TelleTix.DeviceStandIn
 					Input(search, search.Placeholder, false);
 					return;
 				case Picker picker:
-					// The picker shows its choice; a tap on one of its items (in the dialog it opens) picks it.
-					Add($"< {picker.Title}: {picker.SelectedItem} >");
+					// A picker shows its choice; tapping it lists the items, one of which a tap picks.
+					Add($"< {picker.SelectedItem} > " + string.Join(" ", picker.Items.Select(i => $"({i})")));
 					for (var i = 0; i < picker.Items.Count; i++)
 					{
 						var index = i;
