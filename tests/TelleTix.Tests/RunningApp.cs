@@ -115,9 +115,17 @@ namespace TelleTix.Tests
         /// <summary>Runs on the UI thread and waits for it.</summary>
         public T OnUi<T>(Func<T> f)
         {
-            var result = default(T);
-            _ui.Send(_ => result = f(), null);
-            return result;
+            if (SynchronizationContext.Current == _ui)
+                return f();
+            var done = new TaskCompletionSource<T>();
+            _ui.Post(_ =>
+            {
+                try { done.SetResult(f()); }
+                catch (Exception e) { done.SetException(e); }
+            }, null);
+            if (!done.Task.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("The UI thread does not answer (its loop ended or is stuck).");
+            return done.Task.Result;
         }
 
         /// <summary>Waits (the UI loop going on) until this is true on the UI thread.</summary>
