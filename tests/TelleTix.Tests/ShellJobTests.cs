@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Threading;
 using Resx;
 using TelleTix.DeviceStandIn;
 using Xunit;
@@ -204,6 +206,23 @@ namespace TelleTix.Tests
 
             Assert.True(Opens("TelleTix.ViewModels.QrCode.SimpleScanViewModel"));
             Assert.True(Shows(SR.Login_Index_ScanWebProQr_BottomText));
+        }
+
+        [Fact]
+        public void A_contact_picked_in_the_chat_attach_menu_reaches_the_correspondent()
+        {
+            app.GoHome();
+            app.Tap(SR.MainMenu_Chats);
+            app.Tap("beta");
+            Assert.True(Opens("TelleTix.ChatIndexType"));
+            app.Tap("buttons_attach");
+            app.Tap(SR.Chat_AttachmentType_Contact);
+            Assert.True(Opens("TelleTix.ViewModels.Messages.Contact"), app.Text);
+            app.Tap("gamma");
+
+            var beta = new IO.Swagger.Api.MessagesApi(app.Server.Config(ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2").Result));
+            Assert.True(SpinWait.SpinUntil(() => new Api.Core.Requests.GetNewChatMessagesRequest("100000000001", 0).Execute(beta).Result
+                .Any(m => m.IsIncome && m.Text.EndsWith("100000000003")), 10000), app.Text);
         }
     }
 }
