@@ -208,6 +208,9 @@ namespace Xamarin.Forms.Platform.Android
 			if (page is Xamarin.Forms.FlyoutPage f)
 			{
 				Follow(f.Detail);
+				// As the flyout renderer does: the flyout page's detail appears and goes with it.
+				f.Appearing += (s, e) => f.Detail?.SendAppearing();
+				f.Disappearing += (s, e) => f.Detail?.SendDisappearing();
 				f.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Xamarin.Forms.FlyoutPage.Detail)) { Follow(f.Detail); f.Detail?.SendAppearing(); } };
 			}
 			if (page is Xamarin.Forms.NavigationPage n)

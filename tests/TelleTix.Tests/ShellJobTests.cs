@@ -148,6 +148,9 @@ namespace TelleTix.Tests
             app.Type(2, "beta-pass-2");
             app.Submit();
             Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Index") && global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000002"));
+            // The added account's purses home loads its purses (back to alpha even when it does not).
+            try { Assert.True(Shows("Z100000000021")); }
+            catch { app.OnUi(() => global::App.Core.Model.AppModel.Instance.SwitchUser("100000000001")).Wait(); throw; }
 
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Users);
