@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Threading;
 using Resx;
 using TelleTix.DeviceStandIn;
 using Xunit;
@@ -146,6 +148,9 @@ namespace TelleTix.Tests
             app.Type(2, "beta-pass-2");
             app.Submit();
             Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Index") && global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000002"));
+            // The added account's purses home loads its purses (back to alpha even when it does not).
+            try { Assert.True(Shows("Z100000000021")); }
+            catch { app.OnUi(() => global::App.Core.Model.AppModel.Instance.SwitchUser("100000000001")).Wait(); throw; }
 
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Users);
@@ -204,6 +209,23 @@ namespace TelleTix.Tests
 
             Assert.True(Opens("TelleTix.ViewModels.QrCode.SimpleScanViewModel"));
             Assert.True(Shows(SR.Login_Index_ScanWebProQr_BottomText));
+        }
+
+        [Fact]
+        public void A_contact_picked_in_the_chat_attach_menu_reaches_the_correspondent()
+        {
+            app.GoHome();
+            app.Tap(SR.MainMenu_Chats);
+            app.Tap("beta");
+            Assert.True(Opens("TelleTix.ChatIndexType"));
+            app.Tap("buttons_attach");
+            app.Tap(SR.Chat_AttachmentType_Contact);
+            Assert.True(Opens("TelleTix.ViewModels.Messages.Contact"), app.Text);
+            app.Tap("gamma");
+
+            var beta = new IO.Swagger.Api.MessagesApi(app.Server.Config(ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2").Result));
+            Assert.True(SpinWait.SpinUntil(() => new Api.Core.Requests.GetNewChatMessagesRequest("100000000001", 0).Execute(beta).Result
+                .Any(m => m.IsIncome && m.Text.EndsWith("100000000003")), 10000), app.Text);
         }
     }
 }
