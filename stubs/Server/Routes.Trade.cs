@@ -15,6 +15,7 @@ namespace TelleTix.ServerStandIn
 		{
 			Debt();
 			Exchanger();
+			Indx();
 
 			// Pay for services: categories and providers, a mobile number's operator
 			Get("/telepay/categories", c => c.Store.Telepay.Categories.Select(x => new TalvoTorWebModelsTelepayCategory
@@ -265,6 +266,45 @@ namespace TelleTix.ServerStandIn
 				Queries = c.Store.TelsaNex.CounterQueries.Where(q => q.Wmid == c.User.Wmid).Select(q => q.Query).ToList(),
 			});
 		}
+
+		static void Indx()
+		{
+			// Trading: the instruments, each one's order book, the trader's own orders; an order is placed only within what the account holds
+			Get("/indx/registrationState", c => new TalvoTorWebModelsIndxRegistrationStateModel { IsRegistered = c.Store.Indx.Traders.ContainsKey(c.User.Wmid) });
+			Get("/indx/tools", c => c.Store.Indx.Tools);
+			Get("/indx/offers/{id}", c => c.Store.Indx.Offers.Where(o => o.Offer.ToolId == c.Int("id"))
+				.Select(o => new TalvoTorWebModelsIndxOfferModel { IsBuy = o.Offer.IsBuy, Notes = o.Offer.Notes, Price = o.Offer.Price }).ToList());
+			Get("/indx/myOffers", c => c.Store.Indx.Offers.Where(o => o.Wmid == c.User.Wmid).Select(o => o.Offer).ToList());
+			Post("/indx/createOffer/{id}", c =>
+			{
+				var account = Trader(c);
+				var tool = c.Store.Indx.Tools.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such instrument");
+				var m = c.Body<TalvoTorWebModelsIndxCreateOfferModel>();
+				if (m.Count <= 0 || m.Price <= 0)
+					throw new Refusal(400, "Wrong number of notes or price");
+				if (m.IsBuy ? m.Count * m.Price > account.Wmz : m.Count > (account.Portfolio?.FirstOrDefault(p => p.Id == tool.Id)?.Notes ?? 0))
+					throw new Refusal(400, m.IsBuy ? "Not enough WMZ on the trading account" : "Not enough notes to sell");
+				var offer = new TalvoTorWebModelsIndxMyOfferModel
+				{
+					OfferId = (int)c.Store.NextId(), ToolId = tool.Id, ToolName = tool.Name, IsBuy = m.IsBuy, Notes = m.Count, Price = m.Price, Stamp = DateTime.UtcNow,
+				};
+				c.Store.Indx.Offers.Add(new Store.IndxOffer { Wmid = c.User.Wmid, Offer = offer });
+				return new TalvoTorWebModelsCreateResult { Id = offer.OfferId };
+			});
+			Delete("/indx/{id}", c =>
+			{
+				var offer = c.Store.Indx.Offers.FirstOrDefault(o => o.Wmid == c.User.Wmid && o.Offer.OfferId == c.Int("id")) ?? throw new Refusal(404, "No such offer");
+				c.Store.Indx.Offers.Remove(offer);
+				return null;
+			});
+		}
+
+		/// <summary>The trading account of the user signed in, or its balance as a user not registered.</summary>
+		static TalvoTorWebModelsIndxBalanceModel IndxBalance(Call c) =>
+			c.Store.Indx.Traders.GetValueOrDefault(c.User.Wmid) ?? new TalvoTorWebModelsIndxBalanceModel { IsRegistered = false };
+
+		static TalvoTorWebModelsIndxBalanceModel Trader(Call c) =>
+			c.Store.Indx.Traders.GetValueOrDefault(c.User.Wmid) ?? throw new Refusal(403, "Not registered for trading");
 
 		static TalvoTorWebModelsEscrowDeal EscrowDeal(Call c, Store.EscrowDeal d)
 		{

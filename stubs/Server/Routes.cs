@@ -143,7 +143,7 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Get("/cards", c => c.User.Cards);
-			Get("/indx/balance", c => new TalvoTorWebModelsIndxBalanceModel { IsRegistered = false });
+			Get("/indx/balance", IndxBalance);
 			Get("/purseTypes", c => c.Store.PurseTypes);
 			Get("/purseTypes/defaultTypes", c => new List<TalvoTorWebModelsPurseTypesDefaultPurseType>());
 			Post("/purseTypes/default", c => c.Store.PurseTypes.FirstOrDefault());

@@ -126,6 +126,23 @@ namespace TelleTix.ServerStandIn
 
 		public ExchangerData TelsaNex { get; set; } = new ExchangerData();
 
+		/// <summary>An order a trader placed on an instrument of the trading account.</summary>
+		public class IndxOffer
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsIndxMyOfferModel Offer { get; set; }
+		}
+
+		/// <summary>Trading: its instruments, the registered traders' accounts (by WMID) and the orders placed.</summary>
+		public class IndxData
+		{
+			public List<TalvoTorWebModelsIndxToolModel> Tools { get; set; } = new List<TalvoTorWebModelsIndxToolModel>();
+			public Dictionary<string, TalvoTorWebModelsIndxBalanceModel> Traders { get; set; } = new Dictionary<string, TalvoTorWebModelsIndxBalanceModel>();
+			public List<IndxOffer> Offers { get; set; } = new List<IndxOffer>();
+		}
+
+		public IndxData Indx { get; set; } = new IndxData();
+
 		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
 
 		public TalvoTorWebModelsTelepayFrontendContractorModel Contractor(int id) =>

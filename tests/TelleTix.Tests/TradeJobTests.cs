@@ -4,6 +4,7 @@ using IO.Swagger.Client;
 using IO.Swagger.Model;
 using TalvoTor.Api.Requests.Market;
 using TalvoTor.Api.Requests.Megaseller;
+using TalvoTor.Api.Requests.Indx;
 using Resx;
 using Api.Core.Requests;
 using TalvoTor.Api.Requests.Login;
@@ -222,6 +223,33 @@ namespace TelleTix.Tests
             _app.Tap(SR.MainMenu_WmDebt_GetALoan);
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Requirements") && Screen.Read().ToString().Contains("A formal passport is required")), _app.Text);
+        }
+            [Fact]
+        public void An_order_placed_from_the_order_book_is_among_my_offers_on_the_server()
+        {
+            _app.Tap(SR.MainMenu_Indx_Details);
+            _app.Tap("Demo Index");
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.Offers") && Screen.Read().ToString().Contains("1.25")), _app.Text);
+            _app.Tap("1.25");
+            _app.Tap(string.Format(SR.Indx_Offers_BuyXNotesFor, 1.25m, 15));
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.CreateOffer") && Screen.Read().ToString().Contains("18.75 WMZ")), _app.Text);
+            _app.Submit();
+            _app.Tap(SR.Yes);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.Offers")), _app.Text);
+            var mine = new GetMyOffersRequest().Execute(new IndxApi(Alpha())).Result;
+            Assert.Contains(mine, x => x.IsBuy && x.Notes == 15 && x.Price == 1.25m && x.ToolName == "Demo Index");
+        }
+
+        [Fact]
+        public void My_offers_of_the_trading_account_list_an_order_with_its_notes_and_price()
+        {
+            _app.Tap(SR.MainMenu_Indx_Details);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.Balance")), _app.Text);
+            _app.Tap("settings_mainmenu"); // the round menu button
+            _app.Tap(SR.Indx_Balance_MyOffers);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.MyOffers") && Screen.Read().ToString().Contains($"{SR.Indx_CreateOffer_Count}: 4, {SR.Indx_CreateOffer_Price}: 1.3")), _app.Text);
         }
     }
 }

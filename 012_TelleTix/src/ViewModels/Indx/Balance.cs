@@ -35,6 +35,8 @@ namespace TelleTix.ViewModels.Indx
             UpdateType = 101;
 
             TopupCommand = new Command(async () => await Navigation.PushAsync<Topup.Index>(false).ConfigureAwait(false));
+            this.AddFabMenuItem(Resx.SR.Indx_Balance_MyOffers, ImageHelper.Actions.Menu, new Command(AlMyOffers_Tap));
+            this.AddFabMenuItem(Resx.SR.Indx_Transactions_Title, ImageHelper.Actions.Menu, new Command(AlTrans_Tap));
         }
 
         private FormattedString portfolioBalance;
@@ -48,14 +50,16 @@ namespace TelleTix.ViewModels.Indx
         private bool _init;
 
         /// <summary>
-        /// Only the first call loads; later refreshes are ignored because the bound balances stream
-        /// keeps items current.
+        /// Only the first call beyond the cache loads; later refreshes are ignored because the bound
+        /// balances stream keeps items current.
         /// </summary>
         protected override async Task LoadData(ApiRequestMode mode)
         {
             if (!_init)
             {
-                _init = true;
+                // The cached preload (UseCached) does not count as the one load, or the list never
+                // reaches the server.
+                _init = mode != ApiRequestMode.CacheOnly;
 
                 await base.LoadData(mode).ConfigureAwait(false);
             }

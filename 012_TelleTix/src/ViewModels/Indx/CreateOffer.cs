@@ -62,6 +62,7 @@ namespace TelleTix.ViewModels.Indx
 
         private int _notesHeld;
         private decimal _wmz;
+        private bool _prefilled;
 
         public CreateOfferDataSource DataSource { get; set; }
 
@@ -117,8 +118,10 @@ namespace TelleTix.ViewModels.Indx
             _wmz = balance?.Wmz ?? 0;
             _notesHeld = balance?.Portfolio?.FirstOrDefault(x => x.Id == ds.Tool.Id || x.Name == ds.Tool.Name)?.Notes ?? 0;
 
-            if (_mode.Value == null)
+            // The picker selects its first side itself, so the data source prefills the form once.
+            if (!_prefilled)
             {
+                _prefilled = true;
                 _mode.Value = ds.IsBuy ? Buy : Sell;
                 if (ds.Count > 0)
                     _count.Value = ds.Count.ToString();
