@@ -91,12 +91,21 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsEscrowDeal Deal { get; set; }
 		}
 
+		/// <summary>A credit line: how much a lender trusts a borrower to take on credit, as the lender opened it.</summary>
+		public class CreditLine
+		{
+			public string Lender { get; set; }
+			public string Borrower { get; set; }
+			public TalvoTorWebModelsWmDebtCreditLine Line { get; set; }
+		}
+
 		/// <summary>Credit and debt: the loans, the open requests for a loan (tenders); escrow deals with their two sides.</summary>
 		public class DebtData
 		{
 			public List<Loan> Loans { get; set; } = new List<Loan>();
 			public List<TalvoTorWebModelsWmDebtDebtTender> Tenders { get; set; } = new List<TalvoTorWebModelsWmDebtDebtTender>();
 			public List<EscrowDeal> Deals { get; set; } = new List<EscrowDeal>();
+			public List<CreditLine> CreditLines { get; set; } = new List<CreditLine>();
 		}
 
 		public DebtData Debt { get; set; } = new DebtData();

@@ -251,5 +251,17 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.MyOffers") && Screen.Read().ToString().Contains($"{SR.Indx_CreateOffer_Count}: 4, {SR.Indx_CreateOffer_Price}: 1.3")), _app.Text);
         }
+            [Fact]
+        public void The_trust_limit_a_correspondent_opened_shows_in_the_credit_line_s_details()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Correspondents);
+            _app.Tap("beta");
+            _app.Tap(SR.Correspondent_Details_TrustLimits);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CorrDebtLines") && Screen.Read().ToString().Contains("150.00 WMZ")), _app.Text);
+            _app.Tap(SR.WmDebt_CorrDebtLines_Details);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLine") && Screen.Read().ToString().Contains($"{SR.WmDebt_CreditLine_AmountMax} | 150.00 WMZ")), _app.Text);
+        }
     }
 }
