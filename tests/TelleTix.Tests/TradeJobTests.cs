@@ -252,7 +252,7 @@ namespace TelleTix.Tests
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Indx.MyOffers") && Screen.Read().ToString().Contains($"{SR.Indx_CreateOffer_Count}: 4, {SR.Indx_CreateOffer_Price}: 1.3")), _app.Text);
         }
             [Fact]
-        public void The_trust_limit_a_correspondent_opened_shows_in_the_credit_line_s_details()
+        public void The_trust_limit_a_correspondent_opened_shows_in_the_credit_line_s_details_with_its_loans()
         {
             _app.Tap(SR.BottomMenu_More);
             _app.Tap(SR.MainMenu_Correspondents);
@@ -262,6 +262,9 @@ namespace TelleTix.Tests
             _app.Tap(SR.WmDebt_CorrDebtLines_Details);
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLine") && Screen.Read().ToString().Contains($"{SR.WmDebt_CreditLine_AmountMax} | 150.00 WMZ")), _app.Text);
+            _app.Tap(SR.WmDebt_CreditLineLoans_Title);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLineLoans") && Screen.Read().ToString().Contains("33.00 WMZ")), _app.Text);
         }
     }
 }
