@@ -15,6 +15,7 @@ namespace TelleTix.ServerStandIn
 		{
 			Debt();
 			Exchanger();
+			Indx();
 
 			// Pay for services: categories and providers, a mobile number's operator
 			Get("/telepay/categories", c => c.Store.Telepay.Categories.Select(x => new TalvoTorWebModelsTelepayCategory
@@ -221,7 +222,14 @@ namespace TelleTix.ServerStandIn
 			Get("/wmDebtCredits/credits/{wmid}/{type}", credits);
 			Get("/wmDebtCredits/credit/{id}", c => ((List<TalvoTorWebModelsWmDebtCredit>)credits(c)).FirstOrDefault(x => x.Id == c.Int("id")) ?? throw new Refusal(404, "No such loan"));
 			Get("/wmDebtCredits/creditPayments/{id}", c => new List<TalvoTorWebModelsWmDebtCreditPayment>());
-			Get("/wmDebtCreditLines/creditLines/{type}/{state}", c => new List<TalvoTorWebModelsWmDebtCreditLine>());
+			// Credit lines: those the user opened to others (type Outgoing, OweMe) or others to the user (Income, IOwe); the other side is the correspondent
+			Get("/wmDebtCreditLines/creditLines/{type}/{state}", c => c.Store.Debt.CreditLines
+				.Where(l => c.Int("type") == 1 ? l.Lender == c.User.Wmid : l.Borrower == c.User.Wmid)
+				.Where(l => c.Int("state") < 0 || l.Line.State == c.Int("state"))
+				.Select(l => CreditLine(c, l)).ToList());
+			Get("/wmDebtCreditLines/creditLine/{wmid}/{type}", c => c.Store.Debt.CreditLines
+				.Where(l => c.Int("type") == 8 ? l.Lender == c.User.Wmid && l.Borrower == c["wmid"] : l.Lender == c["wmid"] && l.Borrower == c.User.Wmid)
+				.Select(l => CreditLine(c, l)).FirstOrDefault() ?? new TalvoTorWebModelsWmDebtCreditLine { IsOpened = false, CorrWmid = c["wmid"] });
 
 			// Requests for a loan: the user's own (type TenderCreate) or the others' open ones, a request by its id
 			Get("/wmDebtTender/tenders/{type}", c => new TalvoTorWebModelsWmDebtGetTendersModel
@@ -264,6 +272,53 @@ namespace TelleTix.ServerStandIn
 			{
 				Queries = c.Store.TelsaNex.CounterQueries.Where(q => q.Wmid == c.User.Wmid).Select(q => q.Query).ToList(),
 			});
+		}
+
+		static void Indx()
+		{
+			// Trading: the instruments, each one's order book, the trader's own orders; an order is placed only within what the account holds
+			Get("/indx/registrationState", c => new TalvoTorWebModelsIndxRegistrationStateModel { IsRegistered = c.Store.Indx.Traders.ContainsKey(c.User.Wmid) });
+			Get("/indx/tools", c => c.Store.Indx.Tools);
+			Get("/indx/offers/{id}", c => c.Store.Indx.Offers.Where(o => o.Offer.ToolId == c.Int("id"))
+				.Select(o => new TalvoTorWebModelsIndxOfferModel { IsBuy = o.Offer.IsBuy, Notes = o.Offer.Notes, Price = o.Offer.Price }).ToList());
+			Get("/indx/myOffers", c => c.Store.Indx.Offers.Where(o => o.Wmid == c.User.Wmid).Select(o => o.Offer).ToList());
+			Post("/indx/createOffer/{id}", c =>
+			{
+				var account = Trader(c);
+				var tool = c.Store.Indx.Tools.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such instrument");
+				var m = c.Body<TalvoTorWebModelsIndxCreateOfferModel>();
+				if (m.Count <= 0 || m.Price <= 0)
+					throw new Refusal(400, "Wrong number of notes or price");
+				if (m.IsBuy ? m.Count * m.Price > account.Wmz : m.Count > (account.Portfolio?.FirstOrDefault(p => p.Id == tool.Id)?.Notes ?? 0))
+					throw new Refusal(400, m.IsBuy ? "Not enough WMZ on the trading account" : "Not enough notes to sell");
+				var offer = new TalvoTorWebModelsIndxMyOfferModel
+				{
+					OfferId = (int)c.Store.NextId(), ToolId = tool.Id, ToolName = tool.Name, IsBuy = m.IsBuy, Notes = m.Count, Price = m.Price, Stamp = DateTime.UtcNow,
+				};
+				c.Store.Indx.Offers.Add(new Store.IndxOffer { Wmid = c.User.Wmid, Offer = offer });
+				return new TalvoTorWebModelsCreateResult { Id = offer.OfferId };
+			});
+			Delete("/indx/{id}", c =>
+			{
+				var offer = c.Store.Indx.Offers.FirstOrDefault(o => o.Wmid == c.User.Wmid && o.Offer.OfferId == c.Int("id")) ?? throw new Refusal(404, "No such offer");
+				c.Store.Indx.Offers.Remove(offer);
+				return null;
+			});
+		}
+
+		/// <summary>The trading account of the user signed in, or its balance as a user not registered.</summary>
+		static TalvoTorWebModelsIndxBalanceModel IndxBalance(Call c) =>
+			c.Store.Indx.Traders.GetValueOrDefault(c.User.Wmid) ?? new TalvoTorWebModelsIndxBalanceModel { IsRegistered = false };
+
+		static TalvoTorWebModelsIndxBalanceModel Trader(Call c) =>
+			c.Store.Indx.Traders.GetValueOrDefault(c.User.Wmid) ?? throw new Refusal(403, "Not registered for trading");
+
+		static TalvoTorWebModelsWmDebtCreditLine CreditLine(Call c, Store.CreditLine l)
+		{
+			var corr = c.Store.FindUser(l.Lender == c.User.Wmid ? l.Borrower : l.Lender);
+			l.Line.CorrWmid = corr?.Wmid;
+			l.Line.CorrNick = corr?.Nick;
+			return l.Line;
 		}
 
 		static TalvoTorWebModelsEscrowDeal EscrowDeal(Call c, Store.EscrowDeal d)

@@ -91,12 +91,21 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsEscrowDeal Deal { get; set; }
 		}
 
+		/// <summary>A credit line: how much a lender trusts a borrower to take on credit, as the lender opened it.</summary>
+		public class CreditLine
+		{
+			public string Lender { get; set; }
+			public string Borrower { get; set; }
+			public TalvoTorWebModelsWmDebtCreditLine Line { get; set; }
+		}
+
 		/// <summary>Credit and debt: the loans, the open requests for a loan (tenders); escrow deals with their two sides.</summary>
 		public class DebtData
 		{
 			public List<Loan> Loans { get; set; } = new List<Loan>();
 			public List<TalvoTorWebModelsWmDebtDebtTender> Tenders { get; set; } = new List<TalvoTorWebModelsWmDebtDebtTender>();
 			public List<EscrowDeal> Deals { get; set; } = new List<EscrowDeal>();
+			public List<CreditLine> CreditLines { get; set; } = new List<CreditLine>();
 		}
 
 		public DebtData Debt { get; set; } = new DebtData();
@@ -125,6 +134,23 @@ namespace TelleTix.ServerStandIn
 		}
 
 		public ExchangerData TelsaNex { get; set; } = new ExchangerData();
+
+		/// <summary>An order a trader placed on an instrument of the trading account.</summary>
+		public class IndxOffer
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsIndxMyOfferModel Offer { get; set; }
+		}
+
+		/// <summary>Trading: its instruments, the registered traders' accounts (by WMID) and the orders placed.</summary>
+		public class IndxData
+		{
+			public List<TalvoTorWebModelsIndxToolModel> Tools { get; set; } = new List<TalvoTorWebModelsIndxToolModel>();
+			public Dictionary<string, TalvoTorWebModelsIndxBalanceModel> Traders { get; set; } = new Dictionary<string, TalvoTorWebModelsIndxBalanceModel>();
+			public List<IndxOffer> Offers { get; set; } = new List<IndxOffer>();
+		}
+
+		public IndxData Indx { get; set; } = new IndxData();
 
 		public TalvoTorWebModelsMarketGoodModel Good(int id) => Market.Goods.FirstOrDefault(x => x.Id == id) ?? throw new Refusal(404, "No such good");
 
