@@ -197,7 +197,7 @@ namespace TelleTix.Tests
             _app.Tap("settings_mainmenu"); // the round menu button
             _app.Tap(SR.TelsaNex_MyOffers_MyCounterQueries);
 
-            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("10.00 WMZ → 900.00 WMR | Rate 90")), _app.Text);
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("10.00 WMZ → 900.00 WMR | Rate 90 · Not paid")), _app.Text);
         }
 
         [Fact]
@@ -211,7 +211,7 @@ namespace TelleTix.Tests
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.TelsaNex.MyQueryViewModel") && Screen.Read().ToString().Contains("ID | 62")), _app.Text);
             _app.Tap(SR.TelsaNex_MyOffer_History);
 
-            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("5.00 WMZ → 460.00 WMR | Rate 92")), _app.Text);
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains("5.00 WMZ → 460.00 WMR | Rate 92 · Not paid")), _app.Text);
         }
 
         [Fact]
