@@ -198,6 +198,11 @@ namespace TelleTix.DeviceStandIn
 						_taps.Add((picker.Items[i], () => picker.SelectedIndex = index));
 					}
 					return;
+				case WebView web when web.Source is UrlWebViewSource page:
+					// The page a web view shows; a tap loads it, asking the app first as a platform web view does.
+					Add($"[ web {page.Url} ]");
+					_taps.Add(("web " + page.Url, () => ((IWebViewController)web).SendNavigating(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, page, page.Url))));
+					return;
 				case ListView list:
 					ReadList(list);
 					return;

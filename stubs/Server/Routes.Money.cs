@@ -1,5 +1,7 @@
 // Stands in for the TelleTix back end's web API: the routes of the card jobs (top up a purse from
-// an attached card, send a purse's money to it) and of money sent to a phone. Handlers read and answer with the app's own models.
+// an attached card or any bank card, send a purse's money to them), of money sent to a phone or a
+// crypto address and of merchants' payment requests. Handlers read and answer with the app's own models.
+using System.Collections.Generic;
 using System.Linq;
 using IO.Swagger.Model;
 
@@ -10,6 +12,9 @@ namespace TelleTix.ServerStandIn
 		static partial void Money()
 		{
 			MoneyToPhone();
+			AnyCard();
+			Crypto();
+			Merchant();
 			// A Paymer voucher pays into a purse of its currency, up to what is left on it
 			Post("/paymerPayoff/initiate", c =>
 			{
@@ -59,17 +64,7 @@ namespace TelleTix.ServerStandIn
 				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.Purse) ?? throw new Refusal(400, "The purse is not yours");
 				if ((m.Number ?? "").Count(char.IsDigit) < 16 || string.IsNullOrEmpty(m.ExpiryMonth) || string.IsNullOrEmpty(m.ExpiryYear) || m.Amount <= 0)
 					throw new Refusal(400, "The card cannot pay this amount");
-				var service = c.Store.Users.First(u => u.Login == "cards").Purses.FirstOrDefault(p => p.Currency == purse.Currency)
-					?? throw new Refusal(400, "The card service takes no " + purse.Currency);
-				purse.Amount += m.Amount;
-				var t = new Store.Transfer
-				{
-					Id = c.Store.NextId(), From = service.PurseName, To = purse.PurseName, Amount = m.Amount, Notes = "From a bank card", Date = System.DateTime.UtcNow,
-					FromBalance = service.Amount, ToBalance = purse.Amount,
-				};
-				c.Store.NextId();
-				c.Store.Transactions.Add(t);
-				return new TalvoTorWebModelsTransactionCreateResult { Id = t.Id + 1 };
+				return new TalvoTorWebModelsTransactionCreateResult { Id = FromCard(c, purse, m.Amount).Id + 1 };
 			});
 			// A card credit: the card's service issues the user an invoice, whose payment goes to the card
 			Put("/cardCredit/{id}", c =>
@@ -121,10 +116,146 @@ namespace TelleTix.ServerStandIn
 			Put("/wmToPhone/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.Complete(c.User, c.Guid("operationId")).Id));
 		}
 
-		/// <summary>The card service's invoice to the user, whose payment the service sends to the card.</summary>
-		static TalvoTorWebModelsCardCreditCreateResult CardInvoice(Call c, string currency, decimal amount, string description)
+		static void AnyCard()
 		{
-			var service = c.Store.Users.First(u => u.Login == "cards");
+			// Any bank card: the currencies its number is taken in, the one built-in way for an amount
+			// (paid at par in the card's currency), a top-up that the bank accepts at once
+			Post("/topupFromCard/currencies", c => CardCurrencies(c, c.Body<TalvoTorWebModelsTopupFromCardGetCurrenciesModel>().Number));
+			Post("/withdrawToCard/currencies", c => CardCurrencies(c, c.Body<TalvoTorWebModelsTopupFromCardGetCurrenciesModel>().Number));
+			foreach (var path in new[] { "/topupFromCard/cardTopupMethods/{purse}", "/withdrawToCard/cardWithdrawMethods/{purse}" })
+			{
+				Post(path, CardMethods);
+				Post(path + "/{systemId}", CardMethods);
+			}
+			Handler topup = c =>
+			{
+				var m = c.Body<TalvoTorWebModelsTopupFromCardTopupFromCardInitiateModel>();
+				var purse = CardPurse(c, m.Number, m.CardCurrency, m.Amount);
+				if (string.IsNullOrEmpty(m.Cvv) || m.ExpiryMonth < 1 || m.ExpiryMonth > 12)
+					throw new Refusal(400, "The card's details are not right");
+				FromCard(c, purse, m.Amount);
+				const string back = "https://cards.example/topup/return";
+				return new TalvoTorWebModelsTopupFromCardTopupFromCardResultModel { PayAmount = m.Amount, ReturnUrl = back, RedirectUrl = back + "?code=0" };
+			};
+			Post("/topupFromCard/initiate/{purse}", topup);
+			Post("/topupFromCard/initiate/{purse}/{systemId}", topup);
+		}
+
+		static List<TalvoTorWebModelsTopupFromCardCurrencyByCardModel> CardCurrencies(Call c, string number) =>
+			(number ?? "").Count(char.IsDigit) >= 12 ? c.Store.CardCurrencies : new List<TalvoTorWebModelsTopupFromCardCurrencyByCardModel>();
+
+		/// <summary>The user's purse of the call that a card currency can pay into or from, for an amount within its limits.</summary>
+		static TalvoTorWebModelsPursesPurse CardPurse(Call c, string number, string currency, decimal amount)
+		{
+			var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == c["purse"]) ?? throw new Refusal(400, "The purse is not yours");
+			var cc = CardCurrencies(c, number).FirstOrDefault(x => x.CardCurrency == currency && x.WmCurrencies.Contains((int)purse.Type))
+				?? throw new Refusal(400, "The card takes no money for this purse");
+			if (amount < cc.MinAmount || amount > cc.MaxAmount)
+				throw new Refusal(400, "The amount is out of the card's limits");
+			return purse;
+		}
+
+		static object CardMethods(Call c)
+		{
+			var m = c.Body<TalvoTorWebModelsTopupFromCardGetCardTopupMethodsModel>();
+			CardPurse(c, m.Number, m.CardCurrency, m.Amount);
+			return new List<TalvoTorWebModelsTopupFromCardCardTopupMethod>
+			{
+				new TalvoTorWebModelsTopupFromCardCardTopupMethod
+				{
+					Id = 1, Name = "Bank card", IsBuiltin = true, AmountRequested = m.Amount,
+					Fee = new TalvoTorWebModelsTopupFromCardCardTopupMethodFee { WmAmount = m.Amount, PayAmount = m.Amount, PayCurrency = m.CardCurrency },
+				},
+			};
+		}
+
+		/// <summary>Money from a bank card into the purse through the card service's purse of its currency; the incoming transaction is the next id.</summary>
+		static Store.Transfer FromCard(Call c, TalvoTorWebModelsPursesPurse purse, decimal amount)
+		{
+			var service = c.Store.Users.First(u => u.Login == "cards").Purses.FirstOrDefault(p => p.Currency == purse.Currency)
+				?? throw new Refusal(400, "The card service takes no " + purse.Currency);
+			purse.Amount += amount;
+			var t = new Store.Transfer
+			{
+				Id = c.Store.NextId(), From = service.PurseName, To = purse.PurseName, Amount = amount, Notes = "From a bank card", Date = System.DateTime.UtcNow,
+				FromBalance = service.Amount, ToBalance = purse.Amount,
+			};
+			c.Store.NextId();
+			c.Store.Transactions.Add(t);
+			return t;
+		}
+
+		static void Crypto()
+		{
+			// A crypto withdrawal: the options for an address of the purse's form, then the service's
+			// invoice for the amount and fee, whose payment it sends to the address
+			Get("/cryptoWithdraw/storedWithdrawAddresses/{purse}", c => c.Store.CryptoAddresses.Where(x => x.Purse == CryptoPurse(c).PurseName).Select(x => x.Address).ToList());
+			Post("/cryptoWithdraw/withdrawOptions/{purse}", c =>
+			{
+				CryptoPurse(c);
+				var o = c.Store.CryptoWithdraw;
+				return new TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel
+				{
+					Options = o.Options, Parameters = o.Parameters, RateWmInOneCrypto = o.RateWmInOneCrypto, Decimals = o.Decimals, AddressRegex = o.AddressRegex,
+					SupportsStoredAdresses = o.SupportsStoredAdresses, NormalizedAddress = CryptoAddress(c, c.Body<TalvoTorWebModelsCryptoWithdrawGetWithdrawOptionsModel>().Address),
+				};
+			});
+			Post("/cryptoWithdraw/initiateWithdraw/{purse}/{address}", c =>
+			{
+				var purse = CryptoPurse(c);
+				var address = CryptoAddress(c, System.Uri.UnescapeDataString(c["address"]));
+				var m = c.Body<TalvoTorWebModelsCryptoWithdrawWithdrawModel>();
+				var o = c.Store.CryptoWithdraw.Options.FirstOrDefault(x => x.WithdrawType == m.WithdrawType) ?? throw new Refusal(400, "No such way to withdraw");
+				if (m.Amount < o.MinAmount || m.Amount > o.MaxAmount || m.Fee < o.MinFee || m.Fee > o.MaxFee)
+					throw new Refusal(400, "The amount or fee is out of the limits");
+				if (!string.IsNullOrEmpty(m.AddressName))
+					c.Store.CryptoAddresses.Add((purse.PurseName, new TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel { Address = address, Name = m.AddressName }));
+				var service = c.Store.FindUser("100000000009");
+				return new TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult { InvoiceId = CardInvoice(c, purse.Currency, m.Amount + m.Fee, $"To {address}", service).Id };
+			});
+		}
+
+		static TalvoTorWebModelsPursesPurse CryptoPurse(Call c) =>
+			c.User.Purses.FirstOrDefault(p => p.PurseName == c["purse"] && p.CanCryptoWithdraw) ?? throw new Refusal(400, "The purse cannot withdraw to crypto");
+
+		static string CryptoAddress(Call c, string address) =>
+			System.Text.RegularExpressions.Regex.IsMatch(address = (address ?? "").Trim(), c.Store.CryptoWithdraw.AddressRegex ?? ".") ? address : throw new Refusal(400, "Not an address of this currency");
+
+		static void Merchant()
+		{
+			// A merchant's payment request, by its session id: paid from a purse of one of its prices' currencies
+			Get("/wmMerchant/{sid}", c => MerchantPayment(c, c["sid"]));
+			Post("/wmMerchant/initiate", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsWmMerchantInitiateModel>();
+				var p = MerchantPayment(c, m.SessionId).Payment;
+				var id = c.Store.Initiate(c.User, m.FromPurse, p.Purse, p.Amount + p.Comiss, "Payment of the order " + p.SessionId);
+				c.Store.MerchantOperations[id] = p.SessionId;
+				return Started(id);
+			});
+			Get("/wmMerchant/paymentDetails/{operationId}", c =>
+			{
+				var op = c.Store.GetOperation(c.User, c.Guid("operationId"));
+				var p = MerchantPayment(c, c.Store.MerchantOperations[c.Guid("operationId")]).Payment;
+				return new TalvoTorWebModelsWmTransactionWmMerchantPaymentDetailsModel { FromPurse = op.From, ToPurse = op.To, Amount = p.Amount, Comission = p.Comiss, SmsComission = p.ComissSms, SessionId = p.SessionId };
+			});
+			Put("/wmMerchant/complete/{operationId}", c =>
+			{
+				var sid = c.Store.MerchantOperations.TryGetValue(c.Guid("operationId"), out var s) ? s : throw new Refusal(404, "No such operation");
+				var t = c.Store.Complete(c.User, c.Guid("operationId"));
+				c.Store.MerchantPayments.Remove(MerchantPayment(c, sid));
+				return new TalvoTorWebModelsCreateResult(t.Id);
+			});
+			Post("/wmMerchant/cancel/{sid}", c => { c.Store.MerchantPayments.Remove(MerchantPayment(c, c["sid"])); return null; });
+		}
+
+		static TalvoTorWebModelsWmMerchantPaymentDetailsModel MerchantPayment(Call c, string sid) =>
+			c.Store.MerchantPayments.FirstOrDefault(x => x.Payment.SessionId == sid) ?? throw new Refusal(404, "No such payment request");
+
+		/// <summary>The card service's (or another service's) invoice to the user, whose payment the service sends to the card.</summary>
+		static TalvoTorWebModelsCardCreditCreateResult CardInvoice(Call c, string currency, decimal amount, string description, Store.User service = null)
+		{
+			service ??= c.Store.Users.First(u => u.Login == "cards");
 			var b = new Store.Bill
 			{
 				Id = c.Store.NextId(), Issuer = service.Wmid, Payer = c.User.Wmid, Amount = amount, Description = description, IssueDate = System.DateTime.UtcNow,

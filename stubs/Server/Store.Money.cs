@@ -1,6 +1,7 @@
 // Stands in for the TelleTix back end's data: what the money jobs keep beside the common store.
 using System;
 using System.Collections.Generic;
+using IO.Swagger.Model;
 using Newtonsoft.Json;
 
 namespace TelleTix.ServerStandIn
@@ -30,5 +31,22 @@ namespace TelleTix.ServerStandIn
 		/// <summary>The phone each started transfer to a phone was sent to.</summary>
 		[JsonIgnore]
 		public Dictionary<Guid, string> Phones { get; } = new Dictionary<Guid, string>();
+
+		/// <summary>The currencies a bank card given by its number is taken in, each with the purse types it pays into and its limits.</summary>
+		public List<TalvoTorWebModelsTopupFromCardCurrencyByCardModel> CardCurrencies { get; set; } = new List<TalvoTorWebModelsTopupFromCardCurrencyByCardModel>();
+
+		/// <summary>How money leaves a purse for a crypto address: the fee and amount limits, the address's form.</summary>
+		public TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel CryptoWithdraw { get; set; } = new TalvoTorWebModelsCryptoWithdrawWithdrawOptionsModel();
+
+		/// <summary>The crypto addresses each user saved for a purse.</summary>
+		[JsonIgnore]
+		public List<(string Purse, TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel Address)> CryptoAddresses { get; } = new List<(string, TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel)>();
+
+		/// <summary>Merchants' payment requests by their session id; a paid or cancelled one is gone.</summary>
+		public List<TalvoTorWebModelsWmMerchantPaymentDetailsModel> MerchantPayments { get; set; } = new List<TalvoTorWebModelsWmMerchantPaymentDetailsModel>();
+
+		/// <summary>The merchant session each started merchant payment pays.</summary>
+		[JsonIgnore]
+		public Dictionary<Guid, string> MerchantOperations { get; } = new Dictionary<Guid, string>();
 	}
 }

@@ -245,5 +245,90 @@ namespace TelleTix.Tests
             Shows("Purses.Details.DetailsHistoryViewModel");
             Assert.Equal(before + 10, await Balance("alpha", "Z100000000011"));
         }
+
+        [Fact]
+        public async Task A_purse_sends_money_to_any_bank_card_by_paying_the_card_services_invoice()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("To any bank card");
+            Shows("WithdrawToCard.Card");
+            app.Type(1, "4111111111111111");
+            app.Type(2, "9");
+            app.Submit();
+            Shows("CardCredit.WmsConfirm", "1111");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before - 9, await Balance("alpha", "Z100000000011"));
+        }
+
+        [Fact]
+        public async Task A_purse_is_topped_up_from_any_bank_card_with_its_details()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnTopup);
+            app.Tap("From any bank card");
+            Shows("TopupFromCard.Card");
+            app.Type(1, "4111111111111111");
+            app.Submit();
+            Shows("TopupFromCard.Index");
+            app.Type(1, "A HOLDER");
+            app.Tap("09");
+            app.Tap("2030");
+            app.Type(2, "123");
+            app.Type(3, "7");
+            app.Submit();
+            Shows("TopupFromCard.Confirm", "7.00 WMZ");
+            app.Submit();
+            // The bank takes the card at once: its page goes straight back to the app.
+            app.Tap("web https://cards.example/");
+
+            Shows("Purses.Index");
+            Assert.Equal(before + 7, await Balance("alpha", "Z100000000011"));
+        }
+
+        [Fact]
+        public async Task A_purse_withdraws_to_a_crypto_address_by_paying_the_services_invoice()
+        {
+            var before = await Balance("alpha", "Z100000000011");
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("To a crypto address");
+            Shows("CryptoWithdraw.Index");
+            app.Type(1, "TXr7kPbcA5Mdc1nEbJt9S3kZQ8yVwRuE4m");
+            app.Type(2, "10");
+            app.Submit();
+            Shows("PayInvoice.Index", "TXr7kPbcA5Mdc1nEbJt9S3kZQ8yVwRuE4m");
+            app.Submit();
+            Shows("PayInvoice.Confirm");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before - 11, await Balance("alpha", "Z100000000011"));
+        }
+
+        [Fact]
+        public async Task A_merchants_payment_link_is_paid_from_a_purse()
+        {
+            var before = await Balance("beta", "Z100000000021");
+            app.GoHome();
+            app.Host.Open("quaritro://lmi?sid=5b1d0c3e-0001");
+            // Back in the app from the link, the PIN is entered when the lock asks for it.
+            app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmMerchant.Index")
+                || RunningApp.Shows("TelleTix.ViewModels.PinLock.Index") && "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString())) && false);
+            Shows("WmMerchant.Index", "Two paperbacks");
+            app.Submit();
+            Shows("WmMerchant.Confirm", "Z100000000021");
+            app.Submit();
+
+            Shows("Transactions.Details.Index");
+            Assert.Equal(before + 12, await Balance("beta", "Z100000000021"));
+        }
     }
 }
