@@ -253,10 +253,10 @@ namespace Xamarin.Essentials
 		public IEnumerable<ConnectionProfile> ConnectionProfiles { get; }
 	}
 
-	/// <summary>This device is online over Wi-Fi.</summary>
+	/// <summary>This device is online over Wi-Fi unless a run takes it offline (no change is announced).</summary>
 	public static class Connectivity
 	{
-		public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
+		public static NetworkAccess NetworkAccess { get; set; } = NetworkAccess.Internet;
 		public static IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
 		public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
 	}

@@ -77,6 +77,9 @@ namespace TelleTix.DeviceStandIn
 		/// <summary>The user leaves the app (home button): the activity pauses.</summary>
 		public void Pause() => _inst.CallActivityOnPause(Activity);
 
+		/// <summary>The user comes back to the app: the activity resumes.</summary>
+		public void Resume() => _inst.CallActivityOnResume(Activity);
+
 		/// <summary>The device's back button (it closes an open dialog first); returns false once the activity has finished.</summary>
 		public bool Back()
 		{

@@ -1,9 +1,14 @@
+using System;
 using System.Threading.Tasks;
 using Api.Core;
+using App.Core;
+using App.Core.Security;
 using App.Core.DevicePlatform;
+using TelleTix.Core.Ioc;
 using TelleTix.Core.Sounds;
 using TelleTix.Pages;
 using TelleTix.Pages.WmVideo;
+using TalvoTor.Api.Requests.WmVideo;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels
@@ -11,7 +16,8 @@ namespace TelleTix.ViewModels
 	/// <summary>
 	/// A contact's call coming in while the app is open (a push or the real-time channel), shown
 	/// modally on the call screen: it rings until the call connects, and joining the room answers
-	/// it. User is the account the call is for; MessageId the chat message that carried it.
+	/// it, hanging up before that refuses it. User is the account the call is for; MessageId the
+	/// chat message that carried it.
 	/// </summary>
 	[RegisterViewAttribite(typeof(RoomPage))]
 	public class IncomingCallViewModel : RoomViewModel
@@ -38,6 +44,24 @@ namespace TelleTix.ViewModels
 			}
 
 			return base.LoadData(mode);
+		}
+
+		protected override async Task EndCall()
+		{
+			// CallTime is set once the call connects.
+			var answered = !string.IsNullOrEmpty(CallTime);
+			await base.EndCall().ConfigureAwait(true);
+			if (answered)
+				return;
+			try
+			{
+				var u = Resolver.Resolve<UserManager>().GetUser(User);
+				if (u != null)
+					await new BackgroundUserModel(u).Execute(new RejectCallRequest(RoomId), false).ConfigureAwait(false);
+			}
+			catch (Exception)
+			{
+			}
 		}
 	}
 }

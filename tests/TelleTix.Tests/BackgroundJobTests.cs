@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Api.Core.Requests.WmVideo;
+using IO.Swagger.Api;
+using Resx;
+using TalvoTor.Api.Requests.Login;
+using Xamarin.Forms;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+	/// <summary>The jobs that run without a screen of their own: pushes, calls coming in, queued messages (the running app, signed in as alpha).</summary>
+	[Collection("Resolver")]
+	public class BackgroundJobTests
+	{
+		const string Alpha = "100000000001", Beta = "100000000002";
+		readonly RunningApp app = RunningApp.Instance;
+
+		/// <summary>A push for alpha as FCM hands it to the device, carrying this event.</summary>
+		static void Push(string jsonData, string count = null)
+		{
+			var data = new Dictionary<string, string> { ["user"] = Alpha, ["jsonData"] = jsonData };
+			if (count != null)
+				data["count"] = count;
+			new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(data));
+		}
+
+		static string Screen() => DeviceStandIn.Screen.Read().ToString();
+
+		[Fact]
+		public void Push_counters_show_on_the_menu_and_a_zero_total_clears_them()
+		{
+			app.GoHome();
+			app.Tap(SR.BottomMenu_More);
+			// The counts the app asked the server for at its start are in.
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Services.More")
+				&& ((TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser).Notifications.Counters.ContainsKey(Alpha)));
+
+			Push("{\"type\":614,\"data\":{\"MessagesV2\":7,\"Transactions\":2}}");
+			Assert.True(app.Until(() => Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2"), 20), app.Text);
+
+			Push("{\"type\":5,\"data\":{}}", "0");
+			Assert.True(app.Until(() => !Screen().Contains($"{SR.MainMenu_Chats} | 7") && !Screen().Contains($"{SR.MainMenu_Transactions} | 2"), 20), app.Text);
+		}
+
+		/// <summary>Whether the room comes to this state, as the caller (beta, signed in with this token) reads it.</summary>
+		async Task<bool> RoomComesTo(string state, string token, string room)
+		{
+			for (var end = DateTime.UtcNow.AddSeconds(20); DateTime.UtcNow < end; await Task.Delay(100))
+				if ((await new GetRoomStatesRequest(new List<Guid> { Guid.Parse(room) }).Execute(new WmVideoApi(app.Server.Config(token)))).Single().Status == state)
+					return true;
+			return false;
+		}
+
+		[Fact]
+		public async Task Call_a_call_push_shows_the_incoming_call_and_hanging_up_rejects_it()
+		{
+			app.GoHome();
+			var beta = (await new LoginPasswordRequest(Beta, "beta-pass-2").Execute(new LoginApi(app.Server.Config()))).Token;
+			var room = await new CreateRoomRequest(Alpha).Execute(new WmVideoApi(app.Server.Config(beta)));
+
+			Push($"{{\"type\":618,\"data\":{{\"roomid\":\"{room}\",\"caller\":\"{Beta}\",\"callerNick\":\"beta\",\"date\":\"{DateTimeOffset.UtcNow.ToUnixTimeSeconds()}\"}}}}");
+			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext is TelleTix.ViewModels.IncomingCallViewModel), app.Text);
+			Assert.True(app.Until(() => Screen().Contains(SR.Video_IncomingCall) && Screen().Contains("beta")), app.Text);
+
+			Assert.True(app.Tap("video_call_reject"), app.Text);
+			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.Count == 0), app.Text);
+			Assert.True(await RoomComesTo("rejected", beta, room));
+		}
+
+		[Fact]
+		public async Task Chats_a_message_written_offline_is_sent_when_the_app_comes_back()
+		{
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("beta");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("Hi, I sent you the invoice")));
+			// The app's start-up work is done (its own first pass over the queue with it).
+			var settled = new TaskCompletionSource<bool>();
+			global::App.Core.BackgroundWork.TryEnqueue(() => Task.FromResult(settled.TrySetResult(true)), 0);
+			await settled.Task;
+			Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.None;
+			try
+			{
+				app.Type(1, "written in the tunnel");
+				app.Tap("send_message");
+				// Shown in the chat, queued; the queue's pass finds the device offline.
+				Assert.True(app.Until(() => Screen().Contains("• written in the tunnel")), app.Text);
+				Thread.Sleep(1000);
+			}
+			finally
+			{
+				Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet;
+			}
+
+			// Online again while the app is away; it sends the queue when the user comes back.
+			app.OnUi(() => { app.Host.Pause(); app.Host.Resume(); return 0; });
+			if (app.Until(() => Screen().Contains("[ ⌫  ]") || RunningApp.Shows("TelleTix.ViewModels.Messages.Chat"), 10) && Screen().Contains("[ ⌫  ]"))
+				foreach (var digit in "1357")
+					app.Tap(digit.ToString());
+			var beta = new MessagesApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2")));
+			var sent = false;
+			for (var end = DateTime.UtcNow.AddSeconds(20); !sent && DateTime.UtcNow < end; await Task.Delay(100))
+				sent = (await new Api.Core.Requests.GetNewChatMessagesRequest(Alpha, 0).Execute(beta)).Any(m => m.Text == "written in the tunnel" && m.IsIncome);
+			Assert.True(sent);
+		}
+	}
+}
