@@ -527,7 +527,10 @@ namespace Android.App
 		/// <summary>Back leaves the activity, as on a device.</summary>
 		public virtual void OnBackPressed() => Finish();
 
-		public virtual void Finish() => IsFinishing = true;
+		public virtual void Finish() { IsFinishing = true; Finished?.Invoke(this, EventArgs.Empty); }
+
+		/// <summary>Raised as the activity finishes, for the system to bring back the one it covered.</summary>
+		public event EventHandler Finished;
 
 		/// <summary>The result the activity hands back to whoever started it for one, once it finishes.</summary>
 		public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }

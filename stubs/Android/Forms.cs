@@ -242,6 +242,9 @@ namespace Xamarin.Forms.Platform.Android
 		protected override void OnResume()
 		{
 			base.OnResume();
+			// The activity in front hosts the current application (another activity's may have covered it).
+			if (_application != null)
+				Xamarin.Forms.Application.Current = _application;
 			if (_paused)
 				_application?.SendResume();
 			_paused = false;

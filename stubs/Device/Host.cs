@@ -74,6 +74,29 @@ namespace TelleTix.DeviceStandIn
 			_inst.CallActivityOnResume(Activity);
 		}
 
+		/// <summary>
+		/// Starts the activity an intent names in front of the app's, as the system does for a side
+		/// entry (the call screen over the lock screen): the app's activity pauses, and resumes once
+		/// the side one finishes.
+		/// </summary>
+		public Activity Launch(Intent intent)
+		{
+			var side = (Activity)Activator.CreateInstance(AppTypes().First(t => t.FullName == intent.Component.ClassName));
+			side.Intent = intent;
+			side.Finished += (s, e) => new Handler(Looper.MainLooper).Post(() =>
+			{
+				_inst.CallActivityOnPause(side);
+				_inst.CallActivityOnStop(side);
+				_inst.CallActivityOnDestroy(side);
+				_inst.CallActivityOnResume(Activity);
+			});
+			_inst.CallActivityOnPause(Activity);
+			_inst.CallActivityOnCreate(side, null);
+			_inst.CallActivityOnStart(side);
+			_inst.CallActivityOnResume(side);
+			return side;
+		}
+
 		/// <summary>The user leaves the app (home button): the activity pauses.</summary>
 		public void Pause() => _inst.CallActivityOnPause(Activity);
 

@@ -72,6 +72,33 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
+		public async Task Call_the_call_screen_an_intent_opens_answers_when_it_joins_the_room_and_closes_with_the_call()
+		{
+			app.GoHome();
+			var beta = (await new LoginPasswordRequest(Beta, "beta-pass-2").Execute(new LoginApi(app.Server.Config()))).Token;
+			var room = await new CreateRoomRequest(Alpha).Execute(new WmVideoApi(app.Server.Config(beta)));
+			var intent = new Android.Content.Intent(Android.App.Application.Context, typeof(VideoRoomActivity)).PutExtra("VideoCallExtras",
+				Newtonsoft.Json.JsonConvert.SerializeObject(new { user = Alpha, jsonData = new { type = 400, data = new { roomid = room, caller = Beta, callerNick = "beta" } } }));
+
+			var call = app.OnUi(() => app.Host.Launch(intent));
+			try
+			{
+				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta")), app.Text);
+				// The call view has joined the room.
+				app.OnUi(() => { ((TelleTix.ViewModels.RoomViewModelBase)RunningApp.Visible().BindingContext).ConnectedCommand.Execute(null); return 0; });
+				Assert.True(await RoomComesTo("accepted", beta, room));
+
+				Assert.True(app.Tap("video_call_reject"), app.Text);
+				Assert.True(app.Until(() => call.IsDestroyed && RunningApp.Shows("TelleTix.ViewModels.Purses.Index")), app.Text);
+			}
+			finally
+			{
+				if (!call.IsFinishing)
+					app.OnUi(() => { call.Finish(); return 0; });
+			}
+		}
+
+		[Fact]
 		public async Task Chats_a_message_written_offline_is_sent_when_the_app_comes_back()
 		{
 			app.GoHome();
