@@ -72,6 +72,19 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
+		public void Call_a_refusal_push_ends_the_outgoing_call()
+		{
+			app.GoHome();
+			app.OnUi(() => TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Mvvm.ViewModelNavigation>().PushAsync<CorrDetailsIndex>((vm, p) => vm.Wmid = Beta));
+			Assert.True(app.Tap(SR.Correspondent_Details_AudioCall), app.Text);
+			Assert.True(app.Until(() => (Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext as WmVideoRoomViewModel)?.IsCallRunning == true), app.Text);
+			var room = app.OnUi(() => ((WmVideoRoomViewModel)Application.Current.MainPage.Navigation.ModalStack.Last().BindingContext).RoomId);
+
+			Push($"{{\"type\":619,\"data\":{{\"roomid\":\"{room}\"}}}}");
+			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.Count == 0), app.Text);
+		}
+
+		[Fact]
 		public async Task Call_the_call_screen_an_intent_opens_answers_when_it_joins_the_room_and_closes_with_the_call()
 		{
 			app.GoHome();
