@@ -71,6 +71,7 @@ namespace TelleTix
             );
 
             _wifiConnected = false;
+            SetAppActions();
         }
 
         private async void SetAppActions()

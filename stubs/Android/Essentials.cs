@@ -157,11 +157,21 @@ namespace Xamarin.Essentials
 		public AppAction AppAction { get; }
 	}
 
-	/// <summary>The launcher's shortcuts to the app. This device's launcher shows none, so setting them does nothing and none is ever tapped.</summary>
+	/// <summary>The launcher's shortcuts to the app: the ones set last; a tap on one raises OnAppAction.</summary>
 	public static class AppActions
 	{
+		static AppAction[] _actions = new AppAction[0];
 		public static event EventHandler<AppActionEventArgs> OnAppAction;
-		public static Task SetAsync(params AppAction[] actions) => Task.CompletedTask;
+		public static Task SetAsync(params AppAction[] actions) { _actions = actions; return Task.CompletedTask; }
+
+		/// <summary>The device's side: the user taps the launcher's shortcut with this id (false when the app set none such).</summary>
+		public static bool Tap(string id)
+		{
+			var action = _actions.FirstOrDefault(a => a.Id == id);
+			if (action != null)
+				OnAppAction?.Invoke(null, new AppActionEventArgs(action));
+			return action != null;
+		}
 	}
 
 	public class FeatureNotSupportedException : NotSupportedException

@@ -192,6 +192,8 @@ namespace Xamarin.Forms.Platform.Android
 				if (_started) application.MainPage?.SendAppearing();
 			};
 			Follow(application.MainPage);
+			// As the platform renders a page's views: a web view gets its renderer, which loads it.
+			application.DescendantAdded += (s, e) => { if (e.Element is Xamarin.Forms.WebView web) new WebViewRenderer(this).SetElement(web); };
 			// A modal page appears as it is pushed and disappears as it is popped.
 			application.ModalPushed += (s, e) => e.Modal.SendAppearing();
 			application.ModalPopped += (s, e) => e.Modal.SendDisappearing();
@@ -444,6 +446,68 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		public ListViewRenderer(AContext context) : base(context) { }
 		protected override global::Android.Widget.ListView CreateNativeControl() => new global::Android.Widget.ListView(Context);
+	}
+
+	/// <summary>
+	/// A web view on this device: it loads its source's address over HTTP with the site's cookies,
+	/// tells Navigating before each address (a cancelled one is not loaded), follows a redirect as a
+	/// new navigation and tells Navigated once a page has come. Nothing is drawn.
+	/// </summary>
+	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>, IWebViewDelegate
+	{
+		static readonly HttpClient Http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false });
+
+		public WebViewRenderer(AContext context) : base(context) { }
+		protected override global::Android.Webkit.WebView CreateNativeControl() => new global::Android.Webkit.WebView(Context);
+
+		protected override void OnElementChanged(ElementChangedEventArgs<WebView> e)
+		{
+			base.OnElementChanged(e);
+			e.NewElement?.Source?.Load(this);
+		}
+
+		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			base.OnElementPropertyChanged(sender, e);
+			if (e.PropertyName == WebView.SourceProperty.PropertyName)
+				Element.Source?.Load(this);
+		}
+
+		public void LoadHtml(string html, string baseUrl) => ((IWebViewController)Element).SendNavigated(
+			new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new HtmlWebViewSource { Html = html, BaseUrl = baseUrl }, baseUrl, WebNavigationResult.Success));
+
+		public async void LoadUrl(string url)
+		{
+			var web = (IWebViewController)Element;
+			while (true)
+			{
+				var source = new UrlWebViewSource { Url = url };
+				var navigating = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, source, url);
+				web.SendNavigating(navigating);
+				if (navigating.Cancel)
+					return;
+				var result = WebNavigationResult.Failure;
+				try
+				{
+					var request = new HttpRequestMessage(HttpMethod.Get, url);
+					if (global::Android.Webkit.CookieManager.Instance.GetCookie(url) is string cookie)
+						request.Headers.Add("Cookie", cookie);
+					var response = await Http.SendAsync(request);
+					if ((int)response.StatusCode / 100 == 3 && response.Headers.Location != null)
+					{
+						url = new Uri(new Uri(url), response.Headers.Location).ToString();
+						continue;
+					}
+					if (response.IsSuccessStatusCode)
+						result = WebNavigationResult.Success;
+				}
+				catch (HttpRequestException)
+				{
+				}
+				web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, source, url, result));
+				return;
+			}
+		}
 	}
 
 	public class SwipeViewRenderer : ViewRenderer<SwipeView, AView>

@@ -1,5 +1,5 @@
 // Stand-in for the Android host: the WebViews' cookie store (Android.Webkit.CookieManager), kept
-// in memory per site for this device.
+// in memory per site (scheme, host and port) for this device.
 using System.Collections.Generic;
 
 namespace Android.Webkit
@@ -17,6 +17,7 @@ namespace Android.Webkit
 			var i = pair.IndexOf('=');
 			var name = (i < 0 ? pair : pair.Substring(0, i)).Trim();
 			var v = i < 0 ? "" : pair.Substring(i + 1).Trim();
+			url = Site(url);
 			lock (_cookies)
 			{
 				if (!_cookies.TryGetValue(url, out var site))
@@ -31,8 +32,10 @@ namespace Android.Webkit
 		public string GetCookie(string url)
 		{
 			lock (_cookies)
-				return _cookies.TryGetValue(url, out var site) ? string.Join("; ", System.Linq.Enumerable.Select(site, p => p.Key + "=" + p.Value)) : null;
+				return _cookies.TryGetValue(Site(url), out var site) && site.Count > 0 ? string.Join("; ", System.Linq.Enumerable.Select(site, p => p.Key + "=" + p.Value)) : null;
 		}
+
+		static string Site(string url) => System.Uri.TryCreate(url, System.UriKind.Absolute, out var u) ? u.GetLeftPart(System.UriPartial.Authority) : url;
 
 		public void Flush()
 		{

@@ -18,6 +18,7 @@ namespace TelleTix.DeviceStandIn
 		readonly StringBuilder _text = new StringBuilder();
 		readonly List<(string text, Action tap)> _taps = new List<(string, Action)>();
 		readonly List<Action<string>> _inputs = new List<Action<string>>();
+		readonly List<(string icon, Action tap)> _rowIcons = new List<(string, Action)>();
 		string _line;
 
 		/// <summary>What the app shows now: the main page's visible page, then the modal and popup pages over it.</summary>
@@ -158,6 +159,12 @@ namespace TelleTix.DeviceStandIn
 			{
 				// Nothing to read on it (a touch-effect or tappable view) but its icon.
 				var icon = IconText(new[] { element }.Concat(Descendants(element)).OfType<Image>().FirstOrDefault()?.Source);
+				if (_line != null)
+				{
+					// In a list row, it shows after the row's text (rows' icons read alike).
+					_rowIcons.Add((icon, press));
+					return;
+				}
 				Add($"[ {icon} ]");
 				_taps.Add((icon, press));
 			}
@@ -188,6 +195,11 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
+					return;
+				case DatePicker date:
+					// A date field: typing a date (yyyy-MM-dd) picks it.
+					_inputs.Add(x => date.Date = DateTime.Parse(x, System.Globalization.CultureInfo.InvariantCulture));
+					Add($"[{_inputs.Count}] date: {date.Date.ToString(date.Format)}");
 					return;
 				case Picker picker:
 					// A picker shows its choice; tapping it lists the items, one of which a tap picks.
@@ -305,6 +317,13 @@ namespace TelleTix.DeviceStandIn
 					Text(text, tap);
 					break;
 			}
+			foreach (var (icon, press) in _rowIcons)
+			{
+				// Tapped by the row's text with it: "text | [ icon ]".
+				_line += (_line.Length > 4 ? " | " : "") + $"[ {icon} ]";
+				_taps.Add((_line.Substring(4), press));
+			}
+			_rowIcons.Clear();
 			if (_line.Length > 4)
 				Add(_line);
 			_line = null;

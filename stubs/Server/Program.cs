@@ -95,7 +95,7 @@ namespace TelleTix.ServerStandIn
 			}
 			var body = new MemoryStream();
 			await ctx.Request.Body.CopyToAsync(body);
-			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options);
+			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options) { Request = ctx.Request };
 			object result;
 			try
 			{
@@ -120,6 +120,12 @@ namespace TelleTix.ServerStandIn
 			}
 			if (result == null)
 				return;
+			// The sign-in site's answers (a redirect, JSON) are not the API's wire format.
+			if (result is IResult web)
+			{
+				await web.ExecuteAsync(ctx);
+				return;
+			}
 			ctx.Response.ContentType = MimeType;
 			var bytes = MessagePackSerializer.Serialize(result.GetType(), result, Options);
 			await ctx.Response.Body.WriteAsync(bytes, 0, bytes.Length);
@@ -163,6 +169,8 @@ namespace TelleTix.ServerStandIn
 		}
 
 		public Store Store { get; }
+		/// <summary>The HTTP request (its cookies, for the sign-in site).</summary>
+		public HttpRequest Request { get; set; }
 		public Store.User User { get; set; }
 		public Store.Session Session { get; set; }
 
@@ -188,5 +196,9 @@ namespace TelleTix.ServerStandIn
 		public Guid Guid(string name) => System.Guid.TryParse(this[name], out var v) ? v : System.Guid.Empty;
 
 		public T Body<T>() => MessagePackSerializer.Deserialize<T>(_body, _options);
+
+		/// <summary>A form-encoded body's fields (the sign-in site's token requests).</summary>
+		public Dictionary<string, Microsoft.Extensions.Primitives.StringValues> Form() =>
+			Microsoft.AspNetCore.WebUtilities.QueryHelpers.ParseQuery(System.Text.Encoding.UTF8.GetString(_body));
 	}
 }

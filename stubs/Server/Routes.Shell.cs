@@ -3,13 +3,43 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using IO.Swagger.Model;
+using Microsoft.AspNetCore.Http;
 
 namespace TelleTix.ServerStandIn
 {
 	public static partial class Routes
 	{
+		/// <summary>The sign-in site's session cookie (a session's token), as the app names it.</summary>
+		public const string SiteCookie = "WmLogin-RA1";
+
 		static partial void Shell()
 		{
+			// The sign-in site's web login (LoginViewModel): a browser signed in to the site (its
+			// session cookie) goes back to the app's address with a code, which the app trades with
+			// the verifier of its challenge for tokens; a token tells its WMID.
+			Get("/oauth/authorize", c =>
+			{
+				var session = c.Store.SessionOfToken(c.Request.Cookies[SiteCookie]);
+				return Results.Redirect(c["redirect_uri"] + (session == null ? "?error=access_denied" : "?code=" + c.Store.NewOAuthCode(session.Wmid, c["code_challenge"])));
+			}, true);
+			Post("/oauth/api/v1/tokens", c =>
+			{
+				var form = c.Form();
+				var wmid = form["grant_type"] == "authorization_code" ? c.Store.TakeOAuthCode(form["code"], form["code_verifier"]) : null;
+				if (wmid == null)
+					return Results.Json(new Dictionary<string, string> { ["error"] = "invalid_grant" }, statusCode: 400);
+				var t = c.Store.NewTokens(wmid);
+				return Results.Json(new Dictionary<string, string> { ["access_token"] = t.Token, ["refresh_token"] = t.RefreshToken });
+			}, true);
+			Get("/oauth/api/v1/tokens/{token}", c => Results.Json(new Dictionary<string, string> { ["wmid"] = c.Store.SessionOfToken(c["token"])?.Wmid }), true);
+
+			// A sign-in by password confirmed with its second factor (LoginConfirmation) gets its tokens.
+			Post("/login/confirm/{operationId}", c =>
+			{
+				var t = c.Store.CompleteLogin(c.Guid("operationId"));
+				return new TalvoTorWebModelsLoginLoginResult { Wmid = c.Store.SessionOfToken(t.Token).Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
+			}, true);
+
 			// The account's security checks, read from what the user has set up.
 			Get("/securityState", c =>
 			{

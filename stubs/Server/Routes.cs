@@ -41,6 +41,12 @@ namespace TelleTix.ServerStandIn
 			{
 				var m = c.Body<TalvoTorWebModelsLoginLoginPassModel>();
 				var user = c.Store.SignIn(m.Wmid, m.Password).First(u => u.Wmid == m.Wmid || u.Login == m.Wmid);
+				if (user.ConfirmLogin)
+					return new TalvoTorWebModelsLoginLoginResult
+					{
+						Wmid = user.Wmid, ConfirmationRequired = true, ConfirmationCtxId = c.Store.StartLogin(user), ConfirmationReason = "Sign-in from a new device",
+						ConfirmationMethods = TalvoTorWebModelsLoginLoginResult.ConfirmationMethodsEnum.NUMBER_128,
+					};
 				var t = c.Store.NewTokens(user.Wmid);
 				return new TalvoTorWebModelsLoginLoginResult { Wmid = user.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
 			}, true);
@@ -301,13 +307,15 @@ namespace TelleTix.ServerStandIn
 			Post("/confirmation", c =>
 			{
 				var m = c.Body<TalvoTorWebModelsConfirmationConfirmationInitiateRequest>();
-				c.Store.GetOperation(c.User, m.OperationId);
-				var r = new TalvoTorWebModelsConfirmationConfirmationInitiateResult { ConfirmationId = Guid.NewGuid(), Account = c.User.Wmid, AnswerLength = 5 };
+				// A sign-in waiting for its second factor has no session yet.
+				var user = c.User ?? c.Store.LoginUser(m.OperationId);
+				c.Store.GetOperation(user, m.OperationId);
+				var r = new TalvoTorWebModelsConfirmationConfirmationInitiateResult { ConfirmationId = Guid.NewGuid(), Account = user.Wmid, AnswerLength = 5 };
 				c.Store.Confirmations[r.ConfirmationId] = r;
 				return r;
-			});
+			}, true);
 			Get("/confirmation/{confirmationId}", c => c.Store.Confirmations.TryGetValue(c.Guid("confirmationId"), out var r) ? r : throw new Refusal(404, "No such confirmation"));
-			Put("/confirmation/{confirmationId}", c => c.Store.Confirmations.ContainsKey(c.Guid("confirmationId")) ? null : throw new Refusal(404, "No such confirmation"));
+			Put("/confirmation/{confirmationId}", c => c.Store.Confirmations.ContainsKey(c.Guid("confirmationId")) ? null : throw new Refusal(404, "No such confirmation"), true);
 
 			// The device's push registration is kept per user (no pushes go out); the app's journal is kept nowhere.
 			Post("/push/addRegistrationId", c =>

@@ -21,6 +21,8 @@ namespace TelleTix.ServerStandIn
 			public int BL { get; set; }
 			public int TL { get; set; }
 			public DateTime RegistrationDate { get; set; }
+			/// <summary>A sign-in by password asks this user for a second factor.</summary>
+			public bool ConfirmLogin { get; set; }
 			public List<TalvoTorWebModelsPursesPurse> Purses { get; set; } = new List<TalvoTorWebModelsPursesPurse>();
 			public List<TalvoTorWebModelsPursesPseudoPurse> PseudoPurses { get; set; } = new List<TalvoTorWebModelsPursesPseudoPurse>();
 			public List<TalvoTorWebModelsCardsCard> Cards { get; set; } = new List<TalvoTorWebModelsCardsCard>();

@@ -102,12 +102,12 @@ namespace TelleTix.Tests
         public void Shared_text_is_sent_to_a_contact_through_the_chat()
         {
             app.GoHome();
-            Open("quaritro://share?text=see-you");
+            Open("quaritro://share?text=see%20you");
             app.Tap(SR.Share_Options_SendToContact);
             app.Tap("beta");
 
             Assert.True(Opens("TelleTix.ChatIndexType"));
-            Assert.True(Shows(": see-you"));
+            Assert.True(Shows(": see you"));
         }
 
         [Fact]
@@ -226,6 +226,112 @@ namespace TelleTix.Tests
             var beta = new IO.Swagger.Api.MessagesApi(app.Server.Config(ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2").Result));
             Assert.True(SpinWait.SpinUntil(() => new Api.Core.Requests.GetNewChatMessagesRequest("100000000001", 0).Execute(beta).Result
                 .Any(m => m.IsIncome && m.Text.EndsWith("100000000003")), 10000), app.Text);
+        }
+    
+
+        /// <summary>Back to alpha's account after a test that signed another one in.</summary>
+        private void BackToAlpha()
+        {
+            if (global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName != "100000000001")
+                app.OnUi(() => global::App.Core.Model.AppModel.Instance.SwitchUser("100000000001")).Wait();
+        }
+
+        [Fact]
+        public void The_web_login_signs_in_the_account_the_sign_in_site_knows()
+        {
+            app.GoHome();
+            // The device's browser is signed in to the sign-in site as gamma.
+            var site = ServerJobTests.SignIn(app.Server, "gamma", "gamma-pass-3").Result;
+            Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, ServerStandIn.Routes.SiteCookie + "=" + site);
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            app.Tap(SR.Login_Start_WmLoginBtn);
+            try
+            {
+                Assert.True(app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000003"), app.Text);
+                Assert.True(Shows("Z100000000031"), app.Text);
+            }
+            finally { BackToAlpha(); }
+        }
+
+        [Fact]
+        public void A_sign_in_that_asks_a_second_factor_signs_in_once_confirmed()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            app.Tap(SR.Login_Index_LoginPassword);
+            app.Type(1, "epsilon");
+            app.Type(2, "epsilon-pass-5");
+            app.Submit();
+            try
+            {
+                Assert.True(Opens("TelleTix.ViewModels.Login.LoginConfirmation") && Shows("Sign-in from a new device"), app.Text);
+                app.Submit();
+                Assert.True(app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000005"), app.Text);
+                Assert.True(Shows("Z100000000051"), app.Text);
+            }
+            finally { BackToAlpha(); }
+        }
+
+        [Fact]
+        public void The_login_start_logs_off_one_account_and_keeps_the_other()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+            app.Tap(SR.Login_Index_LoginPassword);
+            app.Type(1, "beta");
+            app.Type(2, "beta-pass-2");
+            app.Submit();
+            app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000002");
+            BackToAlpha();
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+
+            app.Tap("100000000002 | [ icon");
+            app.Tap(SR.Yes);
+            Assert.True(app.Until(() => !Screen.Read().ToString().Contains("100000000002")), app.Text);
+            Assert.True(Shows("100000000001 | [ icon"));
+            Assert.Equal("100000000001", global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName);
+        }
+
+        [Fact]
+        public void The_formal_passport_request_goes_through_its_steps_to_the_server()
+        {
+            app.GoHome();
+            Open("quaritro://formalpassport");
+            Assert.True(Opens("TelleTix.ViewModels.FormalPassport.Index"));
+            app.Type(1, "Alpha");
+            app.Type(2, "Alfred");
+            app.Type(4, "1990-05-01");
+            app.Submit();
+            app.Type(1, "Minsk");
+            app.Type(2, "Main street 1");
+            app.Type(3, "220000");
+            app.Submit();
+            Assert.True(Shows("3 of 3"));
+            app.Type(1, "MP1234567");
+            app.Type(2, "Minsk office");
+            app.Type(3, "1234567A123BC4");
+            app.Type(4, "2015-03-02");
+            app.Submit();
+
+            // The steps close once the request is sent.
+            Assert.True(Opens("TelleTix.ViewModels.Purses.Index"), app.Text);
+            var sent = app.Server.Store.FindUser("100000000001").FormalPassportRequest;
+            Assert.Equal(("Alpha", new System.DateTime(1990, 5, 1), "Minsk", 26, "1234567A123BC4", new System.DateTime(2015, 3, 2)),
+                (sent.LastName, sent.BirthDate.Date, sent.City, sent.PassportCountryId, sent.PersonalNumber, sent.PassportIssueDate.Date));
+        }
+
+        [Fact]
+        public void The_launcher_shortcut_opens_the_payments()
+        {
+            app.GoHome();
+
+            Assert.True(app.OnUi(() => Xamarin.Essentials.AppActions.Tap("quaritro:transfermenu")));
+            Assert.True(Opens("TelleTix.ViewModels.Transactions.PaymentsIndex"));
         }
     }
 }

@@ -285,7 +285,7 @@ namespace TelleTix.ViewModels
 			return Enabled && !_isSubmitting && CanBeSubmitted;
 		}
 
-		readonly SourceList<FormPart> _innerFields;
+		protected readonly SourceList<FormPart> _innerFields;
 
 		void FocusFirstInvalidField()
 		{

@@ -3,6 +3,8 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Api.Core.Exceptions;
+using App.Core.Settings;
+using TelleTix.Core.Ioc;
 using TelleTix.Core.Tracking;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -33,9 +35,15 @@ namespace TelleTix.Core.OAuth
         public const string Scope = "ru.dorvato.telletix:scopes/full";
 
         /// <summary>
+        /// The sign-in site: the API's base address where the client settings set one (as they
+        /// do for a server that serves both), else the site's own.
+        /// </summary>
+        public static string LoginUrl => Resolver.Resolve<ICommonClientSettings>().ApiUrl is { Length: > 0 } url ? url.TrimEnd('/') + "/" : "https://login.example/";
+
+        /// <summary>
         /// The token is appended to this URL as a path segment, so it must end with the slash.
         /// </summary>
-        private static readonly string OauthUrl = "https://login.example/oauth/api/v1/tokens/";
+        private static string OauthUrl => LoginUrl + "oauth/api/v1/tokens/";
 
         #endregion
 

@@ -207,7 +207,8 @@ namespace TelleTix.ViewModels.FormalPassport
         private void InsertField(FormPart f)
         {
             // Inserts just before the last field, so new fields go above whatever was added last.
-            AddField(f, Fields.Count - 1);
+            // The form's own list: the shown Fields are bound to it only once the data has loaded.
+            AddField(f, _innerFields.Count - 1);
         }
 
         protected override async Task SubmitAction()

@@ -20,8 +20,6 @@ namespace TelleTix.ViewModels.Login
     [RegisterViewAttribite(typeof(Views.Login.LoginPage))]
     public class LoginViewModel : DataViewModelBase
     {
-        private const string AuthorizeUrl = "https://login.example/oauth/authorize";
-
         private readonly AppModel _model;
         private readonly IOAuthApi _oauth;
         private readonly CodeVerifier _verifier = CodeVerifier.NewVerifier();
@@ -38,7 +36,7 @@ namespace TelleTix.ViewModels.Login
             var challenge = _verifier.Challenge(CodeChallengeMethod.S256);
             Source = new UrlWebViewSource
             {
-                Url = AuthorizeUrl
+                Url = OAuthApi.LoginUrl + "oauth/authorize"
                       + "?response_type=code"
                       + "&client_id=" + Uri.EscapeDataString(OAuthApi.Consumer)
                       + "&redirect_uri=" + Uri.EscapeDataString(OAuthApi.ReturnUri)

@@ -188,7 +188,8 @@ namespace TelleTix.ViewModels.QrCode
                         vm.Code.Value = data.Parameters.GetValue("c");
                     }, animated: false);
                 case "share":
-                    var shareText = data.Parameters.GetValue("text");
+                    // The share link's value is URL-encoded (AppSchemeHelper.GetShareLink).
+                    var shareText = System.Net.WebUtility.UrlDecode(data.Parameters.GetValue("text"));
                     if (!string.IsNullOrEmpty(shareText))
                         return Navigation.PushAsync<TelleTix.ViewModels.Share.Index>((vm, page) => vm.Text = shareText, animated: false);
                     var shareFile = data.Parameters.GetValue("file");

@@ -16,7 +16,9 @@ namespace App.Core.AppScheme
 				EventSource.InAppLink,
 				EventSource.Camera,
 				EventSource.DeepLink,
-				EventSource.Nfc
+				EventSource.Nfc,
+				// A launcher shortcut's link (QuaritroAppModel)
+				EventSource.Other
 			};
 		}
 
