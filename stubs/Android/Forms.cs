@@ -192,8 +192,6 @@ namespace Xamarin.Forms.Platform.Android
 				if (_started) application.MainPage?.SendAppearing();
 			};
 			Follow(application.MainPage);
-			// As the platform renders a page's views: a web view gets its renderer, which loads it.
-			application.DescendantAdded += (s, e) => { if (e.Element is Xamarin.Forms.WebView web) new WebViewRenderer(this).SetElement(web); };
 			// A modal page appears as it is pushed and disappears as it is popped.
 			application.ModalPushed += (s, e) => e.Modal.SendAppearing();
 			application.ModalPopped += (s, e) => e.Modal.SendDisappearing();
@@ -449,9 +447,10 @@ namespace Xamarin.Forms.Platform.Android
 	}
 
 	/// <summary>
-	/// A web view on this device: it loads its source's address over HTTP with the site's cookies,
-	/// tells Navigating before each address (a cancelled one is not loaded), follows a redirect as a
-	/// new navigation and tells Navigated once a page has come. Nothing is drawn.
+	/// A web view on this device: set on its element, it loads the source's address over HTTP with
+	/// the site's cookies, tells Navigating before each address (a cancelled one is not loaded),
+	/// follows a redirect as a new navigation and tells Navigated once a page has come. Nothing is
+	/// drawn.
 	/// </summary>
 	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>, IWebViewDelegate
 	{
@@ -464,13 +463,6 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			base.OnElementChanged(e);
 			e.NewElement?.Source?.Load(this);
-		}
-
-		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
-		{
-			base.OnElementPropertyChanged(sender, e);
-			if (e.PropertyName == WebView.SourceProperty.PropertyName)
-				Element.Source?.Load(this);
 		}
 
 		public void LoadHtml(string html, string baseUrl) => ((IWebViewController)Element).SendNavigated(

@@ -211,9 +211,9 @@ namespace TelleTix.DeviceStandIn
 					}
 					return;
 				case WebView web when web.Source is UrlWebViewSource page:
-					// The page a web view shows; a tap loads it, asking the app first as a platform web view does.
+					// The page a web view shows; a tap loads it as the platform's web view does (the app asked before each address, redirects followed).
 					Add($"[ web {page.Url} ]");
-					_taps.Add(("web " + page.Url, () => ((IWebViewController)web).SendNavigating(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, page, page.Url))));
+					_taps.Add(("web " + page.Url, () => new Xamarin.Forms.Platform.Android.WebViewRenderer(Forms.Context).SetElement(web)));
 					return;
 				case ListView list:
 					ReadList(list);

@@ -246,6 +246,7 @@ namespace TelleTix.Tests
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Users);
             app.Tap(SR.Login_Start_WmLoginBtn);
+            app.Tap("web " + app.Server.Url + "oauth/authorize?");
             try
             {
                 Assert.True(app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000003"), app.Text);
