@@ -222,13 +222,13 @@ namespace TelleTix.ServerStandIn
 			Get("/wmDebtCredits/credits/{wmid}/{type}", credits);
 			Get("/wmDebtCredits/credit/{id}", c => ((List<TalvoTorWebModelsWmDebtCredit>)credits(c)).FirstOrDefault(x => x.Id == c.Int("id")) ?? throw new Refusal(404, "No such loan"));
 			Get("/wmDebtCredits/creditPayments/{id}", c => new List<TalvoTorWebModelsWmDebtCreditPayment>());
-			// Credit lines: those the user opened to others (type Outgoing, OweMe) or others to the user (Income, IOwe); the other side is the correspondent
+			// Credit lines: those the user opened to others (type Outgoing, Lend, Invest, OweMe) or others to the user (the other types); the other side is the correspondent
 			Get("/wmDebtCreditLines/creditLines/{type}/{state}", c => c.Store.Debt.CreditLines
-				.Where(l => c.Int("type") == 1 ? l.Lender == c.User.Wmid : l.Borrower == c.User.Wmid)
+				.Where(l => LendSide(c) ? l.Lender == c.User.Wmid : l.Borrower == c.User.Wmid)
 				.Where(l => c.Int("state") < 0 || l.Line.State == c.Int("state"))
 				.Select(l => CreditLine(c, l)).ToList());
 			Get("/wmDebtCreditLines/creditLine/{wmid}/{type}", c => c.Store.Debt.CreditLines
-				.Where(l => c.Int("type") == 8 ? l.Lender == c.User.Wmid && l.Borrower == c["wmid"] : l.Lender == c["wmid"] && l.Borrower == c.User.Wmid)
+				.Where(l => LendSide(c) ? l.Lender == c.User.Wmid && l.Borrower == c["wmid"] : l.Lender == c["wmid"] && l.Borrower == c.User.Wmid)
 				.Select(l => CreditLine(c, l)).FirstOrDefault() ?? new TalvoTorWebModelsWmDebtCreditLine { IsOpened = false, CorrWmid = c["wmid"] });
 
 			// Requests for a loan: the user's own (type TenderCreate) or the others' open ones, a request by its id
@@ -313,9 +313,13 @@ namespace TelleTix.ServerStandIn
 		static TalvoTorWebModelsIndxBalanceModel Trader(Call c) =>
 			c.Store.Indx.Traders.GetValueOrDefault(c.User.Wmid) ?? throw new Refusal(403, "Not registered for trading");
 
+		/// <summary>Whether the credit operation type of the call names the lender's side (Outgoing, Lend, Invest, OweMe).</summary>
+		static bool LendSide(Call c) => new[] { 1, 3, 6, 8 }.Contains(c.Int("type"));
+
 		static TalvoTorWebModelsWmDebtCreditLine CreditLine(Call c, Store.CreditLine l)
 		{
 			var corr = c.Store.FindUser(l.Lender == c.User.Wmid ? l.Borrower : l.Lender);
+			l.Line.Type = l.Lender == c.User.Wmid ? TalvoTorWebModelsWmDebtCreditLine.TypeEnum.NUMBER_1 : TalvoTorWebModelsWmDebtCreditLine.TypeEnum.NUMBER_0;
 			l.Line.CorrWmid = corr?.Wmid;
 			l.Line.CorrNick = corr?.Nick;
 			return l.Line;

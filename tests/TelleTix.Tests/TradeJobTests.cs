@@ -266,5 +266,77 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLineLoans") && Screen.Read().ToString().Contains("33.00 WMZ")), _app.Text);
         }
+
+        /// <summary>The code the server sent alpha's phone last, to confirm a credit operation.</summary>
+        private string SmsCode() => _app.Server.Store.DebtOperations.LastOrDefault(o => o.Wmid == "100000000001")?.Code;
+
+        [Fact]
+        public void A_credit_line_opened_to_a_correspondent_with_the_sms_code_is_among_those_given()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Correspondents);
+            _app.Tap("gamma");
+            _app.Tap(SR.Correspondent_Details_TrustLimits);
+            _app.Tap(SR.WmDebt_CorrDebtLines_OpenCreditLine);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLines.Create") && Screen.Read().Tap("Z100000000011")), _app.Text);
+            _app.Type(2, "25");
+            _app.Type(3, "0.05");
+            _app.Tap("Every 30 days");
+            _app.Submit();
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLines.Confirm") && Screen.Read().Type(1, SmsCode())), _app.Text);
+            _app.Submit();
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLines.List") && Screen.Read().ToString().Contains("25.00 WMZ Open")), _app.Text);
+            Assert.Contains("gamma", _app.Text);
+        }
+
+        [Fact]
+        public void A_loan_asked_for_on_its_agreement_with_the_sms_code_is_among_my_requests()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Debt);
+            _app.Tap(SR.MainMenu_WmDebt_AskForALoan);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Create") && Screen.Read().Tap("Z100000000011")), _app.Text);
+            _app.Type(1, "100000000002");
+            _app.Type(2, "30");
+            _app.Type(3, "0.05");
+            _app.Tap(SR.WmDebt_Tender_Index_EndOfPeriod);
+            _app.Submit();
+            _app.Tap(SR.Alert_Confirm_Ok);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Confirm") && Screen.Read().Type(1, SmsCode())), _app.Text);
+            _app.Submit();
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tenders") && Screen.Read().ToString().Contains("30 WMZ - 0.05%")), _app.Text);
+        }
+
+        [Fact]
+        public void A_loan_taken_on_an_offer_with_the_sms_code_pays_the_purse_and_is_among_those_borrowed()
+        {
+            // The back office has given alpha a formal passport, which the lenders require.
+            var passport = _app.Server.Store.FindUser("100000000001").Passport;
+            passport.Passport = TalvoTorWebModelsPassportPassportModel.PassportEnum.NUMBER_110;
+            try
+            {
+                var before = Balance("Z100000000011");
+                _app.Tap(SR.BottomMenu_More);
+                _app.Tap(SR.MainMenu_Services);
+                _app.Tap(SR.MainMenu_Debt);
+                _app.Tap(SR.MainMenu_WmDebt_GetALoan);
+                _app.Tap("20 WMZ");
+                Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.AutomateLoan.Index") && Screen.Read().Tap("Z100000000011")), _app.Text);
+                _app.Submit();
+                _app.Tap(SR.Alert_Confirm_Ok);
+                Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.AutomateLoan.Confirm") && Screen.Read().Type(1, SmsCode())), _app.Text);
+                _app.Submit();
+
+                Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Credits") && Screen.Read().ToString().Contains("20.60")), _app.Text);
+                Assert.Equal(before + 20, Balance("Z100000000011"));
+            }
+            finally
+            {
+                passport.Passport = TalvoTorWebModelsPassportPassportModel.PassportEnum.NUMBER_100;
+            }
+        }
     }
 }
