@@ -338,5 +338,30 @@ namespace TelleTix.Tests
                 passport.Passport = TalvoTorWebModelsPassportPassportModel.PassportEnum.NUMBER_100;
             }
         }
+
+        [Fact]
+        public void The_credit_lines_taken_list_the_trust_limit_a_correspondent_opened()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Debt);
+            _app.Tap(SR.WmDebt_CreditLinesRoot_Title);
+            _app.Tap(SR.WmDebt_CreditLinesRoot_BorrowTitle);
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLines.CreditLinesRoot") && Screen.Read().ToString().Contains("150.00 WMZ Open")), _app.Text);
+            Assert.Contains("beta", _app.Text);
+        }
+
+        [Fact]
+        public void The_loan_requests_list_a_correspondent_s_request_and_open_it()
+        {
+            _app.Tap(SR.BottomMenu_More);
+            _app.Tap(SR.MainMenu_Services);
+            _app.Tap(SR.MainMenu_Debt);
+            _app.Tap(SR.MainMenu_WmDebt_Tenders);
+            _app.Tap("50 WMZ - 5%");
+
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Details") && Screen.Read().ToString().Contains("gamma")), _app.Text);
+        }
     }
 }

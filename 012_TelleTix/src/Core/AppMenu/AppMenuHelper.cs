@@ -188,7 +188,8 @@ namespace TelleTix.Core.AppMenu
         }
 
         /// <summary>
-        /// Loans open a submenu: the loans taken and given, getting a loan, asking for one.
+        /// Loans open a submenu: the loans taken and given, getting a loan, asking for one, the
+        /// credit lines and the requests for a loan made to the user.
         /// </summary>
         private static Task DebtMenu(ViewModelNavigation nav)
         {
@@ -198,6 +199,8 @@ namespace TelleTix.Core.AppMenu
                 t.InitialItems.Add(new ActionListItem<ViewModels.WmDebt.CreditsRoot>(SR.MainMenu_WmDebt_Loans) { ImagePath = ImageHelper.Actions.DebtCreditsIncome });
                 t.InitialItems.Add(new ActionListItem<ViewModels.WmDebt.AutomateLoan.AutomateTenders>(SR.MainMenu_WmDebt_GetALoan) { ImagePath = ImageHelper.Actions.Debt });
                 t.InitialItems.Add(new ActionListItem<ViewModels.WmDebt.Tender.Create>(SR.MainMenu_WmDebt_AskForALoan) { ImagePath = ImageHelper.Actions.DebtRequest });
+                t.InitialItems.Add(new ActionListItem<ViewModels.WmDebt.CreditLines.CreditLinesRoot>(SR.WmDebt_CreditLinesRoot_Title) { ImagePath = ImageHelper.Actions.DebtTrustLimitsIncome });
+                t.InitialItems.Add(new ActionListItem<ViewModels.WmDebt.Tenders>(SR.MainMenu_WmDebt_Tenders, v => v.Type = TalvoTor.Api.Core.WmDebt.CreditOperationTypes.To) { ImagePath = ImageHelper.Actions.DebtTenderIncomeRequests });
             }, false);
         }
 
