@@ -18,6 +18,7 @@ namespace TelleTix.DeviceStandIn
 		readonly StringBuilder _text = new StringBuilder();
 		readonly List<(string text, Action tap)> _taps = new List<(string, Action)>();
 		readonly List<Action<string>> _inputs = new List<Action<string>>();
+		readonly List<(string icon, Action tap)> _rowIcons = new List<(string, Action)>();
 		string _line;
 
 		/// <summary>What the app shows now: the main page's visible page, then the modal and popup pages over it.</summary>
@@ -158,6 +159,12 @@ namespace TelleTix.DeviceStandIn
 			{
 				// Nothing to read on it (a touch-effect or tappable view) but its icon.
 				var icon = IconText(new[] { element }.Concat(Descendants(element)).OfType<Image>().FirstOrDefault()?.Source);
+				if (_line != null)
+				{
+					// In a list row, it shows after the row's text (rows' icons read alike).
+					_rowIcons.Add((icon, press));
+					return;
+				}
 				Add($"[ {icon} ]");
 				_taps.Add((icon, press));
 			}
@@ -189,6 +196,11 @@ namespace TelleTix.DeviceStandIn
 				case SearchBar search:
 					Input(search, search.Placeholder, false);
 					return;
+				case DatePicker date:
+					// A date field: typing a date (yyyy-MM-dd) picks it.
+					_inputs.Add(x => date.Date = DateTime.Parse(x, System.Globalization.CultureInfo.InvariantCulture));
+					Add($"[{_inputs.Count}] date: {date.Date.ToString(date.Format)}");
+					return;
 				case Picker picker:
 					// A picker shows its choice; tapping it lists the items, one of which a tap picks.
 					Add($"< {picker.SelectedItem} > " + string.Join(" ", picker.Items.Select(i => $"({i})")));
@@ -199,9 +211,9 @@ namespace TelleTix.DeviceStandIn
 					}
 					return;
 				case WebView web when web.Source is UrlWebViewSource page:
-					// The page a web view shows; a tap loads it, asking the app first as a platform web view does.
+					// The page a web view shows; a tap loads it as the platform's web view does (the app asked before each address, redirects followed).
 					Add($"[ web {page.Url} ]");
-					_taps.Add(("web " + page.Url, () => ((IWebViewController)web).SendNavigating(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, page, page.Url))));
+					_taps.Add(("web " + page.Url, () => new Xamarin.Forms.Platform.Android.WebViewRenderer(Forms.Context).SetElement(web)));
 					return;
 				case ListView list:
 					ReadList(list);
@@ -310,6 +322,13 @@ namespace TelleTix.DeviceStandIn
 					Text(text, tap);
 					break;
 			}
+			foreach (var (icon, press) in _rowIcons)
+			{
+				// Tapped by the row's text with it: "text | [ icon ]".
+				_line += (_line.Length > 4 ? " | " : "") + $"[ {icon} ]";
+				_taps.Add((_line.Substring(4), press));
+			}
+			_rowIcons.Clear();
 			if (_line.Length > 4)
 				Add(_line);
 			_line = null;
