@@ -30,6 +30,15 @@ namespace TelleTix.Tests
 
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
 
+		/// <summary>Back in the app after a while, it may ask for its PIN before this screen shows again.</summary>
+		void BackAfterAWhile(string viewModel)
+		{
+			if (app.Until(() => Screen().Contains("[ ⌫  ]") || RunningApp.Shows(viewModel), 10) && Screen().Contains("[ ⌫  ]"))
+				foreach (var digit in "1357")
+					app.Tap(digit.ToString());
+			Assert.True(app.Until(() => RunningApp.Shows(viewModel)), app.Text);
+		}
+
 		[Fact]
 		public void Push_counters_show_on_the_menu_and_a_zero_total_clears_them()
 		{
@@ -102,7 +111,8 @@ namespace TelleTix.Tests
 				Assert.True(await RoomComesTo("accepted", beta, room));
 
 				Assert.True(app.Tap("video_call_reject"), app.Text);
-				Assert.True(app.Until(() => call.IsDestroyed && RunningApp.Shows("TelleTix.ViewModels.Purses.Index")), app.Text);
+				Assert.True(app.Until(() => call.IsDestroyed), app.Text);
+				BackAfterAWhile("TelleTix.ViewModels.Purses.Index");
 			}
 			finally
 			{
@@ -138,9 +148,7 @@ namespace TelleTix.Tests
 
 			// Online again while the app is away; it sends the queue when the user comes back.
 			app.OnUi(() => { app.Host.Pause(); app.Host.Resume(); return 0; });
-			if (app.Until(() => Screen().Contains("[ ⌫  ]") || RunningApp.Shows("TelleTix.ViewModels.Messages.Chat"), 10) && Screen().Contains("[ ⌫  ]"))
-				foreach (var digit in "1357")
-					app.Tap(digit.ToString());
+			BackAfterAWhile("TelleTix.ViewModels.Messages.Chat");
 			var beta = new MessagesApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2")));
 			var sent = false;
 			for (var end = DateTime.UtcNow.AddSeconds(20); !sent && DateTime.UtcNow < end; await Task.Delay(100))
