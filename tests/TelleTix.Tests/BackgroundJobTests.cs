@@ -55,6 +55,21 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => !Screen().Contains($"{SR.MainMenu_Chats} | 7") && !Screen().Contains($"{SR.MainMenu_Transactions} | 2"), 20), app.Text);
 		}
 
+		[Fact]
+		public async Task Push_a_transfer_push_refreshes_the_purses_home()
+		{
+			app.GoHome();
+			string Main() => Screen().Split('\n').First(l => l.Contains("Z100000000011 |"));
+			var before = app.OnUi(Main);
+			var wm = new WmTransactionApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2")));
+			var started = await new Api.Core.Requests.WmTransactionInitiateRequest(new IO.Swagger.Model.TalvoTorWebModelsWmTransactionInitiateTransactionModel(
+				Amount: 5m, ToPurse: "Z100000000011", FromPurse: "Z100000000021", Notes: "change")).Execute(wm);
+			await new Api.Core.Requests.WmTransactionCompleteRequest(started.OperationId).Execute(wm);
+
+			Push("{\"type\":602,\"data\":{}}");
+			Assert.True(app.Until(() => Main() != before, 20), app.Text);
+		}
+
 		/// <summary>Whether the room comes to this state, as the caller (beta, signed in with this token) reads it.</summary>
 		async Task<bool> RoomComesTo(string state, string token, string room)
 		{
