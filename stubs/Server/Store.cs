@@ -350,7 +350,7 @@ namespace TelleTix.ServerStandIn
 
 		public TalvoTorWebModelsNotificationsNotificationsModel Counters(User user) => new TalvoTorWebModelsNotificationsNotificationsModel
 		{
-			Messages = Messages.Count(m => m.To == user.Wmid && !m.Read),
+			MessagesV2 = Messages.Count(m => m.To == user.Wmid && !m.Read),
 			IncomingInvoices = Invoices.Count(b => b.Payer == user.Wmid && b.State == 0),
 			Notifications = user.Notifications.Count(n => n.IsNew),
 		};
