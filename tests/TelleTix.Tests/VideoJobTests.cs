@@ -49,5 +49,46 @@ namespace TelleTix.Tests
             Assert.True(app.Until(() => Call() == null), app.Text);
             Assert.Equal("rejected", await RoomState(app.Server, room));
         }
+
+        /// <summary>A site link tapped in the app (a chat message's, a notification's) opens its screen.</summary>
+        private static void Link(RunningApp app, string url) => app.OnUi(() => { NavigationHelper.OpenUri(url).Execute(null); return 0; });
+
+        [Fact]
+        public void Links_a_debt_site_link_to_a_loan_opens_the_loan()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            Link(app, "https://debt.example/credit/901");
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Loan") && app.Text.Contains("30.00 WMZ")), app.Text);
+        }
+
+        [Fact]
+        public void Links_a_debt_site_link_to_a_credit_line_opens_the_line()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            Link(app, "https://debt.example/creditline/100000000002");
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLine") && app.Text.Contains($"{SR.WmDebt_CreditLine_AmountMax} | 150.00 WMZ")), app.Text);
+        }
+
+        [Fact]
+        public void Links_a_payment_site_link_opens_the_provider_s_form_filled()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            Link(app, "https://telepay.example/contractor/501?account=79001234567");
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Pay") && app.Text.Contains("Demo Mobile") && app.Text.Contains("79001234567")), app.Text);
+        }
+
+        [Fact]
+        public void Events_an_unanswered_group_invitation_counts_on_the_side_menu_s_events()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            app.OnUi(() => ((FlyoutPage)Application.Current.MainPage).IsPresented = true);
+            var shown = app.Until(() => app.Text.Contains(SR.MainMenu_Events + " | 1"));
+            app.OnUi(() => ((FlyoutPage)Application.Current.MainPage).IsPresented = false);
+            Assert.True(shown, app.Text);
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace TelleTix.Core
 {
 	/// <summary>
 	/// Rewrites a payment site link "https://telepay.example/contractor/{id}[?field=value...]" into
-	/// the app's own payment link (its query fills the payment form) and raises it as an incoming
+	/// the app's own payment link "quaritro://telepay/payment/{id}" (its query fills the payment form) and raises it as an incoming
 	/// event, keeping the original source.
 	/// </summary>
 	public class TelepayContractorLinkHandler : LinkHandler
@@ -25,7 +25,7 @@ namespace TelleTix.Core
 			}
 
 			var query = m.Groups[2].Value;
-			var link = AppSchemeHelper.GetLink( AppSchemeTypes.Telepay ) + "?contractorId=" + m.Groups[1].Value + ( query.Length > 0 ? "&" + query : "" );
+			var link = AppSchemeHelper.GetLink( AppSchemeTypes.Telepay ) + "/payment/" + m.Groups[1].Value + ( query.Length > 0 ? "?" + query : "" );
 			AppModel.Instance.OnIncomingEvent( new UriIncomingEvent( new LinkData( link, data.Src ) ) );
 			return Task.FromResult( true );
 		}

@@ -87,7 +87,7 @@ namespace TelleTix.Core
 		{
 			var handler = Resolver.Resolve< global::App.Core.AppScheme.IAppLinkHelper >();
 			// Links no in-app handler takes are passed to the device to open externally.
-			if( !await handler.OpenInApp( new global::App.Core.AppScheme.LinkData( data, global::App.Core.IncomingEvents.EventSource.External ) ).ConfigureAwait( true ) )
+			if( !await handler.OpenInApp( new global::App.Core.AppScheme.LinkData( data, global::App.Core.IncomingEvents.EventSource.InAppLink ) ).ConfigureAwait( true ) )
 			{
 				_device.OpenUri( data );
 			}
