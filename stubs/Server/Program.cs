@@ -67,6 +67,8 @@ namespace TelleTix.ServerStandIn
 			var store = Store.Load(seed);
 			builder.Services.AddSingleton(store);
 			var app = builder.Build();
+			app.UseWebSockets();
+			app.Map("/socket.io", signal => signal.Run(ctx => Signal.Serve(ctx, store)));
 			app.Run(ctx => Answer(ctx, store, app.Logger));
 			app.StartAsync().GetAwaiter().GetResult();
 			return app;

@@ -1,5 +1,6 @@
 // Stands in for the back end's routes of links, background work and the real-time channel: the
-// counters of the user's unanswered event notifications (ICaldeTorApi GetNotificationStats).
+// token of the signal channel (INotificationsApi GetWmSignalToken) and the counters of the
+// user's unanswered event notifications (ICaldeTorApi GetNotificationStats).
 using TalvoTor.Api.Core.CaldeTor;
 
 namespace TelleTix.ServerStandIn
@@ -8,6 +9,13 @@ namespace TelleTix.ServerStandIn
 	{
 		static partial void Links()
 		{
+			// The token the app opens the signal channel (Signal.cs) with
+			Get("/notifications/wmSignalToken", c =>
+			{
+				var token = System.Guid.NewGuid().ToString("N");
+				c.Store.SignalTokens[token] = c.User.Wmid;
+				return token;
+			});
 			Get("/caldetor/notifications/stats", c =>
 			{
 				var open = c.Store.OpenEventNotifications(c.User);

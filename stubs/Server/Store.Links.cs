@@ -12,6 +12,9 @@ namespace TelleTix.ServerStandIn
 		public Dictionary<string, List<TalvoTorWebModelsCaldeTorNotificationViewModel>> EventNotifications { get; set; } =
 			new Dictionary<string, List<TalvoTorWebModelsCaldeTorNotificationViewModel>>();
 
+		/// <summary>The signal channel's tokens the API gave out, with the WMID each names.</summary>
+		public Dictionary<string, string> SignalTokens { get; } = new Dictionary<string, string>();
+
 		/// <summary>The kinds of the user's event notifications not answered yet.</summary>
 		public List<AggregatedType> OpenEventNotifications(User user) =>
 			(EventNotifications.TryGetValue(user.Wmid, out var all) ? all : new List<TalvoTorWebModelsCaldeTorNotificationViewModel>())

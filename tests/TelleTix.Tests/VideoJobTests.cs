@@ -6,6 +6,7 @@ using Api.Core.Requests.WmVideo;
 using IO.Swagger.Api;
 using Resx;
 using TalvoTor.Api.Requests.Login;
+using TalvoTor.Api.Requests.Notifications;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
 using Xamarin.Forms;
@@ -47,6 +48,9 @@ namespace TelleTix.Tests
             // The round red button ends the call.
             Assert.True(app.Tap("video_call_reject"), app.Text);
             Assert.True(app.Until(() => Call() == null), app.Text);
+            // The room is rejected on the server once the screen has closed.
+            for (var end = DateTime.UtcNow.AddSeconds(10); await RoomState(app.Server, room) != "rejected" && DateTime.UtcNow < end;)
+                await Task.Delay(100);
             Assert.Equal("rejected", await RoomState(app.Server, room));
         }
 
@@ -89,6 +93,43 @@ namespace TelleTix.Tests
             var shown = app.Until(() => app.Text.Contains(SR.MainMenu_Events + " | 1"));
             app.OnUi(() => ((FlyoutPage)Application.Current.MainPage).IsPresented = false);
             Assert.True(shown, app.Text);
+        }
+
+        [Fact]
+        public async Task Signal_typing_in_a_chat_shows_on_the_other_side_both_ways()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            var token = await new GetWmSignalrTokenRequest().Execute(new NotificationsApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2"))));
+            var beta = new SocketIOClient.SocketIO(app.Server.Url, new SocketIOClient.SocketIOOptions
+            {
+                Query = new[] { new KeyValuePair<string, string>("token", token) },
+                Transport = SocketIOClient.Transport.TransportProtocol.WebSocket,
+            });
+            var alphaTypes = new TaskCompletionSource<string>();
+            beta.On("startTyping", r => alphaTypes.TrySetResult(r.ToString()));
+            await beta.ConnectAsync();
+
+            app.Tap(SR.MainMenu_Chats);
+            app.Tap("beta");
+            // Beta types until the chat's channel is up and its header says so (the header's detail line).
+            var shown = false;
+            for (var end = DateTime.UtcNow.AddSeconds(30); !shown && DateTime.UtcNow < end;)
+            {
+                await beta.EmitAsync("startTyping", "{\"wmid\":\"100000000001\"}");
+                shown = app.Until(() => (RunningApp.Visible().BindingContext as TelleTix.ViewModels.Messages.Chat)?.TitleViewDetails == SR.Chat_Typing, 1);
+            }
+            Assert.True(shown, app.Text);
+
+            // Alpha types, key by key.
+            app.Type(1, "h");
+            app.Type(1, "he");
+            Assert.True(alphaTypes.Task.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Contains("100000000001", alphaTypes.Task.Result);
+            app.Type(1, "");
+            await beta.EmitAsync("stopTyping", "{\"wmid\":\"100000000001\"}");
+            await beta.DisconnectAsync();
+            beta.Dispose();
         }
     }
 }

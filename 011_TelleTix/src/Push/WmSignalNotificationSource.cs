@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Threading.Tasks;
 using App.Core.DevicePlatform;
+using App.Core.Settings;
 using Newtonsoft.Json.Linq;
 using SocketIOClient;
 using SocketIOClient.Transport;
@@ -21,7 +22,8 @@ namespace TelleTix.Push
     public class WmSignalNotificationSource
     {
         /// <summary>
-        /// Address of the signal server.
+        /// Address of the signal server; an API address set in the client settings serves the
+        /// channel too.
         /// </summary>
         public static string ServerUrl { get; set; } = "https://signal.example/";
 
@@ -68,7 +70,8 @@ namespace TelleTix.Push
             {
                 var token = await _user.WmSignal.Get().ConfigureAwait(false);
                 var factory = Resolver.IsRegistered<IClientWebSocketFactory>() ? Resolver.Resolve<IClientWebSocketFactory>() : null;
-                var client = new SocketIO(ServerUrl, new SocketIOOptions
+                var apiUrl = Resolver.Resolve<ICommonClientSettings>().ApiUrl;
+                var client = new SocketIO(string.IsNullOrEmpty(apiUrl) ? ServerUrl : apiUrl, new SocketIOOptions
                 {
                     Query = new[] { new KeyValuePair<string, string>("token", token) },
                     Transport = factory == null || factory.SupportsWs() ? TransportProtocol.WebSocket : TransportProtocol.Polling,
