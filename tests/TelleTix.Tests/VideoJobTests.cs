@@ -131,5 +131,30 @@ namespace TelleTix.Tests
             await beta.DisconnectAsync();
             beta.Dispose();
         }
+
+        [Fact]
+        public void CheckIn_a_contact_s_location_request_push_is_uploaded_as_a_check_point()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            // The tree has no screen that turns event check-in on (only its texts): set as that screen would.
+            var settings = Resolver.Resolve<TelleTix.Core.Settings.QuaritroClientSettings>();
+            app.OnUi(() => settings.EnableEventCheckInWmids = new[] { "100000000001" });
+            try
+            {
+                new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(new Dictionary<string, string>
+                {
+                    ["user"] = "100000000001", ["count"] = "1", ["title"] = "beta", ["text"] = "Where are you?",
+                    ["jsonData"] = "{\"type\":616,\"data\":{\"Kind\":0,\"RefId\":77,\"Message\":\"Where are you?\",\"Sender\":\"100000000002\",\"SenderNick\":\"beta\"}}",
+                }));
+
+                Assert.True(app.Until(() => app.Server.Store.FindUser("100000000001").CheckPoints.Any(p => (int)p.Type == 21 && p.ReferenceId == 77)));
+                Assert.NotNull(app.Server.Store.FindUser("100000000001").CheckInSettings);
+            }
+            finally
+            {
+                app.OnUi(() => settings.EnableEventCheckInWmids = new string[0]);
+            }
+        }
     }
 }
