@@ -6,6 +6,7 @@ using Api.Core.Requests.WmVideo;
 using IO.Swagger.Api;
 using Resx;
 using TalvoTor.Api.Requests.Login;
+using TalvoTor.Api.Requests.Notifications;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
 using Xamarin.Forms;
@@ -47,7 +48,113 @@ namespace TelleTix.Tests
             // The round red button ends the call.
             Assert.True(app.Tap("video_call_reject"), app.Text);
             Assert.True(app.Until(() => Call() == null), app.Text);
+            // The room is rejected on the server once the screen has closed.
+            for (var end = DateTime.UtcNow.AddSeconds(10); await RoomState(app.Server, room) != "rejected" && DateTime.UtcNow < end;)
+                await Task.Delay(100);
             Assert.Equal("rejected", await RoomState(app.Server, room));
+        }
+
+        /// <summary>A site link tapped in the app (a chat message's, a notification's) opens its screen.</summary>
+        private static void Link(RunningApp app, string url) => app.OnUi(() => { NavigationHelper.OpenUri(url).Execute(null); return 0; });
+
+        [Fact]
+        public void Links_a_debt_site_link_to_a_loan_opens_the_loan()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            Link(app, "https://debt.example/credit/901");
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Loan") && app.Text.Contains("30.00 WMZ")), app.Text);
+        }
+
+        [Fact]
+        public void Links_a_debt_site_link_to_a_credit_line_opens_the_line()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            Link(app, "https://debt.example/creditline/100000000002");
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLine") && app.Text.Contains($"{SR.WmDebt_CreditLine_AmountMax} | 150.00 WMZ")), app.Text);
+        }
+
+        [Fact]
+        public void Links_a_payment_site_link_opens_the_provider_s_form_filled()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            Link(app, "https://telepay.example/contractor/501?account=79001234567");
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Pay") && app.Text.Contains("Demo Mobile") && app.Text.Contains("79001234567")), app.Text);
+        }
+
+        [Fact]
+        public void Events_an_unanswered_group_invitation_counts_on_the_side_menu_s_events()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            app.OnUi(() => ((FlyoutPage)Application.Current.MainPage).IsPresented = true);
+            var shown = app.Until(() => app.Text.Contains(SR.MainMenu_Events + " | 1"));
+            app.OnUi(() => ((FlyoutPage)Application.Current.MainPage).IsPresented = false);
+            Assert.True(shown, app.Text);
+        }
+
+        [Fact]
+        public async Task Signal_typing_in_a_chat_shows_on_the_other_side_both_ways()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            var token = await new GetWmSignalrTokenRequest().Execute(new NotificationsApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2"))));
+            var beta = new SocketIOClient.SocketIO(app.Server.Url, new SocketIOClient.SocketIOOptions
+            {
+                Query = new[] { new KeyValuePair<string, string>("token", token) },
+                Transport = SocketIOClient.Transport.TransportProtocol.WebSocket,
+            });
+            var alphaTypes = new TaskCompletionSource<string>();
+            beta.On("startTyping", r => alphaTypes.TrySetResult(r.ToString()));
+            await beta.ConnectAsync();
+
+            app.Tap(SR.MainMenu_Chats);
+            app.Tap("beta");
+            // Beta types until the chat's channel is up and its header says so (the header's detail line).
+            var shown = false;
+            for (var end = DateTime.UtcNow.AddSeconds(30); !shown && DateTime.UtcNow < end;)
+            {
+                await beta.EmitAsync("startTyping", "{\"wmid\":\"100000000001\"}");
+                shown = app.Until(() => (RunningApp.Visible().BindingContext as TelleTix.ViewModels.Messages.Chat)?.TitleViewDetails == SR.Chat_Typing, 1);
+            }
+            Assert.True(shown, app.Text);
+
+            // Alpha types, key by key.
+            app.Type(1, "h");
+            app.Type(1, "he");
+            Assert.True(alphaTypes.Task.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Contains("100000000001", alphaTypes.Task.Result);
+            app.Type(1, "");
+            await beta.EmitAsync("stopTyping", "{\"wmid\":\"100000000001\"}");
+            await beta.DisconnectAsync();
+            beta.Dispose();
+        }
+
+        [Fact]
+        public void CheckIn_a_contact_s_location_request_push_is_uploaded_as_a_check_point()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            // The tree has no screen that turns event check-in on (only its texts): set as that screen would.
+            var settings = Resolver.Resolve<TelleTix.Core.Settings.QuaritroClientSettings>();
+            app.OnUi(() => settings.EnableEventCheckInWmids = new[] { "100000000001" });
+            try
+            {
+                new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(new Dictionary<string, string>
+                {
+                    ["user"] = "100000000001", ["count"] = "1", ["title"] = "beta", ["text"] = "Where are you?",
+                    ["jsonData"] = "{\"type\":616,\"data\":{\"Kind\":0,\"RefId\":77,\"Message\":\"Where are you?\",\"Sender\":\"100000000002\",\"SenderNick\":\"beta\"}}",
+                }));
+
+                Assert.True(app.Until(() => app.Server.Store.FindUser("100000000001").CheckPoints.Any(p => (int)p.Type == 21 && p.ReferenceId == 77)));
+                Assert.NotNull(app.Server.Store.FindUser("100000000001").CheckInSettings);
+            }
+            finally
+            {
+                app.OnUi(() => settings.EnableEventCheckInWmids = new string[0]);
+            }
         }
     }
 }
