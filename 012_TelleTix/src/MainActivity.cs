@@ -32,6 +32,7 @@ namespace TelleTix
     [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "quaritro")]
     [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "telepay")]
     [IntentFilter(new[] { Intent.ActionSend }, Categories = new[] { Intent.CategoryDefault }, DataMimeType = "text/plain")]
+    [IntentFilter(new[] { Intent.ActionSend }, Categories = new[] { Intent.CategoryDefault }, DataMimeType = "*/*")]
     [IntentFilter(new[] { AppWidgetManager.ActionAppwidgetConfigure })]
     public class MainActivity : AppMainActivity
     {
@@ -102,6 +103,14 @@ namespace TelleTix
                     if (!string.IsNullOrEmpty(text))
                     {
                         AppModel.Instance.OnIncomingEvent(new ShareIncomingEvent(text));
+                    }
+                    // A shared file comes as a link the content resolver opens.
+                    else if (intent.GetParcelableExtra(Intent.ExtraStream) is Android.Net.Uri file)
+                    {
+                        var data = new System.IO.MemoryStream();
+                        await ContentResolver.OpenInputStream(file).CopyToAsync(data);
+                        data.Position = 0;
+                        AppModel.Instance.OnIncomingEvent(new FileShareIncomingEvent(new[] { new FileShareIncomingEvent.FileData(data) { Name = file.LastPathSegment, Size = data.Length } }));
                     }
                     return;
                 }

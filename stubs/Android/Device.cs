@@ -97,10 +97,12 @@ namespace Android.Content
 {
 	using Android.Database;
 
-	/// <summary>The content providers of this device; the contacts provider holds no rows.</summary>
+	/// <summary>The content providers of this device: the contacts provider holds no rows; file links open the file.</summary>
 	public class ContentResolver : Java.Lang.Object
 	{
 		internal static readonly ContentResolver Instance = new ContentResolver();
+
+		public System.IO.Stream OpenInputStream(Android.Net.Uri uri) => System.IO.File.OpenRead(new System.Uri(uri.ToString()).LocalPath);
 
 		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
 			=> new RowCursor(projection ?? new string[0], new List<object[]>());

@@ -240,6 +240,7 @@ namespace Android.Net
 		Uri(string value) { _value = value; }
 		public static Uri Parse(string uriString) => new Uri(uriString);
 		public string Scheme => _value.IndexOf(':') is var i && i > 0 ? _value.Substring(0, i) : null;
+		public string LastPathSegment => System.Uri.UnescapeDataString(_value.Split('?', '#')[0].TrimEnd('/').Split('/')[^1]);
 		public override string ToString() => _value;
 		public int DescribeContents() => 0;
 		public void WriteToParcel(Android.OS.Parcel dest, Android.OS.ParcelableWriteFlags flags) { }

@@ -93,15 +93,19 @@ namespace TelleTix.ServerStandIn
 				ctx.Response.StatusCode = 404;
 				return;
 			}
+			// A form (the files service's upload) is read as a form, any other body as the app's model.
+			var form = ctx.Request.HasFormContentType ? await ctx.Request.ReadFormAsync() : null;
 			var body = new MemoryStream();
 			await ctx.Request.Body.CopyToAsync(body);
-			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options);
+			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options) { Form = form };
 			object result;
 			try
 			{
 				lock (store)
 				{
-					call.Session = store.SessionOfToken(ctx.Request.Headers.Authorization.ToString().Split(' ').Last());
+					// The API's calls carry the token; the files service's carry it as their session cookie.
+					var auth = ctx.Request.Headers.Authorization.ToString();
+					call.Session = store.SessionOfToken(auth.Length > 0 ? auth.Split(' ').Last() : ctx.Request.Cookies["session_id"]);
 					call.User = store.FindUser(call.Session?.Wmid);
 					if (call.Session != null)
 						call.Session.LastActive = DateTime.UtcNow;
@@ -120,6 +124,12 @@ namespace TelleTix.ServerStandIn
 			}
 			if (result == null)
 				return;
+			if (result is Newtonsoft.Json.Linq.JToken json)
+			{
+				ctx.Response.ContentType = "application/json";
+				await ctx.Response.WriteAsync(json.ToString());
+				return;
+			}
 			ctx.Response.ContentType = MimeType;
 			var bytes = MessagePackSerializer.Serialize(result.GetType(), result, Options);
 			await ctx.Response.Body.WriteAsync(bytes, 0, bytes.Length);
@@ -165,6 +175,8 @@ namespace TelleTix.ServerStandIn
 		public Store Store { get; }
 		public Store.User User { get; set; }
 		public Store.Session Session { get; set; }
+		/// <summary>The form posted, when the body is one.</summary>
+		public IFormCollection Form { get; set; }
 
 		/// <summary>
 		/// A value of the path, else of the query; null when neither has it.

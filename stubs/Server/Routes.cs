@@ -18,6 +18,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Trade();
 		static partial void Talk();
 		static partial void Video();
+		static partial void Files();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -641,6 +642,7 @@ namespace TelleTix.ServerStandIn
 			Trade();
 			Talk();
 			Video();
+			Files();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>

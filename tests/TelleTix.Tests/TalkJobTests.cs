@@ -191,6 +191,52 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => app.Server.Store.FindUser(Alpha).PushRegIds.Any(x => x.RegId == "fcm-token-1")));
 		}
 
+		[Fact]
+		public void Files_by_contacts_lists_beta_whose_files_open()
+		{
+			// The screen names contacts from the correspondent list the start caches a few seconds after sign-in.
+			Assert.True(app.Until(() => ((TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser).Correspondents.Data != null));
+			Menu(SR.MainMenu_Files);
+			app.Tap(SR.Files_Index_ByContacts);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.ContactsViewModel")), app.Text);
+			app.Tap("beta");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.ContactsRoot") && Screen().Contains("tickets.pdf")), app.Text);
+		}
+
+		/// <summary>Another app shares a file with the app (a send intent with the file's link).</summary>
+		void Share(string name)
+		{
+			var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+			System.IO.File.WriteAllText(path, "Lunch 12.50");
+			app.OnUi(() => { app.Host.Open(new Android.Content.Intent(Android.Content.Intent.ActionSend).PutExtra(Android.Content.Intent.ExtraStream, Android.Net.Uri.Parse("file://" + path))); return 0; });
+		}
+
+		[Fact]
+		public async Task Files_a_file_shared_into_the_app_is_uploaded_to_the_chosen_folder()
+		{
+			app.GoHome();
+			Share("lunch.txt");
+			app.Tap(SR.Share_Options_UploadToFiles);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.SelectFolderViewModel")), app.Text);
+			app.Submit();
+
+			var files = new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
+			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30).Execute(files)).Content.Any(x => x.Name == "lunch.txt" && x.Size == 11)));
+		}
+
+		[Fact]
+		public async Task Events_a_comment_link_opens_the_discussion_with_the_comment()
+		{
+			app.GoHome();
+			var beta = new CaldeTorApi(app.Server.Config(await SignIn("beta", "beta-pass-2")));
+			var post = await new CreateEventRequest(new IO.Swagger.Model.TalvoTorWebModelsCaldeTorCreateEventModel("Who brings the map?")).Execute(beta);
+			var comment = await new CreateDiscussionCommentRequest(post.Id, new IO.Swagger.Model.TalvoTorWebModelsCaldeTorCreateDiscussionCommentModel("I will bring it")).Execute(beta);
+
+			app.Host.Open($"quaritro://events?eventId={post.Id}&commentId={comment.Id}");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("I will bring it")), app.Text);
+			Assert.Contains("Who brings the map?", app.Text);
+		}
+
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
 	}
 }

@@ -28,7 +28,7 @@ namespace TelleTix.Extensions
         public static Task<UploadResult> UploadForEvents(this IFileUploader uploader, string fileName, Stream data, long size)
         {
             return uploader.UploadSingleFileWithProgess(fileName, data, size,
-                "https://files.uploads.example/fast_upload", null);
+                TelleTix.Core.Http.WmFilesSessionSource.WmFilesShareFileUrlTemplate, null);
         }
 
 		/// <summary>
@@ -36,14 +36,14 @@ namespace TelleTix.Extensions
 		/// </summary>
 		public static Task<UploadResult> UploadForSending(this IFileUploader uploader, string fileName, Stream data, long size, string desc)
         {
-	        var url = $"https://files.uploads.example/fast_upload?t={DateTimeOffset.Now.ToUnixTimeSeconds()}";
+	        var url = string.Format(TelleTix.Core.Http.WmFilesSessionSource.WmFilesSendFileUrlTemplate, DateTimeOffset.Now.ToUnixTimeSeconds());
 			return uploader.UploadSingleFileWithProgess(fileName, data, size, url, desc);
         }
 
 		public static Task<UploadResult> UploadToFolder(this IFileUploader uploader, string folder,
 		                                                string fileName, Stream data, long size, string desc = null)
         {
-	        var url = $"https://files.uploads.example/fast_upload?parent_id={folder}";
+	        var url = string.Format(TelleTix.Core.Http.WmFilesSessionSource.WmFilesUploadUrlTemplate, folder);
             return uploader.UploadSingleFileWithProgess(fileName, data, size, url, desc);
         }
 

@@ -10,6 +10,8 @@ using App.Utils.Extensions;
 using TelleTix.Core.Logging;
 using TelleTix.Extensions;
 using TelleTix.Core.Model;
+using TelleTix.Core.Ioc;
+using App.Core.Settings;
 
 namespace TelleTix.Core.Http
 {
@@ -23,13 +25,17 @@ namespace TelleTix.Core.Http
 		/// </summary>
 		private static readonly Dictionary<string, FilesSession> Sessions = new Dictionary<string, FilesSession>();
 
-		public const string WmFilesUrl = "https://files.keeper.example";
+		/// <summary>
+		/// The files host: the API's base address when the settings set one (as the API client
+		/// takes it), else the service's own host.
+		/// </summary>
+		public static string WmFilesUrl => Resolver.Resolve<ICommonClientSettings>().ApiUrl is { Length: > 0 } api ? api.TrimEnd('/') : "https://files.keeper.example";
 		public const string DownloadRuUrl = "https://download.keeper.example";
-		public const string WmFilesUploadUrlTemplate = "https://files.keeper.example/fast_upload?parent_id={0}";
-		public const string WmFilesSendFileUrlTemplate = "https://files.keeper.example/fast_upload?t={0}";
-		public const string WmFilesSendFileUrlTemplateNoPreview = "https://files.keeper.example/fast_upload?t={0}&preprocess=false";
-		public const string WmFilesShareFileUrlTemplate = "https://files.keeper.example/fast_upload";
-		public const string WmFilesSessionCheckUrl = "https://files.keeper.example/account.json";
+		public static string WmFilesUploadUrlTemplate => WmFilesUrl + "/fast_upload?parent_id={0}";
+		public static string WmFilesSendFileUrlTemplate => WmFilesUrl + "/fast_upload?t={0}";
+		public static string WmFilesSendFileUrlTemplateNoPreview => WmFilesUrl + "/fast_upload?t={0}&preprocess=false";
+		public static string WmFilesShareFileUrlTemplate => WmFilesUrl + "/fast_upload";
+		public static string WmFilesSessionCheckUrl => WmFilesUrl + "/account.json";
 		public const string WmFilesCookieName = "session_id";
 
 		/// <summary>

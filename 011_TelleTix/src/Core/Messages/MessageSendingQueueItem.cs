@@ -235,7 +235,7 @@ namespace TelleTix.Core.Messages
                 // The Unix time in the query string differs on each call, for example
                 // t=1700000000.
                 var t = DateTimeOffset.Now.ToUnixTimeSeconds();
-                var uri = string.Format("https://files.example/fast_upload?t={0}", t);
+                var uri = string.Format(TelleTix.Core.Http.WmFilesSessionSource.WmFilesSendFileUrlTemplate, t);
 
                 var srcFilePath = GetStoredFilePath();
                 // The cached copy can vanish, for instance after Cleanup; that is reported as a

@@ -64,7 +64,7 @@ namespace TelleTix.Core.Location
 				var uploader = Resolver.Resolve<IFileUploader>();
 				// When waitPreview is false, the upload query adds preprocess=false. The t
 				// parameter gets the current Unix time in seconds.
-				var fuser = waitPreview ? "https://files.example/fast_upload?t={0}" : "https://files.example/fast_upload?t={0}&preprocess=false";
+				var fuser = waitPreview ? TelleTix.Core.Http.WmFilesSessionSource.WmFilesSendFileUrlTemplate : TelleTix.Core.Http.WmFilesSessionSource.WmFilesSendFileUrlTemplateNoPreview;
 				var url = string.Format(fuser,
 					DateTimeOffset.Now.ToUnixTimeSeconds());
 				// Popups are closed before the camera opens, and this await keeps the captured

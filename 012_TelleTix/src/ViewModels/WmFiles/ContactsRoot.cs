@@ -87,7 +87,7 @@ namespace TelleTix.ViewModels.WmFiles
             {
                 // The current Unix time in seconds is appended as the t query value, so each
                 // upload request gets a fresh URL.
-                var file_url = $"https://storage.example/fast_upload?t={System.DateTimeOffset.Now.ToUnixTimeSeconds()}";
+                var file_url = string.Format(TelleTix.Core.Http.WmFilesSessionSource.WmFilesSendFileUrlTemplate, System.DateTimeOffset.Now.ToUnixTimeSeconds());
                 var res = await _downloader.PickAndUploadFile(file_url, true).ConfigureAwait(true);
 
                 // Null or an empty result means nothing was picked or uploaded, so nothing is sent

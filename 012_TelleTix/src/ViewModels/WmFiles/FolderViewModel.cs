@@ -134,7 +134,7 @@ namespace TelleTix.ViewModels.WmFiles
 
 		private async Task Upload()
 		{
-			var res = await _uploader.PickAndUploadFile($"https://files.uploads.example/fast_upload?parent_id={FolderId}", true).ConfigureAwait(true);
+			var res = await _uploader.PickAndUploadFile(string.Format(TelleTix.Core.Http.WmFilesSessionSource.WmFilesUploadUrlTemplate, FolderId), true).ConfigureAwait(true);
 			if (res?.Count > 0)
 			{
 				Dialogs.Toast(Resx.SR.Files_Index_FilesUploaded, 2000);

@@ -98,7 +98,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
                                              // A Unix-seconds timestamp is added to the query
                                              // string. For example, t=1700000000, which changes
                                              // every second.
-                                             var fullStreamUrl = string.Format("https://files.filehost.example/fast_upload?t={0}", DateTimeOffset.Now.ToUnixTimeSeconds());
+                                             var fullStreamUrl = string.Format(global::TelleTix.Core.Http.WmFilesSessionSource.WmFilesSendFileUrlTemplate, DateTimeOffset.Now.ToUnixTimeSeconds());
 
                                              // ConfigureAwait(true) keeps the continuation on the
                                              // captured context, so the toast below is raised from
