@@ -274,11 +274,14 @@ namespace Xamarin.Essentials
 		public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(File.OpenRead(FullPath));
 	}
 
-	/// <summary>The user picks nothing on this device: picking ends as a cancel does.</summary>
+	/// <summary>The user picks the files of this device put in Picks (one pick each); with none there, picking ends as a cancel does.</summary>
 	public static class FilePicker
 	{
-		public static Task<FileResult> PickAsync(PickOptions options = null) => Task.FromResult<FileResult>(null);
-		public static Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => Task.FromResult<IEnumerable<FileResult>>(null);
+		public static readonly System.Collections.Concurrent.ConcurrentQueue<string[]> Picks = new System.Collections.Concurrent.ConcurrentQueue<string[]>();
+
+		public static async Task<FileResult> PickAsync(PickOptions options = null) => (await PickMultipleAsync(options))?.FirstOrDefault();
+		public static Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null)
+			=> Task.FromResult(Picks.TryDequeue(out var paths) ? paths.Select(x => new FileResult(x)) : null);
 	}
 	/// <summary>Shares through a send intent the host sees in Application.StartedIntents.</summary>
 	public static class Share

@@ -203,13 +203,20 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.ContactsRoot") && Screen().Contains("tickets.pdf")), app.Text);
 		}
 
-		/// <summary>Another app shares a file with the app (a send intent with the file's link).</summary>
-		void Share(string name)
+		/// <summary>A file on the device (11 bytes).</summary>
+		static string DeviceFile(string name)
 		{
 			var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
 			System.IO.File.WriteAllText(path, "Lunch 12.50");
-			app.OnUi(() => { app.Host.Open(new Android.Content.Intent(Android.Content.Intent.ActionSend).PutExtra(Android.Content.Intent.ExtraStream, Android.Net.Uri.Parse("file://" + path))); return 0; });
+			return path;
 		}
+
+		/// <summary>Another app shares a file with the app (a send intent with the file's link).</summary>
+		void Share(string name) => app.OnUi(() =>
+		{
+			app.Host.Open(new Android.Content.Intent(Android.Content.Intent.ActionSend).PutExtra(Android.Content.Intent.ExtraStream, Android.Net.Uri.Parse("file://" + DeviceFile(name))));
+			return 0;
+		});
 
 		[Fact]
 		public async Task Files_a_file_shared_into_the_app_is_uploaded_to_the_chosen_folder()
@@ -218,10 +225,16 @@ namespace TelleTix.Tests
 			Share("lunch.txt");
 			app.Tap(SR.Share_Options_UploadToFiles);
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.SelectFolderViewModel")), app.Text);
+			app.Tap(SR.Files_Index_Create);
+			app.Type(2, "Trips");
+			app.Tap("OK");
+			app.Tap("Trips");
+			Assert.True(app.Until(() => Screen().Contains("== Trips ==")), app.Text);
 			app.Submit();
 
 			var files = new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
-			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30).Execute(files)).Content.Any(x => x.Name == "lunch.txt" && x.Size == 11)));
+			var trips = (await new GetFolderRequest(1, 30).Execute(files)).Content.Single(x => x.Name == "Trips");
+			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = trips.Id }.Execute(files)).Content.Any(x => x.Name == "lunch.txt" && x.Size == 11)));
 		}
 
 		[Fact]
@@ -235,6 +248,40 @@ namespace TelleTix.Tests
 			app.Host.Open($"quaritro://events?eventId={post.Id}&commentId={comment.Id}");
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("I will bring it")), app.Text);
 			Assert.Contains("Who brings the map?", app.Text);
+		}
+
+		[Fact]
+		public async Task Files_a_file_shared_into_the_app_is_sent_to_a_contact_through_the_chat()
+		{
+			app.GoHome();
+			Share("plan.txt");
+			app.Tap(SR.Share_Options_SendToContact);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.ShareFile")), app.Text);
+			app.Tap("gamma");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")), app.Text);
+			app.Type(2, "our plan");
+			app.Tap("Send");
+
+			var gamma = new WmFilesApi(app.Server.Config(await SignIn("gamma", "gamma-pass-3")));
+			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "plan.txt" && x.Sender.Wmid == Alpha)));
+		}
+
+		[Fact]
+		public async Task Files_a_file_picked_on_the_device_is_uploaded_into_the_open_folder()
+		{
+			Xamarin.Essentials.FilePicker.Picks.Enqueue(new[] { DeviceFile("taxi.txt") });
+			Menu(SR.MainMenu_Files);
+			app.Tap(SR.Files_Index_Personal);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FolderViewModel")));
+			app.Tap(SR.Files_Index_Upload);
+			app.Type(2, "taxi to the airport");
+			app.Tap("Send");
+
+			Assert.True(app.Until(() => Screen().Contains("taxi.txt")), app.Text);
+			var root = await new GetFolderRequest(1, 30).Execute(new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
+			Assert.Contains(root.Content, x => x.Name == "taxi.txt" && x.Size == 11 && x.Description == "taxi to the airport");
+			// The toast saying so closes by itself (the back button leaves it, and would close the app behind it).
+			Assert.True(app.Until(() => app.OnUi(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count == 0)));
 		}
 
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
