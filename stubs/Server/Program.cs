@@ -93,11 +93,11 @@ namespace TelleTix.ServerStandIn
 				ctx.Response.StatusCode = 404;
 				return;
 			}
-			// A form (the files service's upload) is read as a form, any other body as the app's model.
-			var form = ctx.Request.HasFormContentType ? await ctx.Request.ReadFormAsync() : null;
+			// A multipart form (the files service's upload) is read as a form, any other body as it came.
+			var form = ctx.Request.ContentType?.StartsWith("multipart/form-data") == true ? await ctx.Request.ReadFormAsync() : null;
 			var body = new MemoryStream();
 			await ctx.Request.Body.CopyToAsync(body);
-			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options) { Form = form };
+			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options) { Request = ctx.Request, Multipart = form };
 			object result;
 			try
 			{
@@ -124,10 +124,10 @@ namespace TelleTix.ServerStandIn
 			}
 			if (result == null)
 				return;
-			if (result is Newtonsoft.Json.Linq.JToken json)
+			// The sign-in site's answers (a redirect, JSON) are not the API's wire format.
+			if (result is IResult web)
 			{
-				ctx.Response.ContentType = "application/json";
-				await ctx.Response.WriteAsync(json.ToString());
+				await web.ExecuteAsync(ctx);
 				return;
 			}
 			ctx.Response.ContentType = MimeType;
@@ -173,10 +173,12 @@ namespace TelleTix.ServerStandIn
 		}
 
 		public Store Store { get; }
+		/// <summary>The HTTP request (its cookies, for the sign-in site).</summary>
+		public HttpRequest Request { get; set; }
 		public Store.User User { get; set; }
 		public Store.Session Session { get; set; }
-		/// <summary>The form posted, when the body is one.</summary>
-		public IFormCollection Form { get; set; }
+		/// <summary>The multipart form posted, when the body is one.</summary>
+		public IFormCollection Multipart { get; set; }
 
 		/// <summary>
 		/// A value of the path, else of the query; null when neither has it.
@@ -200,5 +202,9 @@ namespace TelleTix.ServerStandIn
 		public Guid Guid(string name) => System.Guid.TryParse(this[name], out var v) ? v : System.Guid.Empty;
 
 		public T Body<T>() => MessagePackSerializer.Deserialize<T>(_body, _options);
+
+		/// <summary>A form-encoded body's fields (the sign-in site's token requests).</summary>
+		public Dictionary<string, Microsoft.Extensions.Primitives.StringValues> Form() =>
+			Microsoft.AspNetCore.WebUtilities.QueryHelpers.ParseQuery(System.Text.Encoding.UTF8.GetString(_body));
 	}
 }

@@ -4,6 +4,7 @@
 // listed, for files uploaded to be sent).
 using System;
 using IO.Swagger.Model;
+using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json.Linq;
 
 namespace TelleTix.ServerStandIn
@@ -16,23 +17,23 @@ namespace TelleTix.ServerStandIn
 			Get("/wmFiles/sessionId", c => c.Session.Token);
 			Post("/fast_upload", c =>
 			{
-				var file = c.Form?.Files["file"] ?? throw new Refusal(400, "No file");
+				var file = c.Multipart?.Files["file"] ?? throw new Refusal(400, "No file");
 				var parent = c["parent_id"];
 				var f = new TalvoTorWebModelsWmFilesFolderContentModel
 				{
 					Id = c.Store.NextId().ToString("x8"), Name = file.FileName, Size = (int)file.Length, ContentType = "application/octet-stream",
-					Description = c.Form["file[description]"], ParentId = parent == null ? "uploads" : parent == "" ? "root" : parent,
+					Description = c.Multipart["file[description]"], ParentId = parent == null ? "uploads" : parent == "" ? "root" : parent,
 					UserId = c.User.Wmid, Created = DateTime.UtcNow,
 				};
 				c.User.Files.Add(f);
-				return new JObject
+				return Results.Text(new JObject
 				{
 					["object"] = new JObject
 					{
 						["id"] = f.Id, ["name"] = f.Name, ["size"] = f.Size, ["content_type"] = f.ContentType, ["description"] = f.Description,
 						["parent_id"] = f.ParentId, ["user_id"] = f.UserId, ["created_at"] = f.Created, ["is_dir"] = false,
 					},
-				};
+				}.ToString(), "application/json");
 			});
 		}
 	}
