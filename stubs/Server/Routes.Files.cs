@@ -1,7 +1,8 @@
-// Stands in for the files service's own routes: the files session the app asks the API for, and the
-// upload (a multipart form with the session cookie, answered in the files service's JSON) that
-// adds the file to the folder named by parent_id (the personal root when empty; "uploads", not
-// listed, for files uploaded to be sent).
+// Stands in for the files routes the jobs of the files screens add: the files session the app asks
+// the API for (and the files service checks), files sent to a contact, and the files service's
+// upload (a multipart form with the session cookie, answered in its JSON) that adds the file to the
+// folder named by parent_id (the personal root when empty; "uploads", not listed, for files
+// uploaded to be sent).
 using System;
 using IO.Swagger.Model;
 using Microsoft.AspNetCore.Http;
@@ -15,6 +16,9 @@ namespace TelleTix.ServerStandIn
 		{
 			// The files session is the signed-in session itself.
 			Get("/wmFiles/sessionId", c => c.Session.Token);
+			Post("/wmFiles/sendFiles/{wmid}", c => { c.Body<TalvoTorWebModelsWmFilesSendFilesModel>().Ids.ForEach(id => SendFile(c, id, c["wmid"])); return null; });
+			// The session check of the files service
+			Get("/account.json", c => c.User.Wmid);
 			Post("/fast_upload", c =>
 			{
 				var file = c.Multipart?.Files["file"] ?? throw new Refusal(400, "No file");

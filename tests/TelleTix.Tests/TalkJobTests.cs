@@ -192,7 +192,7 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
-		public void Files_by_contacts_lists_beta_whose_files_open()
+		public async Task Files_by_contacts_lists_beta_whose_files_open_and_a_file_picked_there_is_sent_to_beta()
 		{
 			// The screen names contacts from the correspondent list the start caches a few seconds after sign-in.
 			Assert.True(app.Until(() => ((TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser).Correspondents.Data != null));
@@ -201,6 +201,15 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.ContactsViewModel")), app.Text);
 			app.Tap("beta");
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.ContactsRoot") && Screen().Contains("tickets.pdf")), app.Text);
+			Xamarin.Essentials.FilePicker.Picks.Enqueue(new[] { DeviceFile("route.txt") });
+			app.Tap(SR.Files_Index_Upload);
+			app.Tap("Send");
+
+			Assert.True(app.Until(() => Screen().Contains("route.txt")), app.Text);
+			var beta = new WmFilesApi(app.Server.Config(await SignIn("beta", "beta-pass-2")));
+			Assert.Contains((await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(beta)).Content, x => x.Name == "route.txt" && x.Sender.Wmid == Alpha);
+			// The toast saying so closes by itself (the back button leaves it, and would close the app behind it).
+			Assert.True(app.Until(() => app.OnUi(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count == 0)));
 		}
 
 		/// <summary>A file on the device (11 bytes).</summary>
