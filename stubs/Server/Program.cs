@@ -95,15 +95,19 @@ namespace TelleTix.ServerStandIn
 				ctx.Response.StatusCode = 404;
 				return;
 			}
+			// A multipart form (the files service's upload) is read as a form, any other body as it came.
+			var form = ctx.Request.ContentType?.StartsWith("multipart/form-data") == true ? await ctx.Request.ReadFormAsync() : null;
 			var body = new MemoryStream();
 			await ctx.Request.Body.CopyToAsync(body);
-			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options) { Request = ctx.Request };
+			var call = new Call(store, match, ctx.Request.Query, body.ToArray(), Options) { Request = ctx.Request, Multipart = form };
 			object result;
 			try
 			{
 				lock (store)
 				{
-					call.Session = store.SessionOfToken(ctx.Request.Headers.Authorization.ToString().Split(' ').Last());
+					// The API's calls carry the token; the files service's carry it as their session cookie.
+					var auth = ctx.Request.Headers.Authorization.ToString();
+					call.Session = store.SessionOfToken(auth.Length > 0 ? auth.Split(' ').Last() : ctx.Request.Cookies["session_id"]);
 					call.User = store.FindUser(call.Session?.Wmid);
 					if (call.Session != null)
 						call.Session.LastActive = DateTime.UtcNow;
@@ -175,6 +179,8 @@ namespace TelleTix.ServerStandIn
 		public HttpRequest Request { get; set; }
 		public Store.User User { get; set; }
 		public Store.Session Session { get; set; }
+		/// <summary>The multipart form posted, when the body is one.</summary>
+		public IFormCollection Multipart { get; set; }
 
 		/// <summary>
 		/// A value of the path, else of the query; null when neither has it.

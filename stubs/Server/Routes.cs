@@ -20,6 +20,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Video();
 		static partial void Links();
 		static partial void Credit();
+		static partial void Files();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -653,6 +654,7 @@ namespace TelleTix.ServerStandIn
 			Video();
 			Links();
 			Credit();
+			Files();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>
