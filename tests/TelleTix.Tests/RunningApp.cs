@@ -102,7 +102,8 @@ namespace TelleTix.Tests
         {
             Until(() =>
             {
-                if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0 || Android.App.Dialog.Showing.Count > 0
+                // A toast closes by itself, and the app's back passes it by (AppMainActivity.SendBackPressed).
+                if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Any(p => !(p is TelleTix.Core.Popup.ToastPage)) || Android.App.Dialog.Showing.Count > 0
                     || Application.Current.MainPage.Navigation.ModalStack.Count > 0 || Visible()?.Navigation.NavigationStack.Count > 1)
                 {
                     Host.Back();
