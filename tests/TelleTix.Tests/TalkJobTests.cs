@@ -179,6 +179,10 @@ namespace TelleTix.Tests
 			app.OnUi(() => { NavigationHelper.OpenUri("https://shop.example/cart").Execute(null); return 0; });
 
 			Assert.True(app.Until(() => Android.App.Application.StartedIntents.Any(x => x.Data?.ToString().StartsWith("https://shop.example/cart?token=") == true)));
+
+			// A details row's link (OpenWithAuth) goes the same way.
+			app.OnUi(() => { new TelleTix.Controls.Models.DetailsFields.UriDetailsField("Site", "shop", "https://shop.example/deal").NavigateCommand.Execute(null); return 0; });
+			Assert.True(app.Until(() => Android.App.Application.StartedIntents.Any(x => x.Data?.ToString().StartsWith("https://shop.example/deal?token=") == true)));
 		}
 
 		[Fact]

@@ -24,7 +24,8 @@ namespace TelleTix.Core
 				EventSource.Camera,
 				EventSource.DeepLink,
 				EventSource.Nfc,
-				EventSource.External
+				EventSource.External,
+				EventSource.BuiltIn
 			};
 		}
 
