@@ -21,6 +21,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Contacts();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -589,8 +590,9 @@ namespace TelleTix.ServerStandIn
 				if (c.Store.FindUser(m.Wmid) == null)
 					throw new Refusal(404, "No such WMID");
 				var msg = new Store.Message { Id = c.Store.NextId(), From = c.User.Wmid, To = m.Wmid, Text = m.Message, Date = DateTime.UtcNow };
+				Quote(c, msg, m);
 				c.Store.Messages.Add(msg);
-				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
+				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, Subject = msg.Subject, IsEditable = true };
 			});
 			Put("/messages/edit/{id}", c =>
 			{
@@ -655,6 +657,7 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Contacts();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>

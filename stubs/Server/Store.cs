@@ -89,6 +89,7 @@ namespace TelleTix.ServerStandIn
 			public string From { get; set; }
 			public string To { get; set; }
 			public string Text { get; set; }
+			public string Subject { get; set; }
 			public DateTime Date { get; set; }
 			public bool Read { get; set; }
 		}
@@ -336,9 +337,11 @@ namespace TelleTix.ServerStandIn
 				SentDate = m.Date,
 				Text = m.Text,
 				HtmlUnsafeText = m.Text,
+				Subject = m.Subject,
+				IsAuth = m.Subject == AuthRequestSubject,
 				IsIncome = income,
 				IsNew = income && !m.Read,
-				IsActive = true,
+				IsActive = !Answered.Contains(m.Id),
 				IsEditable = !income,
 			};
 		}

@@ -35,6 +35,7 @@ namespace TelleTix.ViewModels
 			_model = model;
 			_user = user;
 			Title = SR.Messages_Recent_Title;
+			UpdateType = UpdateTimes.UpdateTimesIds.Recent;
 			SearchCommand = new Command(Search);
 			_markAllReadToolbarItem = new ToolbarItem
 			{

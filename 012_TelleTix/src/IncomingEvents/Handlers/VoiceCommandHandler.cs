@@ -29,7 +29,7 @@ namespace TelleTix.IncomingEvents.Handlers
         {
             // A null Uri becomes a null string here, and the empty check below turns it into a
             // no-op.
-            string uri = e.Uri?.AbsoluteUri;
+            string uri = System.Net.WebUtility.UrlDecode(e.Uri?.Query);
 
             if (!string.IsNullOrEmpty(uri))
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -5,6 +6,7 @@ using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Settings;
 using App.Utils;
+using DynamicData.Binding;
 using Resx;
 using TelleTix.Core;
 using TelleTix.Core.Dialogs;
@@ -35,6 +37,8 @@ namespace TelleTix.ViewModels.Correspondents
 			SearchPlaceholder = SR.Messages_AddChat_SearchPlaceholder;
 			GroupingEnabled = cs.GroupCorrespondents != ListGrouping.None;
 			Groups = new ReadOnlyObservableCollection<CorrGroup>(_groups);
+			UpdateType = 20;
+			RegisterSubscriptions(Items.ObserveCollectionChanges().Subscribe(_ => BuildGroups(Items.ToList())));
 
 			var toggle = new ToolbarItem { Order = ToolbarItemOrder.Secondary };
 			toggle.Command = new Command(() =>
@@ -72,14 +76,20 @@ namespace TelleTix.ViewModels.Correspondents
 		}
 
 		/// <summary>
-		/// Each row gets its menu; the groups are built again: a correspondent in no group goes
-		/// to the first one.
+		/// Each row gets its menu.
 		/// </summary>
 		protected override void OnCorrespondentsLoaded(List<CorrListItem> items)
 		{
 			foreach (var item in items)
 				AddActions(item);
+		}
 
+		/// <summary>
+		/// The groups are built again from the rows the search leaves: a row in no group goes to
+		/// the first one.
+		/// </summary>
+		private void BuildGroups(List<CorrListItem> items)
+		{
 			var groups = User.CorrespondentGroups.Items;
 			var rest = items.Where(x => groups.All(g => g.Wmids?.Contains(x.Wmid) != true)).ToList();
 			var built = groups.Select((g, i) =>

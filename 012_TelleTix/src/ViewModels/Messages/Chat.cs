@@ -243,18 +243,18 @@ namespace TelleTix.ViewModels.Messages
                 lst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationRequest, Actions.SendLocation, async () =>
                 {
                     List<DetailsListItemBase> subLst = new List<DetailsListItemBase>();
-                    subLst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationOnlyRequest, Actions.SendLocation, async () =>
+                    subLst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationOnlyRequest, Actions.SendLocation, new ApiCallCommand(async () =>
                     {
                         await _history.RequestLocation(LocationRequestType.None).ConfigureAwait(false);
-                    }));
-                    subLst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationRequestWithPhoto, Actions.SendLocationWithPhoto, async () =>
+                    })));
+                    subLst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationRequestWithPhoto, Actions.SendLocationWithPhoto, new ApiCallCommand(async () =>
                     {
                         await _history.RequestLocation(LocationRequestType.PhotoRequest).ConfigureAwait(false);
-                    }));
-                    subLst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationRequestWithVideo, Actions.SendLocationWithVideo, async () =>
+                    })));
+                    subLst.Add(new ActionListItem(Resx.SR.Chat_AttachmentType_LocationRequestWithVideo, Actions.SendLocationWithVideo, new ApiCallCommand(async () =>
                     {
                         await _history.RequestLocation(LocationRequestType.VideoRequest).ConfigureAwait(false);
-                    }));
+                    })));
                     await pd.BottomActionSheet(subLst, Resx.SR.Chat_AttachmentType_LocationRequestSubmenuTitle).ConfigureAwait(false);
                 }));
                 lst.Add(new ActionListItem<OutgoingInvoices.Create>(Resx.SR.Correspondent_Details_Send_Invoice, (t, p) =>
