@@ -1,7 +1,7 @@
 // Stands in for the TelleTix back end: a Kestrel program on 127.0.0.1 that answers the paths and
 // methods the app's API classes call. Bodies go both ways in the app's wire format (MessagePack
 // with LZ4, through the resolvers the app registers); the state lives in memory (Store), seeded
-// from seed.json. Unknown paths answer 404 and are logged.
+// from seed.json. Unknown paths answer 404 with a message naming them, and are logged.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -91,8 +91,12 @@ namespace TelleTix.ServerStandIn
 			var route = Table.FirstOrDefault(r => r.Verb == ctx.Request.Method && (match = r.Path.Match(path)).Success);
 			if (route.Handler == null)
 			{
+				// Refused like any other call: the app's alert shows the body's message.
 				log.LogWarning("No route for {Verb} {Path}", ctx.Request.Method, path);
 				ctx.Response.StatusCode = 404;
+				ctx.Response.ContentType = MimeType;
+				var refusal = MessagePackSerializer.Serialize(new Dictionary<string, string> { ["Message"] = $"No route for {ctx.Request.Method} {path}" }, Options);
+				await ctx.Response.Body.WriteAsync(refusal, 0, refusal.Length);
 				return;
 			}
 			// A multipart form (the files service's upload) is read as a form, any other body as it came.

@@ -182,7 +182,7 @@ namespace TelleTix.ViewModels.Correspondents
 			}));
 
 			_isCorr = corr != null;
-			var permissions = permissionsData.Permissions;
+			var permissions = (UserPermissions)permissionsData.Permissions;
 			_allowMessages.Value = permissions.HasFlag(UserPermissions.Messages) || AddPermissions.HasFlag(UserPermissions.Messages);
 			_allowInvoices.Value = permissions.HasFlag(UserPermissions.Invoices) || AddPermissions.HasFlag(UserPermissions.Invoices);
 			_allowTransactions.Value = permissions.HasFlag(UserPermissions.Transactions) || AddPermissions.HasFlag(UserPermissions.Transactions);

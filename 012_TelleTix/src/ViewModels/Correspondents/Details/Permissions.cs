@@ -174,7 +174,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
             // Permissions is a flags value, so each switch checks one bit. For example, a value
             // holding Messages and Invoices turns on those two switches and leaves Transactions
             // off.
-            var perm = res.Permissions;
+            var perm = (UserPermissions)res.Permissions;
             _confirmationEnabled.Value = res.TransactionConfirmationRequired;
             _allowMessages.Value = perm.HasFlag(UserPermissions.Messages);
             _allowInvoices.Value = perm.HasFlag(UserPermissions.Invoices);
@@ -182,7 +182,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
 
             // The values from GetPermissions fill the "your permissions" section, and the
             // authorizations fill the correspondent's section.
-            var corrAuthPerm = authRes.Permissions;
+            var corrAuthPerm = (UserPermissions)authRes.Permissions;
             _corrAllowMessages.Value = corrAuthPerm.HasFlag(UserPermissions.Messages);
             _corrAllowInvoices.Value = corrAuthPerm.HasFlag(UserPermissions.Invoices);
             _corrAllowTransactions.Value = corrAuthPerm.HasFlag(UserPermissions.Transactions);

@@ -229,7 +229,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
             // Add autorization action for correspondents
             var corrAuth = corrauthQuery.Result;
 
-            var permissions = corrAuth.Permissions;
+            var permissions = (UserPermissions)corrAuth.Permissions;
 
             // Offer the authorization-request action when the contact is not in the correspondent
             // list, or when its permissions lack AllowOthersToAuthorizeMe. Either condition alone

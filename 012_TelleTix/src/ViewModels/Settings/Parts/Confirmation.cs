@@ -54,9 +54,9 @@ namespace TelleTix.ViewModels.Settings.Parts
             var settingsTask = _user.Execute<TalvoTorWebModelsSettingsSettingsModel, ISettingsApi>(new GetSettingsRequest());
             await Task.WhenAll(settingsTask).ConfigureAwait(true);
             var settings = settingsTask.Result;
-            _sms.Value = settings.EnabledConfirmationMethods.HasFlag(ConfirmationMethods.Sms);
+            _sms.Value = ((ConfirmationMethods)settings.EnabledConfirmationMethods).HasFlag(ConfirmationMethods.Sms);
             // The switch is on when either PinCode or ResponseCode is enabled.
-            var e = settings.EnabledConfirmationMethods.HasFlag(ConfirmationMethods.PinCode) || settings.EnabledConfirmationMethods.HasFlag(ConfirmationMethods.ResponseCode);
+            var e = ((ConfirmationMethods)settings.EnabledConfirmationMethods).HasFlag(ConfirmationMethods.PinCode) || ((ConfirmationMethods)settings.EnabledConfirmationMethods).HasFlag(ConfirmationMethods.ResponseCode);
             _enum.Value = e;
             // The identifier is appended to the label only when the server returns a non-blank
             // value.

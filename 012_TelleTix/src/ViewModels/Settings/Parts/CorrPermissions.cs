@@ -65,7 +65,7 @@ namespace TelleTix.ViewModels.Settings.Parts
 			await Task.WhenAll(settingsTask).ConfigureAwait(true);
 
 			// The flags describe what users who are not correspondents may send.
-			var corrRequestPermissions = settingsTask.Result.NotCorrespondentPermissions;
+			var corrRequestPermissions = (UserPermissions)settingsTask.Result.NotCorrespondentPermissions;
 
 			_allowMessages.Value = corrRequestPermissions.HasFlag(UserPermissions.Messages);
 			_allowInvoices.Value = corrRequestPermissions.HasFlag(UserPermissions.NotifyPaymentInvoice);
