@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Api.Core.Requests;
+using IO.Swagger.Api;
+using IO.Swagger.Model;
+using Resx;
+using Xamarin.Forms;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+	/// <summary>The jobs of contacts, the contact card, chats and their requests, driven in the running app (signed in as alpha).</summary>
+	[Collection("Resolver")]
+	public class ContactJobTests
+	{
+		const string Alpha = "100000000001";
+		readonly RunningApp app = RunningApp.Instance;
+
+		bool Shows(string text) => app.Until(() => Screen().Contains(text));
+
+		static string Screen() => DeviceStandIn.Screen.Read().ToString();
+
+		void Open(string link) => app.OnUi(() => { app.Host.Open(link); return 0; });
+
+		async Task<MessagesApi> Messages(string login, string password) => new MessagesApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, login, password)));
+
+		/// <summary>What the user of login has in the chat with alpha (through the app's request classes).</summary>
+		async Task<List<TalvoTorWebModelsMessagesMessage>> ChatWithAlpha(string login, string password) =>
+			await new GetNewChatMessagesRequest(Alpha, 0).Execute(await Messages(login, password));
+
+		/// <summary>The switch on screen labelled this (the first one), as the user flips or reads it.</summary>
+		Switch SwitchOf(string label) => app.OnUi(() => Tree(RunningApp.Visible()).OfType<Switch>()
+			.FirstOrDefault(s => (s.BindingContext as Controls.Models.FormFields.SwitchField)?.Label == label));
+
+		static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat((e is ListView l ? ((ITemplatedItemsView<Cell>)l).TemplatedItems.Cast<Element>()
+			: ((IElementController)e).LogicalChildren).SelectMany(Tree));
+
+		void Card(string search)
+		{
+			app.GoHome();
+			Open("quaritro://contacts");
+			app.Type(1, search);
+			app.Tap(search);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
+		}
+
+		[Fact]
+		public void The_grouped_contacts_list_keeps_what_the_search_finds_and_shows_a_new_group_at_once()
+		{
+			app.GoHome();
+			Open("quaritro://contacts");
+			Assert.True(Shows("General") && Shows("beta | 100000000002"));
+			app.Type(1, "gam");
+			Assert.True(app.Until(() => Screen().Contains("gamma | 100000000003") && !Screen().Contains("beta |")), app.Text);
+			app.Tap(SR.Correspondents_List_AddCorrGroup);
+			app.Type(1, "Neighbours");
+			app.Submit();
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.ListViewModel") && Screen().Contains("Neighbours")), app.Text);
+		}
+
+		[Fact]
+		public async Task The_contact_card_shows_the_money_between_them_and_the_links_of_the_chat()
+		{
+			await new TalvoTor.Api.Requests.Message.CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel(Alpha, "The route: https://maps.example/route/7"))
+				.Execute(await Messages("beta", "beta-pass-2"));
+			Card("beta");
+
+			Assert.True(Shows(SR.Correspondent_Details_FinancialRelations) && Shows("WMZ") && Shows("maps.example"), app.Text);
+			app.Tap(SR.Correspondent_Details_History_Links);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.LinksViewModel") && Screen().Contains("https://maps.example/route/7")), app.Text);
+		}
+
+		[Fact]
+		public void The_contact_card_offers_the_contacts_both_have()
+		{
+			Card("gamma");
+			app.Tap(SR.Correspondent_Details_CommonCorrs);
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CommonCorrespondents.CommonCorrsModel") && Screen().Contains("beta | 100000000002")), app.Text);
+		}
+
+		[Fact]
+		public async Task A_typed_wmid_is_added_to_the_contacts_with_the_nick_given()
+		{
+			Card("100000000005");
+			app.Tap(SR.Correspondent_Details_AddToCorrespondents);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit")), app.Text);
+			app.Type(1, "Eps");
+			app.Submit();
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex") && Screen().Contains("== Eps ==")), app.Text);
+			var corrs = await new GetCorrespondentsRequest().Execute(new CorrespondentsApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "alpha", "alpha-pass-1"))));
+			Assert.Contains(corrs, x => x.Wmid == "100000000005" && x.Nick == "Eps");
+		}
+
+		[Fact]
+		public void A_permission_switched_on_in_edit_shows_in_the_contacts_permissions()
+		{
+			Card("beta");
+			app.Tap(SR.Correspondent_Details_Permissions_Title);
+			app.Tap(SR.Correspondent_Details_Edit);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit") && SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices)?.IsEnabled == true), app.Text);
+			var on = app.OnUi(() => SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices).IsToggled = !SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices).IsToggled);
+			app.Submit();
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
+
+			app.Tap(SR.Correspondent_Details_Permissions_Title);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Details.Permissions") && SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices)?.IsToggled == on), app.Text);
+		}
+
+		[Fact]
+		public async Task An_authorization_request_from_the_card_is_a_message_in_the_receivers_chat()
+		{
+			Card("gamma");
+			app.Tap(SR.Correspondent_Details_Send_AuthorizationRequest);
+			app.Submit();
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Details")), app.Text);
+			Assert.Contains(await ChatWithAlpha("gamma", "gamma-pass-3"), m => m.IsIncome && m.IsAuth && m.IsActive);
+		}
+
+		[Fact]
+		public async Task An_authorization_request_accepted_in_the_chat_adds_its_sender_and_is_answered()
+		{
+			await new SendAuthRequestRequest(Alpha, Api.Portable.Core.AuthorizationRequestIncludeData.None).Execute(new AuthRequestsApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "+79990000004", "delta-pass-4"))));
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("delta");
+			app.Tap(SR.Chat_Accept);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit")), app.Text);
+			app.Submit();
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
+			Assert.True(await Eventually(async () => !(await ChatWithAlpha("+79990000004", "delta-pass-4")).Single(m => m.IsAuth).IsActive));
+			Assert.Contains(app.Server.Store.FindUser(Alpha).Correspondents.Keys, w => w == "100000000004");
+		}
+
+		static async Task<bool> Eventually(Func<Task<bool>> done)
+		{
+			for (var end = DateTime.UtcNow.AddSeconds(30); DateTime.UtcNow < end; await Task.Delay(100))
+				if (await done())
+					return true;
+			return false;
+		}
+
+		[Fact]
+		public void Recent_chats_show_the_message_just_sent()
+		{
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("beta");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")));
+			app.Type(1, "the last word");
+			app.Tap("send_message");
+			Assert.True(Shows("the last word | "));
+			app.OnUi(() => app.Host.Back());
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Index") && Screen().Contains("beta | Me: the last word")), app.Text);
+		}
+
+		[Fact]
+		public async Task A_quoted_message_reaches_the_correspondent_with_its_quote()
+		{
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("beta");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")));
+			app.Type(1, "Table for two");
+			app.Tap("send_message");
+			// A long press on the sent message offers Quote.
+			Assert.True(app.Until(() => Quote("Table for two")), app.Text);
+			app.Type(1, "at eight");
+			app.Tap("send_message");
+
+			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2"))
+				.Any(m => m.HtmlUnsafeText.StartsWith("<q>Table for two</q>") && m.HtmlUnsafeText.EndsWith("at eight") && m.Subject?.StartsWith("quaritro:quote?id=") == true)));
+		}
+
+		/// <summary>Runs the Quote action of the sent message with this text, once it has its id.</summary>
+		static bool Quote(string text)
+		{
+			var item = (RunningApp.Visible().BindingContext as ViewModels.Messages.Chat)?.Items.OfType<ViewModels.Messages.SimpleChatMessage>().FirstOrDefault(x => x.Text == text && x.Item.Id > 0);
+			item?.GetContextActions().First(x => x.Text == SR.Chat_Quote).Command.Execute(null);
+			return item != null;
+		}
+
+		[Fact]
+		public async Task A_location_request_reaches_the_correspondent_and_a_refused_one_shows_why()
+		{
+			void Request()
+			{
+				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")), app.Text);
+				app.Tap("buttons_attach");
+				app.Tap(SR.Chat_AttachmentType_LocationRequest);
+				app.Tap(SR.Chat_AttachmentType_LocationOnlyRequest);
+			}
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("beta");
+			Request();
+			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2")).Any(m => m.IsIncome && m.IsActive && m.Subject?.StartsWith("quaritro:geo?action=where") == true)));
+
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("toptoolbar_plus");
+			app.Type(1, "100000000099");
+			app.Tap("100000000099");
+			Request();
+			Assert.True(Shows("No such WMID"), app.Text);
+		}
+
+		[Fact]
+		public async Task A_voice_command_starts_a_chat_that_sends_its_text()
+		{
+			app.GoHome();
+			Open("quaritro://voice?type=messages&text=Call%20me%20back");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.AddChat")), app.Text);
+			app.Tap("gamma");
+
+			Assert.True(await Eventually(async () => (await ChatWithAlpha("gamma", "gamma-pass-3")).Any(m => m.IsIncome && m.Text == "Call me back")));
+		}
+	}
+}
