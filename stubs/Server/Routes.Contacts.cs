@@ -43,13 +43,21 @@ namespace TelleTix.ServerStandIn
 			Get("/chatLinks/link/{msgid}", c => c.Store.Messages.Where(m => m.Id == c.Long("msgid") && (m.From == c.User.Wmid || m.To == c.User.Wmid))
 				.SelectMany(Links).FirstOrDefault() ?? throw new Refusal(404, "No link in the message"));
 
-			// An authorization request is a message to the WMID; its receiver accepts or rejects it once
+			// An authorization request is a message to the WMID; its receiver accepts (granting it) or rejects it once
 			Post("/authRequests/create", c =>
 			{
 				var to = Known(c, c.Body<TalvoTorWebModelsAuthRequestsAuthorizationRequestModel>().Wmid);
 				return new TalvoTorWebModelsCreateResult(Send(c, to.Wmid, Store.AuthRequestSubject, Store.AuthRequestSubject).Id);
 			});
-			Post("/authRequests/accept/{id}", c => { Answer(c, Store.AuthRequestSubject); return null; });
+			Post("/authRequests/accept/{id}", c =>
+			{
+				// Accepting grants what the request asks: messages, invoices and transactions from its sender.
+				var from = Answer(c, Store.AuthRequestSubject).From;
+				if (!c.User.Permissions.TryGetValue(from, out var p))
+					c.User.Permissions[from] = p = new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions();
+				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)7;
+				return null;
+			});
 			Post("/authRequests/reject/{id}", c => { Answer(c, Store.AuthRequestSubject); return null; });
 
 			// A location request is a message; the location sent (on its own or in answer) or the refusal (with no coordinates) is one back

@@ -220,7 +220,7 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
-			Get("/correspondentGroup/list", c => c.User.Groups);
+			Get("/correspondentGroup/list", c => c.Store.GroupsOf(c.User));
 			Post("/correspondentGroup/create", c =>
 			{
 				var g = new TalvoTorWebModelsCorrespondentGroupGroup
