@@ -13,6 +13,18 @@ namespace Resx {
             }
         }
         
+        public static string Settings_SbpIndex_IsDefault {
+            get {
+                return ResourceManager.GetString("Settings_SbpIndex_IsDefault", resourceCulture);
+            }
+        }
+        
+        public static string Settings_SbpIndex_IsEnabled {
+            get {
+                return ResourceManager.GetString("Settings_SbpIndex_IsEnabled", resourceCulture);
+            }
+        }
+        
         public static string Settings_SbpIndex_NoWmpPurse {
             get {
                 return ResourceManager.GetString("Settings_SbpIndex_NoWmpPurse", resourceCulture);

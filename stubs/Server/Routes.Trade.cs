@@ -23,8 +23,6 @@ namespace TelleTix.ServerStandIn
 				Id = x.Id, Name = x.Name, IsMain = x.IsMain,
 				ContractorsCount = c.Store.Telepay.Contractors.Count(p => p.Enabled && p.Categories?.Contains(x.Id) == true),
 			}).ToList());
-			Get("/telepay/paymentTemplates", c => new List<TalvoTorWebModelsTelepayPaymentTemplate>());
-			Get("/telepay/customerBills", c => new List<TalvoTorWebModelsTelepayCustomerBill>());
 			Get("/telepayFrontend/contractors", c => c.Store.Telepay.Contractors);
 			Get("/telepayFrontend/contractor/{id}", c => c.Store.Contractor(c.Int("id")));
 			Get("/telepay/phoneContractor/{phone}", c =>

@@ -21,6 +21,8 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Cards();
+		static partial void Telepay();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -655,6 +657,8 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Cards();
+			Telepay();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>

@@ -111,7 +111,7 @@ namespace TelleTix.Tests
 
             await z.Load();
             await r.Load();
-            Assert.Equal(new long[] { 10 }, shown.Items.Select(t => t.Id));
+            Assert.Equal(new long[] { 41, 10 }, shown.Items.Select(t => t.Id));
             Assert.Empty(r.Items);
             Assert.True(z.IsDataValid());
 
@@ -123,7 +123,7 @@ namespace TelleTix.Tests
             Assert.False(z.IsDataValid());
 
             await z.Load();
-            Assert.Equal(new[] { done.Id, 10L }, shown.Items.Select(t => t.Id).OrderByDescending(x => x));
+            Assert.Equal(new[] { done.Id, 41L, 10L }, shown.Items.Select(t => t.Id).OrderByDescending(x => x));
             Assert.Empty((await r.Get()));
         }
     }

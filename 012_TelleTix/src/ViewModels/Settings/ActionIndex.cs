@@ -124,6 +124,11 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.Credit,
                     Group = Resx.SR.Settings_Index_System
                 },
+                new ActionListItem<SbpIndex>(Resx.SR.Settings_SbpIndex_Title)
+                {
+                    ImagePath = ImageHelper.Actions.Sbp,
+                    Group = Resx.SR.Settings_Index_System
+                },
                 new ActionListItem<ChatIndexType>(Resx.SR.Settings_Index_Support, (t, p) =>
                 {
                     // The support chat page receives its data source here, started from a fixed

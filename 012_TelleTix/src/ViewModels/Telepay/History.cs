@@ -44,9 +44,10 @@ namespace TelleTix.ViewModels.Telepay
 
         protected override void SetupModel()
         {
-            // Local period bounds are converted to UTC before the model queries with them.
+            // Local period bounds are converted to UTC before the model queries with them. One day
+            // is added so the To date is inclusive, as in the other period lists.
             Model.From = From.ToUniversalTime();
-            Model.To = To.ToUniversalTime();
+            Model.To = To.AddDays(1).ToUniversalTime();
         }
     }
 

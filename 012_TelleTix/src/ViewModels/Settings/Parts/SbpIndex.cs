@@ -32,6 +32,40 @@ public class SbpIndex : FormViewModelBase
 	private readonly Command _refreshCommand;
 	private readonly CompositeFormPart _agreements;
 
+	public SbpIndex(QuaritroUserModel user)
+	{
+		_user = user;
+
+		Title = SR.Settings_SbpIndex_Title;
+
+		_agreements = new CompositeFormPart();
+
+		_noPursesAlert = new SectionHeaderField
+		{
+			Label = SR.Settings_SbpIndex_NoWmpPurse,
+			Visible = false
+		};
+		AddField(_noPursesAlert);
+
+		_createPurse = new TappableLabelField
+		{
+			Value = SR.Purse_Index_CreatePurse,
+			TapCommand = new Command(OnCreatePurse),
+			Visible = false
+		};
+		AddField(_createPurse);
+
+		_isEnabled = new SwitchField { Label = SR.Settings_SbpIndex_IsEnabled };
+		AddField(_isEnabled);
+
+		_isDefault = new SwitchField { Label = SR.Settings_SbpIndex_IsDefault };
+		AddField(_isDefault);
+
+		_refreshCommand = new Command(OnRefresh, CanRefresh);
+
+		DisableForm();
+	}
+
 	private void IsEnabledOnChanged(object sender, EventArgs e)
 	{
 		MainActionCommand?.Execute(null);
