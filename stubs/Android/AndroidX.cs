@@ -215,7 +215,7 @@ namespace AndroidX.Core.App
 			public Builder SetContentIntent(PendingIntent intent) { _n.ContentIntent = intent; return this; }
 			public Builder SetContentText(string text) { _n.Text = text; return this; }
 			public Builder SetContentTitle(string title) { _n.Title = title; return this; }
-			public Builder SetAutoCancel(bool autoCancel) => this;
+			public Builder SetAutoCancel(bool autoCancel) { _n.Flags = autoCancel ? _n.Flags | NotificationFlags.AutoCancel : _n.Flags & ~NotificationFlags.AutoCancel; return this; }
 			public Builder SetSmallIcon(int icon) => this;
 			public Builder SetLargeIcon(Bitmap icon) => this;
 			public Builder SetChannelId(string channelId) { _n.ChannelId = channelId; return this; }

@@ -691,8 +691,12 @@ namespace Android.App
 	public enum NotificationPriority { Default = 0, High = 1, Low = -1, Max = 2 }
 	public enum NotificationVisibility { Private = 0, Public = 1, Secret = -1 }
 
+	[Flags]
+	public enum NotificationFlags { AutoCancel = 16 }
+
 	public class Notification : Java.Lang.Object
 	{
+		public NotificationFlags Flags { get; set; }
 		public string ChannelId { get; set; }
 		public string Title { get; set; }
 		public string Text { get; set; }

@@ -2,6 +2,7 @@
 // application class and the launcher activity by their manifest attributes, as Android reads the
 // manifest, creates them and runs their lifecycle on the UI loop of the Android stand-in.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.App;
@@ -95,6 +96,22 @@ namespace TelleTix.DeviceStandIn
 			_inst.CallActivityOnStart(side);
 			_inst.CallActivityOnResume(side);
 			return side;
+		}
+
+		/// <summary>A push message from the push service, as the phone hands it to the app's Firebase messaging service.</summary>
+		public void Push(IDictionary<string, string> data) => new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(data));
+
+		static NotificationManager StatusBar => (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
+
+		/// <summary>The notifications the app has posted, as the status bar shows them.</summary>
+		public Android.Service.Notification.StatusBarNotification[] Notifications() => StatusBar.GetActiveNotifications();
+
+		/// <summary>Taps a posted notification: an auto-cancelling one goes, and its intent comes to the app.</summary>
+		public void Tap(Android.Service.Notification.StatusBarNotification posted)
+		{
+			if (posted.Notification.Flags.HasFlag(NotificationFlags.AutoCancel))
+				StatusBar.Cancel(posted.Id);
+			Open(posted.Notification.ContentIntent.Intent);
 		}
 
 		/// <summary>The user leaves the app (home button): the activity pauses.</summary>

@@ -2,14 +2,22 @@
 // UI thread; typed lines are read on another thread and handed to the UI loop, and the screen is
 // printed whenever what it shows changes.
 using System;
+using System.IO;
+using System.Linq;
 using System.Threading;
+using Android.Appwidget;
+using Android.Content;
 using Android.OS;
+using Newtonsoft.Json.Linq;
+using Xamarin.Essentials;
+using Environment = System.Environment;
 
 namespace TelleTix.DeviceStandIn
 {
 	public static class Program
 	{
-		const string Help = "lines: tap TEXT | type N TEXT | back | open URI | quit | (empty line) show the screen again";
+		const string Help = "lines: tap TEXT | type N TEXT | switch TEXT | slide N VALUE | hold TEXT | back | open URI | push JSON | tap notification N"
+			+ " | pause | resume | offline | online | share TEXT | share-file PATH | scan TEXT | widget | quit | (empty line) show the screen again";
 
 		public static int Main(string[] args)
 		{
@@ -40,10 +48,18 @@ namespace TelleTix.DeviceStandIn
 			var ui = new Handler(Looper.MainLooper);
 			string shown = null;
 			var started = 0;
+			var paused = false;
+			var widgets = 0;
 
 			void Show(bool always)
 			{
-				var screen = Screen.Read().ToString();
+				var screen = (paused ? "(the app is in the background)" + Environment.NewLine : "")
+					+ (Connectivity.NetworkAccess == NetworkAccess.None ? "(the device is offline)" + Environment.NewLine : "")
+					+ Screen.Read();
+				var posted = host.Notifications();
+				if (posted.Length > 0)
+					screen += "--- notifications ---" + Environment.NewLine
+						+ string.Concat(posted.Select((n, i) => $"[{i + 1}] {n.Notification.Title}: {n.Notification.Text}{Environment.NewLine}"));
 				if (!always && screen == shown)
 					return;
 				shown = screen;
@@ -57,6 +73,13 @@ namespace TelleTix.DeviceStandIn
 
 			void Watch()
 			{
+				if (host.Activity.IsFinishing)
+				{
+					// The activity finished itself (a widget's settings saved): the app has left.
+					Console.WriteLine("(the app has closed)");
+					Quit();
+					return;
+				}
 				Show(false);
 				ui.PostDelayed(Watch, 500);
 			}
@@ -84,19 +107,82 @@ namespace TelleTix.DeviceStandIn
 					case "":
 						Show(true);
 						return;
+					case "tap" when arg.StartsWith("notification ", StringComparison.OrdinalIgnoreCase):
+						var posted = host.Notifications();
+						ok = int.TryParse(arg.Substring(13), out var which) && which >= 1 && which <= posted.Length;
+						if (ok)
+						{
+							host.Tap(posted[which - 1]);
+							paused = false;
+						}
+						break;
 					case "tap":
 						ok = Screen.Read().Tap(arg);
+						break;
+					case "switch":
+						ok = Screen.Read().Flip(arg);
+						break;
+					case "slide":
+						var parts = arg.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+						ok = parts.Length == 2 && int.TryParse(parts[0], out var slider) && Screen.Read().Slide(slider, parts[1]);
+						break;
+					case "hold":
+						ok = Screen.Read().Hold(arg);
+						break;
+					case "scan":
+						ok = Screen.Read().Scan(arg);
 						break;
 					case "type":
 						var n = arg.IndexOf(' ') is var s2 && s2 > 0 ? arg.Substring(0, s2) : arg;
 						ok = int.TryParse(n, out var number) && Screen.Read().Type(number, s2 > 0 ? arg.Substring(s2 + 1) : "");
 						break;
 					case "back":
-						if (!host.Back())
+						if (!Screen.Release() && !host.Back())
 							Quit();
 						break;
 					case "open":
 						host.Open(arg);
+						paused = false;
+						break;
+					case "push":
+						// The data of a push message; an object or number in it travels as its JSON text.
+						var data = JObject.Parse(arg).Properties().ToDictionary(p => p.Name,
+							p => p.Value.Type == JTokenType.String ? (string)p.Value : p.Value.ToString(Newtonsoft.Json.Formatting.None));
+						// The push service hands it over on a thread of its own.
+						System.Threading.Tasks.Task.Run(() => host.Push(data));
+						break;
+					case "pause":
+						if (ok = !paused)
+							host.Pause();
+						paused = true;
+						break;
+					case "resume":
+						if (ok = paused)
+							host.Resume();
+						paused = false;
+						break;
+					case "offline":
+						Connectivity.NetworkAccess = NetworkAccess.None;
+						break;
+					case "online":
+						Connectivity.NetworkAccess = NetworkAccess.Internet;
+						break;
+					case "share":
+						host.Open(new Intent(Intent.ActionSend) { Type = "text/plain" }.PutExtra(Intent.ExtraText, arg));
+						paused = false;
+						break;
+					case "share-file":
+						ok = File.Exists(arg);
+						if (ok)
+						{
+							host.Open(new Intent(Intent.ActionSend).PutExtra(Intent.ExtraStream, Android.Net.Uri.Parse("file://" + Path.GetFullPath(arg))));
+							paused = false;
+						}
+						break;
+					case "widget":
+						// The widget host has placed a new widget and opens its settings.
+						host.Open(new Intent(AppWidgetManager.ActionAppwidgetConfigure).PutExtra(AppWidgetManager.ExtraAppwidgetId, ++widgets));
+						paused = false;
 						break;
 					case "quit":
 						Quit();

@@ -4,22 +4,35 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
+using BarcodeScanner.Mobile.Core;
+using BarcodeScanner.Mobile.XamarinForms;
 using Rg.Plugins.Popup.Services;
 using TouchEffect;
 using TouchEffect.Enums;
 using Xamarin.Forms;
+using ZXing.Net.Mobile.Forms;
 
 namespace TelleTix.DeviceStandIn
 {
 	public sealed class Screen
 	{
-		readonly StringBuilder _text = new StringBuilder();
+		readonly List<string> _lines = new List<string>();
 		readonly List<(string text, Action tap)> _taps = new List<(string, Action)>();
 		readonly List<Action<string>> _inputs = new List<Action<string>>();
 		readonly List<(string icon, Action tap)> _rowIcons = new List<(string, Action)>();
+		readonly Dictionary<Label, int> _labelLines = new Dictionary<Label, int>();
+		readonly List<(string label, Switch toggle)> _switches = new List<(string, Switch)>();
+		readonly List<Slider> _sliders = new List<Slider>();
+		readonly List<(string text, Cell cell)> _rows = new List<(string, Cell)>();
+		readonly List<View> _scanners = new List<View>();
 		string _line;
+
+		/// <summary>What the row held down shows (its item, or the cell itself): its context actions show until one is picked.</summary>
+		static object _held;
+		Cell _heldCell;
 
 		/// <summary>What the app shows now: the main page's visible page, then the modal and popup pages over it.</summary>
 		public static Screen Read()
@@ -31,6 +44,24 @@ namespace TelleTix.DeviceStandIn
 			screen.ReadPage(main);
 			foreach (var modal in main.Navigation.ModalStack)
 				screen.ReadPage(modal);
+			if (screen._heldCell == null)
+				_held = null;
+			else
+			{
+				// The action bar of a held row: a tap on an action runs it, and the row is let go.
+				screen.Add("--- actions ---");
+				var actions = screen._heldCell.ContextActions.ToList();
+				for (var i = 0; i < actions.Count; i++)
+				{
+					var action = actions[i];
+					screen.Add($"[ {action.Text} ]");
+					screen._taps.Insert(i, (action.Text ?? "", () =>
+					{
+						_held = null;
+						((IMenuItemController)action).Activate();
+					}));
+				}
+			}
 			foreach (var popup in PopupNavigation.Instance.PopupStack)
 				screen.Add("--- popup ---").ReadPage(popup);
 			foreach (var dialog in Android.App.Dialog.Showing.OfType<Android.App.AlertDialog>())
@@ -38,7 +69,7 @@ namespace TelleTix.DeviceStandIn
 			return screen;
 		}
 
-		public override string ToString() => _text.ToString();
+		public override string ToString() => string.Concat(_lines.Select(l => l + Environment.NewLine));
 
 		/// <summary>Taps what shows this text: exactly, else the first that contains it.</summary>
 		public bool Tap(string text)
@@ -58,9 +89,73 @@ namespace TelleTix.DeviceStandIn
 			return true;
 		}
 
+		/// <summary>Flips the switch whose label shows this text (exactly, else the first that contains it), if it is enabled.</summary>
+		public bool Flip(string text)
+		{
+			var toggle = Find(_switches, text);
+			if (toggle == null || !toggle.IsEnabled)
+				return false;
+			toggle.IsToggled = !toggle.IsToggled;
+			return true;
+		}
+
+		/// <summary>Drags the numbered slider to this value (it keeps within its range).</summary>
+		public bool Slide(int number, string value)
+		{
+			if (number < 1 || number > _sliders.Count || !double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var to))
+				return false;
+			_sliders[number - 1].Value = to;
+			return true;
+		}
+
+		/// <summary>A long press on the row showing this text: its context actions show, if it has any.</summary>
+		public bool Hold(string text)
+		{
+			var cell = Find(_rows, text);
+			if (cell == null || cell.ContextActions.Count == 0)
+				return false;
+			_held = cell.BindingContext ?? cell;
+			return true;
+		}
+
+		/// <summary>Lets go of a held row (the back button closes its actions); false when none is held.</summary>
+		public static bool Release()
+		{
+			var held = _held != null;
+			_held = null;
+			return held;
+		}
+
+		/// <summary>
+		/// The open scanner's camera sees a QR code holding this text: the scanner view gets the
+		/// result its platform reader returns, while it scans and reads that format.
+		/// </summary>
+		public bool Scan(string text)
+		{
+			foreach (var scanner in _scanners)
+			{
+				if (scanner is CameraView camera && camera.IsScanning && Methods.SupportedFormats.HasFlag(BarcodeFormats.QRCode))
+				{
+					camera.TriggerOnDetected(new List<BarcodeResult> { new BarcodeResult { DisplayValue = text, RawValue = text } });
+					return true;
+				}
+				if (scanner is ZXingScannerView zxing && zxing.IsScanning && zxing.IsAnalyzing
+					&& !(zxing.Options?.PossibleFormats.Count > 0 && !zxing.Options.PossibleFormats.Contains(ZXing.BarcodeFormat.QR_CODE)))
+				{
+					zxing.RaiseScanResult(new ZXing.Result(text, Encoding.UTF8.GetBytes(text), null, ZXing.BarcodeFormat.QR_CODE));
+					return true;
+				}
+			}
+			return false;
+		}
+
+		static T Find<T>(List<(string text, T item)> list, string text) where T : class
+			=> list.FirstOrDefault(x => string.Equals(x.text, text, StringComparison.OrdinalIgnoreCase)).item
+				?? list.FirstOrDefault(x => x.text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).item;
+
 		Screen Add(string line)
 		{
-			_text.AppendLine(line);
+			_lines.Add(line);
 			return this;
 		}
 
@@ -180,6 +275,31 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case Label label:
 					Text(label.FormattedText?.ToString() ?? label.Text, tap);
+					if (_line == null)
+						_labelLines[label] = _lines.Count - 1;
+					return;
+				case Switch toggle:
+					// A switch shows its state beside its label (the first label of the nearest
+					// layout around it that has one).
+					var state = toggle.IsToggled ? "[on]" : "[off]";
+					var own = SwitchLabel(toggle);
+					if (_line != null)
+						_line += " " + state;
+					else if (own != null && _labelLines.TryGetValue(own, out var at))
+						_lines[at] += " " + state;
+					else
+						Add(state);
+					_switches.Add((own == null ? "" : own.FormattedText?.ToString() ?? own.Text, toggle));
+					return;
+				case Slider slider:
+					// A slider, numbered apart from the entries: "slide N VALUE" drags it to a value.
+					_sliders.Add(slider);
+					Add($"[{_sliders.Count}] slider: {slider.Value.ToString(CultureInfo.InvariantCulture)}");
+					return;
+				case CameraView _:
+				case ZXingScannerView _:
+					// A scanner's camera (this device has none): "scan TEXT" hands it a code.
+					_scanners.Add((View)element);
 					return;
 				case Button button:
 					if (string.IsNullOrEmpty(button.Text))
@@ -234,6 +354,16 @@ namespace TelleTix.DeviceStandIn
 			FileImageSource f => "icon " + f.File,
 			_ => "icon",
 		};
+
+		static Label SwitchLabel(Switch toggle)
+		{
+			for (var parent = toggle.Parent; parent != null; parent = parent.Parent)
+			{
+				if (Descendants(parent).OfType<Label>().FirstOrDefault(l => l.IsVisible && !string.IsNullOrWhiteSpace(l.FormattedText?.ToString() ?? l.Text)) is Label label)
+					return label;
+			}
+			return null;
+		}
 
 		static IEnumerable<Element> Descendants(Element element) =>
 			((IElementController)element).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
@@ -329,6 +459,12 @@ namespace TelleTix.DeviceStandIn
 				_taps.Add((_line.Substring(4), press));
 			}
 			_rowIcons.Clear();
+			if (row is Cell held)
+			{
+				_rows.Add((_line.Substring(4), held));
+				if (_held != null && (held.BindingContext ?? held) == _held)
+					_heldCell = held;
+			}
 			if (_line.Length > 4)
 				Add(_line);
 			_line = null;

@@ -1,5 +1,6 @@
 // Stand-in for BarcodeScanner.Mobile (Core, XamarinForms, XamarinForms.Droid): the camera view
-// and its settings. The host has no camera, so OnDetected is never raised.
+// and its settings. The host has no camera of its own: OnDetected is raised only when a reader
+// hands the view the codes it read (TriggerOnDetected).
 using System;
 using System.Collections.Generic;
 using BarcodeScanner.Mobile.Core;
@@ -89,6 +90,10 @@ namespace BarcodeScanner.Mobile.XamarinForms
         public bool VibrationOnDetected { get; set; } = true;
 
         public bool TorchOn { get; set; }
+
+        /// <summary>What the platform reader calls with the codes it read in a frame.</summary>
+        public void TriggerOnDetected(List<BarcodeResult> barCodeResults)
+            => OnDetected?.Invoke(this, new OnDetectedEventArg { BarcodeResults = barCodeResults });
     }
 }
 

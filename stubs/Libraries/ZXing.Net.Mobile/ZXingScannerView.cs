@@ -1,5 +1,5 @@
 // Stand-in for ZXing.Net.Mobile (Forms scanner view, scanning options, Android Platform.Init):
-// the host has no camera, so the view never scans and has no torch.
+// the host has no camera (no torch), so the view scans only what a reader hands it (RaiseScanResult).
 using System.Collections.Generic;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -52,6 +52,14 @@ namespace ZXing.Net.Mobile.Forms
         public bool IsTorchOn { get => (bool)GetValue(IsTorchOnProperty); set => SetValue(IsTorchOnProperty, value); }
         public Result Result { get => (Result)GetValue(ResultProperty); set => SetValue(ResultProperty, value); }
         public ICommand ScanResultCommand { get => (ICommand)GetValue(ScanResultCommandProperty); set => SetValue(ScanResultCommandProperty, value); }
+
+        /// <summary>What the platform reader calls with a code it read: the result is set and the command runs.</summary>
+        public void RaiseScanResult(Result result)
+        {
+            Result = result;
+            if (ScanResultCommand?.CanExecute(result) == true)
+                ScanResultCommand.Execute(result);
+        }
 
         /// <summary>No camera, so no torch.</summary>
         public bool HasTorch => false;
