@@ -171,6 +171,8 @@ namespace TelleTix.ViewModels.Megaseller
                 Discount = $"-{campaign.Discount.FormatDecimal()}%";
                 Details = $"{SR.Megaseller_Action_Discount} {Discount}";
             }
+            var st = x.GetStatusImage();
+            StatusImage = st?.File;
             if (x.Activated)
             {
                 // For activated coupons the date may be null; Trim removes the trailing space the

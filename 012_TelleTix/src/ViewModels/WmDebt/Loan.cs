@@ -60,6 +60,7 @@ namespace TelleTix.ViewModels.WmDebt
             Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_NextReturnAmount, $"{cl.NextPaymentAmount:0.00} {currency}"));
             // A missing next return date yields a null value rather than a formatted string.
             Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_NextReturnDate, cl.NextPaymentDate == default ? null : cl.NextPaymentDate.ToString("dd.MM.yyyy")));
+            Fields.Add(new DetailsField(Resx.SR.WmDebt_Credit_InterestRate, cl.CreditLine?.ReturnPercentString));
             Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_ReturnTermsPeriodicity, cl.ReturnPeriodicityString));
             Fields.Add(new DetailsField(Resx.SR.WmDebt_Loan_Period, cl.ReturnDate.ToString("dd.MM.yyyy")));
             return;

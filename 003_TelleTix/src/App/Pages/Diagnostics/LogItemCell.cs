@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using TelleTix.Cells;
 using static TelleTix.GuiHelper;
-using static TelleTix.GuiHelper;
 
 
 namespace App.Pages.Diagnostics;

@@ -3,7 +3,6 @@ using App.Controls;
 using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using TelleTix.Cells;
-using static TelleTix.GuiHelper;
 
 namespace App.Pages.Diagnostics;
 

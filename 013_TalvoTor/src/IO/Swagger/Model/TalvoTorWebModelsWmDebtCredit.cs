@@ -283,6 +283,12 @@ namespace IO.Swagger.Model
         /// </summary>
         [DataMember(Name="DebtAmount", EmitDefaultValue=false)]
         public decimal DebtAmount { get; set; }
+
+        /// <summary>
+        /// The credit line the loan was taken on, with its terms (none for a loan taken otherwise).
+        /// </summary>
+        [DataMember(Name="CreditLine", EmitDefaultValue=false)]
+        public TalvoTorWebModelsWmDebtCreditLine CreditLine { get; set; }
     }
 
 }

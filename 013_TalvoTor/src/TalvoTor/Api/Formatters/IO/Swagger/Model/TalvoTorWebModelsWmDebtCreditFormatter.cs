@@ -16,8 +16,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
     {
 
         /// <summary>
-        /// Writes all 25 fields every time, including null strings and zero amounts. There is no
-        /// omission of default values.
+        /// Writes all 26 fields every time (the 25 first ones, then CreditLine), including null
+        /// strings and zero amounts. There is no omission of default values.
         /// </summary>
         public void Serialize(ref MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsWmDebtCredit value, global::MessagePack.MessagePackSerializerOptions options)
         {
@@ -31,9 +31,9 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             // The resolver is fetched once and reused for every field below.
             var formatterResolver = options.Resolver;
-            // The count must equal the number of key/value pairs written below, currently 25.
+            // The count must equal the number of key/value pairs written below, currently 26.
             // Adding or removing a field without changing it corrupts the stream for every reader.
-            writer.WriteMapHeader(25);
+            writer.WriteMapHeader(26);
             // Each key is written as precomputed bytes that already include its string prefix, so
             // field names are not re-encoded on every call.
             writer.WriteRaw(GetSpan_Type());
@@ -94,6 +94,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.AmountMustBeReturnedForNow, options);
             writer.WriteRaw(GetSpan_DebtAmount());
             formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.DebtAmount, options);
+            // The key added after the first 25 is written as a plain string.
+            writer.Write("CreditLine"); formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsWmDebtCreditLine>().Serialize(ref writer, value.CreditLine, options);
         }
 
         /// <summary>
@@ -143,11 +145,17 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var __NextPaymentDate__ = default(DateTime);
             var __AmountMustBeReturnedForNow__ = default(decimal);
             var __DebtAmount__ = default(decimal);
+            var __CreditLine__ = default(global::IO.Swagger.Model.TalvoTorWebModelsWmDebtCreditLine);
 
             for (int i = 0; i < length; i++)
             {
                 // The key span covers only the name bytes, without the string header.
                 ReadOnlySpan<byte> key = global::MessagePack.Internal.CodeGenHelpers.ReadStringSpan(ref reader);
+                if (key.SequenceEqual(global::System.Text.Encoding.UTF8.GetBytes("CreditLine")))
+                {
+                    __CreditLine__ = formatterResolver.GetFormatterWithVerify<global::IO.Swagger.Model.TalvoTorWebModelsWmDebtCreditLine>().Deserialize(ref reader, options);
+                    continue;
+                }
 
                 // Switching on length narrows each key to the few names of that size before any
                 // byte comparison. For example, an eight-byte key is tried against five names in
@@ -325,6 +333,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             // order. Type is written first but passed twentieth, so reordering either list
             // silently swaps fields of the same type.
             var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsWmDebtCredit(__CorrWmid__, __CorrNick__, __CorrPurse__, __PurseRet__, __Amount__, __AmountToReturn__, __AmountRestToReturn__, __ReturnDate__, __ReturnPeriodicity__, __StateDescription__, __UpdateDate__, __CreateDate__, __PaymentId__, __WmTranId__, __ContractId__, __State__, __Id__, __Currency__, __ReturnPeriodicityString__, __Type__, __ReturnedAmount__, __NextPaymentAmount__, __NextPaymentDate__, __AmountMustBeReturnedForNow__, __DebtAmount__);
+            ____result.CreditLine = __CreditLine__;
             // This undoes the DepthStep above so that sibling objects read later are measured from
             // the right depth.
             reader.Depth--;
