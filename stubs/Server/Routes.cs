@@ -396,9 +396,11 @@ namespace TelleTix.ServerStandIn
 				.Reverse().Take(c.Int("count")).ToList();
 			Get("/caldetor/feed/{id}/{count}/{dir}", feed);
 			Get("/caldetor/feed/{group}/{id}/{count}/{dir}", feed);
-			Get("/caldetor/feed/stats", c => (c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)
+			// The ids come as ids[0], ids[1], ... (as the API's extensions send them)
+			Func<Call, IEnumerable<int>> ids = c => Enumerable.Range(0, int.MaxValue).Select(i => c[$"ids[{i}]"]).TakeWhile(x => x != null).Select(int.Parse);
+			Get("/caldetor/feed/stats", c => ids(c)
 				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
-			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith((c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)); return null; });
+			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith(ids(c)); return null; });
 			Get("/caldetor/reactions/info", c => new List<TalvoTorWebModelsCaldeTorUserReactionInfoViewModel>());
 			// A post goes to the end of the feed (into its group when it names one); an event is read by its id
 			Post("/caldetor", c =>

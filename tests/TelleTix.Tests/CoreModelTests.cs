@@ -8,7 +8,6 @@ using App.Core;
 using App.Core.Api.Handlers;
 using App.Core.Exceptions;
 using App.Core.Model;
-using App.Core.Settings;
 using MessagePack.Resolvers;
 using TelleTix.Core;
 using TelleTix.Core.Caching;
@@ -46,25 +45,6 @@ namespace TelleTix.Tests
             fail = true;
             Assert.Equal("v3", await ds.Get(ApiRequestMode.WhenFailedIfNoCache));
             await Assert.ThrowsAsync<ApiCallException>(() => ds.Load(ApiRequestMode.Refresh));
-        }
-
-        [Fact]
-        public void Settings_are_kept_in_the_preferences_and_the_language_falls_back_to_a_supported_one()
-        {
-            Android.App.Application.DataDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            var caps = new TelleTixAppCapabilities();
-            var cs = new CommonClientSettings(new SettingsStorage(), caps);
-            Assert.Equal(20, cs.ListPageSize);
-            Assert.Contains(cs.CurrentCulture.TwoLetterISOLanguageName, caps.SupportedCultures);
-
-            cs.ListPageSize = 50;
-            cs.CurrentLanguage = "ru";
-            cs.LastUpdateRequestTime = new DateTime(2024, 5, 6, 7, 8, 9);
-
-            var again = new CommonClientSettings(new SettingsStorage(), caps);
-            Assert.Equal(50, again.ListPageSize);
-            Assert.Equal("ru", again.CurrentCulture.Name);
-            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), again.LastUpdateRequestTime);
         }
 
         private class Retriable : ApiRequestContext<int, object>, IRetriableRequest

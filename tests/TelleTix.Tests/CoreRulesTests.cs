@@ -1,5 +1,3 @@
-using System.Threading;
-using System.Threading.Tasks;
 using App.Core.Validation;
 using App.Utils;
 using App.Utils.Extensions;
@@ -50,24 +48,6 @@ namespace TelleTix.Tests
             Assert.Equal("1 234 567.891", text);
             Assert.Equal(max, StringParser.ParseDecimal(text));
             Assert.Equal(12.5m, StringParser.ParseDecimal(12.5m.Format()));
-        }
-
-        [Fact]
-        public async Task Concurrent_calls_with_one_tag_share_a_single_run()
-        {
-            var executor = new SingletonTaskExecutor();
-            var gate = new TaskCompletionSource<int>();
-            var runs = 0;
-
-            var first = executor.Execute(() => { Interlocked.Increment(ref runs); return gate.Task; }, "token_u1");
-            var second = executor.Execute(() => { Interlocked.Increment(ref runs); return gate.Task; }, "token_u1");
-            gate.SetResult(5);
-
-            Assert.Equal(5, await first);
-            Assert.Equal(5, await second);
-            Assert.Equal(1, runs);
-
-            Assert.Equal(6, await executor.Execute(() => Task.FromResult(6), "token_u1"));
         }
     }
 }

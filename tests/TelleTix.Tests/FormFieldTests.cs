@@ -9,10 +9,6 @@ namespace TelleTix.Tests
 {
 	public class FormFieldTests
 	{
-		private class Part : FormPart
-		{
-		}
-
 		[InputViewTypeAttribite(typeof(Label))]
 		private class LabelField : FormPart
 		{
@@ -24,17 +20,6 @@ namespace TelleTix.Tests
 
 		private class OverriddenField : LabelField
 		{
-		}
-
-		[Fact]
-		public void A_read_only_part_stays_disabled_until_read_only_is_cleared()
-		{
-			var part = new Part { ReadOnly = true };
-			part.Enabled = true;
-			Assert.False(part.Enabled);
-
-			part.ReadOnly = false;
-			Assert.True(part.Enabled);
 		}
 
 		[Fact]

@@ -298,5 +298,51 @@ namespace TelleTix.Tests
 		}
 
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
+
+		/// <summary>A long press on the list row of this text, then a tap on this action of the menu it opens.</summary>
+		bool Hold(string row, string action) => app.Until(() =>
+		{
+			var menu = Rows(RunningApp.Visible()).FirstOrDefault(c => (c.BindingContext as TelleTix.ViewModels.ListItemBase)?.Text == row)?.ContextActions.FirstOrDefault(m => m.Text == action);
+			((Xamarin.Forms.IMenuItemController)menu)?.Activate();
+			return menu != null;
+		});
+
+		static System.Collections.Generic.IEnumerable<Xamarin.Forms.Cell> Rows(Xamarin.Forms.Element e) => e is Xamarin.Forms.ListView list
+			? ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems
+			: ((Xamarin.Forms.IElementController)e).LogicalChildren.SelectMany(Rows);
+
+		[Fact]
+		public async Task Files_a_folder_is_renamed_and_deleted_from_its_rows_menu()
+		{
+			Menu(SR.MainMenu_Files);
+			app.Tap(SR.Files_Index_Personal);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FolderViewModel")));
+			app.Tap(SR.Files_Index_Create);
+			app.Type(2, "Drafts");
+			app.Tap("OK");
+			Assert.True(Hold("Drafts", SR.Files_Rename), app.Text);
+			app.Type(2, "Letters");
+			app.Tap("OK");
+			Assert.True(app.Until(() => Screen().Contains("• Letters")), app.Text);
+			Assert.True(Hold("Letters", SR.Files_Delete), app.Text);
+			app.Tap(SR.Yes);
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FolderViewModel") && !Screen().Contains("Letters")), app.Text);
+			var root = await new GetFolderRequest(1, 30).Execute(new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
+			Assert.DoesNotContain(root.Content, x => x.Name == "Letters" || x.Name == "Drafts");
+		}
+
+		[Fact]
+		public async Task Events_a_contacts_post_shows_in_the_feed_which_marks_it_read()
+		{
+			var post = await new CreateEventRequest(new IO.Swagger.Model.TalvoTorWebModelsCaldeTorCreateEventModel("Kayaks for rent"))
+				.Execute(new CaldeTorApi(app.Server.Config(await SignIn("beta", "beta-pass-2"))));
+			Menu(SR.MainMenu_Events);
+			app.Tap(SR.CaldeTor_Index_Feed);
+
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.FeedViewModel") && Screen().Contains("Kayaks for rent")), app.Text);
+			var alpha = new CaldeTorApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
+			Assert.True(await Eventually(async () => !(await new GetFeedStatsRequest(new[] { post.Id }).Execute(alpha)).Single().IsNew));
+		}
 	}
 }

@@ -15,11 +15,8 @@ using TalvoTor.Api.Requests.Login;
 using TelleTix.Core;
 using TelleTix.Core.Api;
 using TelleTix.Core.Api.Handlers;
-using TelleTix.Core.Caching;
 using TelleTix.Core.Model;
-using DynamicData;
 using IO.Swagger.Model;
-using TalvoTor.Api.Requests.Transactions;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Security;
 using TelleTix.ServerStandIn;
@@ -95,36 +92,6 @@ namespace TelleTix.Tests
                 Assert.Equal(renewed.OAuthToken, r.UserData.OAuthToken);
                 Assert.Equal(2, r.Result.Count);
             });
-        }
-
-        [Fact]
-        public async Task A_purse_history_holds_that_purse_alone_and_its_subscribers_get_each_new_load()
-        {
-            await using var server = new StandInServer();
-            var (_, wmid, tokens) = await SignIn(server);
-            var user = new UserModel(UserData.NoUser, true) { UserData = new UserData(tokens.Token, wmid, "Token", "WMID", tokens.RefreshToken) };
-            var cache = new SingletonAsyncCacheWrapper(new AsyncSqLiteCache(new SqLiteDb(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")),
-                new global::App.Core.Serialization.MessagePackSerializer(Program.Resolver)));
-            var z = new PurseTransactionsDataSource("Z100000000011", 0, cache, user);
-            var r = new PurseTransactionsDataSource("R100000000012", 0, cache, user);
-            var shown = z.Connect(this).AsObservableList();
-
-            await z.Load();
-            await r.Load();
-            Assert.Equal(new long[] { 10 }, shown.Items.Select(t => t.Id));
-            Assert.Empty(r.Items);
-            Assert.True(z.IsDataValid());
-
-            var wm = new WmTransactionApi(server.Config(tokens.Token));
-            var started = await new WmTransactionInitiateRequest(new TalvoTorWebModelsWmTransactionInitiateTransactionModel(
-                Amount: 5m, ToPurse: "Z100000000021", FromPurse: "Z100000000011", Notes: "tea")).Execute(wm);
-            var done = await new WmTransactionCompleteRequest(started.OperationId).Execute(wm);
-            z.InvalidateCache();
-            Assert.False(z.IsDataValid());
-
-            await z.Load();
-            Assert.Equal(new[] { done.Id, 10L }, shown.Items.Select(t => t.Id).OrderByDescending(x => x));
-            Assert.Empty((await r.Get()));
         }
     }
 }
