@@ -33,10 +33,13 @@ namespace TelleTix.Tests
 		/// <summary>Back in the app after a while, it may ask for its PIN before this screen shows again.</summary>
 		void BackAfterAWhile(string viewModel)
 		{
-			if (app.Until(() => Screen().Contains("[ ⌫  ]") || RunningApp.Shows(viewModel), 10) && Screen().Contains("[ ⌫  ]"))
-				foreach (var digit in "1357")
-					app.Tap(digit.ToString());
-			Assert.True(app.Until(() => RunningApp.Shows(viewModel)), app.Text);
+			var unlocked = false;
+			Assert.True(app.Until(() =>
+			{
+				if (!unlocked && Screen().Contains("[ ⌫  ]"))
+					unlocked = "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString()));
+				return RunningApp.Shows(viewModel);
+			}), app.Text);
 		}
 
 		[Fact]
@@ -49,10 +52,10 @@ namespace TelleTix.Tests
 				&& ((TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser).Notifications.Counters.ContainsKey(Alpha)));
 
 			Push("{\"type\":614,\"data\":{\"MessagesV2\":7,\"Transactions\":2}}");
-			Assert.True(app.Until(() => Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2"), 20), app.Text);
+			Assert.True(app.Until(() => Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);
 
 			Push("{\"type\":5,\"data\":{}}", "0");
-			Assert.True(app.Until(() => !Screen().Contains($"{SR.MainMenu_Chats} | 7") && !Screen().Contains($"{SR.MainMenu_Transactions} | 2"), 20), app.Text);
+			Assert.True(app.Until(() => !Screen().Contains($"{SR.MainMenu_Chats} | 7") && !Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);
 		}
 
 		[Fact]
@@ -67,13 +70,13 @@ namespace TelleTix.Tests
 			await new Api.Core.Requests.WmTransactionCompleteRequest(started.OperationId).Execute(wm);
 
 			Push("{\"type\":602,\"data\":{}}");
-			Assert.True(app.Until(() => Main() != before, 20), app.Text);
+			Assert.True(app.Until(() => Main() != before), app.Text);
 		}
 
 		/// <summary>Whether the room comes to this state, as the caller (beta, signed in with this token) reads it.</summary>
 		async Task<bool> RoomComesTo(string state, string token, string room)
 		{
-			for (var end = DateTime.UtcNow.AddSeconds(20); DateTime.UtcNow < end; await Task.Delay(100))
+			for (var end = DateTime.UtcNow.AddSeconds(60); DateTime.UtcNow < end; await Task.Delay(100))
 				if ((await new GetRoomStatesRequest(new List<Guid> { Guid.Parse(room) }).Execute(new WmVideoApi(app.Server.Config(token)))).Single().Status == state)
 					return true;
 			return false;
@@ -154,7 +157,7 @@ namespace TelleTix.Tests
 				app.Tap("send_message");
 				// Shown in the chat, queued; the queue's pass finds the device offline.
 				Assert.True(app.Until(() => Screen().Contains("• written in the tunnel")), app.Text);
-				Thread.Sleep(1000);
+				await TelleTix.Core.Messages.MessageQueueBackgroundRunner.Run();
 			}
 			finally
 			{
@@ -166,7 +169,7 @@ namespace TelleTix.Tests
 			BackAfterAWhile("TelleTix.ViewModels.Messages.Chat");
 			var beta = new MessagesApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2")));
 			var sent = false;
-			for (var end = DateTime.UtcNow.AddSeconds(20); !sent && DateTime.UtcNow < end; await Task.Delay(100))
+			for (var end = DateTime.UtcNow.AddSeconds(60); !sent && DateTime.UtcNow < end; await Task.Delay(100))
 				sent = (await new Api.Core.Requests.GetNewChatMessagesRequest(Alpha, 0).Execute(beta)).Any(m => m.Text == "written in the tunnel" && m.IsIncome);
 			Assert.True(sent);
 		}

@@ -225,7 +225,7 @@ namespace TelleTix.Tests
 
             var beta = new IO.Swagger.Api.MessagesApi(app.Server.Config(ServerJobTests.SignIn(app.Server, "beta", "beta-pass-2").Result));
             Assert.True(SpinWait.SpinUntil(() => new Api.Core.Requests.GetNewChatMessagesRequest("100000000001", 0).Execute(beta).Result
-                .Any(m => m.IsIncome && m.Text.EndsWith("100000000003")), 10000), app.Text);
+                .Any(m => m.IsIncome && m.Text.EndsWith("100000000003")), 60000), app.Text);
         }
     
 

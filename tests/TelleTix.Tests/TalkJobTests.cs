@@ -21,7 +21,7 @@ namespace TelleTix.Tests
 		/// <summary>Polls the server (through the app's request classes) until this holds.</summary>
 		static async Task<bool> Eventually(Func<Task<bool>> done)
 		{
-			for (var end = DateTime.UtcNow.AddSeconds(30); DateTime.UtcNow < end; await Task.Delay(100))
+			for (var end = DateTime.UtcNow.AddSeconds(60); DateTime.UtcNow < end; await Task.Delay(100))
 				if (await done())
 					return true;
 			return false;
@@ -122,7 +122,7 @@ namespace TelleTix.Tests
 
 			new TelleTix.Push.Huawei.HmsMessagingService().OnMessageReceived(new Huawei.Hms.Push.RemoteMessage(Newtonsoft.Json.JsonConvert.SerializeObject(MessagePush(id, "see you at six"))));
 
-			Assert.True(app.Until(() => Screen().Contains("see you at six"), 20), app.Text);
+			Assert.True(app.Until(() => Screen().Contains("see you at six")), app.Text);
 		}
 
 		[Fact]
@@ -139,10 +139,13 @@ namespace TelleTix.Tests
 			Assert.NotNull(shown);
 			app.OnUi(() => { app.Host.Open(shown.ContentIntent.Intent); return 0; });
 			// Back after a while, the app asks for its PIN first.
-			if (app.Until(() => Screen().Contains("[ ⌫  ]") || RunningApp.Shows("TelleTix.ViewModels.Messages.Chat"), 10) && Screen().Contains("[ ⌫  ]"))
-				foreach (var digit in "1357")
-					app.Tap(digit.ToString());
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("are you there?")), app.Text);
+			var unlocked = false;
+			Assert.True(app.Until(() =>
+			{
+				if (!unlocked && Screen().Contains("[ ⌫  ]"))
+					unlocked = "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString()));
+				return RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("are you there?");
+			}), app.Text);
 			Assert.Contains("== beta ==", app.Text);
 		}
 

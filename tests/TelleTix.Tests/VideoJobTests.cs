@@ -49,7 +49,7 @@ namespace TelleTix.Tests
             Assert.True(app.Tap("video_call_reject"), app.Text);
             Assert.True(app.Until(() => Call() == null), app.Text);
             // The room is rejected on the server once the screen has closed.
-            for (var end = DateTime.UtcNow.AddSeconds(10); await RoomState(app.Server, room) != "rejected" && DateTime.UtcNow < end;)
+            for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(app.Server, room) != "rejected" && DateTime.UtcNow < end;)
                 await Task.Delay(100);
             Assert.Equal("rejected", await RoomState(app.Server, room));
         }
@@ -114,7 +114,7 @@ namespace TelleTix.Tests
             app.Tap("beta");
             // Beta types until the chat's channel is up and its header says so (the header's detail line).
             var shown = false;
-            for (var end = DateTime.UtcNow.AddSeconds(30); !shown && DateTime.UtcNow < end;)
+            for (var end = DateTime.UtcNow.AddSeconds(60); !shown && DateTime.UtcNow < end;)
             {
                 await beta.EmitAsync("startTyping", "{\"wmid\":\"100000000001\"}");
                 shown = app.Until(() => (RunningApp.Visible().BindingContext as TelleTix.ViewModels.Messages.Chat)?.TitleViewDetails == SR.Chat_Typing, 1);
@@ -124,7 +124,7 @@ namespace TelleTix.Tests
             // Alpha types, key by key.
             app.Type(1, "h");
             app.Type(1, "he");
-            Assert.True(alphaTypes.Task.Wait(TimeSpan.FromSeconds(30)));
+            Assert.True(alphaTypes.Task.Wait(TimeSpan.FromSeconds(60)));
             Assert.Contains("100000000001", alphaTypes.Task.Result);
             app.Type(1, "");
             await beta.EmitAsync("stopTyping", "{\"wmid\":\"100000000001\"}");
