@@ -19,7 +19,6 @@ using TelleTix.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ZXing.Mobile;
-using static TelleTix.GuiHelper;
 
 namespace TelleTix.Extensions
 {

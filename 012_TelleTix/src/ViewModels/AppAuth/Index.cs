@@ -13,7 +13,6 @@ using static TelleTix.GuiHelper;
 using TelleTix.Pages;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
-using static TelleTix.GuiHelper;
 using TelleTix.Core.Mvvm;
 using Xamarin.Forms;
 using Exception = System.Exception;

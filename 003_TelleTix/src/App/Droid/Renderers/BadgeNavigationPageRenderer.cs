@@ -31,7 +31,6 @@ using 	Android.Content;
 
 using 	Xamarin.Forms.Platform.Android.AppCompat;
 using NavigationPage = Xamarin.Forms.NavigationPage;
-using static TelleTix.GuiHelper;
 using PorterDuff = Android.Graphics.PorterDuff;
 
 using Object = Java.Lang.Object;
