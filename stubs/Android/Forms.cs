@@ -453,7 +453,8 @@ namespace Xamarin.Forms.Platform.Android
 	/// A web view on this device: set on its element, it loads the source's address over HTTP with
 	/// the site's cookies, tells Navigating before each address (a cancelled one is not loaded),
 	/// follows a redirect as a new navigation and tells Navigated once a page has come. Nothing is
-	/// drawn.
+	/// drawn. The cookies a site sets are kept; a page's form is kept for its web view, to be
+	/// filled in and sent.
 	/// </summary>
 	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>, IWebViewDelegate
 	{
@@ -471,7 +472,9 @@ namespace Xamarin.Forms.Platform.Android
 		public void LoadHtml(string html, string baseUrl) => ((IWebViewController)Element).SendNavigated(
 			new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new HtmlWebViewSource { Html = html, BaseUrl = baseUrl }, baseUrl, WebNavigationResult.Success));
 
-		public async void LoadUrl(string url)
+		public void LoadUrl(string url) => Go(url, null);
+
+		async void Go(string url, HttpContent post)
 		{
 			var web = (IWebViewController)Element;
 			while (true)
@@ -484,10 +487,14 @@ namespace Xamarin.Forms.Platform.Android
 				var result = WebNavigationResult.Failure;
 				try
 				{
-					var request = new HttpRequestMessage(HttpMethod.Get, url);
+					var request = new HttpRequestMessage(post == null ? HttpMethod.Get : HttpMethod.Post, url) { Content = post };
+					post = null;
 					if (global::Android.Webkit.CookieManager.Instance.GetCookie(url) is string cookie)
 						request.Headers.Add("Cookie", cookie);
 					var response = await Http.SendAsync(request);
+					if (response.Headers.TryGetValues("Set-Cookie", out var set))
+						foreach (var c in set)
+							global::Android.Webkit.CookieManager.Instance.SetCookie(url, c);
 					if ((int)response.StatusCode / 100 == 3 && response.Headers.Location != null)
 					{
 						url = new Uri(new Uri(url), response.Headers.Location).ToString();
@@ -495,6 +502,9 @@ namespace Xamarin.Forms.Platform.Android
 					}
 					if (response.IsSuccessStatusCode)
 						result = WebNavigationResult.Success;
+					Pages.Remove(Element);
+					if (WebForm.Read(this, url, await response.Content.ReadAsStringAsync()) is WebForm form)
+						Pages.Add(Element, form);
 				}
 				catch (HttpRequestException)
 				{
@@ -502,6 +512,51 @@ namespace Xamarin.Forms.Platform.Android
 				web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, source, url, result));
 				return;
 			}
+		}
+
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<WebView, WebForm> Pages = new System.Runtime.CompilerServices.ConditionalWeakTable<WebView, WebForm>();
+
+		/// <summary>The form on the page the web view shows, or null.</summary>
+		public static WebForm FormOf(WebView web) => Pages.TryGetValue(web, out var form) ? form : null;
+
+		/// <summary>
+		/// A page's form as a user sees it: the page's headings and paragraphs, its fields (what is
+		/// typed into them is kept) and its button, which sends the fields to the form's address.
+		/// </summary>
+		public sealed class WebForm
+		{
+			WebViewRenderer _view;
+			string _action;
+			public List<string> Texts { get; } = new List<string>();
+			public List<(string Name, string Placeholder, bool Password)> Fields { get; } = new List<(string, string, bool)>();
+			public Dictionary<string, string> Values { get; } = new Dictionary<string, string>();
+			public string Button { get; private set; }
+
+			internal static WebForm Read(WebViewRenderer view, string url, string html)
+			{
+				var form = System.Text.RegularExpressions.Regex.Match(html, "<form[^>]*action=\"([^\"]*)\"");
+				if (!form.Success)
+					return null;
+				var page = new WebForm { _view = view, _action = new Uri(new Uri(url), System.Net.WebUtility.HtmlDecode(form.Groups[1].Value)).ToString() };
+				foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(html, "<(h1|p)>([^<]+)</"))
+					page.Texts.Add(System.Net.WebUtility.HtmlDecode(m.Groups[2].Value));
+				foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(html, "<input([^>]*)>"))
+				{
+					var a = System.Text.RegularExpressions.Regex.Matches(m.Groups[1].Value, "(\\w+)=\"([^\"]*)\"").Cast<System.Text.RegularExpressions.Match>()
+						.ToDictionary(x => x.Groups[1].Value, x => System.Net.WebUtility.HtmlDecode(x.Groups[2].Value));
+					if (!a.TryGetValue("name", out var name))
+						continue;
+					page.Values[name] = a.TryGetValue("value", out var v) ? v : "";
+					a.TryGetValue("type", out var type);
+					if (type != "hidden")
+						page.Fields.Add((name, a.TryGetValue("placeholder", out var ph) ? ph : name, type == "password"));
+				}
+				page.Button = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(html, "<button[^>]*>([^<]*)</button>").Groups[1].Value);
+				return page;
+			}
+
+			/// <summary>Sends the form as its page's button does.</summary>
+			public void Submit() => _view.Go(_action, new FormUrlEncodedContent(Values));
 		}
 	}
 

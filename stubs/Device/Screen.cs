@@ -214,6 +214,18 @@ namespace TelleTix.DeviceStandIn
 					// The page a web view shows; a tap loads it as the platform's web view does (the app asked before each address, redirects followed).
 					Add($"[ web {page.Url} ]");
 					_taps.Add(("web " + page.Url, () => new Xamarin.Forms.Platform.Android.WebViewRenderer(Forms.Context).SetElement(web)));
+					if (Xamarin.Forms.Platform.Android.WebViewRenderer.FormOf(web) is { } form)
+					{
+						// The page's form: its texts, its fields to type into, its button to send it.
+						form.Texts.ForEach(x => Add(x));
+						foreach (var (name, placeholder, password) in form.Fields)
+						{
+							_inputs.Add(x => form.Values[name] = x);
+							Add($"[{_inputs.Count}] {placeholder}: {(password ? new string('*', form.Values[name].Length) : form.Values[name])}");
+						}
+						Add($"[ {form.Button} ]");
+						_taps.Add((form.Button, form.Submit));
+					}
 					return;
 				case ListView list:
 					ReadList(list);

@@ -60,6 +60,8 @@ namespace TelleTix.ServerStandIn
 				t.ValidTillUtc = DateTime.UtcNow.AddSeconds(t.LifeTimeSeconds);
 				t.Link = "quaritro://qrtoken?token=" + t.Token;
 				c.Store.QrTokens.Add((t, c.User.Wmid));
+				// The QR code holds the link; the log shows it as the code's reader would read it.
+				Console.WriteLine($"QR code for {c.User.Wmid}: {t.Link}");
 				return t;
 			});
 			Get("/userDevices/qrTokenState/{id}", c =>
@@ -77,8 +79,12 @@ namespace TelleTix.ServerStandIn
 				if (qr.Token == null)
 					throw new Refusal(400, "The token is not valid");
 				qr.Token.ValidTillUtc = DateTime.UtcNow;
-				var t = c.Store.NewTokens(qr.Wmid);
-				return new TalvoTorWebModelsLoginLoginResult { Wmid = qr.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
+				// The new device is confirmed as a sign-in by password that asks a second factor.
+				return new TalvoTorWebModelsLoginLoginResult
+				{
+					Wmid = qr.Wmid, ConfirmationRequired = true, ConfirmationCtxId = c.Store.StartLogin(c.Store.FindUser(qr.Wmid)), ConfirmationReason = "Sign-in with a QR code",
+					ConfirmationMethods = TalvoTorWebModelsLoginLoginResult.ConfirmationMethodsEnum.NUMBER_128,
+				};
 			}, true);
 			Post("/login/refreshToken", c => c.Store.Refresh(c.Body<TalvoTorWebModelsLoginRefreshTokenModel>().RefreshToken), true);
 			Delete("/login", c => { c.Store.Sessions.Remove(c.Session); return null; });
@@ -265,7 +271,8 @@ namespace TelleTix.ServerStandIn
 				: new TalvoTorWebModelsNotificationsCorrPushSettingModel(true, true, true, true));
 			Put("/notificationsCorrPush/{wmid}", c => { c.User.CorrPush[c["wmid"]] = c.Body<TalvoTorWebModelsNotificationsCorrPushSettingModel>(); return null; });
 			Get("/emailNotifications", c => c.User.EmailNotifications);
-			Put("/emailNotifications/set", c => { c.User.EmailNotifications = c.Body<TalvoTorWebModelsEmailNotificationsEmailNotificationsModel>(); return null; });
+			// The alerts' address is set on the site; the app sends the switches alone.
+			Put("/emailNotifications/set", c => { var m = c.Body<TalvoTorWebModelsEmailNotificationsEmailNotificationsModel>(); m.Email = c.User.EmailNotifications.Email; c.User.EmailNotifications = m; return null; });
 			Get("/userDevices", c => c.Store.Sessions.Where(x => x.Wmid == c.User.Wmid).Select(x => new TalvoTorWebModelsUserDevicesDeviceInfo
 			{
 				Id = x.Id, App = "TelleTix", AppId = 1, DeviceId = x.Id.ToString(), Created = x.Created, LastActive = x.LastActive,

@@ -57,6 +57,62 @@ namespace TelleTix.ServerStandIn
 			return new CodeChallenge(c.Challenge, CodeChallengeMethod.S256).Apply(CodeVerifier.Parse(verifier)) ? c.Wmid : null;
 		}
 
+		/// <summary>A site's request to sign in with an account: the application, its site, where the site goes on, and who authorized it.</summary>
+		public class AppAuth
+		{
+			public string App { get; set; }
+			public string Site { get; set; }
+			public string ReturnUrl { get; set; }
+			public string AuthorizedBy { get; set; }
+		}
+
+		/// <summary>Sites' sign-in requests by id, as their links name them.</summary>
+		public Dictionary<string, AppAuth> AppAuths { get; set; } = new Dictionary<string, AppAuth>();
+
+		/// <summary>A request not yet authorized; refused once it is.</summary>
+		public AppAuth AppAuthRequest(string id) =>
+			AppAuths.TryGetValue(id ?? "", out var r) && r.AuthorizedBy == null ? r : throw new Refusal(404, "No such sign-in request");
+
+		/// <summary>Each user's request (by WMID) to cancel the service.</summary>
+		public Dictionary<string, TalvoTorWebModelsServiceCancellationCurrentRequestModel> ServiceCancellations { get; set; } =
+			new Dictionary<string, TalvoTorWebModelsServiceCancellationCurrentRequestModel>();
+
+		public Guid StartServiceCancellation(User user)
+		{
+			var id = Guid.NewGuid();
+			_operations[id] = new Operation { Wmid = user.Wmid, Notes = "serviceCancellation" };
+			return id;
+		}
+
+		public void CompleteServiceCancellation(User user, Guid id)
+		{
+			if (GetOperation(user, id).Notes != "serviceCancellation")
+				throw new Refusal(404, "No such operation");
+			_operations.Remove(id);
+			ServiceCancellations[user.Wmid] = new TalvoTorWebModelsServiceCancellationCurrentRequestModel { Id = id, Created = DateTime.UtcNow };
+		}
+
+		/// <summary>A smart lock: the code its QR code carries and who opened it, when and where.</summary>
+		public class SmartLock
+		{
+			public int Id { get; set; }
+			public string Code { get; set; }
+			public List<LockOpening> Openings { get; set; } = new List<LockOpening>();
+		}
+
+		public class LockOpening
+		{
+			public string Wmid { get; set; }
+			public DateTime Date { get; set; }
+			public double Lat { get; set; }
+			public double Lon { get; set; }
+		}
+
+		public List<SmartLock> SmartLocks { get; set; } = new List<SmartLock>();
+
+		/// <summary>The classic keys the service holds, by WMID (the key files' keys).</summary>
+		public Dictionary<string, string> ClassicKeys { get; set; } = new Dictionary<string, string>();
+
 		public string CompleteCoApp(User user, Guid id)
 		{
 			var app = GetOperation(user, id).Notes;

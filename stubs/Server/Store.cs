@@ -165,11 +165,11 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// The users whose login or WMID is given, with that password; refused as the sign-in
-		/// service refuses a wrong pair.
+		/// service refuses a wrong pair. An account without a password (a service's) signs in by none.
 		/// </summary>
 		public List<User> SignIn(string login, string password)
 		{
-			var users = Users.Where(u => (u.Login == login || u.Wmid == login) && u.Password == password).ToList();
+			var users = Users.Where(u => u.Password != null && (u.Login == login || u.Wmid == login) && u.Password == password).ToList();
 			if (users.Count == 0)
 				throw new Refusal(400, "Invalid login or password");
 			return users;

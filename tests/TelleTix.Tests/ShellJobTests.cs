@@ -240,13 +240,14 @@ namespace TelleTix.Tests
         public void The_web_login_signs_in_the_account_the_sign_in_site_knows()
         {
             app.GoHome();
-            // The device's browser is signed in to the sign-in site as gamma.
-            var site = ServerJobTests.SignIn(app.Server, "gamma", "gamma-pass-3").Result;
-            Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, ServerStandIn.Routes.SiteCookie + "=" + site);
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Users);
             app.Tap(SR.Login_Start_WmLoginBtn);
             app.Tap("web " + app.Server.Url + "oauth/authorize?");
+            // The sign-in site's page: gamma signs in there.
+            app.Type(1, "gamma");
+            app.Type(2, "gamma-pass-3");
+            app.Tap("Sign in");
             try
             {
                 Assert.True(app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == "100000000003"), app.Text);

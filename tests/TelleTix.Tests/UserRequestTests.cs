@@ -71,6 +71,8 @@ namespace TelleTix.Tests
             container.Register<ITransactionsApi>(new TransactionsApi(server.Config()));
             container.Register<IApiRequestHandlerFactory>(new QuaritroApiRequestHandlerFactory(null, Serializer,
                 new CommonClientSettings(new SettingsStorage(), new TelleTixAppCapabilities())));
+            // A renewed sign-in's check-in event logs in the background, through the app's loggers.
+            container.Register<global::App.Core.Logging.ILogServiceFactory>(new global::App.Core.Logging.LogServiceFactory(new AndroidDevicePlatform(null)));
             Resolver.SetResolver(new TinyResolver(container));
             return (um, wmid, tokens);
         }

@@ -50,6 +50,8 @@ namespace TelleTix.App_Start
 			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
 			// The call screens' ringing: the tree has no Android player for it, so calls ring silently.
 			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.NotSupportedIncomingCallSound>().AsSingleton();
+			// Diagnostics › Memory reads the Java heap beside the .NET figures.
+			container.Register<TelleTix.Core.Profiling.IMemoryService, TelleTix.Core.Profiling.AndroidMemoryService>().AsSingleton();
 		}
 	}
 }

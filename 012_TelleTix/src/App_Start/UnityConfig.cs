@@ -179,6 +179,7 @@ namespace TelleTix.App_Start
 			container.Register<BottomMenuHelper>();
 			container.Register<QuaritroApiConfigurationFactory>().AsSingleton();
 			container.Register<IClassicKeysStorage, ClassicKeysStorage>();
+			container.Register<IClassicKeysImportManager, ClassicKeysImportManager>();
 
 			container.Register<IOAuthApi, OAuthApi>().AsMultiInstance();
 

@@ -14,8 +14,8 @@ public class DefaultBarCodeHandler : BarCodeHandler
    }
    
    /// <summary>
-   /// Wraps the raw scanned text as a link with source Unknown and returns OpenInApp's result.
+   /// Wraps the raw scanned text as a link scanned with the camera and returns OpenInApp's result.
    /// </summary>
    public override Task<bool> Handle(string text)
-      => _app.OpenInApp(new LinkData(text, EventSource.Unknown));
+      => _app.OpenInApp(new LinkData(text, EventSource.Camera));
 }

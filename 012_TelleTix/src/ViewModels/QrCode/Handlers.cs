@@ -205,12 +205,12 @@ namespace TelleTix.ViewModels.QrCode
 	{
 		protected static readonly string[] Prefixes = new[]
 		{
-			"https://login.payhost-one.example/better/App/",
-			"https://login.payhost-one.example/App/",
-			"https://login.payhost-two.example/better/App/",
-			"https://login.payhost-two.example/App/",
-			"https://login.payhost-three.example/better/App/",
-			"https://login.payhost-three.example/App/"
+			"https://login.paytransfer.example/better/App/",
+			"https://login.paytransfer.example/App/",
+			"https://login.paynet.example/better/App/",
+			"https://login.paynet.example/App/",
+			"https://login.paysite.example/better/App/",
+			"https://login.paysite.example/App/"
 		};
 
 		protected override EventSource[] GetSupportedSources()
@@ -245,16 +245,16 @@ namespace TelleTix.ViewModels.QrCode
 	{
 		private static readonly string[] Prefixes = new[]
 		{
-			"https://merchant.payhost-one.example/lmi/payment.asp",
-			"https://merchant.payhost-one.example/lmi/paydl.asp",
-			"https://merchant.payhost-three.example/lmi/payment.asp",
-			"https://merchant.payhost-three.example/lmi/paydl.asp",
-			"https://merchant.payhost-four.example/lmi/payment.asp",
-			"https://merchant.payhost-four.example/lmi/paydl.asp",
-			"https://merchant.payhost-two.example/lmi/payment.asp",
-			"https://merchant.payhost-two.example/lmi/paydl.asp",
-			"https://merchant.payhost-one.example/better/lmi/payment.asp",
-			"https://merchant.payhost-one.example/better/lmi/paydl.asp"
+			"https://merchant.paytransfer.example/lmi/payment.asp",
+			"https://merchant.paytransfer.example/lmi/paydl.asp",
+			"https://merchant.paysite.example/lmi/payment.asp",
+			"https://merchant.paysite.example/lmi/paydl.asp",
+			"https://merchant.paysite-ru.example/lmi/payment.asp",
+			"https://merchant.paysite-ru.example/lmi/paydl.asp",
+			"https://merchant.paynet.example/lmi/payment.asp",
+			"https://merchant.paynet.example/lmi/paydl.asp",
+			"https://merchant.paytransfer.example/better/lmi/payment.asp",
+			"https://merchant.paytransfer.example/better/lmi/paydl.asp"
 		};
 
 		protected override EventSource[] GetSupportedSources()

@@ -15,11 +15,15 @@ namespace TelleTix.ViewModels.Registration
     public class RegisteredUserPickerListItem : PickerListItem
     {
         /// <summary>
-        /// The account's nick over its ID; it is found by either, and tapping it hands on the ID.
+        /// The account's nick (its ID when it has none) over its ID and levels; it is found by
+        /// either, and tapping it hands on the ID.
         /// </summary>
         public RegisteredUserPickerListItem(TalvoTorWebModelsRegistrationRegistrationUser user, System.Action<string> onSelect)
             : base(user.Nick, user.Wmid, user.Wmid, new[] { user.Nick?.ToUpperInvariant(), user.Wmid }, null, onSelect)
         {
+            FormattedTextFunc = user.GetCorrListItemTitle;
+            WmidDescriptionFormatted = new FormattedString().AddSpan(user.Wmid + "  ", TelleTixSpanStyles.Details);
+            WmidDescriptionFormatted.Spans.Add(user.GetCorrLevelsSpan(TelleTixSpanStyles.Details, true));
         }
 
         FormattedString _wmidDescriptionFormatted;

@@ -196,9 +196,9 @@ namespace TelleTix.ViewModels.Services
                 qrItem,
                 otherUserItem,
                 new ActionListItem<ChatIndexType>(SR.Settings_Index_Support, (t, p) => {
-                    // The support chat opens on a fixed correspondent id; the tile is initialised
-                    // through the push callback, not a plain Navigate.
-                    t.DataSource = new ChatInitDataSource("100000000001", null);
+                    // The support chat opens on the support's fixed id, as Settings › Support does; the
+                    // tile is initialised through the push callback, not a plain Navigate.
+                    t.DataSource = new ChatInitDataSource("123456789012", null);
                     })
                     {
                         ImagePath = ImageHelper.Actions.Support

@@ -104,6 +104,11 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.SecurityState,
                     Group = Resx.SR.Settings_Index_Security
                 },
+                new ActionListItem<EmailNotifications>(Resx.SR.Settings_Security_EmailNotifications)
+                {
+                    ImagePath = ImageHelper.Settings.EmailNotifications,
+                    Group = Resx.SR.Settings_Index_Security
+                },
                 new ActionListItem<UserDevices.List>(Resx.SR.Settings_Index_UserDevices)
                 {
                     ImagePath = ImageHelper.Settings.UserDevices,

@@ -37,14 +37,13 @@ public class ListItem : DetailsListItemBase
     private readonly FileInfo _fi;
 
     /// <summary>
-    /// Runs synchronously and always returns a completed task. Import errors become a toast instead
-    /// of an exception.
+    /// Asks the file's password. Import errors become a toast instead of an exception.
     /// </summary>
-    protected override Task Navigate()
+    protected override async Task Navigate()
     {
         try
         {
-            string? pass = null;
+            string? pass = await ViewModelBase.Dialogs.Prompt(SR.Login_Password_Password).ConfigureAwait(true);
 
             // Import runs only with a non-empty password. Otherwise nothing happens.
             if (!string.IsNullOrEmpty(pass))
@@ -57,7 +56,6 @@ public class ListItem : DetailsListItemBase
         {
             UserDialogsHelper.ToastError(SR.Login_Certificate_Import_Failed, 2000);
         }
-        return Task.CompletedTask;
     }
 
     public ListItem(FileInfo fi, List vm)

@@ -1,0 +1,221 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Resx;
+using TelleTix.DeviceStandIn;
+using Xamarin.Forms;
+using Xunit;
+
+namespace TelleTix.Tests
+{
+    /// <summary>
+    /// The shell's sign-in, settings, support and link jobs as a user does them in the running
+    /// app: other ways to sign in, e-mail alerts, diagnostics, site links, service cancellation
+    /// and the scanner's smart lock.
+    /// </summary>
+    [Collection("Resolver")]
+    public class SignInJobTests
+    {
+        private readonly RunningApp app = RunningApp.Instance;
+
+        private bool Shows(string text) => app.Until(() => Screen.Read().ToString().Contains(text));
+
+        private bool Opens(string viewModel) => app.Until(() => RunningApp.Shows(viewModel));
+
+        private void Open(string link) => app.OnUi(() => { app.Host.Open(link); return 0; });
+
+        private bool SignedIn(string wmid) => app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName == wmid);
+
+        private void BackToAlpha()
+        {
+            if (global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName != "100000000001")
+                app.OnUi(() => global::App.Core.Model.AppModel.Instance.SwitchUser("100000000001")).Wait();
+        }
+
+        /// <summary>The scanner on screen reads a code holding this text, as its camera would hand it over.</summary>
+        private void Scan(string text) => Assert.True(app.Until(() =>
+        {
+            if (!(RunningApp.Visible()?.BindingContext is ViewModels.QrCode.ScanViewModelBase scan && scan.IsAnalyzing))
+                return false;
+            scan.OnScanCommand.Execute(new ZXing.Result(text, null, null, ZXing.BarcodeFormat.QR_CODE));
+            return true;
+        }));
+
+        private void OpenUsers()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Users);
+        }
+
+        [Fact]
+        public void An_empty_sign_in_is_refused_and_a_login_of_two_wmids_lists_both_to_pick()
+        {
+            OpenUsers();
+            app.Tap(SR.Login_Index_LoginPassword);
+            app.Submit();
+            Assert.True(Shows("Invalid login or password"), app.Text);
+            app.Tap(SR.Alert_Alert_Ok);
+
+            app.Type(1, "+79990000066");
+            app.Type(2, "zeta-pass-6");
+            app.Submit();
+            Assert.True(Shows("zeta | 300000000061  BL / TL: 0 / 0") && Shows("300000000062 | 300000000062  BL / TL: 0 / 0"), app.Text);
+            try
+            {
+                app.Tap("300000000062");
+                Assert.True(SignedIn("300000000062") && Shows("Z300000000621"), app.Text);
+            }
+            finally { BackToAlpha(); }
+        }
+
+        [Fact]
+        public void A_qr_token_scanned_at_the_login_start_signs_its_account_in_once_confirmed()
+        {
+            var delta = new IO.Swagger.Api.UserDevicesApi(app.Server.Config(ServerJobTests.SignIn(app.Server, "+79990000004", "delta-pass-4").Result));
+            var token = new TalvoTor.Api.Requests.UserDevices.GetQrTokenRequest().Execute(delta).Result;
+            OpenUsers();
+            app.Tap(SR.Login_Index_ScanWebProQr);
+            Scan(token.Link);
+            try
+            {
+                Assert.True(Opens("TelleTix.ViewModels.Login.LoginConfirmation") && Shows("Sign-in with a QR code"), app.Text);
+                app.Submit();
+                Assert.True(SignedIn("100000000004") && Shows("Z100000000041"), app.Text);
+            }
+            finally { BackToAlpha(); }
+        }
+
+        [Fact]
+        public void A_key_file_opened_with_its_wmid_and_password_adds_the_key_that_signs_in()
+        {
+            // The key file, as the keeper writes it: the key sealed under the WMID and password.
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kwm");
+            byte[] salt = RandomNumberGenerator.GetBytes(16), nonce = RandomNumberGenerator.GetBytes(12), tag = new byte[16];
+            var text = Encoding.UTF8.GetBytes("zeta-classic-key-6");
+            var sealedText = new byte[text.Length];
+            using (var aes = new AesGcm(Rfc2898DeriveBytes.Pbkdf2("300000000061:kwm-pass", salt, 10000, HashAlgorithmName.SHA256, 32), 16))
+                aes.Encrypt(nonce, text, sealedText, tag);
+            File.WriteAllBytes(file, salt.Concat(nonce).Concat(tag).Concat(sealedText).ToArray());
+            Xamarin.Essentials.FilePicker.Picks.Enqueue(new[] { file });
+
+            OpenUsers();
+            app.Tap(SR.Login_Classic_Title);
+            app.Tap(SR.Login_Classic_AddKeys);
+            app.Type(1, "300000000061");
+            app.Tap("OK");
+            Shows("== " + SR.Login_Classic_WmidPasswordForm_PasswordPlaceholder + " ==");
+            app.Type(1, "kwm-pass");
+            app.Tap("OK");
+            Assert.True(Shows(SR.Login_Classic_SuccessAddKeys), app.Text);
+            try
+            {
+                app.Tap("300000000061");
+                Assert.True(SignedIn("300000000061") && Shows("Z300000000611"), app.Text);
+            }
+            finally { BackToAlpha(); }
+        }
+
+        [Fact]
+        public void The_e_mail_alerts_turned_on_for_sign_ins_are_saved()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_Security_EmailNotifications);
+            Assert.True(Opens("TelleTix.ViewModels.Settings.Parts.EmailNotifications") && Shows(SR.Settings_Security_EmailNotifications_LoginFailed));
+
+            // The two sign-in switches are the screen's last, as a finger flips them.
+            app.Until(() => RunningApp.Visible().BindingContext is ViewModels.FormViewModelBase { Enabled: true });
+            app.OnUi(() => { foreach (var s in Descendants(RunningApp.Visible()).OfType<Switch>().TakeLast(2)) s.IsToggled = true; return 0; });
+            app.Submit();
+            Assert.True(Shows(SR.Settings_Permissions_Saved), app.Text);
+            var saved = app.Server.Store.FindUser("100000000001").EmailNotifications;
+            Assert.True(saved.LoginSuccess && saved.LoginFailedAttempt && !saved.Message);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Element> Descendants(Element e) =>
+            ((IElementController)e).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        [Fact]
+        public void Diagnostics_show_the_memory_figures_in_dev_mode()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_Index_Interface);
+            try
+            {
+                for (var i = 0; i < 10; i++)
+                    app.Tap("ver. ");
+                app.OnUi(() => app.Host.Back());
+                app.Tap(SR.Root_Diagnostics_Title);
+                app.Tap("Memory");
+                Assert.True(Opens("TelleTix.ViewModels.Diagnostics.Memory") && Shows("Max Memory"), app.Text);
+            }
+            finally { app.OnUi(() => Core.Ioc.Resolver.Resolve<global::App.Core.Settings.ICommonClientSettings>().DevMode = false); }
+        }
+
+        [Fact]
+        public void A_site_link_asks_to_authorize_the_application_and_allowing_it_reaches_the_service()
+        {
+            app.GoHome();
+            Open("https://login.paysite.example/App/4711");
+
+            Assert.True(Opens("TelleTix.ViewModels.AppAuth.Index") && Shows("Demo shop"), app.Text);
+            app.Tap(SR.AppAuth_Index_SubmitText);
+            Assert.True(app.Until(() => app.Server.Store.AppAuths["4711"].AuthorizedBy == "100000000001"), app.Text);
+        }
+
+        [Fact]
+        public void A_merchant_site_link_opened_or_scanned_shows_its_payment_request()
+        {
+            const string link = "https://merchant.paytransfer.example/lmi/payment.asp?gid=5b1d0c3e-0002";
+            app.GoHome();
+            Open(link);
+            Assert.True(Opens("TelleTix.ViewModels.WmMerchant.Index") && Shows("Five tulips"), app.Text);
+
+            app.GoHome();
+            Open("quaritro://scan");
+            Scan(link);
+            Assert.True(Opens("TelleTix.ViewModels.WmMerchant.Index") && Shows("Five tulips"), app.Text);
+        }
+
+        [Fact]
+        public void A_smart_lock_scanned_opens_for_its_code()
+        {
+            app.GoHome();
+            Open("quaritro://scan");
+            Scan("smartlock://open?lock_id=42&code=7788");
+
+            Assert.True(app.Until(() => app.Server.Store.SmartLocks.Single(l => l.Id == 42).Openings.Any(o => o.Wmid == "100000000001")), app.Text);
+        }
+
+        [Fact]
+        public void Service_cancellation_is_requested_once_confirmed()
+        {
+            app.GoHome();
+            Open("quaritro://me");
+            app.Tap(SR.SelfInfo_ServiceCancellation);
+            Assert.True(Opens("TelleTix.ViewModels.ServiceCancellation.Index") && Shows("Your purses still hold money"), app.Text);
+            app.Tap(SR.SelfInfo_ServiceCancellation);
+            Assert.True(Opens("TelleTix.ViewModels.ServiceCancellation.Confirmation"), app.Text);
+            app.Submit();
+
+            Assert.True(Opens("TelleTix.ViewModels.ServiceCancellation.Index") && Shows("to cancel the service is being handled"), app.Text);
+            Assert.True(app.Server.Store.ServiceCancellations.ContainsKey("100000000001"));
+        }
+
+        [Fact]
+        public void Support_opens_the_chat_with_the_support_account()
+        {
+            app.GoHome();
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.Settings_Index_Support);
+
+            Assert.True(Opens("TelleTix.ChatIndexType") && Shows("== 123456789012 =="), app.Text);
+        }
+    }
+}
