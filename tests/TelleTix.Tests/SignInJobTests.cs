@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Text;
 using Resx;
 using TelleTix.DeviceStandIn;
-using Xamarin.Forms;
 using Xunit;
 
 namespace TelleTix.Tests
@@ -34,14 +33,8 @@ namespace TelleTix.Tests
                 app.OnUi(() => global::App.Core.Model.AppModel.Instance.SwitchUser("100000000001")).Wait();
         }
 
-        /// <summary>The scanner on screen reads a code holding this text, as its camera would hand it over.</summary>
-        private void Scan(string text) => Assert.True(app.Until(() =>
-        {
-            if (!(RunningApp.Visible()?.BindingContext is ViewModels.QrCode.ScanViewModelBase scan && scan.IsAnalyzing))
-                return false;
-            scan.OnScanCommand.Execute(new ZXing.Result(text, null, null, ZXing.BarcodeFormat.QR_CODE));
-            return true;
-        }));
+        /// <summary>The scanner on screen reads a code holding this text, as the device's `scan` line does.</summary>
+        private void Scan(string text) => Assert.True(app.Until(() => Screen.Read().Scan(text)), app.Text);
 
         private void OpenUsers()
         {
@@ -121,31 +114,52 @@ namespace TelleTix.Tests
         [Fact]
         public void The_e_mail_alerts_turned_on_for_sign_ins_are_saved()
         {
-            app.GoHome();
-            app.Tap(SR.BottomMenu_More);
-            app.Tap(SR.MainMenu_Settings);
-            app.Tap(SR.Settings_Security_EmailNotifications);
+            OpenSettings(SR.Settings_Security_EmailNotifications);
             Assert.True(Opens("TelleTix.ViewModels.Settings.Parts.EmailNotifications") && Shows(SR.Settings_Security_EmailNotifications_LoginFailed));
 
-            // The two sign-in switches are the screen's last, as a finger flips them.
             app.Until(() => RunningApp.Visible().BindingContext is ViewModels.FormViewModelBase { Enabled: true });
-            app.OnUi(() => { foreach (var s in Descendants(RunningApp.Visible()).OfType<Switch>().TakeLast(2)) s.IsToggled = true; return 0; });
+            app.Until(() => Screen.Read().Flip(SR.Settings_Security_EmailNotifications_LoginSuccess));
+            app.Until(() => Screen.Read().Flip(SR.Settings_Security_EmailNotifications_LoginFailed));
             app.Submit();
             Assert.True(Shows(SR.Settings_Permissions_Saved), app.Text);
             var saved = app.Server.Store.FindUser("100000000001").EmailNotifications;
             Assert.True(saved.LoginSuccess && saved.LoginFailedAttempt && !saved.Message);
         }
 
-        private static System.Collections.Generic.IEnumerable<Element> Descendants(Element e) =>
-            ((IElementController)e).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
-
-        [Fact]
-        public void Diagnostics_show_the_memory_figures_in_dev_mode()
+        private void OpenSettings(string item)
         {
             app.GoHome();
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Settings);
-            app.Tap(SR.Settings_Index_Interface);
+            app.Tap(item);
+        }
+
+        [Fact]
+        public void The_transaction_confirmation_shows_the_methods_the_account_has_on()
+        {
+            OpenSettings(SR.Settings_Index_TransactionConfirmation);
+
+            Assert.True(Shows(SR.Settings_Security_Enum + " 400100 [on]") && Shows(SR.Settings_Security_Sms + " [on]"), app.Text);
+        }
+
+        [Fact]
+        public void The_correspondent_permissions_saved_are_read_back()
+        {
+            OpenSettings(SR.Settings_Index_CorrPermissions);
+            Assert.True(Shows(SR.Settings_Permissions_AllowTransactions + " [off]"), app.Text);
+            app.Until(() => RunningApp.Visible().BindingContext is ViewModels.FormViewModelBase { Enabled: true });
+            app.Until(() => Screen.Read().Flip(SR.Settings_Permissions_AllowTransactions));
+            app.Submit();
+            Assert.True(Shows(SR.Settings_Permissions_Saved), app.Text);
+
+            OpenSettings(SR.Settings_Index_CorrPermissions);
+            Assert.True(Shows(SR.Settings_Permissions_AllowTransactions + " [on]") && Shows(SR.Settings_Permissions_AllowMessages + " [off]"), app.Text);
+        }
+
+        [Fact]
+        public void Diagnostics_show_the_memory_figures_in_dev_mode()
+        {
+            OpenSettings(SR.Settings_Index_Interface);
             try
             {
                 for (var i = 0; i < 10; i++)
