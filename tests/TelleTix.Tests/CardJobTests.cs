@@ -6,7 +6,6 @@ using IO.Swagger.Model;
 using Resx;
 using TalvoTor.Api.Requests.Login;
 using TalvoTor.Api.Requests.Telepay;
-using TelleTix.Controls.Models.FormFields;
 using TelleTix.DeviceStandIn;
 using Xunit;
 
@@ -102,9 +101,7 @@ namespace TelleTix.Tests
             _app.Tap(SR.MainMenu_Settings);
             _app.Tap(SR.Settings_SbpIndex_Title);
             Shows("Settings.Parts.SbpIndex", SR.Settings_SbpIndex_IsDefault);
-            // The user flips the switch.
-            Assert.True(_app.Until(() => ((TelleTix.ViewModels.Settings.Parts.SbpIndex)RunningApp.Visible().BindingContext).Fields.OfType<SwitchField>()
-                .FirstOrDefault(f => f.Label == SR.Settings_SbpIndex_IsDefault && f.Enabled) is SwitchField s && (s.Value = true)));
+            Assert.True(_app.Until(() => Screen.Read().Flip(SR.Settings_SbpIndex_IsDefault)), _app.Text);
             _app.Tap(SR.Yes);
             Assert.True(_app.Until(() => _app.Server.Store.SbpCodes.Values.Any(x => x.Wmid == "100000000001")));
             _app.Type(1, _app.Server.Store.SbpCodes.Values.Last(x => x.Wmid == "100000000001").Code);
@@ -181,8 +178,7 @@ namespace TelleTix.Tests
             var before = Balance("R100000000012");
 
             Open("quaritro://scan", "QrCode.ScanViewModel");
-            // The scanner reads the code (as its camera view hands the result to the page).
-            _app.OnUi(() => Scan("ST00012|Name=Water utility|PersonalAcc=40702810000000000001|BIC=044525225|Sum=123450|Purpose=Water for May"));
+            Assert.True(_app.Until(() => Screen.Read().Scan("ST00012|Name=Water utility|PersonalAcc=40702810000000000001|BIC=044525225|Sum=123450|Purpose=Water for May")), _app.Text);
             Shows("Telepay.Pay", ": 40702810000000000001");
             Assert.Contains(": 044525225", _app.Text);
             _app.Submit();
@@ -191,12 +187,6 @@ namespace TelleTix.Tests
 
             Shows("Telepay.Payment", SR.Telepay_Payment_State_Complete);
             Assert.Equal(before - 1234.5m, Balance("R100000000012"));
-        }
-
-        private static bool Scan(string text)
-        {
-            ((TelleTix.ViewModels.QrCode.ScanViewModel)RunningApp.Visible().BindingContext).OnScanCommand.Execute(new ZXing.Result(text, null, null, ZXing.BarcodeFormat.QR_CODE));
-            return true;
         }
     }
 }
