@@ -104,6 +104,11 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.SecurityState,
                     Group = Resx.SR.Settings_Index_Security
                 },
+                new ActionListItem<EmailNotifications>(Resx.SR.Settings_Security_EmailNotifications)
+                {
+                    ImagePath = ImageHelper.Settings.EmailNotifications,
+                    Group = Resx.SR.Settings_Index_Security
+                },
                 new ActionListItem<UserDevices.List>(Resx.SR.Settings_Index_UserDevices)
                 {
                     ImagePath = ImageHelper.Settings.UserDevices,
@@ -122,6 +127,11 @@ namespace TelleTix.ViewModels.Settings
                 new ActionListItem<Parts.Credit>(Resx.SR.Settings_Index_Credit)
                 {
                     ImagePath = ImageHelper.Settings.Credit,
+                    Group = Resx.SR.Settings_Index_System
+                },
+                new ActionListItem<SbpIndex>(Resx.SR.Settings_SbpIndex_Title)
+                {
+                    ImagePath = ImageHelper.Actions.Sbp,
                     Group = Resx.SR.Settings_Index_System
                 },
                 new ActionListItem<ChatIndexType>(Resx.SR.Settings_Index_Support, (t, p) =>
