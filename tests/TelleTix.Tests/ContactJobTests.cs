@@ -6,7 +6,6 @@ using Api.Core.Requests;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using Resx;
-using Xamarin.Forms;
 using Xunit;
 
 namespace TelleTix.Tests
@@ -29,13 +28,6 @@ namespace TelleTix.Tests
 		/// <summary>What the user of login has in the chat with alpha (through the app's request classes).</summary>
 		async Task<List<TalvoTorWebModelsMessagesMessage>> ChatWithAlpha(string login, string password) =>
 			await new GetNewChatMessagesRequest(Alpha, 0).Execute(await Messages(login, password));
-
-		/// <summary>The switch on screen labelled this (the first one), as the user flips or reads it.</summary>
-		Switch SwitchOf(string label) => app.OnUi(() => Tree(RunningApp.Visible()).OfType<Switch>()
-			.FirstOrDefault(s => (s.BindingContext as Controls.Models.FormFields.SwitchField)?.Label == label));
-
-		static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat((e is ListView l ? ((ITemplatedItemsView<Cell>)l).TemplatedItems.Cast<Element>()
-			: ((IElementController)e).LogicalChildren).SelectMany(Tree));
 
 		void Card(string search)
 		{
@@ -64,11 +56,14 @@ namespace TelleTix.Tests
 		[Fact]
 		public async Task The_contact_card_shows_the_money_between_them_and_the_links_of_the_chat()
 		{
-			await new TalvoTor.Api.Requests.Message.CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel(Alpha, "The route: https://maps.example/route/7"))
-				.Execute(await Messages("beta", "beta-pass-2"));
 			Card("beta");
+			Assert.True(Shows(SR.Correspondent_Details_FinancialRelations) && Shows("WMZ"), app.Text);
 
-			Assert.True(Shows(SR.Correspondent_Details_FinancialRelations) && Shows("WMZ") && Shows("maps.example"), app.Text);
+			// The card service's card: no other job opens it, so its links are not a moment old.
+			await new TalvoTor.Api.Requests.Message.CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel(Alpha, "The route: https://maps.example/route/7"))
+				.Execute(await Messages("cards", "cards-pass-8"));
+			Card("100000000008");
+			Assert.True(Shows("maps.example"), app.Text);
 			app.Tap(SR.Correspondent_Details_History_Links);
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.LinksViewModel") && Screen().Contains("https://maps.example/route/7")), app.Text);
 		}
@@ -97,18 +92,19 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
-		public void A_permission_switched_on_in_edit_shows_in_the_contacts_permissions()
+		public void A_permission_switched_in_edit_shows_in_the_contacts_permissions()
 		{
 			Card("beta");
 			app.Tap(SR.Correspondent_Details_Permissions_Title);
 			app.Tap(SR.Correspondent_Details_Edit);
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit") && SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices)?.IsEnabled == true), app.Text);
-			var on = app.OnUi(() => SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices).IsToggled = !SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices).IsToggled);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit") && DeviceStandIn.Screen.Read().Flip(SR.Correspondent_Details_Profile_AllowInvoices)), app.Text);
+			var shown = SR.Correspondent_Details_Profile_AllowInvoices + (Screen().Contains(SR.Correspondent_Details_Profile_AllowInvoices + " [on]") ? " [on]" : " [off]");
 			app.Submit();
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
 
 			app.Tap(SR.Correspondent_Details_Permissions_Title);
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Details.Permissions") && SwitchOf(SR.Correspondent_Details_Profile_AllowInvoices)?.IsToggled == on), app.Text);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Details.Permissions")
+				&& Screen().Contains(shown + Environment.NewLine + SR.Correspondent_Details_Profile_CorrPermissions)), app.Text);
 		}
 
 		[Fact]
@@ -147,7 +143,7 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
-		public void Recent_chats_show_the_message_just_sent()
+		public async Task Recent_chats_show_the_message_just_sent()
 		{
 			app.GoHome();
 			app.Tap(SR.MainMenu_Chats);
@@ -155,7 +151,7 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")));
 			app.Type(1, "the last word");
 			app.Tap("send_message");
-			Assert.True(Shows("the last word | "));
+			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2")).Any(m => m.Text == "the last word")));
 			app.OnUi(() => app.Host.Back());
 
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Index") && Screen().Contains("beta | Me: the last word")), app.Text);
@@ -170,21 +166,14 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")));
 			app.Type(1, "Table for two");
 			app.Tap("send_message");
-			// A long press on the sent message offers Quote.
-			Assert.True(app.Until(() => Quote("Table for two")), app.Text);
+			// A long press on the sent message (once it is no longer sending) offers Quote.
+			Assert.True(app.Until(() => DeviceStandIn.Screen.Read().Hold("Table for two")), app.Text);
+			app.Tap(SR.Chat_Quote);
 			app.Type(1, "at eight");
 			app.Tap("send_message");
 
 			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2"))
 				.Any(m => m.HtmlUnsafeText.StartsWith("<q>Table for two</q>") && m.HtmlUnsafeText.EndsWith("at eight") && m.Subject?.StartsWith("quaritro:quote?id=") == true)));
-		}
-
-		/// <summary>Runs the Quote action of the sent message with this text, once it has its id.</summary>
-		static bool Quote(string text)
-		{
-			var item = (RunningApp.Visible().BindingContext as ViewModels.Messages.Chat)?.Items.OfType<ViewModels.Messages.SimpleChatMessage>().FirstOrDefault(x => x.Text == text && x.Item.Id > 0);
-			item?.GetContextActions().First(x => x.Text == SR.Chat_Quote).Command.Execute(null);
-			return item != null;
 		}
 
 		[Fact]
