@@ -133,6 +133,10 @@ namespace TelleTix.Tests
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Invoices);
             app.Tap(SR.Root_Invoices_Outgoing);
+            // The tab may show the list cached before the invoice was issued: it is refreshed then.
+            var refresh = DateTime.MinValue;
+            app.Until(() => app.Text.Contains("Garden chairs")
+                || DateTime.UtcNow > refresh && DeviceStandIn.Screen.Read().Tap(SR.List_Refresh) && (refresh = DateTime.UtcNow.AddSeconds(5)) == DateTime.MinValue);
 
             Shows("Root.InvoicesRoot", "Garden chairs");
         }

@@ -150,8 +150,15 @@ namespace TelleTix.Tests
 
         public bool Type(int number, string text) => Until(() => Screen.Read().Type(number, text));
 
-        /// <summary>Taps the form's round main-action button.</summary>
-        public bool Submit() => Tap(OnUi(() => Screen.IconText(CommonImageHelper.Fab.Ok)));
+        /// <summary>
+        /// Taps the form's round main-action button once it is enabled (a form loading or
+        /// submitting turns it off, and a tap then does nothing, as on a phone).
+        /// </summary>
+        public bool Submit()
+        {
+            Until(() => !(Visible()?.BindingContext is TelleTix.ViewModels.ViewModelBase vm) || vm.MainActionEnabled);
+            return Tap(OnUi(() => Screen.IconText(CommonImageHelper.Fab.Ok)));
+        }
 
         /// <summary>The page on screen: the innermost page of the main page's navigation.</summary>
         public static Page Visible()
