@@ -21,6 +21,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Events();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -393,13 +394,13 @@ namespace TelleTix.ServerStandIn
 			Put("/caldetor/groups/{id}", c => { Group(c, c["id"]).NewEvents = 0; return null; });
 			Put("/caldetor/groups", c => { c.User.EventGroups.ForEach(g => g.NewEvents = 0); return null; });
 			Handler feed = c => c.Store.Feed.Where(e => (c.Int("id") == 0 || e.Id < c.Int("id")) && (c["group"] == null || e.Data?.Group?.Uid == c["group"]))
-				.Reverse().Take(c.Int("count")).ToList();
+				.Reverse().Take(c.Int("count")).Select(f => c.Store.AsSeenBy(f, c.User)).ToList();
 			Get("/caldetor/feed/{id}/{count}/{dir}", feed);
 			Get("/caldetor/feed/{group}/{id}/{count}/{dir}", feed);
 			Get("/caldetor/feed/stats", c => (c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)
 				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
 			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith((c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)); return null; });
-			Get("/caldetor/reactions/info", c => new List<TalvoTorWebModelsCaldeTorUserReactionInfoViewModel>());
+			Get("/caldetor/reactions/info", c => c.Store.EventReactionKinds);
 			// A post goes to the end of the feed (into its group when it names one); an event is read by its id
 			Post("/caldetor", c =>
 			{
@@ -435,24 +436,24 @@ namespace TelleTix.ServerStandIn
 			{
 				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
 				int edge = c.Int("edgeId"), count = c.Int("count");
-				return c.Int("dir") == 1 ? all.Where(x => x.Id > edge).Take(count).ToList()
-					: all.Where(x => edge == 0 || x.Id < edge).Reverse().Take(count).Reverse().ToList();
+				return (c.Int("dir") == 1 ? all.Where(x => x.Id > edge).Take(count)
+					: all.Where(x => edge == 0 || x.Id < edge).Reverse().Take(count).Reverse()).Select(x => c.Store.AsSeenBy(x, c.User)).ToList();
 			});
 			Get("/caldetor/discussion/neighbors/{id}/{commentId}/{count}", c =>
 			{
 				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
 				var at = Math.Max(0, all.FindIndex(x => x.Id == c.Int("commentId")) - c.Int("count") / 2);
-				return all.Skip(at).Take(c.Int("count")).ToList();
+				return all.Skip(at).Take(c.Int("count")).Select(x => c.Store.AsSeenBy(x, c.User)).ToList();
 			});
 			Get("/caldetor/discussion/initdata/{id}", c =>
 			{
 				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
+				c.Store.SeenOf(c.Int("id"))[c.User.Wmid] = DateTime.UtcNow;
 				return new TalvoTorWebModelsCaldeTorDiscussionInitDataModel(new TalvoTorWebModelsCaldeTorDiscussUnreadListViewModel(new List<TalvoTorWebModelsCaldeTorDiscussNewViewModel>()),
 					new TalvoTorWebModelsCaldeTorDiscussStatsDataViewModel(all.Count, all.FirstOrDefault()?.Id, all.LastOrDefault()?.Id));
 			});
 			Get("/caldetor/discussion/pinned/{id}/{page}/{count}", c => new TalvoTorWebModelsCaldeTorDiscussionPinnedListModel(0, new List<TalvoTorWebModelsCaldeTorPinnedDiscussViewModel>()));
-			Get("/caldetor/event/{eventId}", c => c.Store.Feed.SelectMany(f => f.Data?.Events ?? new List<TalvoTorWebModelsCaldeTorEventViewModel>())
-				.FirstOrDefault(e => e.Id == c.Int("eventId")) ?? throw new Refusal(404, "No such event"));
+			Get("/caldetor/event/{eventId}", c => c.Store.AsSeenBy(Event(c, c.Int("eventId")), c.User));
 
 			// Calls: the called side accepts or rejects the room
 			Put("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "accepted"; return null; });
@@ -655,6 +656,7 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Events();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>

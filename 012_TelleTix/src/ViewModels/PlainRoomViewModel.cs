@@ -1,15 +1,20 @@
+using System;
 using System.Threading.Tasks;
+using App.Core;
 using App.Core.DevicePlatform;
+using App.Core.Security;
+using TelleTix.Core.Ioc;
 using TelleTix.Core.Sounds;
 using TelleTix.Pages;
 using TelleTix.Pages.WmVideo;
+using TalvoTor.Api.Requests.WmVideo;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels
 {
     /// <summary>
     /// A call shown by its own activity over the lock screen: when the call ends the activity
-    /// finishes.
+    /// finishes; hanging up before it connects refuses it.
     /// </summary>
     [RegisterViewAttribite(typeof(RoomPage))]
     public class PlainRoomViewModel : RoomViewModelBase
@@ -31,8 +36,21 @@ namespace TelleTix.ViewModels
 
         protected override async Task EndCall()
         {
+            // CallTime is set once the call connects; hanging up before that refuses the call.
+            var answered = !string.IsNullOrEmpty(CallTime);
             await base.EndCall().ConfigureAwait(true);
             Activity?.Finish();
+            if (answered)
+                return;
+            try
+            {
+                var u = Resolver.Resolve<UserManager>().GetUser(UserName);
+                if (u != null)
+                    await new BackgroundUserModel(u).Execute(new RejectCallRequest(RoomId), false).ConfigureAwait(false);
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 }

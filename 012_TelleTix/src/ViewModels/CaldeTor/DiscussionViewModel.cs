@@ -1,12 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using App.Extensions;
 using DynamicData;
+using IO.Swagger.Model;
 using Resx;
+using TalvoTor.Api.Core.CaldeTor;
 using TelleTix.Core;
+using TelleTix.Core.Ioc;
 using TelleTix.Core.Model;
+using TelleTix.Core.Popup;
 using TelleTix.Extensions;
 using TelleTix.Models.CaldeTor;
 using TelleTix.Pages;
@@ -17,7 +22,10 @@ namespace TelleTix.ViewModels.CaldeTor
 	/// <summary>
 	/// The discussion of an event (Item, or EventId when opened from a link): the event, its
 	/// comments (older ones on demand), the pinned comment above them; new comments shown are
-	/// marked read. AutoScrollCommentId, when set, is the comment to show first.
+	/// marked read. AutoScrollCommentId, when set, is the comment to show first. The main action
+	/// writes a comment; the toolbar opens the discussion's details and the event's viewers; a
+	/// row's menu answers its comment, gives a reaction and opens who read it, and its reactions
+	/// lead to who gave them.
 	/// </summary>
 	[RegisterViewAttribite(typeof(ListPage<Views.CaldeTor.DiscussionTemplateSelector>))]
 	public class DiscussionViewModel : ListViewModelBase<DiscussionListItem, DiscussionModel>
@@ -81,6 +89,10 @@ namespace TelleTix.ViewModels.CaldeTor
 					IsBusy = false;
 				}
 			});
+			AddMainAction(SR.CaldeTor_Discussion_Comment, ImageHelper.Fab.Chat, new ApiCallCommand(async () => await Comment(0).ConfigureAwait(false)));
+			AddToolbarItem(SR.CaldeTor_Discussion_Details_Title, null, new Command(async () =>
+				await Navigation.PushAsync<Discussion.DetailsViewModel>((v, page) => v.Item = Item).ConfigureAwait(false)));
+			AddToolbarItem(SR.CaldeTor_Discussion_EventViewers, ImageHelper.Toolbar.Eye, new Command(async () => await Viewers(null).ConfigureAwait(false)));
 		}
 
 		protected override void SetupModel()
@@ -104,9 +116,70 @@ namespace TelleTix.ViewModels.CaldeTor
 		{
 			if (e is LoadMoreFakeDiscussionEvent)
 				return new LoadUpDiscussionListItem(this);
-			if (e.Data == null)
-				return new DiscussionListItem(Model.Event, _user);
-			return new DiscussionListItem(e, Model.Event, _user);
+			var item = e.Data == null ? new DiscussionListItem(Model.Event, _user) : new DiscussionListItem(e, Model.Event, _user);
+			var comment = item.Comment;
+			var group = Model.Event?.Group?.Uid;
+			var menu = new List<MenuItem>();
+			if (comment != null)
+				menu.Add(new MenuItem { Text = SR.CaldeTor_Discussion_Comment, Command = new ApiCallCommand(async () => await Comment(comment.Id).ConfigureAwait(false)) });
+			if (item.ReactionsData != null)
+				menu.Add(new MenuItem { Text = SR.CaldeTor_Discussion_AddReaction, Command = new ApiCallCommand(async () => await ChooseReaction(item).ConfigureAwait(false)) });
+			// A comment's viewers and reactions are those of a group's discussion (the models ask
+			// for the group); the event's are anyone's.
+			if (comment == null || !string.IsNullOrEmpty(group))
+			{
+				menu.Add(new MenuItem
+				{
+					Text = comment == null ? SR.CaldeTor_Discussion_EventViewers : SR.CaldeTor_Discussion_CommentViewers,
+					Command = new Command(async () => await Viewers(comment).ConfigureAwait(false)),
+				});
+				item.ViewReactionsCommand = new Command(async () => await Navigation.PushAsync<Discussion.ReactionUsersViewModel>((v, page) =>
+				{
+					v.EventId = EventId;
+					v.DiscussionId = comment?.Id ?? 0;
+					v.GroupId = group;
+				}).ConfigureAwait(false));
+			}
+			item.AddContextAction(menu);
+			return item;
+		}
+
+		/// <summary>
+		/// Writes a comment on the event, or an answer to the comment parentId (0: none); the newest comments
+		/// are read again to show it.
+		/// </summary>
+		private async Task Comment(int parentId)
+		{
+			var text = await Dialogs.Prompt(SR.CaldeTor_Discussion_Comment).ConfigureAwait(true);
+			if (string.IsNullOrWhiteSpace(text))
+				return;
+			await _user.CaldeTor.CreateDiscussionComment(EventId, new TalvoTorWebModelsCaldeTorCreateDiscussionCommentModel(text.Trim()) { ParentId = parentId })
+				.ConfigureAwait(true);
+			Model.AroundCommentId = AutoScrollCommentId = 0;
+			await DoRefresh().ConfigureAwait(false);
+		}
+
+		/// <summary>
+		/// Who has seen the event, or the comment when one is given.
+		/// </summary>
+		private Task Viewers(TalvoTorWebModelsCaldeTorDiscussDataViewModel comment)
+		{
+			return Navigation.PushAsync<Discussion.DiscussionViewersViewModel>((v, page) =>
+			{
+				v.EventId = EventId;
+				v.DiscussionId = comment?.Id ?? -1;
+				v.GroupId = Model.Event?.Group?.Uid;
+			});
+		}
+
+		/// <summary>
+		/// The reactions there are, one of which the user gives to the row.
+		/// </summary>
+		private Task ChooseReaction(DiscussionListItem item)
+		{
+			var kinds = _user.CaldeTor.Reactions.Items.Select(x => new ActionListItem(x.Name, ((UserReactionType)x.Reaction).GetActionIcon(),
+				new ApiCallCommand(async () => await item.AddReaction((UserReactionType)x.Reaction).ConfigureAwait(false)))).ToList<DetailsListItemBase>();
+			return Resolver.Resolve<ITelleTixPopupDialogs>().BottomActionSheet(kinds, SR.CaldeTor_Discussion_AddReaction);
 		}
 
 		protected override async Task LoadData(Api.Core.ApiRequestMode mode)

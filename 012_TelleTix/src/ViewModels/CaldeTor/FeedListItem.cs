@@ -34,6 +34,7 @@ namespace TelleTix.ViewModels.CaldeTor
 		private ImageSource _overlayImage;
 		private IList<object> _reactions;
 		private Func<UserReactionType, bool, Task> _sendReaction;
+		private ICommand _viewReactions;
 
 		protected FeedListItem()
 		{
@@ -127,6 +128,18 @@ namespace TelleTix.ViewModels.CaldeTor
 
 		public ReactionsModel ReactionsData { get; private set; }
 
+		/// <summary>Opens the list of who reacted; the reactions end with its chip while set.</summary>
+		public ICommand ViewReactionsCommand
+		{
+			get => _viewReactions;
+			set
+			{
+				_viewReactions = value;
+				if (ReactionsData != null)
+					UpdateReactions();
+			}
+		}
+
 		protected void BindDateText()
 		{
 			DateText = Date.LocalPrettify();
@@ -148,7 +161,18 @@ namespace TelleTix.ViewModels.CaldeTor
 			var tap = new ApiCallCommand(async o => await ToggleReaction((UserReaction)o).ConfigureAwait(true));
 			foreach (var r in ReactionsData)
 				r.Tap = tap;
-			Reactions = ReactionsData.Count == 0 ? null : ReactionsData.Cast<object>().ToList();
+			var chips = ReactionsData.Cast<object>().ToList();
+			if (chips.Count > 0 && _viewReactions != null)
+				chips.Add(new ViewUserReactionsItem(_viewReactions));
+			Reactions = chips.Count == 0 ? null : chips;
+		}
+
+		/// <summary>The user gives this reaction (in place of their own earlier one).</summary>
+		public async Task AddReaction(UserReactionType r)
+		{
+			await _sendReaction(r, true).ConfigureAwait(true);
+			ReactionsData.AddMine(r);
+			UpdateReactions();
 		}
 
 		private async Task ToggleReaction(UserReaction r)

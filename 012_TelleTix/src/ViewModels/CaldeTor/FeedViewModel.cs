@@ -15,7 +15,8 @@ namespace TelleTix.ViewModels.CaldeTor
 	/// <summary>
 	/// The event feed: all of it, one group's (Group or GroupId) or one user's (Wmid), loaded in
 	/// pages as the list scrolls; what it shows is marked read, and a new post can be written from
-	/// here (into the group when there is one).
+	/// here (into the group when there is one). A group's feed opens the group's details from the
+	/// toolbar.
 	/// </summary>
 	[RegisterViewAttribite(typeof(InfiniteScrollListPage<Views.CaldeTor.FeedTemplateSelector>))]
 	public class FeedViewModel : ListViewModelBase<FeedListItem, FeedModel>, IInfiniteScrollListViewModel
@@ -23,6 +24,7 @@ namespace TelleTix.ViewModels.CaldeTor
 		private readonly QuaritroUserModel _user;
 		private readonly int _pageSize = 20;
 		private bool _isLoading;
+		private readonly ToolbarItem _groupDetails;
 
 		public Command LoadMoreCommand { get; set; }
 
@@ -52,6 +54,11 @@ namespace TelleTix.ViewModels.CaldeTor
 					v.GroupName = Model.Group?.Name;
 				}).ConfigureAwait(false)));
 			BottomMenuItems.AddRange(bm.GetEventsBottomMenu(selected: BottomMenuHelper.EventsMenuSelected.Feed), replace: true);
+			_groupDetails = new ToolbarItem
+			{
+				Text = Resx.SR.CaldeTor_Group_Details_Title,
+				Command = new Command(async () => await Navigation.PushAsync<Groups.DetailsViewModel>((v, page) => v.Group = Model.Group).ConfigureAwait(false)),
+			};
 		}
 
 		protected override void SetupModel()
@@ -73,7 +80,10 @@ namespace TelleTix.ViewModels.CaldeTor
 		{
 			await base.LoadData(mode).ConfigureAwait(true);
 			if (Model.Group != null)
+			{
 				Title = Model.Group.Name;
+				AddToolbarItem(_groupDetails);
+			}
 			await Model.MarkAllRead().ConfigureAwait(true);
 			if (!string.IsNullOrEmpty(Model.GroupId))
 				await Model.MarkGroupRead().ConfigureAwait(false);

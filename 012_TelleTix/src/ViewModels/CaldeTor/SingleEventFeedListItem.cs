@@ -73,6 +73,15 @@ namespace TelleTix.ViewModels.CaldeTor
                                 OverlayImage = noti.GetReactionImage();
                             });
                             HasButtons = true;
+                            // The row opens the invitation, which can be accepted there too.
+                            if (noti.Group != null)
+                            {
+                                NavigateCommand = new ApiCallCommand(async () =>
+                                {
+                                    var invite = await user.CaldeTor.GetGroupInviteInfo(noti.Group.Uid).ConfigureAwait(true);
+                                    await Navigation.PushAsync<Groups.InviteViewModel>((v, page) => v.Invite = invite).ConfigureAwait(false);
+                                });
+                            }
                         }
                         break;
 

@@ -60,7 +60,7 @@ namespace TelleTix.ViewModels.Messages
             _notificationTopToolbarItem = new TopMenuItem
             {
                 IconImageSource = ImageHelper.TopToolbar.Notification,
-                Command = new Command(async () => await Navigation.PushAsync<List>(false).ConfigureAwait(false))
+                Command = new Command(async () => await Navigation.PushAsync<Notifications.List>(false).ConfigureAwait(false))
             };
             TopToolbarItems.Add(_notificationTopToolbarItem);
 

@@ -111,6 +111,15 @@ namespace TelleTix.ViewModels.Notifications
             AddContextAction(list);
         }
 
+        protected override System.Threading.Tasks.Task Navigate()
+        {
+            return Navigation.PushAsync<Details>((v, page) =>
+            {
+                v.Id = Item.Id;
+                v.Item = Item;
+            });
+        }
+
         private void AddCopyCodeBtn()
         {
             // Needs a non-empty code created within the last 20 minutes; otherwise the button is

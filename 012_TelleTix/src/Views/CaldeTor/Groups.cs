@@ -4,9 +4,10 @@ using Xamarin.Forms;
 namespace TelleTix.Views.CaldeTor
 {
     /// <summary>
-    /// Event groups list; cell templates come from GroupsTemplateSelector.
+    /// Event groups list; cell templates come from GroupsTemplateSelector, group headers are the
+    /// app's group header.
     /// </summary>
-    public class Groups : ListPage<GroupsTemplateSelector>
+    public class Groups : ListPage<GroupsTemplateSelector, DataTemplate<Cells.TelleTixGroupHeaderCell>>
     {
         /// <summary>
         /// Passes straight to the base class, so its content is unchanged.
