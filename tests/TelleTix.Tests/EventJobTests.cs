@@ -109,20 +109,17 @@ namespace TelleTix.Tests
 			app.OnUi(() => { app.Host.Open($"quaritro://events?eventId={post.Id}"); return 0; });
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("Kayaks on Saturday")), app.Text);
 
+			// The event's row: its menu gives a reaction, which a comment written after it leaves, and its reactions lead to who gave them.
+			Assert.True(app.Until(() => DeviceStandIn.Screen.Read().Hold("Kayaks on Saturday")), app.Text);
+			app.Tap(SR.CaldeTor_Discussion_AddReaction);
+			app.Tap("Like");
+			Assert.True(app.Until(() => Screen().Contains(SR.CaldeTor_Discussion_ViewAllReactions)), app.Text);
 			app.Tap(app.OnUi(() => DeviceStandIn.Screen.IconText(ImageHelper.Fab.Chat)));
 			app.Type(1, "Count me in");
 			app.Tap("OK");
 			Assert.True(app.Until(() => Screen().Contains("Count me in")), app.Text);
 			Assert.Contains(await new GetDiscussionRequest(post.Id, 0, 20).Execute(beta), x => x.Message == "Count me in" && x.Author.Wmid == Alpha);
 
-			// The event's row: its menu gives a reaction, its reactions lead to who gave them.
-			app.OnUi(() =>
-			{
-				var head = ((TelleTix.ViewModels.CaldeTor.DiscussionViewModel)RunningApp.Visible().BindingContext).Items.First();
-				head.GetContextActions().First(m => m.Text == SR.CaldeTor_Discussion_AddReaction).Command.Execute(null);
-				return 0;
-			});
-			app.Tap("Like");
 			Assert.True(app.Tap(SR.CaldeTor_Discussion_ViewAllReactions), app.Text);
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.Discussion.ReactionUsersViewModel") && Screen().Contains(Alpha)), app.Text);
 			Assert.Contains((await new GetEventReactionsUsersRequest(post.Id, UserReactionType.Any).Execute(beta)).Items, x => x.Wmid == Alpha && x.Reaction == 1);

@@ -58,9 +58,10 @@ namespace TelleTix.Models.CaldeTor
 
 		public override async Task Load(Api.Core.ApiRequestMode mode)
 		{
-			if (Event == null)
+			// A refresh reads the event again too, for its counts and reactions.
+			if (Event == null || mode == Api.Core.ApiRequestMode.Refresh)
 			{
-				var ds = _user.CaldeTor.Event(EventId);
+				var ds = _user.CaldeTor.Event(Event?.GetEventId() ?? EventId);
 				await ds.Load(mode).ConfigureAwait(false);
 				if (ds.Data == null)
 					throw new ViewModelInitException();
