@@ -145,8 +145,8 @@ namespace TelleTix.ViewModels.CaldeTor
 		}
 
 		/// <summary>
-		/// Writes a comment on the event, or an answer to the comment parentId (0: none); the newest comments
-		/// are read again to show it.
+		/// Writes a comment on the event, or an answer to the comment parentId (0: none); the
+		/// newest comments are read again to show it.
 		/// </summary>
 		private async Task Comment(int parentId)
 		{

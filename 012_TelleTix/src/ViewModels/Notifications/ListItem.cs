@@ -111,6 +111,9 @@ namespace TelleTix.ViewModels.Notifications
             AddContextAction(list);
         }
 
+        /// <summary>
+        /// A tap on the row opens the notification's details.
+        /// </summary>
         protected override System.Threading.Tasks.Task Navigate()
         {
             return Navigation.PushAsync<Details>((v, page) =>
