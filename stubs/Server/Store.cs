@@ -165,11 +165,11 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// The users whose login or WMID is given, with that password; refused as the sign-in
-		/// service refuses a wrong pair.
+		/// service refuses a wrong pair. An account without a password (a service's) signs in by none.
 		/// </summary>
 		public List<User> SignIn(string login, string password)
 		{
-			var users = Users.Where(u => (u.Login == login || u.Wmid == login) && u.Password == password).ToList();
+			var users = Users.Where(u => u.Password != null && (u.Login == login || u.Wmid == login) && u.Password == password).ToList();
 			if (users.Count == 0)
 				throw new Refusal(400, "Invalid login or password");
 			return users;
@@ -278,7 +278,7 @@ namespace TelleTix.ServerStandIn
 		TalvoTorWebModelsTransactionsTransaction View(Transfer t, bool income)
 		{
 			var corr = FindUser(OwnerOf(income ? t.From : t.To));
-			return new TalvoTorWebModelsTransactionsTransaction
+			return Credited(t, income, new TalvoTorWebModelsTransactionsTransaction
 			{
 				Id = income ? t.Id + 1 : t.Id,
 				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(t.InvoiceId != 0 ? (income ? 200 : 100) : (income ? 11 : 4)),
@@ -297,7 +297,7 @@ namespace TelleTix.ServerStandIn
 				IsCopyable = !income,
 				IsBackSendable = income,
 				IsRejectable = income,
-			};
+			});
 		}
 
 		public TalvoTorWebModelsInvoice View(Bill b, bool incoming)

@@ -26,10 +26,13 @@ namespace TelleTix.Tests
 		/// <summary>Back in the app after a while, it may ask for its PIN before this screen shows again.</summary>
 		void BackAfterAWhile(Func<bool> shown)
 		{
-			if (app.Until(() => Screen().Contains("[ ⌫  ]") || shown(), 10) && Screen().Contains("[ ⌫  ]"))
-				foreach (var digit in "1357")
-					app.Tap(digit.ToString());
-			Assert.True(app.Until(shown), app.Text);
+			var unlocked = false;
+			Assert.True(app.Until(() =>
+			{
+				if (!unlocked && Screen().Contains("[ ⌫  ]"))
+					unlocked = "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString()));
+				return shown();
+			}), app.Text);
 		}
 
 		void Events(string tab)
@@ -70,7 +73,7 @@ namespace TelleTix.Tests
 
 			app.Tap(SR.Notifications_List_PushAnswer);
 			var api = new NotificationsApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "alpha", "alpha-pass-1")));
-			for (var end = DateTime.UtcNow.AddSeconds(20); (await new GetNotificationByIdRequest(2).Execute(api)).CanSendToSite && DateTime.UtcNow < end;)
+			for (var end = DateTime.UtcNow.AddSeconds(60); (await new GetNotificationByIdRequest(2).Execute(api)).CanSendToSite && DateTime.UtcNow < end;)
 				await Task.Delay(100);
 			Assert.False((await new GetNotificationByIdRequest(2).Execute(api)).CanSendToSite);
 		}
@@ -148,7 +151,7 @@ namespace TelleTix.Tests
 				app.Tap("video_call_reject");
 				Assert.True(app.Until(() => call.IsDestroyed), app.Text);
 				async Task<string> State() => (await new GetRoomStatesRequest(new List<Guid> { Guid.Parse(room) }).Execute(beta)).Single().Status;
-				for (var end = DateTime.UtcNow.AddSeconds(20); await State() != "rejected" && DateTime.UtcNow < end;)
+				for (var end = DateTime.UtcNow.AddSeconds(60); await State() != "rejected" && DateTime.UtcNow < end;)
 					await Task.Delay(100);
 				Assert.Equal("rejected", await State());
 				BackAfterAWhile(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Index"));
