@@ -21,6 +21,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Contacts();
 		static partial void Cards();
 		static partial void Telepay();
 		static partial void Events();
@@ -228,7 +229,7 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
-			Get("/correspondentGroup/list", c => c.User.Groups);
+			Get("/correspondentGroup/list", c => c.Store.GroupsOf(c.User));
 			Post("/correspondentGroup/create", c =>
 			{
 				var g = new TalvoTorWebModelsCorrespondentGroupGroup
@@ -601,8 +602,9 @@ namespace TelleTix.ServerStandIn
 				if (c.Store.FindUser(m.Wmid) == null)
 					throw new Refusal(404, "No such WMID");
 				var msg = new Store.Message { Id = c.Store.NextId(), From = c.User.Wmid, To = m.Wmid, Text = m.Message, Date = DateTime.UtcNow };
+				Quote(c, msg, m);
 				c.Store.Messages.Add(msg);
-				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
+				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, Subject = msg.Subject, IsEditable = true };
 			});
 			Put("/messages/edit/{id}", c =>
 			{
@@ -667,6 +669,7 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Contacts();
 			Cards();
 			Telepay();
 			Events();
