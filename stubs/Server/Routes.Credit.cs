@@ -79,7 +79,7 @@ namespace TelleTix.ServerStandIn
 					{
 						Lender = lender.Wmid, Borrower = done.User.Wmid, Credit = new TalvoTorWebModelsWmDebtCredit
 						{
-							Id = (int)done.Store.NextId(), Amount = m.Amount, AmountToReturn = back, AmountRestToReturn = back, Currency = offer.Currency, CorrPurse = from.PurseName,
+							Id = done.Store.Debt.Loans.Select(l => l.Credit.Id).DefaultIfEmpty(900).Max() + 1, Amount = m.Amount, AmountToReturn = back, AmountRestToReturn = back, Currency = offer.Currency, CorrPurse = from.PurseName,
 							PurseRet = from.PurseName, ReturnDate = t.Date.AddDays(m.Period), CreateDate = t.Date, UpdateDate = t.Date, WmTranId = t.Id, State = 1,
 							StateDescription = "Active", ReturnPeriodicity = offer.Periodicity, ReturnPeriodicityString = Periodicity(offer.Periodicity),
 						},
@@ -87,7 +87,89 @@ namespace TelleTix.ServerStandIn
 				});
 			});
 			Post("/wmDebtAutomate/confirmAutomateLoan/{operationId}", Confirmed);
+
+			// A credit line offered to the user, accepted with the code sent: then it is open
+			Post("/wmDebtCreditLines/acceptCreditLine/{wmid}", c =>
+			{
+				var l = c.Store.Debt.CreditLines.FirstOrDefault(x => x.Lender == c["wmid"] && x.Borrower == c.User.Wmid && x.Line.State == 5) ?? throw new Refusal(404, "No credit line waits for your acceptance");
+				var x = l.Line;
+				return Coded(c, x.Purse, Known(c, l.Lender), x.Amount, x.ReturnPercent, x.ReturnPeriod, x.ReturnPeriodicity, done =>
+				{
+					x.State = 1;
+					x.StateDescription = "Open";
+					x.UpdateDate = DateTime.UtcNow;
+				});
+			});
+			// A credit line closed, deleted by its lender or rejected by its borrower: it stays among the closed ones
+			Delete("/wmDebtCreditLines/creditLine/{wmid}/{type}", c =>
+			{
+				var l = c.Store.Debt.CreditLines.FirstOrDefault(x => (LendSide(c) ? x.Lender == c.User.Wmid && x.Borrower == c["wmid"] : x.Lender == c["wmid"] && x.Borrower == c.User.Wmid) && x.Line.State != 0)
+					?? throw new Refusal(404, "No such credit line");
+				l.Line.State = 0;
+				l.Line.StateDescription = "Closed";
+				l.Line.UpdateDate = DateTime.UtcNow;
+				return null;
+			});
+
+			// A loan taken on an open credit line: the lender's purse of the line pays it out once confirmed, within what the line has available
+			Post("/wmDebtCredits/agreement", agreement);
+			Post("/wmDebtCredits/createCredit", c =>
+			{
+				var m = c.Body<TalvoTorWebModelsWmDebtCreateCreditModel>();
+				var l = c.Store.Debt.CreditLines.FirstOrDefault(x => x.Lender == m.Wmid && x.Borrower == c.User.Wmid && x.Line.State == 1) ?? throw new Refusal(404, "No open credit line");
+				var purse = OwnPurse(c, m.Purse);
+				if (purse.Currency != l.Line.Currency || m.Amount <= 0 || m.Amount > l.Line.AvailableAmount || m.Period < 1 || m.Period > l.Line.ReturnPeriod)
+					throw new Refusal(400, "The loan is out of the credit line's terms");
+				var lender = Known(c, l.Lender);
+				return Coded(c, purse.PurseName, lender, m.Amount, l.Line.ReturnPercent, m.Period, l.Line.ReturnPeriodicity, done =>
+				{
+					var t = done.Store.Complete(lender, done.Store.Initiate(lender, l.Line.Purse, purse.PurseName, m.Amount, "Loan on the credit line"));
+					l.Line.AvailableAmount -= m.Amount;
+					l.Line.UpdateDate = t.Date;
+					Lent(done, lender.Wmid, done.User.Wmid, l.Line.Purse, m.Amount, Math.Ceiling(m.Amount * l.Line.ReturnPercent * m.Period) / 100, m.Period, l.Line.ReturnPeriodicity, t);
+				});
+			});
+			Post("/wmDebtCredits/confirmCredit/{operationId}", Confirmed);
+
+			// A request for a loan accepted by a lender: the lender's purse pays it out once confirmed, and the request is closed
+			Post("/wmDebtTender/initiateAcceptLoanByTender/{id}", c =>
+			{
+				var tender = c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id") && t.Active && t.Wmid != c.User.Wmid) ?? throw new Refusal(404, "No such request");
+				var purse = OwnPurse(c, c.Body<TalvoTorWebModelsWmDebtAcceptTenderModel>().Purse);
+				if (purse.Currency != tender.Currency)
+					throw new Refusal(400, "The request is for " + tender.Currency);
+				var borrower = Known(c, tender.Wmid);
+				var to = borrower.Purses.FirstOrDefault(p => p.Currency == tender.Currency) ?? throw new Refusal(400, "The borrower has no purse of " + tender.Currency);
+				return Coded(c, purse.PurseName, borrower, tender.Amount, tender.Percent, tender.Period, tender.Periodicity, done =>
+				{
+					var t = done.Store.Complete(done.User, done.Store.Initiate(done.User, purse.PurseName, to.PurseName, tender.Amount, "Loan on the request " + tender.Id));
+					tender.Active = false;
+					Lent(done, done.User.Wmid, borrower.Wmid, purse.PurseName, tender.Amount, Math.Ceiling(tender.Amount * tender.Percent * tender.Period) / 100, tender.Period, tender.Periodicity, t);
+				});
+			});
+			// A request for a loan withdrawn by its borrower, or turned down by a lender (no longer offered to that lender)
+			Post("/wmDebtTender/rejectTender/{id}", c =>
+			{
+				var tender = c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id") && t.Active) ?? throw new Refusal(404, "No such request");
+				if (tender.Wmid == c.User.Wmid)
+					tender.Active = false;
+				else
+					c.Store.Debt.Rejected.Add((tender.Id, c.User.Wmid));
+				return null;
+			});
 		}
+
+		/// <summary>A loan made: a lender's purse paid a borrower; what is returned is the amount with the interest of the period.</summary>
+		static void Lent(Call c, string lender, string borrower, string purse, decimal amount, decimal interest, int period, int periodicity, Store.Transfer t) =>
+			c.Store.Debt.Loans.Add(new Store.Loan
+			{
+				Lender = lender, Borrower = borrower, Credit = new TalvoTorWebModelsWmDebtCredit
+				{
+					Id = c.Store.Debt.Loans.Select(l => l.Credit.Id).DefaultIfEmpty(900).Max() + 1, Amount = amount, AmountToReturn = amount + interest, AmountRestToReturn = amount + interest, Currency = c.Store.FindPurse(purse).Purse.Currency,
+					CorrPurse = purse, PurseRet = purse, ReturnDate = t.Date.AddDays(period), CreateDate = t.Date, UpdateDate = t.Date, WmTranId = t.Id, State = 1, StateDescription = "Active",
+					ReturnPeriodicity = periodicity, ReturnPeriodicityString = Periodicity(periodicity),
+				},
+			});
 
 		static TalvoTorWebModelsPursesPurse OwnPurse(Call c, string name) =>
 			c.User.Purses.FirstOrDefault(p => p.PurseName == name) ?? throw new Refusal(400, "The purse is not yours");

@@ -72,6 +72,14 @@ namespace TelleTix.ServerStandIn
 
 		public CouponData Megaseller { get; set; } = new CouponData();
 
+		/// <summary>Cashback: the campaigns of the stores that pay it.</summary>
+		public class BonusData
+		{
+			public List<TalvoTorWebModelsWmBonusCampaign> Campaigns { get; set; } = new List<TalvoTorWebModelsWmBonusCampaign>();
+		}
+
+		public BonusData WmBonus { get; set; } = new BonusData();
+
 		[JsonIgnore]
 		public List<(string Wmid, TalvoTorWebModelsMegasellerCouponModel Coupon)> Coupons { get; } = new List<(string, TalvoTorWebModelsMegasellerCouponModel)>();
 
@@ -83,12 +91,21 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsWmDebtCredit Credit { get; set; }
 		}
 
-		/// <summary>An escrow deal between a buyer and a seller.</summary>
+		/// <summary>An escrow deal between a buyer and a seller, and the side ("buyer", "seller") it waits for, if any.</summary>
 		public class EscrowDeal
 		{
 			public string Buyer { get; set; }
 			public string Seller { get; set; }
+			public string WaitingFor { get; set; }
 			public TalvoTorWebModelsEscrowDeal Deal { get; set; }
+		}
+
+		/// <summary>An escrow contract between a buyer and a seller.</summary>
+		public class EscrowContract
+		{
+			public string Buyer { get; set; }
+			public string Seller { get; set; }
+			public TalvoTorWebModelsEscrowContract Contract { get; set; }
 		}
 
 		/// <summary>A credit line: how much a lender trusts a borrower to take on credit, as the lender opened it.</summary>
@@ -99,13 +116,21 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsWmDebtCreditLine Line { get; set; }
 		}
 
-		/// <summary>Credit and debt: the loans, the open requests for a loan (tenders); escrow deals with their two sides.</summary>
+		/// <summary>
+		/// Credit and debt: the loans, the open requests for a loan (tenders) and those a lender
+		/// turned down (request, lender); escrow contracts and deals with their two sides, and the
+		/// escrow service's currencies.
+		/// </summary>
 		public class DebtData
 		{
 			public List<Loan> Loans { get; set; } = new List<Loan>();
 			public List<TalvoTorWebModelsWmDebtDebtTender> Tenders { get; set; } = new List<TalvoTorWebModelsWmDebtDebtTender>();
 			public List<EscrowDeal> Deals { get; set; } = new List<EscrowDeal>();
+			public List<EscrowContract> Contracts { get; set; } = new List<EscrowContract>();
+			public List<TalvoTorWebModelsEscrowCurrency> EscrowCurrencies { get; set; } = new List<TalvoTorWebModelsEscrowCurrency>();
 			public List<CreditLine> CreditLines { get; set; } = new List<CreditLine>();
+			[JsonIgnore]
+			public HashSet<(int Tender, string Wmid)> Rejected { get; } = new HashSet<(int, string)>();
 		}
 
 		public DebtData Debt { get; set; } = new DebtData();
@@ -117,12 +142,33 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsTelsaNexMyCounterQueryModel Query { get; set; }
 		}
 
-		/// <summary>The exchanger: its directions (tools) and the users' counter offers.</summary>
+		/// <summary>
+		/// The exchanger: its account (whose purses hold what the active offers were paid), its
+		/// directions (tools), the users' offers and counter offers, the purses each user trusts it
+		/// to take payments from, and the exchanges started, by operation.
+		/// </summary>
 		public class ExchangerData
 		{
+			public string Wmid { get; set; }
 			public List<TalvoTorWebModelsTelsaNexExchangeTypeModel> Tools { get; set; } = new List<TalvoTorWebModelsTelsaNexExchangeTypeModel>();
 			public List<CounterQuery> CounterQueries { get; set; } = new List<CounterQuery>();
 			public List<MyQuery> Queries { get; set; } = new List<MyQuery>();
+			public Dictionary<string, List<string>> TrustedPurses { get; set; } = new Dictionary<string, List<string>>();
+			[JsonIgnore]
+			public Dictionary<Guid, ExchangeOperation> Operations { get; } = new Dictionary<Guid, ExchangeOperation>();
+		}
+
+		/// <summary>An exchange started: an offer (one taken when QueryId is set) or a quick exchange at the book's rates.</summary>
+		public class ExchangeOperation
+		{
+			public string Wmid { get; set; }
+			public int Tool { get; set; }
+			public string FromPurse { get; set; }
+			public string ToPurse { get; set; }
+			public decimal FromAmount { get; set; }
+			public decimal ToAmount { get; set; }
+			public int QueryId { get; set; }
+			public bool Quick { get; set; }
 		}
 
 		/// <summary>An offer a user made on the exchanger, and the counter offers made to it.</summary>
@@ -142,12 +188,36 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsIndxMyOfferModel Offer { get; set; }
 		}
 
-		/// <summary>Trading: its instruments, the registered traders' accounts (by WMID) and the orders placed.</summary>
+		/// <summary>A trade or a transaction of a trader's account.</summary>
+		public class IndxTrade
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsIndxTradeModel Trade { get; set; }
+		}
+
+		public class IndxTransaction
+		{
+			public string Wmid { get; set; }
+			public TalvoTorWebModelsIndxTransactionModel Transaction { get; set; }
+		}
+
+		/// <summary>
+		/// Trading: the exchange's account (which issues the top-up invoices), the agreements a
+		/// trader accepts to register, its instruments, the registered traders' accounts (by WMID),
+		/// the orders placed, the traders' trades and transactions, and the top-ups waiting for
+		/// their invoice to be paid (by invoice: who, how many WMZ).
+		/// </summary>
 		public class IndxData
 		{
+			public string Wmid { get; set; }
+			public List<string> Agreements { get; set; } = new List<string>();
 			public List<TalvoTorWebModelsIndxToolModel> Tools { get; set; } = new List<TalvoTorWebModelsIndxToolModel>();
 			public Dictionary<string, TalvoTorWebModelsIndxBalanceModel> Traders { get; set; } = new Dictionary<string, TalvoTorWebModelsIndxBalanceModel>();
 			public List<IndxOffer> Offers { get; set; } = new List<IndxOffer>();
+			public List<IndxTrade> Trades { get; set; } = new List<IndxTrade>();
+			public List<IndxTransaction> Transactions { get; set; } = new List<IndxTransaction>();
+			[JsonIgnore]
+			public Dictionary<long, (string Wmid, decimal Amount)> Topups { get; } = new Dictionary<long, (string, decimal)>();
 		}
 
 		public IndxData Indx { get; set; } = new IndxData();
