@@ -4,6 +4,8 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Api.Core;
+using App.Extensions;
+using App.Utils.Extensions;
 using DynamicData;
 using DynamicData.Binding;
 using Xamarin.Forms;
@@ -66,6 +68,17 @@ namespace TelleTix.ViewModels.Indx
         }
         protected override void BindModel()
         {
+            // The header: the trading account's WMZ and its portfolio's value, as the balance loads.
+            _user.Indx.Balance.MyWhenAnyPropertyChanged(this, nameof(_user.Indx.Balance.Data))
+                .StartWith(_user.Indx.Balance)
+                .Where(x => x.Data != null)
+                .MyObserveOnDispatcher()
+                .Subscribe(x =>
+                {
+                    WmzBalance = $"{Resx.SR.Indx_Balance_Balance}: {x.Data.Wmz.FormatDecimal()} WMZ";
+                    PortfolioBalance = $"{Resx.SR.Indx_Balance_ProtfolioPrice}: {x.Data.Price.FormatDecimal()} WMZ";
+                });
+
             SetSourceItems
             (
                 _user.Indx.Balances.Connect(this)

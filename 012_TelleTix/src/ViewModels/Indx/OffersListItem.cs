@@ -49,8 +49,9 @@ namespace TelleTix.ViewModels.Indx
         SellQuantity = item.Bid.Notes.ToString();
         SellTotal = (item.Bid.Price * item.Bid.Notes).FormatDecimal();
       }
-      SellCommand = IndxOffersListItemSell;
-      BuyCommand = IndxOffersListItemBuy;
+      // Trading needs a registered account: an unregistered user registers first, then the tap goes on.
+      SellCommand = NavigationHelper.WrapWithIndxRegister(user, IndxOffersListItemSell);
+      BuyCommand = NavigationHelper.WrapWithIndxRegister(user, IndxOffersListItemBuy);
     }
 
     #region Commands

@@ -41,6 +41,21 @@ namespace TelleTix.ViewModels.Market
             // path as a failed request.
             _item = items ?? throw new ApiException(0, "Item is empty");
 
+            // One row a value the seller gave; a refresh builds them again.
+            Fields.Clear();
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Name, _item.Name);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_LongName, _item.LongName);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Wmid, _item.Wmid, true);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_DateRegistration, _item.DateRegistration);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Url, _item.Url, true);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Phone, _item.Phone, true);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Email, _item.Email, true);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Skype, _item.Skype);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Whatsapp, _item.Whatsapp);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Telegram, _item.Telegram);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Facebook, _item.Facebook);
+            AddFieldIfNotEmpty(SR.Market_SellerDetails_Vkontakte, _item.Vkontakte);
+
             // Not awaited, so base.LoadData may still be running when this method returns.
             base.LoadData(mode);
         }               

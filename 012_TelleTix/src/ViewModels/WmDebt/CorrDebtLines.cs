@@ -75,7 +75,7 @@ namespace TelleTix.ViewModels.WmDebt
                 label.Spans.Add(new Span { Text = SR.WmDebt_CorrDebtLines_Details, ForegroundColor = Colors.LinkColor });
                 // Wmid is read when the link is tapped, not when it is built, so the details page
                 // gets the value current at tap time.
-                AddField(new TappableLabelField { Value = label, TapCommand = new Command(async () => await Navigation.PushAsync<CreditLine>((v, p) => { v.Wmid = Wmid; v.Type = TalvoTor.Api.Core.WmDebt.CreditOperationTypes.IOwe; }).ConfigureAwait(false)) });
+                AddField(new TappableLabelField { Value = label, TapCommand = new Command(async () => await Navigation.PushAsync<CreditLine>((v, p) => { v.Wmid = Wmid; v.Type = TalvoTor.Api.Core.WmDebt.CreditOperationTypes.Borrow; }).ConfigureAwait(false)) });
             }
             else
                 BottomFloatingField = new TelleTixButtonField(SR.WmDebt_CorrDebtLines_OpenCreditLine, new ApiCallCommand(this, async () => await Navigation.PushAsync<TelleTix.ViewModels.WmDebt.CreditLines.Create>((v, p) => { v.Wmid = Wmid; }).ConfigureAwait(false)));
@@ -88,7 +88,7 @@ namespace TelleTix.ViewModels.WmDebt
             {
                 var label = new FormattedString();
                 label.Spans.Add(new Span { Text = SR.WmDebt_CorrDebtLines_Details, ForegroundColor = Colors.LinkColor });
-                AddField(new TappableLabelField { Value = label, TapCommand = new Command(async () => await Navigation.PushAsync<CreditLine>((v, p) => { v.Wmid = Wmid; v.Type = TalvoTor.Api.Core.WmDebt.CreditOperationTypes.OweMe; }).ConfigureAwait(false)) });
+                AddField(new TappableLabelField { Value = label, TapCommand = new Command(async () => await Navigation.PushAsync<CreditLine>((v, p) => { v.Wmid = Wmid; v.Type = TalvoTor.Api.Core.WmDebt.CreditOperationTypes.Lend; }).ConfigureAwait(false)) });
             }
         }
 

@@ -21,7 +21,7 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
             StatusImage = ImageExtensions.GetStatusImage(p);
             Item = p;
 
-            var type = (CreditOperationTypes)p.Type;
+            var type = vm.Type;
             // Only loan lines waiting for acceptance get an Accept action; both waiting states get
             // Reject or Delete below, so such a loan shows both actions.
             var state = (CreditLineStates)p.State;
@@ -91,7 +91,7 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
         protected override System.Threading.Tasks.Task Navigate() => Navigation.PushAsync<CreditLine>((v, page) =>
         {
             v.Wmid = Item.CorrWmid;
-            v.Type = (CreditOperationTypes)Item.Type;
+            v.Type = Item.Type == IO.Swagger.Model.TalvoTorWebModelsWmDebtCreditLine.TypeEnum.NUMBER_0 ? CreditOperationTypes.Borrow : CreditOperationTypes.Lend;
         });
     }
 

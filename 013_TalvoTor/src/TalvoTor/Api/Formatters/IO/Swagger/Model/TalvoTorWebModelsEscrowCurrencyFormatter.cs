@@ -5,7 +5,7 @@ using System;
 namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 {
     /// <summary>
-    /// Reads and writes an escrow currency as a four-entry MessagePack map keyed by property name.
+    /// Reads and writes an escrow currency as a five-entry MessagePack map keyed by property name.
     /// Key order on the wire does not matter when reading.
     /// </summary>
     public sealed class TalvoTorWebModelsEscrowCurrencyFormatter : IMessagePackFormatter<global::IO.Swagger.Model.TalvoTorWebModelsEscrowCurrency>
@@ -18,6 +18,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
         private static System.ReadOnlySpan<byte> GetSpan_Name() { return new byte[]{164, 78, 97, 109, 101}; }
         private static System.ReadOnlySpan<byte> GetSpan_SpecialChar() { return new byte[]{171, 83, 112, 101, 99, 105, 97, 108, 67, 104, 97, 114}; }
         private static System.ReadOnlySpan<byte> GetSpan_Purse() { return new byte[]{165, 80, 117, 114, 115, 101}; }
+        private static System.ReadOnlySpan<byte> GetSpan_RateToRub() { return new byte[]{169, 82, 97, 116, 101, 84, 111, 82, 117, 98}; }
 
         public void Serialize(ref MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsEscrowCurrency value, MessagePackSerializerOptions options)
         {
@@ -28,8 +29,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             }
 
             var formatterResolver = options.Resolver;
-            // Must match the four pairs written below.
-            writer.WriteMapHeader(4);
+            // Must match the five pairs written below.
+            writer.WriteMapHeader(5);
             writer.WriteRaw(GetSpan_CurrencyId());
             writer.Write(value.CurrencyId);
             writer.WriteRaw(GetSpan_Name());
@@ -38,6 +39,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             formatterResolver.GetFormatterWithVerify<global::System.String>().Serialize(ref writer, value.SpecialChar, options);
             writer.WriteRaw(GetSpan_Purse());
             formatterResolver.GetFormatterWithVerify<global::System.String>().Serialize(ref writer, value.Purse, options);
+            writer.WriteRaw(GetSpan_RateToRub());
+            formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.RateToRub, options);
         }
 
         /// <summary>
@@ -58,6 +61,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var __Name__ = default(global::System.String);
             var __SpecialChar__ = default(global::System.String);
             var __Purse__ = default(global::System.String);
+            var __RateToRub__ = default(decimal);
 
             for (int i = 0; i < length; i++)
             {
@@ -89,6 +93,13 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                         }
 
                     // A single candidate per length, so the bytes are compared directly.
+                    case 9:
+                        if (!global::System.MemoryExtensions.SequenceEqual<byte>(stringKey, GetSpan_RateToRub().Slice(1)))
+                            goto FAIL;
+
+                        __RateToRub__ = formatterResolver.GetFormatterWithVerify<decimal>().Deserialize(ref reader, options);
+                        continue;
+
                     case 10:
                         if (!global::System.MemoryExtensions.SequenceEqual<byte>(stringKey, GetSpan_CurrencyId().Slice(1)))
                             goto FAIL;
@@ -108,7 +119,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             // Argument order must match the constructor's parameters. Name, SpecialChar and Purse
             // are all strings and would swap silently.
-            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsEscrowCurrency(__CurrencyId__, __Name__, __SpecialChar__, __Purse__);
+            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsEscrowCurrency(__CurrencyId__, __Name__, __SpecialChar__, __Purse__) { RateToRub = __RateToRub__ };
             reader.Depth--;
             return ____result;
         }

@@ -13,7 +13,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
     using global::MessagePack.Formatters;
 
     /// <summary>
-    /// Six named fields; Stamp goes through the resolver's DateTime formatter, so its encoding
+    /// Eight named fields; Stamp goes through the resolver's DateTime formatter, so its encoding
     /// depends on the configured resolver.
     /// </summary>
     public sealed class TalvoTorWebModelsIndxTradeModelFormatter : IMessagePackFormatter<global::IO.Swagger.Model.TalvoTorWebModelsIndxTradeModel>
@@ -27,6 +27,8 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
         static ReadOnlySpan<byte> GetSpan_IsBuy() => new byte[] { 165, 73, 115, 66, 117, 121 };
         static ReadOnlySpan<byte> GetSpan_Notes() => new byte[] { 165, 78, 111, 116, 101, 115 };
         static ReadOnlySpan<byte> GetSpan_Price() => new byte[] { 165, 80, 114, 105, 99, 101 };
+        static ReadOnlySpan<byte> GetSpan_Currency() => new byte[] { 168, 67, 117, 114, 114, 101, 110, 99, 121 };
+        static ReadOnlySpan<byte> GetSpan_FromPurse() => new byte[] { 169, 70, 114, 111, 109, 80, 117, 114, 115, 101 };
 
         public void Serialize(ref MessagePackWriter writer, global::IO.Swagger.Model.TalvoTorWebModelsIndxTradeModel value, global::MessagePack.MessagePackSerializerOptions options)
         {
@@ -38,7 +40,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
 
             global::MessagePack.IFormatterResolver formatterResolver = options.Resolver;
             // Begin object
-            writer.WriteMapHeader(6);
+            writer.WriteMapHeader(8);
 
             writer.WriteRaw(GetSpan_ToolId());
             writer.Write(value.ToolId);
@@ -60,6 +62,12 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             writer.WriteRaw(GetSpan_Price());
             formatterResolver.GetFormatterWithVerify<decimal>().Serialize(ref writer, value.Price, options);
 
+            writer.WriteRaw(GetSpan_Currency());
+            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Currency, options);
+
+            writer.WriteRaw(GetSpan_FromPurse());
+            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.FromPurse, options);
+
             // End object
 
         }
@@ -80,12 +88,20 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             var __IsBuy__ = default(bool);
             var __Notes__ = default(int);
             var __Price__ = default(decimal);
+            var __Currency__ = default(string);
+            var __FromPurse__ = default(string);
 
             for (int i = 0; i < length; i++)
             {
                 var stringKey = global::MessagePack.Internal.CodeGenHelpers.ReadStringSpan(ref reader);
                 switch (stringKey.Length)
                 {
+                    case 8 when stringKey.SequenceEqual(GetSpan_Currency().Slice(1)):
+                        __Currency__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                        continue;
+                    case 9 when stringKey.SequenceEqual(GetSpan_FromPurse().Slice(1)):
+                        __FromPurse__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                        continue;
                     case 6:
                         if (global::MessagePack.Internal.AutomataKeyGen.GetKey(ref stringKey) == 110266514632532UL)
                         {
@@ -127,7 +143,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
             }
 
             // When a key appears more than once, the last value read is passed to the constructor.
-            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsIndxTradeModel(__ToolId__, __Stamp__, __Name__, __IsBuy__, __Notes__, __Price__);
+            var ____result = new global::IO.Swagger.Model.TalvoTorWebModelsIndxTradeModel(__ToolId__, __Stamp__, __Name__, __IsBuy__, __Notes__, __Price__) { Currency = __Currency__, FromPurse = __FromPurse__ };
             reader.Depth--;
             return ____result;
         }
