@@ -89,7 +89,8 @@ namespace TelleTix.Core.Model
             // The reload keeps ActiveCoupons current, since it is derived from Coupons and picks
             // up the reserved coupon's new state when the list changes. The result is returned
             // without waiting for the reload to finish.
-            Coupons.StartBackgroundLoad(ApiRequestMode.Refresh);
+            Coupons.InvalidateCache();
+            Coupons.StartBackgroundLoad();
 
             return result;
         }
