@@ -21,6 +21,9 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Contacts();
+		static partial void Cards();
+		static partial void Telepay();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -60,6 +63,8 @@ namespace TelleTix.ServerStandIn
 				t.ValidTillUtc = DateTime.UtcNow.AddSeconds(t.LifeTimeSeconds);
 				t.Link = "quaritro://qrtoken?token=" + t.Token;
 				c.Store.QrTokens.Add((t, c.User.Wmid));
+				// The QR code holds the link; the log shows it as the code's reader would read it.
+				Console.WriteLine($"QR code for {c.User.Wmid}: {t.Link}");
 				return t;
 			});
 			Get("/userDevices/qrTokenState/{id}", c =>
@@ -77,8 +82,12 @@ namespace TelleTix.ServerStandIn
 				if (qr.Token == null)
 					throw new Refusal(400, "The token is not valid");
 				qr.Token.ValidTillUtc = DateTime.UtcNow;
-				var t = c.Store.NewTokens(qr.Wmid);
-				return new TalvoTorWebModelsLoginLoginResult { Wmid = qr.Wmid, Token = t.Token, RefreshToken = t.RefreshToken };
+				// The new device is confirmed as a sign-in by password that asks a second factor.
+				return new TalvoTorWebModelsLoginLoginResult
+				{
+					Wmid = qr.Wmid, ConfirmationRequired = true, ConfirmationCtxId = c.Store.StartLogin(c.Store.FindUser(qr.Wmid)), ConfirmationReason = "Sign-in with a QR code",
+					ConfirmationMethods = TalvoTorWebModelsLoginLoginResult.ConfirmationMethodsEnum.NUMBER_128,
+				};
 			}, true);
 			Post("/login/refreshToken", c => c.Store.Refresh(c.Body<TalvoTorWebModelsLoginRefreshTokenModel>().RefreshToken), true);
 			Delete("/login", c => { c.Store.Sessions.Remove(c.Session); return null; });
@@ -219,7 +228,7 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
-			Get("/correspondentGroup/list", c => c.User.Groups);
+			Get("/correspondentGroup/list", c => c.Store.GroupsOf(c.User));
 			Post("/correspondentGroup/create", c =>
 			{
 				var g = new TalvoTorWebModelsCorrespondentGroupGroup
@@ -265,7 +274,8 @@ namespace TelleTix.ServerStandIn
 				: new TalvoTorWebModelsNotificationsCorrPushSettingModel(true, true, true, true));
 			Put("/notificationsCorrPush/{wmid}", c => { c.User.CorrPush[c["wmid"]] = c.Body<TalvoTorWebModelsNotificationsCorrPushSettingModel>(); return null; });
 			Get("/emailNotifications", c => c.User.EmailNotifications);
-			Put("/emailNotifications/set", c => { c.User.EmailNotifications = c.Body<TalvoTorWebModelsEmailNotificationsEmailNotificationsModel>(); return null; });
+			// The alerts' address is set on the site; the app sends the switches alone.
+			Put("/emailNotifications/set", c => { var m = c.Body<TalvoTorWebModelsEmailNotificationsEmailNotificationsModel>(); m.Email = c.User.EmailNotifications.Email; c.User.EmailNotifications = m; return null; });
 			Get("/userDevices", c => c.Store.Sessions.Where(x => x.Wmid == c.User.Wmid).Select(x => new TalvoTorWebModelsUserDevicesDeviceInfo
 			{
 				Id = x.Id, App = "TelleTix", AppId = 1, DeviceId = x.Id.ToString(), Created = x.Created, LastActive = x.LastActive,
@@ -396,9 +406,11 @@ namespace TelleTix.ServerStandIn
 				.Reverse().Take(c.Int("count")).ToList();
 			Get("/caldetor/feed/{id}/{count}/{dir}", feed);
 			Get("/caldetor/feed/{group}/{id}/{count}/{dir}", feed);
-			Get("/caldetor/feed/stats", c => (c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)
+			// The ids come as ids[0], ids[1], ... (as the API's extensions send them)
+			Func<Call, IEnumerable<int>> ids = c => Enumerable.Range(0, int.MaxValue).Select(i => c[$"ids[{i}]"]).TakeWhile(x => x != null).Select(int.Parse);
+			Get("/caldetor/feed/stats", c => ids(c)
 				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
-			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith((c["ids"] ?? "").Split(',').Where(x => x.Length > 0).Select(int.Parse)); return null; });
+			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith(ids(c)); return null; });
 			Get("/caldetor/reactions/info", c => new List<TalvoTorWebModelsCaldeTorUserReactionInfoViewModel>());
 			// A post goes to the end of the feed (into its group when it names one); an event is read by its id
 			Post("/caldetor", c =>
@@ -589,8 +601,9 @@ namespace TelleTix.ServerStandIn
 				if (c.Store.FindUser(m.Wmid) == null)
 					throw new Refusal(404, "No such WMID");
 				var msg = new Store.Message { Id = c.Store.NextId(), From = c.User.Wmid, To = m.Wmid, Text = m.Message, Date = DateTime.UtcNow };
+				Quote(c, msg, m);
 				c.Store.Messages.Add(msg);
-				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
+				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, Subject = msg.Subject, IsEditable = true };
 			});
 			Put("/messages/edit/{id}", c =>
 			{
@@ -655,6 +668,9 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Contacts();
+			Cards();
+			Telepay();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>
