@@ -7,7 +7,6 @@ using Api.Core.Requests;
 using Resx;
 using TalvoTor.Api.Requests.Indx;
 using TalvoTor.Api.Requests.Login;
-using TelleTix.Controls.Models.FormFields;
 using TelleTix.Core.Model;
 using TelleTix.DeviceStandIn;
 using TelleTix.ViewModels;
@@ -47,14 +46,6 @@ namespace TelleTix.Tests
 
         private bool Shows(string viewModel, string text = "") =>
             _app.Until(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel) && Screen.Read().ToString().Contains(text));
-
-        /// <summary>Runs a context action (the long-press menu) of the row of the list on screen that matches.</summary>
-        private void Hold<T>(Func<T, bool> row, string action) where T : DetailsListItemBase => Assert.True(_app.Until(() =>
-        {
-            var menu = (RunningApp.Visible().BindingContext as ListViewModelBase<T>)?.Items.FirstOrDefault(row)?.GetContextActions().FirstOrDefault(m => m.Text == action);
-            menu?.Command.Execute(menu.CommandParameter);
-            return menu != null;
-        }), _app.Text);
 
         /// <summary>Opens a link from outside the app and waits for its screen, entering the PIN when the lock asks for it.</summary>
         private void Open(string link, string viewModel)
@@ -158,7 +149,7 @@ namespace TelleTix.Tests
                 Assert.True(Shows("Indx.Offers", "1.25"), _app.Text);
                 _app.Tap("1.25");
                 Assert.True(Shows("Indx.Register", "I have read the rules"), _app.Text);
-                _app.OnUi(() => ((FormViewModelBase)RunningApp.Visible().BindingContext).Fields.OfType<HtmlSwitchField>().Single().Value = true);
+                Assert.True(_app.Until(() => Screen.Read().Flip("I have read the rules")), _app.Text);
                 _app.Submit();
 
                 Assert.True(_app.Until(() => store.Indx.Traders.TryGetValue(Alpha, out var a) && a.Nickname == "alpha"), _app.Text);
@@ -183,7 +174,8 @@ namespace TelleTix.Tests
             // The order was placed on another device: the list loaded at sign-in is refreshed.
             _app.Until(() => RunningApp.Visible().BindingContext is ViewModels.Indx.MyOffers { DataLoaded: true });
             _app.Tap(SR.List_Refresh);
-            Hold<ViewModels.Indx.MyOffersListItem>(x => x.Item.OfferId == id, SR.Indx_MyOffers_Delete);
+            Assert.True(_app.Until(() => Screen.Read().Hold($"{SR.Indx_CreateOffer_Price}: 2.5")), _app.Text);
+            _app.Tap(SR.Indx_MyOffers_Delete);
             _app.Tap(SR.Yes);
 
             Assert.True(_app.Until(() => !Screen.Read().ToString().Contains($"{SR.Indx_CreateOffer_Price}: 2.5")), _app.Text);
@@ -198,7 +190,8 @@ namespace TelleTix.Tests
             _app.Tap(SR.Indx_Transactions_Title);
             Assert.True(Shows("Indx.Transactions", "Bought 10 notes of Demo Index | -10.00 WMZ"), _app.Text);
             _app.Host.Back();
-            Hold<ViewModels.Indx.BalanceListItem>(x => x.Item.Name == "Demo Index", SR.Indx_Balance_History);
+            Assert.True(_app.Until(() => Screen.Read().Hold("Demo Index")), _app.Text);
+            _app.Tap(SR.Indx_Balance_History);
 
             Assert.True(Shows("Indx.Trades", "Demo Index 10 wmz *0011"), _app.Text);
         }
