@@ -113,7 +113,7 @@ namespace TelleTix.ServerStandIn
 						call.Session.LastActive = DateTime.UtcNow;
 					if (call.User == null && !route.Open)
 						throw new Refusal(401, "Sign-in required");
-					result = route.Handler(call);
+					result = Routes.ConfirmedAsUserConfirms(call, route.Handler(call));
 				}
 			}
 			catch (Refusal r)

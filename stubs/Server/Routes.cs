@@ -21,6 +21,7 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Purses();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
 
@@ -124,7 +125,7 @@ namespace TelleTix.ServerStandIn
 			Get("/purses", c => c.User.Purses);
 			Get("/purses/{id}", c => c.User.Purses.FirstOrDefault(p => p.Id == c.Int("id")) ?? throw new Refusal(404, "No such purse"));
 			Get("/purses/pseudoPurses", c => c.User.PseudoPurses);
-			Get("/purses/pseudoPurseSystems", c => new List<TalvoTorWebModelsPursesPseudoPurseSystem>());
+			Get("/purses/pseudoPurseSystems", c => c.Store.PseudoPurseSystems);
 			Post("/purses", c =>
 			{
 				var m = c.Body<TalvoTorWebModelsPursesCreateModel>();
@@ -186,8 +187,8 @@ namespace TelleTix.ServerStandIn
 
 			// Menus, features and settings
 			Get("/menuActions/menuActions/{key}", c => Menu(c, c["key"]));
-			Post("/menuActions/purseSend/{purse}", c => Menu(c, "purseSend"));
-			Post("/menuActions/purseTopup/{purse}", c => Menu(c, "purseTopup"));
+			Post("/menuActions/purseSend/{purse}", c => PurseMenu(c, "purseSend"));
+			Post("/menuActions/purseTopup/{purse}", c => PurseMenu(c, "purseTopup"));
 			Post("/menuActions/transactions", c => Menu(c, "transactions"));
 			Get("/availableFeatures", c => c.Store.Features);
 			Get("/settings", c => c.User.Settings);
@@ -295,16 +296,20 @@ namespace TelleTix.ServerStandIn
 			Handler initiate = c =>
 			{
 				var m = c.Body<TalvoTorWebModelsWmTransactionInitiateTransactionModel>();
-				return Started(c.Store.Initiate(c.User, m.FromPurse, m.ToPurse, m.Amount, m.Notes));
+				var id = c.Store.Initiate(c.User, m.FromPurse, m.ToPurse, m.Amount, m.Notes);
+				if (m.ProtectionType != 0)
+					c.Store.ProtectedOperations[id] = new Store.Protection { Type = (int)m.ProtectionType, Period = m.ProtectionPeriod, Code = m.ProtectionCode };
+				return Started(id);
 			};
 			Post("/wmTransaction/initiate", initiate);
 			Post("/wmTransaction/initiate/{systemId}", initiate);
 			Get("/wmTransaction/{operationId}", c =>
 			{
 				var op = c.Store.GetOperation(c.User, c.Guid("operationId"));
-				return new TalvoTorWebModelsWmTransactionTransDetailsModel { FromPurse = op.From, ToPurse = op.To, Amount = op.Amount, Notes = op.Notes };
+				return new TalvoTorWebModelsWmTransactionTransDetailsModel { FromPurse = op.From, ToPurse = op.To, Amount = op.Amount, Notes = op.Notes,
+					Protection = c.Store.ProtectedOperations.TryGetValue(c.Guid("operationId"), out var p) ? (p.Type == 2 ? $"By code, {p.Period} days" : $"For {p.Period} days") : null };
 			});
-			Put("/wmTransaction/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.Complete(c.User, c.Guid("operationId")).Id));
+			Put("/wmTransaction/complete/{operationId}", c => new TalvoTorWebModelsCreateResult(c.Store.CompleteTransfer(c.User, c.Guid("operationId")).Id));
 
 			// Confirmation of a started operation (the app's submit confirmation: ManualConfirm)
 			Post("/confirmation", c =>
@@ -315,10 +320,11 @@ namespace TelleTix.ServerStandIn
 				c.Store.GetOperation(user, m.OperationId);
 				var r = new TalvoTorWebModelsConfirmationConfirmationInitiateResult { ConfirmationId = Guid.NewGuid(), Account = user.Wmid, AnswerLength = 5 };
 				c.Store.Confirmations[r.ConfirmationId] = r;
+				SendCode(m, r, c.Store, user);
 				return r;
 			}, true);
 			Get("/confirmation/{confirmationId}", c => c.Store.Confirmations.TryGetValue(c.Guid("confirmationId"), out var r) ? r : throw new Refusal(404, "No such confirmation"));
-			Put("/confirmation/{confirmationId}", c => c.Store.Confirmations.ContainsKey(c.Guid("confirmationId")) ? null : throw new Refusal(404, "No such confirmation"), true);
+			Put("/confirmation/{confirmationId}", c => { CheckCode(c); return c.Store.Confirmations.ContainsKey(c.Guid("confirmationId")) ? null : throw new Refusal(404, "No such confirmation"); }, true);
 
 			// The device's push registration is kept per user (no pushes go out); the app's journal is kept nowhere.
 			Post("/push/addRegistrationId", c =>
@@ -497,14 +503,14 @@ namespace TelleTix.ServerStandIn
 			Get("/transactions/{id}", c => c.Store.History(c.User).FirstOrDefault(t => t.Id == c.Long("id")) ?? throw new Refusal(404, "No such transaction"));
 			Get("/transactions/{date}/{count}", c => Page(c.Store.History(c.User)
 				.Where(t => t.CreateDate < c.Date("date") && (c["wmid"] == null || t.CorrWmid == c["wmid"])), c.Int("count")));
-			Get("/transactions/{systemId}/{purse}/{date}/{count}", c => Page(c.Store.History(c.User)
-				.Where(t => t.Purse == c["purse"] && t.CreateDate < c.Date("date")), c.Int("count")));
+			Get("/transactions/{systemId}/{purse}/{date}/{count}", c => Page(c.Store.PurseHistory(c.User, c.Int("systemId"), c["purse"])
+				.Where(t => t.CreateDate < c.Date("date")), c.Int("count")));
 			Get("/transactions/{wmid}/{date}/new", c => c.Store.History(c.User).Where(t => t.CorrWmid == c["wmid"] && t.CreateDate > c.Date("date")).ToList());
 			Post("/transactions/{wmid}/new", c => c.Store.History(c.User).Where(t => t.CorrWmid == c["wmid"] && t.UpdateStamp > Stamp(c)).ToList());
 			foreach (var filter in new[] { "", "/{filterType}/{filterValue}" })
 				Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}" + filter, c => ListPage(c, c.Store.History(c.User), t => t.CreateDate,
-					t => t.CorrWmid, (d, n) => new TalvoTorWebModelsTransactionsTransactionsListPage { Data = d, Total = n, From = c.Date("from"), To = c.Date("to") }));
-			Delete("/transactions/{id}", c => { c.Store.Return(c.User, c.Long("id")); return null; });
+					(t, type, v) => type == 1 ? PurseId(c, t.Purse) == v : t.CorrWmid == v, (d, n) => new TalvoTorWebModelsTransactionsTransactionsListPage { Data = d, Total = n, From = c.Date("from"), To = c.Date("to") }));
+			Delete("/transactions/{id}", c => { c.Store.ReturnTransfer(c.User, c.Long("id")); return null; });
 
 			// Invoices: issue, incoming, outgoing, pay, refuse
 			Handler create = c =>
@@ -538,12 +544,13 @@ namespace TelleTix.ServerStandIn
 			foreach (var filter in new[] { "", "/{filterType}/{filterValue}" })
 			{
 				const string paged = "/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}";
-				Get("/incomingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, true), b => b.IssueDate, b => b.CorrWmid,
+				Get("/incomingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, true), b => b.IssueDate, (b, type, v) => b.CorrWmid == v,
 					(d, n) => new TalvoTorWebModelsIncomingInvoicesIncomingInvoicesListPage { Data = d, Total = n }));
-				Get("/outgoingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, false), b => b.IssueDate, b => b.CorrWmid,
+				Get("/outgoingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, false), b => b.IssueDate,
+					(b, type, v) => type == 1 ? PurseId(c, b.IssuerPurse) == v : b.CorrWmid == v,
 					(d, n) => new TalvoTorWebModelsOutgoingInvoicesOutgoingInvoicesListPage { Data = d, Total = n }));
 				Get("/messages" + paged + filter, c => ListPage(c, c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
-					.OrderByDescending(m => m.Id).Select(m => c.Store.View(m, c.User)), m => m.SentDate, m => m.CorrWmid,
+					.OrderByDescending(m => m.Id).Select(m => c.Store.View(m, c.User)), m => m.SentDate, (m, type, v) => type == 1 ? m.IsIncome : m.CorrWmid == v,
 					(d, n) => new TalvoTorWebModelsMessagesMessagesListPage { Data = d, Total = n }));
 			}
 			Delete("/incomingInvoices/{id}", c =>
@@ -655,6 +662,7 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Purses();
 		}
 
 		static TalvoTorWebModelsPurseActionsMenuActionsModel Menu(Call c, string key) =>
@@ -719,13 +727,15 @@ namespace TelleTix.ServerStandIn
 		static long Stamp(Call c) => c.Body<TalvoTorWebModelsChatChatStatesModel>()?.Items?
 			.Where(i => i.PseudoPurseSystemId == 0).Select(i => i.Stamp.ToUniversalTime().Ticks).DefaultIfEmpty(0).Max() ?? 0;
 
-		/// <summary>A list page of a date range, pages counted from 1, filtered by correspondent.</summary>
-		static T ListPage<TItem, T>(Call c, IEnumerable<TItem> items, Func<TItem, DateTime> date, Func<TItem, string> corr, Func<List<TItem>, int, T> page)
+		/// <summary>A list page of a date range, pages counted from 1, filtered as filterType names (match: the item, the type, the value).</summary>
+		static T ListPage<TItem, T>(Call c, IEnumerable<TItem> items, Func<TItem, DateTime> date, Func<TItem, int, string, bool> match, Func<List<TItem>, int, T> page)
 		{
 			DateTime from = c.Date("from"), to = c.Date("to");
-			var all = items.Where(x => date(x) >= from && date(x) <= to && (c["filterValue"] == null || corr(x) == c["filterValue"])).ToList();
+			var all = items.Where(x => date(x) >= from && date(x) <= to && (c.Int("filterType") == 0 || match(x, c.Int("filterType"), c["filterValue"]))).ToList();
 			return page(all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), all.Count);
 		}
+
+		static string PurseId(Call c, string purse) => c.User.Purses.FirstOrDefault(p => p.PurseName == purse)?.Id.ToString();
 
 		/// <summary>
 		/// Notes that the user's chat with wmid lost what it held up to dateLast.

@@ -278,7 +278,7 @@ namespace TelleTix.ServerStandIn
 		TalvoTorWebModelsTransactionsTransaction View(Transfer t, bool income)
 		{
 			var corr = FindUser(OwnerOf(income ? t.From : t.To));
-			return new TalvoTorWebModelsTransactionsTransaction
+			return Protected(t, income, new TalvoTorWebModelsTransactionsTransaction
 			{
 				Id = income ? t.Id + 1 : t.Id,
 				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(t.InvoiceId != 0 ? (income ? 200 : 100) : (income ? 11 : 4)),
@@ -296,8 +296,7 @@ namespace TelleTix.ServerStandIn
 				IsIncome = income,
 				IsCopyable = !income,
 				IsBackSendable = income,
-				IsRejectable = income,
-			};
+			});
 		}
 
 		public TalvoTorWebModelsInvoice View(Bill b, bool incoming)

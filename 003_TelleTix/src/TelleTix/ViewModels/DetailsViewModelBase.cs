@@ -10,7 +10,7 @@ namespace TelleTix.ViewModels
 		public ObservableCollectionFast<DetailsField> Fields { get; }
 
 		/// <summary>
-		/// Loads the data again; the header fields of the last load are removed first.
+		/// Loads the data again.
 		/// </summary>
 		public Command RefreshCommand { get; }
 
@@ -19,13 +19,7 @@ namespace TelleTix.ViewModels
 		protected DetailsViewModelBase()
 		{
 			this.Fields = new ObservableCollectionFast<DetailsField>();
-			RefreshCommand = new Command(async () =>
-			{
-				foreach (var f in _headerFields)
-					Fields.Remove(f);
-				_headerFields.Clear();
-				await DoRefresh().ConfigureAwait(false);
-			});
+			RefreshCommand = new Command(async () => await DoRefresh().ConfigureAwait(false));
 			AllowBackgroundPreload = false;
 		}
 
@@ -47,6 +41,17 @@ namespace TelleTix.ViewModels
 		{
 			Fields.Insert(_headerFields.Count, f);
 			_headerFields.Add(f);
+		}
+
+		/// <summary>
+		/// Removes the header fields of the last load: a screen that adds them calls it first in
+		/// LoadData, so a refresh (its button, or after the screen's own action) shows each once.
+		/// </summary>
+		protected void ClearHeaderFields()
+		{
+			foreach (var f in _headerFields)
+				Fields.Remove(f);
+			_headerFields.Clear();
 		}
 
 		/// <summary>

@@ -18,6 +18,7 @@ using TelleTix.Controls;
 using TelleTix.Controls.Models;
 using Resx;
 using TelleTix.Extensions;
+using App.Utils.Extensions;
 
 namespace TelleTix.ViewModels.Transactions.Details
 {
@@ -93,9 +94,10 @@ namespace TelleTix.ViewModels.Transactions.Details
 
         protected override async Task LoadData(Api.Core.ApiRequestMode mode)
         {
-            this.DataSource = await _user.Transactions.Get(Id, PseudoPurse?.SystemId ?? 0).ConfigureAwait(true);
+            this.DataSource = await _user.Transactions.Get(Id, PseudoPurse?.SystemId ?? 0, PseudoPurse?.Name).ConfigureAwait(true);
 
             var tran = this.DataSource;
+            ClearHeaderFields();
             // Missing ids become 0 here. They are captured once, so the navigation lambdas below
             // use the values from this load.
             var telepayPaymentId = tran.TelepayPaymentId.GetValueOrDefault();
@@ -123,6 +125,16 @@ namespace TelleTix.ViewModels.Transactions.Details
                 TargetClassName = nameof(TransactionStatusController),
                 Object = tran
             });
+            Title = tran.IsIncome ? SR.Transaction_Details_Title_Incoming : string.Format(SR.Transaction_Details_Title_Outgoing, tran.Id);
+            foreach (var (label, value) in new[]
+            {
+                (SR.Transaction_Details_Id, tran.Id.ToString()), (SR.Transaction_Create_Amount, $"{tran.Amount.Format()} {tran.Purse.GetCurrency()}"),
+                (SR.Transaction_Details_Correspondent, tran.GetCorrText()), (SR.Transaction_Details_MyPurse, tran.Purse),
+                (SR.Transaction_Details_CorrespondentPurse, tran.CorrPurse), (SR.Transaction_Details_Description, tran.Purpose),
+                (SR.Transaction_Details_Created, tran.CreateDate.FormatLocal()), (SR.Transaction_Details_ProtectionCode, tran.ProtectionCode),
+            })
+                if (!string.IsNullOrEmpty(value))
+                    AddHeaderField(new DetailsField(label, value, true));
 
             Action telepayAction = async () => await this.Navigation.PushAsync<TelleTix.ViewModels.Telepay.Payment>((vm, p) =>
             {
@@ -148,7 +160,7 @@ namespace TelleTix.ViewModels.Transactions.Details
                     IsVisible = tran.MarketStatus == "Успешно отправлен"
                 });
             }
-            else
+            else if (tran.InvoiceId != 0)
             {
                 AddHeaderField(new ButtonField(SR.Transaction_Details_ShowInvoiceBtn, async () =>
                 {
