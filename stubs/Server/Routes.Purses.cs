@@ -118,6 +118,7 @@ namespace TelleTix.ServerStandIn
 					{
 						new TalvoTorWebModelsWmMerchantPaymentDetailsItemModel { Name = "Payment", Value = m.Notes },
 						new TalvoTorWebModelsWmMerchantPaymentDetailsItemModel { Name = "Amount", Type = "amount" },
+						new TalvoTorWebModelsWmMerchantPaymentDetailsItemModel { Name = "Fee", Type = "fee" },
 					},
 				});
 				return new TalvoTorWebModelsPaymentLinkCreatePaymentLinkResultModel { Link = "quaritro://lmi?sid=" + sid, ValidityPeriodHours = m.ValidityPeriodHours ?? 168 };
@@ -262,7 +263,8 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// A confirmation by SMS or push gets a code, sent to the user's phone or device (written
-		/// to the log: no SMS or push goes out); the push is waited for a few seconds.
+		/// to the log, a push as the data the device takes: no SMS or push goes out); the push is
+		/// waited for a minute.
 		/// </summary>
 		static void SendCode(TalvoTorWebModelsConfirmationConfirmationInitiateRequest m, TalvoTorWebModelsConfirmationConfirmationInitiateResult r, Store store, Store.User user)
 		{
@@ -272,8 +274,9 @@ namespace TelleTix.ServerStandIn
 			var sms = (int)m.Type == 8 ? Guid.NewGuid().ToString("N") : null;
 			store.ConfirmationCodes[r.ConfirmationId] = (code, sms, DateTime.UtcNow);
 			r.SmsId = sms;
-			r.RetryMs = sms == null ? 5000 : 0;
-			Console.WriteLine(sms != null ? $"SMS to {user.Login ?? user.Wmid}: the confirmation code is {code}" : $"Push to {user.Wmid}: confirmation {r.ConfirmationId}, code {code}");
+			r.RetryMs = sms == null ? 60000 : 0;
+			Console.WriteLine(sms != null ? $"SMS to {user.Login ?? user.Wmid}: the confirmation code is {code}"
+				: $"Push to {user.Wmid}: {{\"user\":\"{user.Wmid}\",\"title\":\"Confirmation\",\"text\":\"Code {code}\",\"jsonData\":{{\"type\":613,\"data\":{{\"confirmationId\":\"{r.ConfirmationId}\",\"code\":\"{code}\"}}}}}}");
 		}
 
 		/// <summary>The answer to a confirmation that sent a code must be that code.</summary>

@@ -164,6 +164,8 @@ namespace TelleTix.ServerStandIn
 			v.ProtectionCode = income ? null : p.Code;
 			var state = (income ? 210 : 110) + (p.Type == 2 ? 0 : 1) + (p.Returned ? 2 : p.Completed ? 4 : 0);
 			v.State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)state;
+			v.StateDescription = p.Returned ? "Returned to the sender"
+				: p.Completed ? (income ? "Received" : "Sent") + (p.Type == 2 ? ", the protection code entered" : ", the protection period over") : null;
 			v.IsConfirmationAllowed = income && p.Type == 2 && !p.Completed && !p.Returned;
 			v.IsRejectable = income && !p.Completed && !p.Returned;
 			v.Balance = income ? (p.Completed ? t.ToBalance : FindPurse(t.To).Purse.Amount) : v.Balance;

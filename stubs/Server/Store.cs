@@ -306,6 +306,7 @@ namespace TelleTix.ServerStandIn
 			{
 				Id = b.Id,
 				State = (TalvoTorWebModelsInvoice.StateEnum)b.State,
+				StateDescription = new[] { "Not paid", "Paid", "Rejected" }[b.State],
 				IssueDate = b.IssueDate,
 				PayDate = b.PayDate,
 				TransId = b.TransId,

@@ -50,6 +50,8 @@ namespace TelleTix.App_Start
 			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
 			// The call screens' ringing: the tree has no Android player for it, so calls ring silently.
 			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.NotSupportedIncomingCallSound>().AsSingleton();
+			// The confirmation's SMS code: this host has no telephony to read it from, so the user types it.
+			container.Register<global::App.Core.Sms.ISmsListener, TelleTix.Core.Sms.NotSupportedSmsListener>().AsSingleton();
 		}
 	}
 }
