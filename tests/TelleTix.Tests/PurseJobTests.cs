@@ -91,14 +91,18 @@ namespace TelleTix.Tests
             app.Type(1, "Points");
             app.Submit();
             Shows("Purses.Create.Confirm");
+            string code;
             lock (app.Server.Store)
-                app.Type(1, app.Server.Store.PendingPseudoPurses[Alpha].Code);
+                code = app.Server.Store.PendingPseudoPurses[Alpha].Code;
+            app.Type(1, code);
             app.Submit();
             Shows("Purses.Index");
             var purse = (await new GetPseudoPursesRequest().Execute(new PursesApi(await Api("alpha")))).Single(p => p.Notes == "Points").PurseName;
             app.Tap(purse);
+            Shows("Purses.Details.PpDetailsHistoryViewModel", purse);
             app.Tap(SR.Purse_Details_BtnTopup);
             app.Tap("Redeem a prepaid code");
+            Shows("EpiToWmp.Index", purse);
             app.Type(1, "40010002");
             app.Type(2, "5555555555");
             app.Submit();
@@ -212,8 +216,10 @@ namespace TelleTix.Tests
                 app.Type(3, "Stamps by SMS");
                 app.Submit();
                 Shows("WmToPurse.Confirm", SR.Confirmation_Title_SmsConfirmation);
+                string code;
                 lock (store)
-                    app.Type(1, store.ConfirmationCodes.Values.Last().Code);
+                    code = store.ConfirmationCodes.Values.Last().Code;
+                app.Type(1, code);
                 app.Submit();
 
                 Shows("Transactions.Details.Index", "Stamps by SMS");
