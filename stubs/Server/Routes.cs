@@ -21,8 +21,10 @@ namespace TelleTix.ServerStandIn
 		static partial void Links();
 		static partial void Credit();
 		static partial void Files();
+		static partial void Contacts();
 		static partial void Cards();
 		static partial void Telepay();
+		static partial void Events();
 		static partial void Purses();
 
 		public static readonly List<(string Verb, string Template, Handler Handler, bool Open)> All = new List<(string, string, Handler, bool)>();
@@ -228,7 +230,7 @@ namespace TelleTix.ServerStandIn
 				return null;
 			});
 			Delete("/correspondents/{wmid}", c => { c.User.Correspondents.Remove(c["wmid"]); return null; });
-			Get("/correspondentGroup/list", c => c.User.Groups);
+			Get("/correspondentGroup/list", c => c.Store.GroupsOf(c.User));
 			Post("/correspondentGroup/create", c =>
 			{
 				var g = new TalvoTorWebModelsCorrespondentGroupGroup
@@ -408,7 +410,7 @@ namespace TelleTix.ServerStandIn
 			Put("/caldetor/groups/{id}", c => { Group(c, c["id"]).NewEvents = 0; return null; });
 			Put("/caldetor/groups", c => { c.User.EventGroups.ForEach(g => g.NewEvents = 0); return null; });
 			Handler feed = c => c.Store.Feed.Where(e => (c.Int("id") == 0 || e.Id < c.Int("id")) && (c["group"] == null || e.Data?.Group?.Uid == c["group"]))
-				.Reverse().Take(c.Int("count")).ToList();
+				.Reverse().Take(c.Int("count")).Select(f => c.Store.AsSeenBy(f, c.User)).ToList();
 			Get("/caldetor/feed/{id}/{count}/{dir}", feed);
 			Get("/caldetor/feed/{group}/{id}/{count}/{dir}", feed);
 			// The ids come as ids[0], ids[1], ... (as the API's extensions send them)
@@ -416,7 +418,7 @@ namespace TelleTix.ServerStandIn
 			Get("/caldetor/feed/stats", c => ids(c)
 				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
 			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith(ids(c)); return null; });
-			Get("/caldetor/reactions/info", c => new List<TalvoTorWebModelsCaldeTorUserReactionInfoViewModel>());
+			Get("/caldetor/reactions/info", c => c.Store.EventReactionKinds);
 			// A post goes to the end of the feed (into its group when it names one); an event is read by its id
 			Post("/caldetor", c =>
 			{
@@ -452,24 +454,24 @@ namespace TelleTix.ServerStandIn
 			{
 				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
 				int edge = c.Int("edgeId"), count = c.Int("count");
-				return c.Int("dir") == 1 ? all.Where(x => x.Id > edge).Take(count).ToList()
-					: all.Where(x => edge == 0 || x.Id < edge).Reverse().Take(count).Reverse().ToList();
+				return (c.Int("dir") == 1 ? all.Where(x => x.Id > edge).Take(count)
+					: all.Where(x => edge == 0 || x.Id < edge).Reverse().Take(count).Reverse()).Select(x => c.Store.AsSeenBy(x, c.User)).ToList();
 			});
 			Get("/caldetor/discussion/neighbors/{id}/{commentId}/{count}", c =>
 			{
 				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
 				var at = Math.Max(0, all.FindIndex(x => x.Id == c.Int("commentId")) - c.Int("count") / 2);
-				return all.Skip(at).Take(c.Int("count")).ToList();
+				return all.Skip(at).Take(c.Int("count")).Select(x => c.Store.AsSeenBy(x, c.User)).ToList();
 			});
 			Get("/caldetor/discussion/initdata/{id}", c =>
 			{
 				var all = c.Store.Comments.Where(x => x.EventId == c.Int("id")).ToList();
+				c.Store.SeenOf(c.Int("id"))[c.User.Wmid] = DateTime.UtcNow;
 				return new TalvoTorWebModelsCaldeTorDiscussionInitDataModel(new TalvoTorWebModelsCaldeTorDiscussUnreadListViewModel(new List<TalvoTorWebModelsCaldeTorDiscussNewViewModel>()),
 					new TalvoTorWebModelsCaldeTorDiscussStatsDataViewModel(all.Count, all.FirstOrDefault()?.Id, all.LastOrDefault()?.Id));
 			});
 			Get("/caldetor/discussion/pinned/{id}/{page}/{count}", c => new TalvoTorWebModelsCaldeTorDiscussionPinnedListModel(0, new List<TalvoTorWebModelsCaldeTorPinnedDiscussViewModel>()));
-			Get("/caldetor/event/{eventId}", c => c.Store.Feed.SelectMany(f => f.Data?.Events ?? new List<TalvoTorWebModelsCaldeTorEventViewModel>())
-				.FirstOrDefault(e => e.Id == c.Int("eventId")) ?? throw new Refusal(404, "No such event"));
+			Get("/caldetor/event/{eventId}", c => c.Store.AsSeenBy(Event(c, c.Int("eventId")), c.User));
 
 			// Calls: the called side accepts or rejects the room
 			Put("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "accepted"; return null; });
@@ -607,8 +609,9 @@ namespace TelleTix.ServerStandIn
 				if (c.Store.FindUser(m.Wmid) == null)
 					throw new Refusal(404, "No such WMID");
 				var msg = new Store.Message { Id = c.Store.NextId(), From = c.User.Wmid, To = m.Wmid, Text = m.Message, Date = DateTime.UtcNow };
+				Quote(c, msg, m);
 				c.Store.Messages.Add(msg);
-				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
+				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, Subject = msg.Subject, IsEditable = true };
 			});
 			Put("/messages/edit/{id}", c =>
 			{
@@ -673,8 +676,10 @@ namespace TelleTix.ServerStandIn
 			Links();
 			Credit();
 			Files();
+			Contacts();
 			Cards();
 			Telepay();
+			Events();
 			Purses();
 		}
 
