@@ -279,7 +279,7 @@ namespace TelleTix.ServerStandIn
 		TalvoTorWebModelsTransactionsTransaction View(Transfer t, bool income)
 		{
 			var corr = FindUser(OwnerOf(income ? t.From : t.To));
-			return Credited(t, income, new TalvoTorWebModelsTransactionsTransaction
+			return Protected(t, income, Credited(t, income, new TalvoTorWebModelsTransactionsTransaction
 			{
 				Id = income ? t.Id + 1 : t.Id,
 				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(t.InvoiceId != 0 ? (income ? 200 : 100) : (income ? 11 : 4)),
@@ -297,8 +297,7 @@ namespace TelleTix.ServerStandIn
 				IsIncome = income,
 				IsCopyable = !income,
 				IsBackSendable = income,
-				IsRejectable = income,
-			});
+			}));
 		}
 
 		public TalvoTorWebModelsInvoice View(Bill b, bool incoming)
@@ -308,6 +307,7 @@ namespace TelleTix.ServerStandIn
 			{
 				Id = b.Id,
 				State = (TalvoTorWebModelsInvoice.StateEnum)b.State,
+				StateDescription = new[] { "Not paid", "Paid", "Rejected" }[b.State],
 				IssueDate = b.IssueDate,
 				PayDate = b.PayDate,
 				TransId = b.TransId,
