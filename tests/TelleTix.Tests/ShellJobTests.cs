@@ -27,8 +27,7 @@ namespace TelleTix.Tests
             app.GoHome();
             app.Tap("menu");
 
-            Assert.True(Shows(SR.MainMenu_WmEscrow));
-            Assert.DoesNotContain(SR.MainMenu_Market, app.Text);
+            Assert.True(Shows(SR.MainMenu_WmEscrow) && Shows(SR.MainMenu_Market));
             app.Tap(SR.MainMenu_Profile);
             Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
             Assert.True(Shows("alpha | 100000000001"));
@@ -56,8 +55,7 @@ namespace TelleTix.Tests
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Services);
 
-            Assert.True(Opens("TelleTix.ViewModels.Services.Index") && Shows(SR.MainMenu_Files));
-            Assert.DoesNotContain(SR.MainMenu_Market, app.Text);
+            Assert.True(Opens("TelleTix.ViewModels.Services.Index") && Shows(SR.MainMenu_Files) && Shows(SR.MainMenu_Market));
             app.Tap(SR.MainMenu_Files);
             Assert.True(Opens("TelleTix.ViewModels.WmFiles.Index"));
         }
