@@ -45,6 +45,9 @@ namespace TelleTix.Tests
 
         private readonly SynchronizationContext _ui;
 
+        /// <summary>What ended the UI loop, if something did.</summary>
+        private Exception _loopEnded;
+
         public StandInServer Server { get; } = new StandInServer();
         public Host Host { get; private set; }
 
@@ -66,6 +69,7 @@ namespace TelleTix.Tests
                 }
                 catch (Exception e)
                 {
+                    _loopEnded = e;
                     ready.TrySetException(e);
                 }
             }) { IsBackground = true, Name = "UI" };
@@ -95,13 +99,15 @@ namespace TelleTix.Tests
         }
 
         /// <summary>
-        /// Back to the purses home, as a user gets there: popups and dialogs closed, back through
-        /// the pages pushed, then the bottom menu's purses tab.
+        /// Back to the purses home, as a user gets there: the PIN lock unlocked, popups and dialogs
+        /// closed, back through the pages pushed, then the bottom menu's purses tab.
         /// </summary>
         public void GoHome()
         {
             Until(() =>
             {
+                if (Shows("TelleTix.ViewModels.PinLock.Index"))
+                    return "1357".All(digit => Screen.Read().Tap(digit.ToString())) && false;
                 // A toast closes by itself, and the app's back passes it by (AppMainActivity.SendBackPressed).
                 if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Any(p => !(p is TelleTix.Core.Popup.ToastPage)) || Android.App.Dialog.Showing.Count > 0
                     || Application.Current.MainPage.Navigation.ModalStack.Count > 0 || Visible()?.Navigation.NavigationStack.Count > 1)
@@ -118,6 +124,8 @@ namespace TelleTix.Tests
         {
             if (SynchronizationContext.Current == _ui)
                 return f();
+            if (_loopEnded != null)
+                throw new InvalidOperationException("The UI loop has ended.", _loopEnded);
             var done = new TaskCompletionSource<T>();
             _ui.Post(_ =>
             {
@@ -125,7 +133,7 @@ namespace TelleTix.Tests
                 catch (Exception e) { done.SetException(e); }
             }, null);
             if (!done.Task.Wait(TimeSpan.FromSeconds(60)))
-                throw new TimeoutException("The UI thread does not answer (its loop ended or is stuck).");
+                throw new TimeoutException("The UI thread does not answer (its loop ended or is stuck).", _loopEnded);
             return done.Task.Result;
         }
 
@@ -145,10 +153,10 @@ namespace TelleTix.Tests
         /// <summary>What the screen shows now.</summary>
         public string Text => OnUi(() => Screen.Read().ToString());
 
-        /// <summary>Taps what shows this text, once it shows.</summary>
-        public bool Tap(string text) => Until(() => Screen.Read().Tap(text));
+        /// <summary>Taps what shows this text, once it shows; a test stops where nothing shows it.</summary>
+        public bool Tap(string text) => Until(() => Screen.Read().Tap(text)) ? true : throw new Xunit.Sdk.XunitException("Nothing to tap shows \"" + text + "\":\n" + Text);
 
-        public bool Type(int number, string text) => Until(() => Screen.Read().Type(number, text));
+        public bool Type(int number, string text) => Until(() => Screen.Read().Type(number, text)) ? true : throw new Xunit.Sdk.XunitException("No field " + number + " to type in:\n" + Text);
 
         /// <summary>
         /// Taps the form's round main-action button once it is enabled (a form loading or

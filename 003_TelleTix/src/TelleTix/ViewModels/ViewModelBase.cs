@@ -204,11 +204,13 @@ namespace TelleTix.ViewModels
 		}
 
 		/// <summary>
-		/// Keeps the subscriptions alive until the view model is detached from its page.
+		/// Keeps the subscriptions alive until the view model is detached from its page (callers
+		/// may register from a worker thread while the page is detached).
 		/// </summary>
 		protected void RegisterSubscriptions(params IDisposable[] subscriptions)
 		{
-			_subscriptions.AddRange(subscriptions);
+			lock (_subscriptions)
+				_subscriptions.AddRange(subscriptions);
 		}
 
 		/// <summary>
@@ -232,11 +234,14 @@ namespace TelleTix.ViewModels
 		public override void OnDetached()
 		{
 			base.OnDetached();
-			foreach (var subscription in _subscriptions)
+			lock (_subscriptions)
 			{
-				subscription?.Dispose();
+				foreach (var subscription in _subscriptions)
+				{
+					subscription?.Dispose();
+				}
+				_subscriptions.Clear();
 			}
-			_subscriptions.Clear();
 		}
 
 		public FabMenuItem AddFabMenuItem(string detail, ImageSource image, ICommand command)

@@ -87,7 +87,7 @@ namespace TelleTix.ViewModels.Donate
 
       // ConfigureAwait(true) resumes on the captured context, so the fields below are updated from
       // the same context the load started on.
-      await Task.WhenAll(pursesTask, pseudoTash, pmTask, optionsTask).ConfigureAwait(true);
+      await Task.WhenAll(pursesTask, pseudoTash, pmTask, optionsTask, linksTask).ConfigureAwait(true);
 
       var purses = _user.Purses.WmPurses.ToList();
       var pseudoPurses = _user.Purses.PseudoPurses.ToList();

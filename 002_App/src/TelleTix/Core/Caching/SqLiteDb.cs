@@ -36,13 +36,15 @@ namespace TelleTix.Core.Caching
         }
 
         /// <summary>
-        /// Closes the connection before deleting the file, and pumps synchronously to wait for the
-        /// async close.
+        /// Closes the connection before deleting the file with its write-ahead log (Init sets WAL
+        /// mode), and pumps synchronously to wait for the async close.
         /// </summary>
         public void Remove()
         {
             new PumpingSyncContext().Run(() => GetConnection().CloseAsync());
             File.Delete(_path);
+            File.Delete(_path + "-wal");
+            File.Delete(_path + "-shm");
         }
 
         public void Clear()
