@@ -146,9 +146,10 @@ namespace TelleTix.Tests
 
             Open("quaritro://mycoupons", "TelleTix.ViewModels.Megaseller.Coupons");
             _app.Until(() => ((TelleTix.ViewModels.DataViewModelBase)RunningApp.Visible().BindingContext).DataInitiated);
-            _app.Tap(SR.List_Refresh);
 
-            Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price")) == count), _app.Text);
+            // Refreshed until it shows them (a refresh tapped while one runs is passed by).
+            Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price")) == count
+                || Screen.Read().Tap(SR.List_Refresh) && false), _app.Text);
         }
 
         [Fact]
