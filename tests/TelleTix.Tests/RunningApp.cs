@@ -99,11 +99,15 @@ namespace TelleTix.Tests
         }
 
         /// <summary>
-        /// Back to the purses home, as a user gets there: the PIN lock unlocked, popups and dialogs
-        /// closed, back through the pages pushed, then the bottom menu's purses tab.
+        /// Back to alpha's purses home, as a user gets there: alpha's account switched back to
+        /// (where a test stopped on another), the PIN lock unlocked, popups and dialogs closed,
+        /// back through the pages pushed, then the bottom menu's purses tab.
         /// </summary>
         public void GoHome()
         {
+            var model = global::App.Core.Model.AppModel.Instance;
+            if (OnUi(() => model.CurrentUser?.UserName) is string user && user != "100000000001")
+                OnUi(() => model.SwitchUser("100000000001")).Wait();
             Until(() =>
             {
                 if (Shows("TelleTix.ViewModels.PinLock.Index"))
