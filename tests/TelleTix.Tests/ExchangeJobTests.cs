@@ -174,9 +174,8 @@ namespace TelleTix.Tests
             // The order was placed on another device: the list loaded at sign-in is refreshed.
             _app.Until(() => RunningApp.Visible().BindingContext is ViewModels.Indx.MyOffers { DataLoaded: true });
             _app.Tap(SR.List_Refresh);
-            // Held again while the refresh replaces the rows under a hold, until its actions show.
-            Assert.True(_app.Until(() => Screen.Read().Hold($"{SR.Indx_CreateOffer_Price}: 2.5") && Screen.Read().ToString().Contains(SR.Indx_MyOffers_Delete)), _app.Text);
-            _app.Tap(SR.Indx_MyOffers_Delete);
+            // Held and its action picked at once: the refresh may still replace the rows under a hold.
+            Assert.True(_app.Until(() => Screen.Read().Hold($"{SR.Indx_CreateOffer_Price}: 2.5") && Screen.Read().Tap(SR.Indx_MyOffers_Delete)), _app.Text);
             _app.Tap(SR.Yes);
 
             Assert.True(_app.Until(() => !Screen.Read().ToString().Contains($"{SR.Indx_CreateOffer_Price}: 2.5")), _app.Text);
