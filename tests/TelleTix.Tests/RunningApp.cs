@@ -110,8 +110,6 @@ namespace TelleTix.Tests
                 OnUi(() => model.SwitchUser("100000000001")).Wait();
             Until(() =>
             {
-                if (Shows("TelleTix.ViewModels.PinLock.Index"))
-                    return "1357".All(digit => Screen.Read().Tap(digit.ToString())) && false;
                 // A toast closes by itself, and the app's back passes it by (AppMainActivity.SendBackPressed).
                 if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Any(p => !(p is TelleTix.Core.Popup.ToastPage)) || Android.App.Dialog.Showing.Count > 0
                     || Application.Current.MainPage.Navigation.ModalStack.Count > 0 || Visible()?.Navigation.NavigationStack.Count > 1)
@@ -119,6 +117,8 @@ namespace TelleTix.Tests
                     Host.Back();
                     return false;
                 }
+                if (Visible()?.BindingContext is TelleTix.ViewModels.PinLock.Index pin)
+                    return pin.Enabled && string.IsNullOrEmpty(pin.Value) && "1357".All(digit => Screen.Read().Tap(digit.ToString())) && false;
                 return Shows("TelleTix.ViewModels.Purses.Index") || Screen.Read().Tap(SR.MainMenu_Purses) && false;
             });
         }

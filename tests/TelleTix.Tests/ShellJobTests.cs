@@ -124,10 +124,11 @@ namespace TelleTix.Tests
                     app.Tap(digit.ToString());
                 Assert.True(Shows(SR.PinLock_InvalidPin));
                 app.Tap(SR.Alert_Alert_Ok);
-                app.Until(() => !Screen.Read().ToString().Contains(SR.PinLock_InvalidPin));
+                // The pad takes keys again once the alert is closed and the wait is applied.
+                app.Until(() => RunningApp.Visible().BindingContext is ViewModels.PinLock.Index { Enabled: true });
                 foreach (var digit in "1357")
                     app.Tap(digit.ToString());
-                Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
+                Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"), app.Text);
             }
             finally
             {
