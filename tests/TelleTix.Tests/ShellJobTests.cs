@@ -172,7 +172,7 @@ namespace TelleTix.Tests
             // The cleared cache fills again.
             app.GoHome();
             app.Tap(SR.List_Refresh);
-            Assert.True(Shows("Z100000000011 | Main | "));
+            Assert.True(Shows("Z100000000011 | Main | "), app.Text);
         }
     
         [Fact]
