@@ -37,7 +37,8 @@ namespace TelleTix.Core.Caching
 
         /// <summary>
         /// Closes the connection before deleting the file with its write-ahead log (Init sets WAL
-        /// mode), and pumps synchronously to wait for the async close.
+        /// mode), and pumps synchronously to wait for the async close; a connection another thread
+        /// opened meanwhile still points at the deleted file, so it is closed after the delete.
         /// </summary>
         public void Remove()
         {
@@ -45,6 +46,7 @@ namespace TelleTix.Core.Caching
             File.Delete(_path);
             File.Delete(_path + "-wal");
             File.Delete(_path + "-shm");
+            new PumpingSyncContext().Run(() => GetConnection().CloseAsync());
         }
 
         public void Clear()
