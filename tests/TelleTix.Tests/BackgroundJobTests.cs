@@ -33,13 +33,7 @@ namespace TelleTix.Tests
 		/// <summary>Back in the app after a while, it may ask for its PIN before this screen shows again.</summary>
 		void BackAfterAWhile(string viewModel)
 		{
-			var unlocked = false;
-			Assert.True(app.Until(() =>
-			{
-				if (!unlocked && Screen().Contains("[ ⌫  ]"))
-					unlocked = "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString()));
-				return RunningApp.Shows(viewModel);
-			}), app.Text);
+			app.AfterPinUntil(() => RunningApp.Shows(viewModel));
 		}
 
 		[Fact]

@@ -38,13 +38,7 @@ namespace TelleTix.Tests
         private void Open(string link, string viewModel, string text = "")
         {
             _app.Host.Open(link);
-            var unlocked = false;
-            Assert.True(_app.Until(() =>
-            {
-                if (!unlocked && RunningApp.Shows("TelleTix.ViewModels.PinLock.Index"))
-                    unlocked = "1357".All(d => Screen.Read().Tap(d.ToString()));
-                return RunningApp.Shows("TelleTix.ViewModels." + viewModel) && _app.Text.Contains(text);
-            }), _app.Text);
+            _app.AfterPinUntil(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel) && _app.Text.Contains(text));
         }
 
         [Fact]

@@ -26,13 +26,7 @@ namespace TelleTix.Tests
 		/// <summary>Back in the app after a while, it may ask for its PIN before this screen shows again.</summary>
 		void BackAfterAWhile(Func<bool> shown)
 		{
-			var unlocked = false;
-			Assert.True(app.Until(() =>
-			{
-				if (!unlocked && Screen().Contains("[ ⌫  ]"))
-					unlocked = "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString()));
-				return shown();
-			}), app.Text);
+			app.AfterPinUntil(shown);
 		}
 
 		void Events(string tab)

@@ -51,13 +51,7 @@ namespace TelleTix.Tests
         private void Open(string link, string viewModel)
         {
             _app.Host.Open(link);
-            var unlocked = false;
-            Assert.True(_app.Until(() =>
-            {
-                if (!unlocked && RunningApp.Shows("TelleTix.ViewModels.PinLock.Index"))
-                    unlocked = "1357".All(d => Screen.Read().Tap(d.ToString()));
-                return RunningApp.Shows("TelleTix.ViewModels." + viewModel);
-            }), _app.Text);
+            _app.AfterPinUntil(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel));
         }
 
         private TelleTix.ServerStandIn.Store.MyQuery Offer(int id) => _app.Server.Store.TelsaNex.Queries.Single(q => q.Query.Id == id);

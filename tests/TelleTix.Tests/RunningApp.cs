@@ -117,11 +117,27 @@ namespace TelleTix.Tests
                     Host.Back();
                     return false;
                 }
-                if (Visible()?.BindingContext is TelleTix.ViewModels.PinLock.Index pin)
-                    return pin.Enabled && string.IsNullOrEmpty(pin.Value) && "1357".All(digit => Screen.Read().Tap(digit.ToString())) && false;
+                if (Unlock())
+                    return false;
                 return Shows("TelleTix.ViewModels.Purses.Index") || Screen.Read().Tap(SR.MainMenu_Purses) && false;
             });
         }
+
+        /// <summary>On the PIN lock, enters the PIN once the pad takes keys; false on any other screen.</summary>
+        private static bool Unlock()
+        {
+            if (!(Visible()?.BindingContext is TelleTix.ViewModels.PinLock.Index pin))
+                return false;
+            if (pin.Enabled && string.IsNullOrEmpty(pin.Value))
+                "1357".All(digit => Screen.Read().Tap(digit.ToString()));
+            return true;
+        }
+
+        /// <summary>
+        /// Waits until this shows; back in the app after a while (a link or notification opened
+        /// from outside), the PIN is entered when the lock asks for it.
+        /// </summary>
+        public void AfterPinUntil(Func<bool> shown) => Assert.True(Until(() => !Unlock() && shown()), Text);
 
         /// <summary>Runs on the UI thread and waits for it.</summary>
         public T OnUi<T>(Func<T> f)

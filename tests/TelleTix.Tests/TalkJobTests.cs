@@ -139,13 +139,7 @@ namespace TelleTix.Tests
 			Assert.NotNull(shown);
 			app.OnUi(() => { app.Host.Open(shown.ContentIntent.Intent); return 0; });
 			// Back after a while, the app asks for its PIN first.
-			var unlocked = false;
-			Assert.True(app.Until(() =>
-			{
-				if (!unlocked && Screen().Contains("[ ⌫  ]"))
-					unlocked = "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString()));
-				return RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("are you there?");
-			}), app.Text);
+			app.AfterPinUntil(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen().Contains("are you there?"));
 			Assert.Contains("== beta ==", app.Text);
 		}
 

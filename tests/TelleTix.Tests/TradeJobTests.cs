@@ -41,13 +41,7 @@ namespace TelleTix.Tests
         private void Open(string link, string viewModel)
         {
             _app.Host.Open(link);
-            var unlocked = false;
-            Assert.True(_app.Until(() =>
-            {
-                if (!unlocked && RunningApp.Shows("TelleTix.ViewModels.PinLock.Index"))
-                    unlocked = "1357".All(d => Screen.Read().Tap(d.ToString()));
-                return RunningApp.Shows(viewModel);
-            }), _app.Text);
+            _app.AfterPinUntil(() => RunningApp.Shows(viewModel));
         }
 
         /// <summary>What alpha's purse holds on the server now.</summary>
