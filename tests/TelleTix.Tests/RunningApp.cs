@@ -107,7 +107,20 @@ namespace TelleTix.Tests
         {
             var model = global::App.Core.Model.AppModel.Instance;
             if (OnUi(() => model.CurrentUser?.UserName) is string user && user != "100000000001")
+            {
                 OnUi(() => model.SwitchUser("100000000001")).Wait();
+                if (OnUi(() => model.CurrentUser?.UserName) != "100000000001")
+                {
+                    // alpha was signed off meanwhile (a refused token refresh): signed in again through the form.
+                    Tap(SR.BottomMenu_More);
+                    Tap(SR.MainMenu_Users);
+                    Tap(SR.Login_Index_LoginPassword);
+                    Type(1, "alpha");
+                    Type(2, "alpha-pass-1");
+                    Submit();
+                    Until(() => model.CurrentUser?.UserName == "100000000001");
+                }
+            }
             Until(() =>
             {
                 // A toast closes by itself, and the app's back passes it by (AppMainActivity.SendBackPressed).
