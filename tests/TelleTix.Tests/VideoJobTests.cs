@@ -137,9 +137,12 @@ namespace TelleTix.Tests
         {
             var app = RunningApp.Instance;
             app.GoHome();
-            // The tree has no screen that turns event check-in on (only its texts): set as that screen would.
+            app.Tap(SR.BottomMenu_More);
+            app.Tap(SR.MainMenu_Settings);
+            app.Tap(SR.Settings_CheckIn_Title);
+            Assert.True(app.Until(() => TelleTix.DeviceStandIn.Screen.Read().Flip(SR.Settings_CheckIn_EnableEventLocationTrackingHint)), app.Text);
             var settings = Resolver.Resolve<TelleTix.Core.Settings.QuaritroClientSettings>();
-            app.OnUi(() => settings.EnableEventCheckInWmids = new[] { "100000000001" });
+            Assert.Equal(new[] { "100000000001" }, settings.EnableEventCheckInWmids);
             try
             {
                 new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(new Dictionary<string, string>

@@ -124,6 +124,11 @@ namespace TelleTix.ViewModels.Settings
                     ImagePath = ImageHelper.Settings.CorrPermissions,
                     Group = Resx.SR.Settings_Index_System
                 },
+                new ActionListItem<Parts.CheckIn>(Resx.SR.Settings_CheckIn_Title)
+                {
+                    ImagePath = ImageHelper.Actions.Location,
+                    Group = Resx.SR.Settings_Index_System
+                },
                 new ActionListItem<Parts.Credit>(Resx.SR.Settings_Index_Credit)
                 {
                     ImagePath = ImageHelper.Settings.Credit,
