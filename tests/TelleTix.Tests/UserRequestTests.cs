@@ -95,5 +95,24 @@ namespace TelleTix.Tests
                 Assert.Equal(2, r.Result.Count);
             });
         }
+
+        [Fact]
+        public async Task A_request_of_a_signed_off_session_is_renewed_with_the_refresh_token_of_the_account_s_new_sign_in()
+        {
+            await using var server = new StandInServer();
+            var (um, _, _) = await SignIn(server);
+            var login = new LoginApi(server.Config());
+            var spent = await new LoginPasswordRequest("100000000002", "beta-pass-2").Execute(login);
+            lock (server.Store)
+                server.Store.Sessions.RemoveAll(x => x.Token == spent.Token);
+            var signedInAgain = await new LoginPasswordRequest("100000000002", "beta-pass-2").Execute(login);
+            um.AddUser(new UserData(signedInAgain.Token, "100000000002", "Token", "WMID", signedInAgain.RefreshToken));
+
+            var request = new GetPursesRequest { UserData = new UserData(spent.Token, "100000000002", "Token", "WMID", spent.RefreshToken) };
+            await new AccessTokenExpiredHandler(new QuaritroApiCallHandler(Serializer), null).Apply(request);
+
+            Assert.Equal(um.GetUser("100000000002").OAuthToken, request.UserData.OAuthToken);
+            Assert.NotEmpty(request.Result);
+        }
     }
 }

@@ -173,7 +173,7 @@ namespace TelleTix.Core.Api.Handlers
 
             // A different stored token means another path already refreshed it; that token is
             // reused only if the refresh was under two minutes ago, otherwise a fresh refresh
-            // runs.
+            // runs with the stored refresh token (the caller's may be spent).
             if (newUd.OAuthToken != ud.OAuthToken)
             {
                 Logger.Info(this, "Token already changed " + ud.UserName + " oldtoken=" + ud.OAuthToken.GetMasked()
@@ -190,10 +190,10 @@ namespace TelleTix.Core.Api.Handlers
             switch (ud.TokenType)
             {
                 case "Bearer":
-                    result = await UpdateOAuthToken(ud).ConfigureAwait(false);
+                    result = await UpdateOAuthToken(newUd).ConfigureAwait(false);
                     break;
                 case "Token":
-                    result = await UpdateLightingToken(ud).ConfigureAwait(false);
+                    result = await UpdateLightingToken(newUd).ConfigureAwait(false);
                     break;
                 default:
                     // Only "Bearer" and "Token" types can be refreshed; any other type throws.
@@ -206,7 +206,7 @@ namespace TelleTix.Core.Api.Handlers
 
             // Keeps the old refresh token when the server returns none.
             string refreshToken = !string.IsNullOrEmpty(result.refreshToken)
-                ? result.refreshToken : ud.RefreshToken;
+                ? result.refreshToken : newUd.RefreshToken;
 
             newUd = new UserData(
                     result.token,

@@ -48,7 +48,7 @@ namespace App.Core.Api.Handlers
 						// new one.
 						if (_model.IsAuthenticated() && _model.CurrentUser?.UserName == ctx.UserData?.UserName)
 						{
-							await DoLogoff().ConfigureAwait(false);
+							await DoLogoff(ctx.UserData.UserName).ConfigureAwait(false);
 						}
 					}
 					finally
@@ -60,19 +60,19 @@ namespace App.Core.Api.Handlers
 			}
 		}
 
-		private Task DoLogoff()
+		private Task DoLogoff(string wmid)
 		{
 			// Keeps the awaiting caller from resuming inside the main-thread callback.
 			var tcs = new TaskCompletionSource<int>(TaskCreationOptions.RunContinuationsAsynchronously);
 
 			// The alert has to run on the main thread. The task completes only after the user
-			// dismisses it and logoff finishes.
+			// dismisses it and logoff of the user checked above finishes, whoever is current by then.
 			Device.BeginInvokeOnMainThread(async () =>
 			{
 				try
 				{
 					await UserDialogsHelper.Alert(Resx.SR.InvalidTicketLoginRequired).ConfigureAwait(true);
-					await _model.LogoffUser(_model.CurrentUser.UserName, true).ConfigureAwait(false);
+					await _model.LogoffUser(wmid, true).ConfigureAwait(false);
 					tcs.SetResult(0);
 				}
 				catch (Exception e)
