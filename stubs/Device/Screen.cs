@@ -323,7 +323,7 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case Picker picker:
 					// A picker shows its choice; tapping it lists the items, one of which a tap picks.
-					Add($"< {(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null)} > " + string.Join(" ", picker.Items.Select(i => $"({i})")));
+					Add($"< {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : null)} > " + string.Join(" ", picker.Items.Select(i => $"({i})")));
 					for (var i = 0; i < picker.Items.Count; i++)
 					{
 						var index = i;
