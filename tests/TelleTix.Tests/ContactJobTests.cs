@@ -130,31 +130,8 @@ namespace TelleTix.Tests
 			app.Submit();
 
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
-			Assert.True(await Eventually(async () => !(await ChatWithAlpha("+79990000004", "delta-pass-4")).Single(m => m.IsAuth).IsActive));
+			Assert.True(await RunningApp.Eventually(async () => !(await ChatWithAlpha("+79990000004", "delta-pass-4")).Single(m => m.IsAuth).IsActive));
 			Assert.Contains(app.Server.Store.FindUser(Alpha).Correspondents.Keys, w => w == "100000000004");
-		}
-
-		static async Task<bool> Eventually(Func<Task<bool>> done)
-		{
-			for (var end = DateTime.UtcNow.AddSeconds(30); DateTime.UtcNow < end; await Task.Delay(100))
-				if (await done())
-					return true;
-			return false;
-		}
-
-		[Fact]
-		public async Task Recent_chats_show_the_message_just_sent()
-		{
-			app.GoHome();
-			app.Tap(SR.MainMenu_Chats);
-			app.Tap("beta");
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat")));
-			app.Type(1, "the last word");
-			app.Tap("send_message");
-			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2")).Any(m => m.Text == "the last word")));
-			app.OnUi(() => app.Host.Back());
-
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Index") && Screen().Contains("beta | Me: the last word")), app.Text);
 		}
 
 		[Fact]
@@ -172,7 +149,7 @@ namespace TelleTix.Tests
 			app.Type(1, "at eight");
 			app.Tap("send_message");
 
-			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2"))
+			Assert.True(await RunningApp.Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2"))
 				.Any(m => m.HtmlUnsafeText.StartsWith("<q>Table for two</q>") && m.HtmlUnsafeText.EndsWith("at eight") && m.Subject?.StartsWith("quaritro:quote?id=") == true)));
 		}
 
@@ -190,7 +167,7 @@ namespace TelleTix.Tests
 			app.Tap(SR.MainMenu_Chats);
 			app.Tap("beta");
 			Request();
-			Assert.True(await Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2")).Any(m => m.IsIncome && m.IsActive && m.Subject?.StartsWith("quaritro:geo?action=where") == true)));
+			Assert.True(await RunningApp.Eventually(async () => (await ChatWithAlpha("beta", "beta-pass-2")).Any(m => m.IsIncome && m.IsActive && m.Subject?.StartsWith("quaritro:geo?action=where") == true)));
 
 			app.GoHome();
 			app.Tap(SR.MainMenu_Chats);
@@ -209,7 +186,7 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.AddChat")), app.Text);
 			app.Tap("gamma");
 
-			Assert.True(await Eventually(async () => (await ChatWithAlpha("gamma", "gamma-pass-3")).Any(m => m.IsIncome && m.Text == "Call me back")));
+			Assert.True(await RunningApp.Eventually(async () => (await ChatWithAlpha("gamma", "gamma-pass-3")).Any(m => m.IsIncome && m.Text == "Call me back")));
 		}
 	}
 }

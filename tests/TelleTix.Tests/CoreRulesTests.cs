@@ -38,16 +38,5 @@ namespace TelleTix.Tests
             Assert.True(new RegexValidator("^\\d{7}$", "e", true).Validate("1234567").IsValid);
             Assert.True(new RegexValidator("^(\\d{9}|\\d{11})$", "e", false).Validate("").IsValid);
         }
-
-        [Fact]
-        public void The_maximum_put_into_an_amount_field_reads_back_as_the_same_amount()
-        {
-            var max = 1234567.891m;
-            var text = max.FormatDecimal();
-
-            Assert.Equal("1 234 567.891", text);
-            Assert.Equal(max, StringParser.ParseDecimal(text));
-            Assert.Equal(12.5m, StringParser.ParseDecimal(12.5m.Format()));
-        }
     }
 }

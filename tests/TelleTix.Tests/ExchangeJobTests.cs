@@ -299,25 +299,6 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void A_reserved_coupon_has_its_qr_code_and_is_among_my_coupons_at_once()
-        {
-            // My coupons as they were just loaded.
-            Open("quaritro://mycoupons", "Megaseller.Coupons");
-            _app.Until(() => ((DataViewModelBase)RunningApp.Visible().BindingContext).DataLoaded);
-            _app.Tap(SR.List_Refresh);
-            var count = _app.Server.Store.Coupons.Count(x => x.Wmid == Alpha);
-            Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price |")) == count), _app.Text);
-
-            Open("quaritro://coupons", "Megaseller.Index");
-            _app.Tap("Pizza at half price");
-            _app.Tap(SR.Megaseller_Action_GetCoupon);
-            Assert.True(Shows("Megaseller.Coupon", SR.QrCode_Title), _app.Text);
-            Open("quaritro://mycoupons", "Megaseller.Coupons");
-
-            Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price |")) == count + 1), _app.Text);
-        }
-
-        [Fact]
         public void The_cashback_campaigns_open_a_campaign_s_details()
         {
             Services(SR.MainMenu_Bonus);

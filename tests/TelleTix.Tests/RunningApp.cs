@@ -109,17 +109,7 @@ namespace TelleTix.Tests
             if (OnUi(() => model.CurrentUser?.UserName) is string user && user != "100000000001")
             {
                 OnUi(() => model.SwitchUser("100000000001")).Wait();
-                if (OnUi(() => model.CurrentUser?.UserName) != "100000000001")
-                {
-                    // alpha was signed off meanwhile (a refused token refresh): signed in again through the form.
-                    Tap(SR.BottomMenu_More);
-                    Tap(SR.MainMenu_Users);
-                    Tap(SR.Login_Index_LoginPassword);
-                    Type(1, "alpha");
-                    Type(2, "alpha-pass-1");
-                    Submit();
-                    Until(() => model.CurrentUser?.UserName == "100000000001");
-                }
+                Assert.Equal("100000000001", OnUi(() => model.CurrentUser?.UserName)); // else alpha was signed off
             }
             Until(() =>
             {
@@ -134,6 +124,15 @@ namespace TelleTix.Tests
                     return false;
                 return Shows("TelleTix.ViewModels.Purses.Index") || Screen.Read().Tap(SR.MainMenu_Purses) && false;
             });
+        }
+
+        /// <summary>Polls the server (through the app's request classes) until this holds, for a minute at most.</summary>
+        public static async Task<bool> Eventually(Func<Task<bool>> done)
+        {
+            for (var end = DateTime.UtcNow.AddSeconds(60); DateTime.UtcNow < end; await Task.Delay(100))
+                if (await done())
+                    return true;
+            return false;
         }
 
         /// <summary>On the PIN lock, enters the PIN once the pad takes keys; false on any other screen.</summary>

@@ -199,18 +199,6 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void The_login_start_opens_the_scanner_for_a_sign_in_qr_code()
-        {
-            app.GoHome();
-            app.Tap(SR.BottomMenu_More);
-            app.Tap(SR.MainMenu_Users);
-            app.Tap(SR.Login_Index_ScanWebProQr);
-
-            Assert.True(Opens("TelleTix.ViewModels.QrCode.SimpleScanViewModel"));
-            Assert.True(Shows(SR.Login_Index_ScanWebProQr_BottomText));
-        }
-
-        [Fact]
         public void A_contact_picked_in_the_chat_attach_menu_reaches_the_correspondent()
         {
             app.GoHome();

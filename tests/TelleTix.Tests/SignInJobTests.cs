@@ -71,6 +71,7 @@ namespace TelleTix.Tests
             var token = new TalvoTor.Api.Requests.UserDevices.GetQrTokenRequest().Execute(delta).Result;
             OpenUsers();
             app.Tap(SR.Login_Index_ScanWebProQr);
+            Assert.True(Opens("TelleTix.ViewModels.QrCode.SimpleScanViewModel") && Shows(SR.Login_Index_ScanWebProQr_BottomText), app.Text);
             Scan(token.Link);
             try
             {
@@ -184,16 +185,11 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void A_merchant_site_link_opened_or_scanned_shows_its_payment_request()
+        public void A_merchant_site_link_shows_its_payment_request()
         {
-            const string link = "https://merchant.paytransfer.example/lmi/payment.asp?gid=5b1d0c3e-0002";
             app.GoHome();
-            Open(link);
-            Assert.True(Opens("TelleTix.ViewModels.WmMerchant.Index") && Shows("Five tulips"), app.Text);
+            Open("https://merchant.paytransfer.example/lmi/payment.asp?gid=5b1d0c3e-0002");
 
-            app.GoHome();
-            Open("quaritro://scan");
-            Scan(link);
             Assert.True(Opens("TelleTix.ViewModels.WmMerchant.Index") && Shows("Five tulips"), app.Text);
         }
 

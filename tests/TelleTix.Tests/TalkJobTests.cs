@@ -18,15 +18,6 @@ namespace TelleTix.Tests
 		const string Alpha = "100000000001", Beta = "100000000002";
 		readonly RunningApp app = RunningApp.Instance;
 
-		/// <summary>Polls the server (through the app's request classes) until this holds.</summary>
-		static async Task<bool> Eventually(Func<Task<bool>> done)
-		{
-			for (var end = DateTime.UtcNow.AddSeconds(60); DateTime.UtcNow < end; await Task.Delay(100))
-				if (await done())
-					return true;
-			return false;
-		}
-
 		Task<string> SignIn(string login, string password) => ServerJobTests.SignIn(app.Server, login, password);
 
 		[Fact]
@@ -40,7 +31,10 @@ namespace TelleTix.Tests
 			app.Tap("send_message");
 
 			var beta = new MessagesApi(app.Server.Config(await SignIn("beta", "beta-pass-2")));
-			Assert.True(await Eventually(async () => (await new GetNewChatMessagesRequest(Alpha, 0).Execute(beta)).Any(m => m.Text == "hello from the app" && m.IsIncome)));
+			Assert.True(await RunningApp.Eventually(async () => (await new GetNewChatMessagesRequest(Alpha, 0).Execute(beta)).Any(m => m.Text == "hello from the app" && m.IsIncome)));
+			// Back in recent chats, beta's row shows the message just sent.
+			app.OnUi(() => app.Host.Back());
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Index") && Screen().Contains("beta | Me: hello from the app")), app.Text);
 		}
 
 		[Fact]
@@ -69,21 +63,6 @@ namespace TelleTix.Tests
 			app.GoHome();
 			app.OnUi(() => ((Xamarin.Forms.FlyoutPage)Xamarin.Forms.Application.Current.MainPage).IsPresented = true);
 			app.Tap(item);
-		}
-
-		[Fact]
-		public async Task Files_a_folder_is_created_in_the_personal_files()
-		{
-			Menu(SR.MainMenu_Files);
-			app.Tap(SR.Files_Index_Personal);
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FolderViewModel")));
-			app.Tap(SR.Files_Index_Create);
-			app.Type(2, "Receipts");
-			app.Tap("OK");
-
-			Assert.True(app.Until(() => Screen().Contains("Receipts")), app.Text);
-			var root = await new GetFolderRequest(1, 30).Execute(new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
-			Assert.Contains(root.Content, x => x.IsDir && x.Name == "Receipts");
 		}
 
 		[Fact]
@@ -156,7 +135,7 @@ namespace TelleTix.Tests
 			app.Tap(SR.Yes);
 
 			var gamma = new WmFilesApi(app.Server.Config(await SignIn("gamma", "gamma-pass-3")));
-			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "tickets.pdf" && x.Sender.Wmid == Alpha)));
+			Assert.True(await RunningApp.Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "tickets.pdf" && x.Sender.Wmid == Alpha)));
 		}
 
 		[Fact]
@@ -244,7 +223,7 @@ namespace TelleTix.Tests
 
 			var files = new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
 			var trips = (await new GetFolderRequest(1, 30).Execute(files)).Content.Single(x => x.Name == "Trips");
-			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = trips.Id }.Execute(files)).Content.Any(x => x.Name == "lunch.txt" && x.Size == 11)));
+			Assert.True(await RunningApp.Eventually(async () => (await new GetFolderRequest(1, 30) { Id = trips.Id }.Execute(files)).Content.Any(x => x.Name == "lunch.txt" && x.Size == 11)));
 		}
 
 		[Fact]
@@ -273,7 +252,7 @@ namespace TelleTix.Tests
 			app.Tap("Send");
 
 			var gamma = new WmFilesApi(app.Server.Config(await SignIn("gamma", "gamma-pass-3")));
-			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "plan.txt" && x.Sender.Wmid == Alpha)));
+			Assert.True(await RunningApp.Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "plan.txt" && x.Sender.Wmid == Alpha)));
 		}
 
 		[Fact]
@@ -296,17 +275,8 @@ namespace TelleTix.Tests
 
 		static string Screen() => DeviceStandIn.Screen.Read().ToString();
 
-		/// <summary>A long press on the list row of this text, then a tap on this action of the menu it opens.</summary>
-		bool Hold(string row, string action) => app.Until(() =>
-		{
-			var menu = Rows(RunningApp.Visible()).FirstOrDefault(c => (c.BindingContext as TelleTix.ViewModels.ListItemBase)?.Text == row)?.ContextActions.FirstOrDefault(m => m.Text == action);
-			((Xamarin.Forms.IMenuItemController)menu)?.Activate();
-			return menu != null;
-		});
-
-		static System.Collections.Generic.IEnumerable<Xamarin.Forms.Cell> Rows(Xamarin.Forms.Element e) => e is Xamarin.Forms.ListView list
-			? ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems
-			: ((Xamarin.Forms.IElementController)e).LogicalChildren.SelectMany(Rows);
+		/// <summary>A long press on the list row of this text, then a tap on this action of the menu it opens (in one turn of the UI loop).</summary>
+		bool Hold(string row, string action) => app.Until(() => DeviceStandIn.Screen.Read().Hold(row) && DeviceStandIn.Screen.Read().Tap(action));
 
 		[Fact]
 		public async Task Files_a_folder_is_renamed_and_deleted_from_its_rows_menu()
@@ -317,6 +287,9 @@ namespace TelleTix.Tests
 			app.Tap(SR.Files_Index_Create);
 			app.Type(2, "Drafts");
 			app.Tap("OK");
+			Assert.True(app.Until(() => Screen().Contains("• Drafts")), app.Text);
+			var api = new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
+			Assert.Contains((await new GetFolderRequest(1, 30).Execute(api)).Content, x => x.IsDir && x.Name == "Drafts");
 			Assert.True(Hold("Drafts", SR.Files_Rename), app.Text);
 			app.Type(2, "Letters");
 			app.Tap("OK");
@@ -325,8 +298,7 @@ namespace TelleTix.Tests
 			app.Tap(SR.Yes);
 
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmFiles.FolderViewModel") && !Screen().Contains("Letters")), app.Text);
-			var root = await new GetFolderRequest(1, 30).Execute(new WmFilesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
-			Assert.DoesNotContain(root.Content, x => x.Name == "Letters" || x.Name == "Drafts");
+			Assert.DoesNotContain((await new GetFolderRequest(1, 30).Execute(api)).Content, x => x.Name == "Letters" || x.Name == "Drafts");
 		}
 
 		[Fact]
@@ -339,7 +311,7 @@ namespace TelleTix.Tests
 
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.FeedViewModel") && Screen().Contains("Kayaks for rent")), app.Text);
 			var alpha = new CaldeTorApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
-			Assert.True(await Eventually(async () => !(await new GetFeedStatsRequest(new[] { post.Id }).Execute(alpha)).Single().IsNew));
+			Assert.True(await RunningApp.Eventually(async () => !(await new GetFeedStatsRequest(new[] { post.Id }).Execute(alpha)).Single().IsNew));
 		}
 	}
 }

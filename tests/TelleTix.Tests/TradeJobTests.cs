@@ -126,6 +126,7 @@ namespace TelleTix.Tests
             _app.Tap(SR.Megaseller_Action_GetCoupon);
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Megaseller.Coupon") && Screen.Read().ToString().Contains("PIZZA-")), _app.Text);
+            Assert.Contains(SR.QrCode_Title, _app.Text);
             var code = _app.Text.Split('\n').Single(l => l.Contains("PIZZA-")).Split('|').Last().Trim();
             var mine = new GetCouponsRequest().Execute(new MegasellerApi(Alpha())).Result;
             Assert.Contains(mine, x => x.Promocode == code && x.CampaignId == 801);
