@@ -4,11 +4,17 @@ using Android.App;
 using Android.Appwidget;
 using Android.Content;
 using Android.Content.PM;
+using Android.Nfc;
+using Android.Nfc.Tech;
 using Android.OS;
+using App.Core.Data;
 using App.Core.DevicePlatform;
 using App.Core.IncomingEvents;
 using App.Core.Model;
 using App.Droid.Push;
+using Com.Github.Melrelor.Emvnfccard.Parser;
+using Resx;
+using TelleTix.Core.Dialogs;
 using TelleTix.Core.IncomingEvents;
 using TelleTix.Core.Initialization;
 using TelleTix.Core.Ioc;
@@ -34,6 +40,8 @@ namespace TelleTix
     [IntentFilter(new[] { Intent.ActionSend }, Categories = new[] { Intent.CategoryDefault }, DataMimeType = "text/plain")]
     [IntentFilter(new[] { Intent.ActionSend }, Categories = new[] { Intent.CategoryDefault }, DataMimeType = "*/*")]
     [IntentFilter(new[] { AppWidgetManager.ActionAppwidgetConfigure })]
+    [IntentFilter(new[] { NfcAdapter.ActionTechDiscovered })]
+    [MetaData(NfcAdapter.ActionTechDiscovered, Resource = "@xml/nfc_tech_filter")]
     public class MainActivity : AppMainActivity
     {
         /// <summary>
@@ -134,6 +142,73 @@ namespace TelleTix
             {
                 Logger.Exception(this, ex);
             }
+        }
+
+        /// <summary>
+        /// A tag with a link opens it as a link handed to the app does; a bank card's chip is read
+        /// with the EMV parser and the card goes to the screen that takes one.
+        /// </summary>
+        protected override void ReadNfcTag(Tag tag)
+        {
+            var link = TryReadLinkFromTag(tag);
+            if (link != null)
+            {
+                var evt = TryGetEventFromUri(link.ToString(), EventSource.Nfc);
+                if (evt != null)
+                {
+                    AppModel.Instance.OnIncomingEvent(evt);
+                }
+                return;
+            }
+
+            using (var isoDep = IsoDep.Get(tag))
+            {
+                if (isoDep == null)
+                {
+                    return;
+                }
+                try
+                {
+                    isoDep.Connect();
+                    using (var provider = new IsoDepProvider(isoDep))
+                    using (var parser = new EmvParser(provider, true))
+                    {
+                        var card = parser.ReadEmvCard();
+                        if (string.IsNullOrEmpty(card?.CardNumber))
+                        {
+                            UserDialogsHelper.ToastError(SR.Nfc_FailedToReadCard);
+                            return;
+                        }
+                        AppModel.Instance.OnIncomingEvent(new NfcCardReadIncomingEvent(new CreditCardData
+                        {
+                            CardNumber = card.CardNumber,
+                            ExpireDate = card.ExpireDate,
+                            HolderFirstname = card.HolderFirstname,
+                            HolderLastname = card.HolderLastname
+                        }));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Logger.Exception(this, ex);
+                    UserDialogsHelper.ToastError(SR.Nfc_FailedToReadCard);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The EMV parser's way to the card: each command goes to the chip over ISO-DEP.
+        /// </summary>
+        private sealed class IsoDepProvider : Java.Lang.Object, IProvider
+        {
+            private readonly IsoDep _isoDep;
+
+            public IsoDepProvider(IsoDep isoDep)
+            {
+                _isoDep = isoDep;
+            }
+
+            public byte[] Transceive(byte[] command) => _isoDep.Transceive(command);
         }
 
         /// <summary>

@@ -818,6 +818,14 @@ namespace Android.App
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class MetaDataAttribute : Attribute
+	{
+		public MetaDataAttribute(string name) { Name = name; }
+		public string Name { get; }
+		public string Resource { get; set; }
+	}
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class IntentFilterAttribute : Attribute
 	{
 		public IntentFilterAttribute(string[] actions) { Actions = actions; }

@@ -1,5 +1,6 @@
 // Stands in for the Android host: device features the parts read (media attributes, NFC tags,
-// the contacts provider). This device has no NFC reader content and an empty address book.
+// the contacts provider). The device's NFC reads the tags a host hands in: a tag with a link, or
+// a bank card whose chip holds its number and expiry. The address book is empty.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,12 +40,18 @@ namespace Android.Nfc
 		public const string ExtraTag = "android.nfc.extra.TAG";
 	}
 
-	/// <summary>A tag the host hands in with its technologies and, for NDEF tags, its message.</summary>
+	/// <summary>
+	/// A tag the host hands in with its technologies and, for NDEF tags, its message; a bank card's
+	/// chip (IsoDep) holds the card's number and expiry (MM/YY).
+	/// </summary>
 	public sealed class Tag : Java.Lang.Object, Android.OS.IParcelable
 	{
 		public Tag(string[] techList, NdefMessage ndefMessage = null) { TechList = techList; NdefMessage = ndefMessage; }
+		public static Tag BankCard(string number, string expiry) => new Tag(new[] { "android.nfc.tech.IsoDep" }) { CardNumber = number, CardExpiry = expiry };
 		internal string[] TechList { get; }
 		internal NdefMessage NdefMessage { get; }
+		internal string CardNumber { get; private set; }
+		internal string CardExpiry { get; private set; }
 		public string[] GetTechList() => (string[])TechList.Clone();
 		public int DescribeContents() => 0;
 		public void WriteToParcel(Android.OS.Parcel dest, Android.OS.ParcelableWriteFlags flags) { }
@@ -77,6 +84,34 @@ namespace Android.Nfc.Tech
 		public void Connect() => _connected = true;
 		public NdefMessage CachedNdefMessage => _tag.NdefMessage;
 		public NdefMessage NdefMessage => _connected ? _tag.NdefMessage : throw new InvalidOperationException("Not connected");
+	}
+
+	/// <summary>
+	/// A bank card's chip over ISO-DEP: it answers READ RECORD (INS B2) with its record, a record
+	/// template (70) holding the track 2 equivalent data (57: the number, separator D, the expiry
+	/// as YYMM, service code 201, padded with F to whole bytes), then status 90 00; any other
+	/// command is not supported (6D 00).
+	/// </summary>
+	public sealed class IsoDep : Java.Lang.Object
+	{
+		readonly Tag _tag;
+		bool _connected;
+		IsoDep(Tag tag) { _tag = tag; }
+		public static IsoDep Get(Tag tag) => tag.TechList.Contains("android.nfc.tech.IsoDep") ? new IsoDep(tag) : null;
+		public void Connect() => _connected = true;
+
+		public byte[] Transceive(byte[] data)
+		{
+			if (!_connected)
+				throw new InvalidOperationException("Not connected");
+			if (data.Length < 2 || data[1] != 0xB2)
+				return new byte[] { 0x6D, 0x00 };
+			var track2 = _tag.CardNumber + "D" + _tag.CardExpiry.Substring(3, 2) + _tag.CardExpiry.Substring(0, 2) + "201";
+			if (track2.Length % 2 == 1)
+				track2 += "F";
+			var value = Enumerable.Range(0, track2.Length / 2).Select(i => Convert.ToByte(track2.Substring(i * 2, 2), 16)).ToArray();
+			return new byte[] { 0x70, (byte)(value.Length + 2), 0x57, (byte)value.Length }.Concat(value).Concat(new byte[] { 0x90, 0x00 }).ToArray();
+		}
 	}
 }
 

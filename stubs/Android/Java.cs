@@ -1,11 +1,15 @@
 // Stands in for the Android host: the Java-binding runtime (Android.Runtime, Java.Interop,
 // Java.Lang and the other Java packages the parts call). There is no Java VM behind it: a
 // Java.Lang.Object is a plain managed object whose Handle is a key in a handle table, and a call
-// that would go into Java throws NotSupportedException.
+// that would go into Java throws NotSupportedException, unless a library stand-in supplies the
+// Java class's code (JavaCode): then the binding's constructors and calls reach that code.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace Android.Runtime
@@ -48,6 +52,8 @@ namespace Android.Runtime
 		internal static object Lookup(IntPtr handle) => handle != IntPtr.Zero && Table.TryGetValue(handle, out var v) ? v : null;
 
 		internal static void Forget(IntPtr handle) => Table.TryRemove(handle, out _);
+
+		internal static void Bind(IntPtr handle, object value) => Table[handle] = value;
 
 		static Exception NoVm() => new NotSupportedException("There is no Java VM on this host.");
 
@@ -188,6 +194,30 @@ namespace Java.Interop
 		public JniArgumentValue(bool value) { _value = value ? 1 : 0; }
 		public JniArgumentValue(float value) { _value = BitConverter.DoubleToInt64Bits(value); }
 		public JniArgumentValue(double value) { _value = BitConverter.DoubleToInt64Bits(value); }
+		internal long Value => _value;
+	}
+
+	/// <summary>
+	/// Names the Java class whose code a library stand-in supplies in managed code; the class's
+	/// binding finds it in its own assembly.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class JavaCodeAttribute : Attribute
+	{
+		public JavaCodeAttribute(string jniPeerTypeName) { JniPeerTypeName = jniPeerTypeName; }
+		public string JniPeerTypeName { get; }
+	}
+
+	/// <summary>
+	/// The Java side of one object of a class a stand-in supplies: made by the binding's
+	/// constructor with its arguments, it answers the binding's calls on that object by the Java
+	/// method's name. Arguments come as the objects, strings or arrays their handles stand for,
+	/// booleans as bool and other numbers as long.
+	/// </summary>
+	public abstract class JavaCode
+	{
+		protected internal virtual void Construct(object[] args) { }
+		protected internal abstract object Call(string method, object[] args);
 	}
 
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
@@ -211,7 +241,10 @@ namespace Java.Interop
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType(jniPeerTypeName);
-			InstanceMethods = new JniInstanceMethods();
+			InstanceMethods = new JniInstanceMethods(Codes.GetOrAdd(managedPeerType.Assembly, a => a.GetTypes()
+				.Where(t => t.GetCustomAttribute<JavaCodeAttribute>() != null)
+				.ToDictionary(t => t.GetCustomAttribute<JavaCodeAttribute>().JniPeerTypeName))
+				.TryGetValue(jniPeerTypeName, out var code) ? code : null);
 			StaticMethods = new JniStaticMethods();
 			StaticFields = new JniStaticFields();
 			InstanceFields = new JniInstanceFields();
@@ -225,16 +258,64 @@ namespace Java.Interop
 		public JniStaticFields StaticFields { get; }
 		public JniInstanceFields InstanceFields { get; }
 
+		/// <summary>True where a stand-in supplies the class's Java code.</summary>
+		internal bool HasCode => InstanceMethods.Code != null;
+
 		internal static Exception NoVm() => new NotSupportedException("There is no Java VM on this host.");
+
+		static readonly ConcurrentDictionary<Assembly, Dictionary<string, Type>> Codes = new ConcurrentDictionary<Assembly, Dictionary<string, Type>>();
+		static readonly ConditionalWeakTable<IJavaPeerable, JavaCode> Objects = new ConditionalWeakTable<IJavaPeerable, JavaCode>();
 
 		public sealed unsafe class JniInstanceMethods
 		{
-			public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => throw NoVm();
-			public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
-			public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
+			internal JniInstanceMethods(Type code) { Code = code; }
+			internal Type Code { get; }
+
+			/// <summary>The arguments of a "(…)" JNI signature, as JavaCode takes them.</summary>
+			static object[] Arguments(string signature, JniArgumentValue* parameters)
+			{
+				var args = new List<object>();
+				for (var i = signature.IndexOf('(') + 1; signature[i] != ')'; i++)
+				{
+					var kind = signature[i];
+					while (signature[i] == '[')
+						i++;
+					if (signature[i] == 'L')
+						i = signature.IndexOf(';', i);
+					var value = parameters[args.Count].Value;
+					args.Add(kind == 'L' || kind == '[' ? Android.Runtime.JNIEnv.Lookup(new IntPtr(value)) : kind == 'Z' ? value != 0 : (object)value);
+				}
+				return args.ToArray();
+			}
+
+			static object Call(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+				=> Objects.TryGetValue(self, out var code)
+					? code.Call(encodedMember.Substring(0, encodedMember.IndexOf('.')), Arguments(encodedMember, parameters))
+					: throw NoVm();
+
+			public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
+				=> Code == null ? throw NoVm() : new JniObjectReference(Android.Runtime.JNIEnv.Register(null));
+
+			public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
+			{
+				if (Code == null)
+					throw NoVm();
+				Android.Runtime.JNIEnv.Bind(self.PeerReference.Handle, self);
+				var code = (JavaCode)Activator.CreateInstance(Code);
+				Objects.Add(self, code);
+				code.Construct(Arguments(constructorSignature, parameters));
+			}
+
+			public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+				=> new JniObjectReference(Call(encodedMember, self, parameters) switch
+				{
+					Android.Runtime.IJavaObject o => o.Handle,
+					null => IntPtr.Zero,
+					var v => Android.Runtime.JNIEnv.Register(v)
+				});
 			public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
 			public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
-			public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
+			public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call(encodedMember, self, parameters);
 			public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
 			public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
 			public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw NoVm();
@@ -284,7 +365,15 @@ namespace Java.Lang
 
 		public Object() { _handle = JNIEnv.Register(this); }
 
-		public Object(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
+		/// <summary>
+		/// A bound class whose Java code a stand-in supplies gets its handle from its constructor's
+		/// StartCreateInstance, as on a VM; any other object is registered here.
+		/// </summary>
+		public Object(IntPtr handle, JniHandleOwnership transfer)
+		{
+			if (handle != IntPtr.Zero || JniPeerMembers?.HasCode != true)
+				SetHandle(handle, transfer);
+		}
 
 		public IntPtr Handle => _handle;
 		public Class Class => Class.FromType(GetType());

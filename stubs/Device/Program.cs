@@ -4,9 +4,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.Appwidget;
 using Android.Content;
+using Android.Nfc;
 using Android.OS;
 using Newtonsoft.Json.Linq;
 using Xamarin.Essentials;
@@ -17,7 +19,7 @@ namespace TelleTix.DeviceStandIn
 	public static class Program
 	{
 		const string Help = "lines: tap TEXT | type N TEXT | switch TEXT | slide N VALUE | hold TEXT | back | open URI | push JSON | tap notification N"
-			+ " | pause | resume | offline | online | share TEXT | share-file PATH | scan TEXT | widget | quit | (empty line) show the screen again";
+			+ " | pause | resume | offline | online | share TEXT | share-file PATH | scan TEXT | nfc-tag URI | nfc-card NUMBER MM/YY | widget | quit | (empty line) show the screen again";
 
 		public static int Main(string[] args)
 		{
@@ -131,6 +133,23 @@ namespace TelleTix.DeviceStandIn
 						break;
 					case "scan":
 						ok = Screen.Read().Scan(arg);
+						break;
+					case "nfc-tag":
+						// A tag whose NDEF message holds a link is held to the phone.
+						host.Open(new Intent(NfcAdapter.ActionTechDiscovered).PutExtra(NfcAdapter.ExtraTag,
+							new Tag(new[] { "android.nfc.tech.Ndef" }, new NdefMessage(NdefRecord.CreateUri(arg)))));
+						paused = false;
+						break;
+					case "nfc-card":
+						// A bank card is held to the phone: its number (spaces allowed), then its expiry.
+						var expiry = arg.Split(' ').Last();
+						var cardNumber = arg.Substring(0, arg.Length - expiry.Length).Replace(" ", "");
+						ok = Regex.IsMatch(expiry, @"^\d\d/\d\d$") && Regex.IsMatch(cardNumber, @"^\d+$");
+						if (ok)
+						{
+							host.Open(new Intent(NfcAdapter.ActionTechDiscovered).PutExtra(NfcAdapter.ExtraTag, Tag.BankCard(cardNumber, expiry)));
+							paused = false;
+						}
 						break;
 					case "type":
 						var n = arg.IndexOf(' ') is var s2 && s2 > 0 ? arg.Substring(0, s2) : arg;

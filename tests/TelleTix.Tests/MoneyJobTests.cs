@@ -296,6 +296,30 @@ namespace TelleTix.Tests
             Assert.Equal(before + 7, await Balance("alpha", "Z100000000011"));
         }
 
+        /// <summary>The device's NFC hands the app a tag held to the phone, as the system does.</summary>
+        private void Hold(Android.Nfc.Tag tag) => app.OnUi(() =>
+        {
+            app.Host.Open(new Android.Content.Intent(Android.Nfc.NfcAdapter.ActionTechDiscovered).PutExtra(Android.Nfc.NfcAdapter.ExtraTag, tag));
+            return 0;
+        });
+
+        [Fact]
+        public void A_tag_held_to_the_phone_opens_its_link_and_a_bank_card_fills_the_card_top_up()
+        {
+            app.GoHome();
+            Hold(new Android.Nfc.Tag(new[] { "android.nfc.tech.Ndef" },
+                new Android.Nfc.NdefMessage(Android.Nfc.NdefRecord.CreateUri("quaritro://transfermenu"))));
+            Shows("Transactions.PaymentsIndex");
+
+            app.GoHome();
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnTopup);
+            app.Tap("From any bank card");
+            Shows("TopupFromCard.Card");
+            Hold(Android.Nfc.Tag.BankCard("4111111111111111", "12/29"));
+            Shows("TopupFromCard.Card", "4111111111111111");
+        }
+
         [Fact]
         public async Task A_purse_withdraws_to_a_crypto_address_by_paying_the_services_invoice()
         {
