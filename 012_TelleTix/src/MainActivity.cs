@@ -158,6 +158,12 @@ namespace TelleTix
             AppModel.Instance.OnIncomingEvent(new WidgetConfigEvent(tcs, id));
 
             var saved = await tcs.Task;
+            if (saved)
+            {
+                // The host does not draw a widget once configured: its settings draw it.
+                UpdateWidget(true, true);
+            }
+
             var result = new Intent();
             result.PutExtra(AppWidgetManager.ExtraAppwidgetId, id);
             SetResult(saved ? Result.Ok : Result.Canceled, result);

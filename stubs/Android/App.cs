@@ -64,8 +64,8 @@ namespace Android.Content
 		public abstract Java.IO.File CacheDir { get; }
 		public abstract Java.Lang.Object GetSystemService(string name);
 		public abstract void StartActivity(Intent intent);
-		/// <summary>This device runs no broadcast receivers (its home screen holds no widgets): a broadcast reaches no one.</summary>
-		public virtual void SendBroadcast(Intent intent) { }
+		/// <summary>A broadcast reaches the receivers declared for its action (only the one it names, where it names one).</summary>
+		public virtual void SendBroadcast(Intent intent) => BroadcastReceiver.Deliver(intent);
 		public abstract ComponentName StartService(Intent service);
 		public abstract ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode);
 		public abstract Stream OpenFileInput(string name);
@@ -199,12 +199,14 @@ namespace Android.Content
 		public Intent PutExtra(string name, bool value) { Own.PutBoolean(name, value); return this; }
 		public Intent PutExtra(string name, int value) { Own.PutInt(name, value); return this; }
 		public Intent PutExtra(string name, IParcelable value) { Own.PutParcelable(name, value); return this; }
+		public Intent PutExtra(string name, int[] value) { Own.PutIntArray(name, value); return this; }
 		public string GetStringExtra(string name) => _extras?.GetString(name);
 		public bool GetBooleanExtra(string name, bool defaultValue) => _extras?.GetBoolean(name, defaultValue) ?? defaultValue;
 		public int GetIntExtra(string name, int defaultValue) => _extras?.GetInt(name, defaultValue) ?? defaultValue;
 		public bool HasExtra(string name) => _extras?.ContainsKey(name) ?? false;
 		public void RemoveExtra(string name) => _extras?.Remove(name);
 		public Java.Lang.Object GetParcelableExtra(string name) => _extras?.GetParcelable(name);
+		public int[] GetIntArrayExtra(string name) => _extras?.GetIntArray(name);
 
 		public bool FilterEquals(Intent other)
 			=> other != null && Action == other.Action && Equals(Data?.ToString(), other.Data?.ToString()) && Type == other.Type
@@ -213,6 +215,21 @@ namespace Android.Content
 
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
+		static readonly List<(string Action, Type Receiver)> Declared = new List<(string, Type)>();
+
+		/// <summary>The host declares the app's receivers by their intent filters' actions, as the system reads the manifest.</summary>
+		public static void Declare(string action, Type receiver) { lock (Declared) Declared.Add((action, receiver)); }
+
+		/// <summary>Each receiver the broadcast is for gets it in a new instance on the UI loop, as the system runs a manifest receiver.</summary>
+		internal static void Deliver(Intent intent)
+		{
+			Type[] to;
+			lock (Declared)
+				to = Declared.Where(d => d.Action == intent.Action && (intent.Component == null || intent.Component.ClassName == d.Receiver.FullName)).Select(d => d.Receiver).ToArray();
+			foreach (var receiver in to)
+				new Handler(Looper.MainLooper).Post(() => ((BroadcastReceiver)Activator.CreateInstance(receiver)).OnReceive(Android.App.Application.Context, new Intent(intent)));
+		}
+
 		public abstract void OnReceive(Context context, Intent intent);
 	}
 
@@ -818,6 +835,14 @@ namespace Android.App
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class MetaDataAttribute : Attribute
+	{
+		public MetaDataAttribute(string name) { Name = name; }
+		public string Name { get; }
+		public string Resource { get; set; }
+	}
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class IntentFilterAttribute : Attribute
 	{
 		public IntentFilterAttribute(string[] actions) { Actions = actions; }
@@ -856,12 +881,92 @@ namespace Android.Content
 
 namespace Android.Appwidget
 {
-	/// <summary>The home screen's widget host: the intent it starts to configure a new widget.</summary>
-	public static class AppWidgetManager
+	/// <summary>
+	/// The home screen's widget host: the widgets placed on it, each bound to its provider, and
+	/// the views each one was drawn with last.
+	/// </summary>
+	public sealed class AppWidgetManager : Java.Lang.Object
 	{
 		public const string ActionAppwidgetConfigure = "android.appwidget.action.APPWIDGET_CONFIGURE";
 		public const string ActionAppwidgetUpdate = "android.appwidget.action.APPWIDGET_UPDATE";
 		public const string ExtraAppwidgetId = "appWidgetId";
+		public const string ExtraAppwidgetIds = "appWidgetIds";
+		public const string MetaDataAppwidgetProvider = "android.appwidget.provider";
 		public const int InvalidAppwidgetId = 0;
+
+		static readonly AppWidgetManager Instance = new AppWidgetManager();
+		readonly SortedDictionary<int, ComponentName> _placed = new SortedDictionary<int, ComponentName>();
+		readonly Dictionary<int, Android.Widget.RemoteViews> _views = new Dictionary<int, Android.Widget.RemoteViews>();
+
+		public static AppWidgetManager GetInstance(Context context) => Instance;
+
+		public int[] GetAppWidgetIds(ComponentName provider)
+		{
+			lock (_placed)
+				return _placed.Where(p => p.Value.ClassName == provider.ClassName).Select(p => p.Key).ToArray();
+		}
+
+		public void UpdateAppWidget(int appWidgetId, Android.Widget.RemoteViews views)
+		{
+			lock (_placed)
+				if (_placed.ContainsKey(appWidgetId))
+					_views[appWidgetId] = views;
+		}
+
+		/// <summary>The host places a widget: it is bound to its provider, which is asked to draw it.</summary>
+		public static void Place(int appWidgetId, ComponentName provider)
+		{
+			lock (Instance._placed)
+				Instance._placed[appWidgetId] = provider;
+			Android.App.Application.Context.SendBroadcast(new Intent(ActionAppwidgetUpdate).SetComponent(provider).PutExtra(ExtraAppwidgetIds, new[] { appWidgetId }));
+		}
+
+		/// <summary>The host takes a widget off the home screen (its settings were not saved).</summary>
+		public static void Remove(int appWidgetId)
+		{
+			lock (Instance._placed)
+			{
+				Instance._placed.Remove(appWidgetId);
+				Instance._views.Remove(appWidgetId);
+			}
+		}
+
+		/// <summary>The widgets on the home screen by id, each with the views it was drawn with last (none before its first drawing).</summary>
+		public static KeyValuePair<int, Android.Widget.RemoteViews>[] Placed()
+		{
+			lock (Instance._placed)
+				return Instance._placed.Keys.Select(id => new KeyValuePair<int, Android.Widget.RemoteViews>(id, Instance._views.TryGetValue(id, out var v) ? v : null)).ToArray();
+		}
+	}
+
+	/// <summary>A widget provider: an update broadcast that names widgets has them drawn.</summary>
+	public class AppWidgetProvider : BroadcastReceiver
+	{
+		public override void OnReceive(Context context, Intent intent)
+		{
+			if (intent.Action == AppWidgetManager.ActionAppwidgetUpdate && intent.GetIntArrayExtra(AppWidgetManager.ExtraAppwidgetIds) is int[] ids && ids.Length > 0)
+				OnUpdate(context, AppWidgetManager.GetInstance(context), ids);
+		}
+
+		public virtual void OnUpdate(Context context, AppWidgetManager appWidgetManager, int[] appWidgetIds) { }
+	}
+}
+
+namespace Android.Widget
+{
+	/// <summary>The views of a widget as its provider sets them for the host: texts, int setters (a background) and taps' intents, by view id.</summary>
+	public class RemoteViews : Java.Lang.Object
+	{
+		public RemoteViews(string packageName, int layoutId) { PackageName = packageName; LayoutId = layoutId; }
+
+		public string PackageName { get; }
+		public int LayoutId { get; }
+		public Dictionary<int, string> Texts { get; } = new Dictionary<int, string>();
+		public Dictionary<(int ViewId, string Method), int> Ints { get; } = new Dictionary<(int, string), int>();
+		public Dictionary<int, Android.App.PendingIntent> Taps { get; } = new Dictionary<int, Android.App.PendingIntent>();
+
+		public void SetTextViewText(int viewId, string text) => Texts[viewId] = text;
+		public void SetInt(int viewId, string methodName, int value) => Ints[(viewId, methodName)] = value;
+		public void SetOnClickPendingIntent(int viewId, Android.App.PendingIntent pendingIntent) => Taps[viewId] = pendingIntent;
 	}
 }

@@ -218,6 +218,8 @@ namespace Android.OS
 		public bool GetBoolean(string key, bool defaultValue = false) => _values.TryGetValue(key, out var v) && v is bool b ? b : defaultValue;
 		public void PutParcelable(string key, IParcelable value) => _values[key] = value;
 		public Java.Lang.Object GetParcelable(string key) => _values.TryGetValue(key, out var v) ? v as Java.Lang.Object : null;
+		public void PutIntArray(string key, int[] value) => _values[key] = value;
+		public int[] GetIntArray(string key) => _values.TryGetValue(key, out var v) ? v as int[] : null;
 		public void PutBundle(string key, Bundle value) => _values[key] = value;
 		public Bundle GetBundle(string key) => _values.TryGetValue(key, out var v) ? v as Bundle : null;
 	}

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.App;
+using Android.Appwidget;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -45,6 +46,12 @@ namespace TelleTix.DeviceStandIn
 			var appType = FindApplication() ?? throw new InvalidOperationException("The app has no application class in its build.");
 			var launcher = FindLauncher() ?? throw new InvalidOperationException("The app has no launcher activity in its build.");
 
+			// The app's receivers, by their manifest attributes' intent filters.
+			foreach (var receiver in AppTypes().Where(t => t.IsDefined(typeof(BroadcastReceiverAttribute), false)))
+				foreach (IntentFilterAttribute filter in receiver.GetCustomAttributes(typeof(IntentFilterAttribute), false))
+					foreach (var action in filter.Actions)
+						BroadcastReceiver.Declare(action, receiver);
+
 			var host = new Host((Application)Activator.CreateInstance(appType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
 			host._inst.CallApplicationOnCreate(host.Application);
 
@@ -56,23 +63,71 @@ namespace TelleTix.DeviceStandIn
 				AppInitManager.Context.ClientSettings.ApiUrl = apiUrl;
 			}
 
-			host.Activity = (Activity)Activator.CreateInstance(launcher);
-			host.Activity.Intent = new Intent(Intent.ActionMain);
-			host._inst.CallActivityOnCreate(host.Activity, null);
-			host._inst.CallActivityOnStart(host.Activity);
-			host._inst.CallActivityOnResume(host.Activity);
+			host.StartLauncher(launcher, new Intent(Intent.ActionMain));
 			return host;
+		}
+
+		void StartLauncher(Type launcher, Intent intent)
+		{
+			Activity = (Activity)Activator.CreateInstance(launcher);
+			Activity.Intent = intent;
+			_inst.CallActivityOnCreate(Activity, null);
+			_inst.CallActivityOnStart(Activity);
+			_inst.CallActivityOnResume(Activity);
 		}
 
 		/// <summary>Hands a link to the running activity, as the system does for a single-task launcher.</summary>
 		public void Open(string uri) => Open(new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri)));
 
-		/// <summary>Hands an intent (a link's, a tapped notification's) to the running activity and brings it to the front.</summary>
+		/// <summary>
+		/// Hands an intent (a link's, a tapped notification's or widget's) to the running activity
+		/// and brings it to the front; once the app has closed, it starts the launcher again with it.
+		/// </summary>
 		public void Open(Intent intent)
 		{
+			if (Activity.IsDestroyed)
+			{
+				StartLauncher(FindLauncher(), intent);
+				return;
+			}
 			_inst.CallActivityOnPause(Activity);
 			_inst.CallActivityOnNewIntent(Activity, intent);
 			_inst.CallActivityOnResume(Activity);
+		}
+
+		/// <summary>The widget host places a new widget of the app's provider (found by its meta-data) and opens its settings.</summary>
+		public void PlaceWidget(int id)
+		{
+			var provider = AppTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(MetaDataAttribute), false).Cast<MetaDataAttribute>()
+				.Any(m => m.Name == AppWidgetManager.MetaDataAppwidgetProvider)) ?? throw new InvalidOperationException("The app has no widget provider.");
+			AppWidgetManager.Place(id, new ComponentName(Application, provider));
+			Open(new Intent(AppWidgetManager.ActionAppwidgetConfigure).PutExtra(AppWidgetManager.ExtraAppwidgetId, id));
+		}
+
+		/// <summary>The home screen: each placed widget with its background's name, then its texts.</summary>
+		public static string HomeScreen()
+		{
+			var drawables = typeof(AppInitManager).Assembly.GetType("TelleTix.Resource+Drawable")?.GetFields() ?? new System.Reflection.FieldInfo[0];
+			var home = new System.Text.StringBuilder("--- home screen ---").AppendLine();
+			foreach (var (id, views) in AppWidgetManager.Placed())
+			{
+				home.Append($"[widget {id}]");
+				foreach (var value in views?.Ints.Values ?? Enumerable.Empty<int>())
+					home.Append(' ').Append(drawables.FirstOrDefault(f => Equals(f.GetRawConstantValue(), value))?.Name ?? value.ToString());
+				home.AppendLine();
+				foreach (var text in views?.Texts.Values ?? Enumerable.Empty<string>())
+					home.AppendLine(text);
+			}
+			return home.ToString();
+		}
+
+		/// <summary>Taps placed widget N: the intent its tap carries comes to the app.</summary>
+		public bool TapWidget(int id)
+		{
+			var tap = AppWidgetManager.Placed().FirstOrDefault(w => w.Key == id).Value?.Taps.Values.FirstOrDefault();
+			if (tap != null)
+				Open(tap.Intent);
+			return tap != null;
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace TelleTix.DeviceStandIn
 {
 	public static class Program
 	{
-		const string Help = "lines: tap TEXT | type N TEXT | switch TEXT | slide N VALUE | hold TEXT | back | open URI | push JSON | tap notification N"
+		const string Help = "lines: tap TEXT | type N TEXT | switch TEXT | slide N VALUE | hold TEXT | back | open URI | push JSON | tap notification N | tap widget N"
 			+ " | pause | resume | offline | online | share TEXT | share-file PATH | scan TEXT | widget | quit | (empty line) show the screen again";
 
 		public static int Main(string[] args)
@@ -50,12 +50,14 @@ namespace TelleTix.DeviceStandIn
 			var started = 0;
 			var paused = false;
 			var widgets = 0;
+			var configuring = 0;
 
 			void Show(bool always)
 			{
 				var screen = (paused ? "(the app is in the background)" + Environment.NewLine : "")
 					+ (Connectivity.NetworkAccess == NetworkAccess.None ? "(the device is offline)" + Environment.NewLine : "")
-					+ Screen.Read();
+					+ (host.Activity.IsDestroyed ? "(the app has closed)" + Environment.NewLine : Screen.Read().ToString())
+					+ (paused || host.Activity.IsDestroyed ? Host.HomeScreen() : "");
 				var posted = host.Notifications();
 				if (posted.Length > 0)
 					screen += "--- notifications ---" + Environment.NewLine
@@ -73,12 +75,14 @@ namespace TelleTix.DeviceStandIn
 
 			void Watch()
 			{
-				if (host.Activity.IsFinishing)
+				if (host.Activity.IsFinishing && !host.Activity.IsDestroyed)
 				{
-					// The activity finished itself (a widget's settings saved): the app has left.
-					Console.WriteLine("(the app has closed)");
-					Quit();
-					return;
+					// The activity finished itself (a widget's settings saved): the app has left for
+					// the home screen, which keeps a new widget only where its settings were saved.
+					if (configuring > 0 && host.Activity.ResultCode != Android.App.Result.Ok)
+						AppWidgetManager.Remove(configuring);
+					configuring = 0;
+					host.Stop();
 				}
 				Show(false);
 				ui.PostDelayed(Watch, 500);
@@ -107,6 +111,11 @@ namespace TelleTix.DeviceStandIn
 					case "":
 						Show(true);
 						return;
+					case "tap" when arg.StartsWith("widget ", StringComparison.OrdinalIgnoreCase):
+						// A widget on the home screen opens the app.
+						ok = int.TryParse(arg.Substring(7), out var widget) && host.TapWidget(widget);
+						paused &= !ok;
+						break;
 					case "tap" when arg.StartsWith("notification ", StringComparison.OrdinalIgnoreCase):
 						var posted = host.Notifications();
 						ok = int.TryParse(arg.Substring(13), out var which) && which >= 1 && which <= posted.Length;
@@ -180,8 +189,7 @@ namespace TelleTix.DeviceStandIn
 						}
 						break;
 					case "widget":
-						// The widget host has placed a new widget and opens its settings.
-						host.Open(new Intent(AppWidgetManager.ActionAppwidgetConfigure).PutExtra(AppWidgetManager.ExtraAppwidgetId, ++widgets));
+						host.PlaceWidget(configuring = ++widgets);
 						paused = false;
 						break;
 					case "quit":
