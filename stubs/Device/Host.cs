@@ -85,8 +85,10 @@ namespace TelleTix.DeviceStandIn
 		/// </summary>
 		public void Open(Intent intent)
 		{
-			if (Activity.IsDestroyed)
+			if (Activity.IsFinishing)
 			{
+				if (!Activity.IsDestroyed)
+					Stop();
 				StartLauncher(FindLauncher(), intent);
 				return;
 			}

@@ -327,6 +327,33 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public void A_placed_widget_shows_the_purses_its_settings_switch_on_in_their_layout_and_a_tap_opens_the_app()
+        {
+            app.GoHome();
+            app.OnUi(() => { app.Host.PlaceWidget(7); return 0; });
+            Assert.True(Opens("TelleTix.ViewModels.Settings.Parts.AndroidWidget") && Shows("WMZ [off]"));
+            var lines = app.Text.Split('\n').Select(l => l.Trim()).ToList();
+            string Balance(string currency) => currency + " " + lines[lines.IndexOf(currency + " [off]") + 1];
+            app.Tap("Black");
+            app.OnUi(() => Screen.Read().Flip("WMR") && Screen.Read().Flip("WMZ"));
+            app.Submit();
+
+            // Saved, the settings close the app, and the home screen shows the widget.
+            Assert.True(app.Until(() => Host.HomeScreen().Contains("WMZ")), Host.HomeScreen());
+            Assert.Equal($"[widget 7] widget_black_bg\n{Balance("WMR")}\n{Balance("WMZ")}\n", Host.HomeScreen().Split("---\n")[1].Replace("\r", ""));
+            Assert.True(app.OnUi(() => app.Host.TapWidget(7)));
+            app.AfterPinUntil(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Index"));
+
+            // Saved again from the settings, the widget shows what they switch on now.
+            Open("quaritro://widgetsettings");
+            Assert.True(Opens("TelleTix.ViewModels.Settings.Parts.AndroidWidget") && Shows("WMZ [on]"));
+            app.OnUi(() => Screen.Read().Flip("WMZ"));
+            app.Submit();
+            Assert.True(app.Until(() => !Host.HomeScreen().Contains("WMZ")), Host.HomeScreen());
+            Assert.Contains(Balance("WMR"), Host.HomeScreen());
+        }
+
+        [Fact]
         public void The_launcher_shortcut_opens_the_payments()
         {
             app.GoHome();
