@@ -1,6 +1,7 @@
 // Stands in for the Android host: Android.App and Android.Content (contexts, the application,
 // activities and their lifecycle, services, receivers, intents, shared preferences, system
-// services) and the manifest attributes. Files live under the data folder the host sets with
+// services), the manifest attributes, and the home screen's widgets (Android.Appwidget, the
+// RemoteViews they are drawn with). Files live under the data folder the host sets with
 // Application.DataDirectory.
 using System;
 using System.Collections.Generic;
