@@ -192,6 +192,18 @@ namespace Xamarin.Forms.Platform.Android
 				if (_started) application.MainPage?.SendAppearing();
 			};
 			Follow(application.MainPage);
+			// Nothing is drawn, so only a view that is nothing but its native side (a plain View
+			// subclass with a renderer of its own, such as the call view) gets its renderer, made
+			// with this activity as its page first appears and kept as long as the view lives.
+			application.PageAppearing += (s, page) =>
+			{
+				foreach (var view in Descendants(page).OfType<View>().Where(v => v.GetType().BaseType == typeof(View) && !_renderers.TryGetValue(v, out _)))
+					if (Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(view, this) is { } renderer)
+					{
+						_renderers.Add(view, renderer);
+						renderer.SetElement(view);
+					}
+			};
 			// A modal page appears as it is pushed and disappears as it is popped.
 			application.ModalPushed += (s, e) => e.Modal.SendAppearing();
 			application.ModalPopped += (s, e) => e.Modal.SendDisappearing();
@@ -201,6 +213,11 @@ namespace Xamarin.Forms.Platform.Android
 				application.MainPage?.SendAppearing();
 			}
 		}
+
+		readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, IVisualElementRenderer> _renderers = new System.Runtime.CompilerServices.ConditionalWeakTable<View, IVisualElementRenderer>();
+
+		static IEnumerable<Element> Descendants(Element element) =>
+			((IElementController)element).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
 		/// <summary>A page pushed on a navigation page (the main page's or its flyout's detail) appears, the one it covers disappears, and back again when it is popped.</summary>
 		static void Follow(Xamarin.Forms.Page page)

@@ -7,6 +7,7 @@ using IO.Swagger.Api;
 using Resx;
 using TalvoTor.Api.Requests.Login;
 using TalvoTor.Api.Requests.Notifications;
+using TelleTix.Controls;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
 using Xamarin.Forms;
@@ -52,6 +53,41 @@ namespace TelleTix.Tests
             for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(app.Server, room) != "rejected" && DateTime.UtcNow < end;)
                 await Task.Delay(100);
             Assert.Equal("rejected", await RoomState(app.Server, room));
+        }
+
+        /// <summary>
+        /// The other side's call view as its device shows it (the same control and renderer): it
+        /// joins the room as this user while its call runs.
+        /// </summary>
+        internal static WebRtcVideoCall OtherSide(RunningApp app, string room, string user, Action connected, Action ended) => app.OnUi(() =>
+        {
+            var call = new WebRtcVideoCall { RoomId = room, UserName = user, ConnectedCommand = new Command(connected), DisconnectedCommand = new Command(ended) };
+            Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(call, app.Host.Activity);
+            call.IsCallRunning = true;
+            return call;
+        });
+
+        [Fact]
+        public async Task A_call_connects_once_the_called_side_joins_its_room_and_ends_when_that_side_hangs_up()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            app.Tap(SR.MainMenu_Chats);
+            app.Tap("beta");
+            Assert.True(app.Tap(SR.Correspondent_Details_AudioCall), app.Text);
+            Assert.True(app.Until(() => Call()?.IsCallRunning == true), app.Text);
+            var room = app.OnUi(() => Call().RoomId);
+
+            var connected = false;
+            var beta = OtherSide(app, room, "100000000002", () => connected = true, () => { });
+            Assert.True(app.Until(() => connected && app.Text.Contains(SR.Video_CallRunning) && Call()?.CallTime?.StartsWith("00:00:") == true), app.Text);
+            for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(app.Server, room) != "accepted" && DateTime.UtcNow < end;)
+                await Task.Delay(100);
+            Assert.Equal("accepted", await RoomState(app.Server, room));
+
+            // Beta hangs up: alpha's call ends and its screen closes.
+            app.OnUi(() => beta.IsCallRunning = false);
+            Assert.True(app.Until(() => Call() == null), app.Text);
         }
 
         /// <summary>A site link tapped in the app (a chat message's, a notification's) opens its screen.</summary>

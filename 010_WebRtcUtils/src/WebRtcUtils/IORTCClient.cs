@@ -526,9 +526,11 @@ namespace WebRtcUtils
             return sendMessage("easyrtcMsg", json);
         }
 
+        // An API address set in the client settings serves the signalling too.
         static string getWssUrl()
         {
-            var wssUrl = SOCKET_IO_URL_NEW;
+            var apiUrl = TelleTix.Core.Ioc.Resolver.Resolve<App.Core.Settings.ICommonClientSettings>().ApiUrl;
+            var wssUrl = string.IsNullOrEmpty(apiUrl) ? SOCKET_IO_URL_NEW : apiUrl;
           
             return wssUrl;
         }

@@ -2,8 +2,11 @@
 // members 010_WebRtcUtils and 009_OrgWebrtc call. 009 is that binding's own part (its callback
 // interfaces, ISdpObserver among them), so this builds with the app, beside it (TelleTix.csproj).
 // A device with no camera and no media engine: no frames come and none are drawn; descriptions and
-// candidates are kept as the app sets them and the observer hears of each set.
+// candidates are kept as the app sets them and the observer hears of each set. An offer or answer
+// holds the media lines its constraints ask for and no transport; a connection holding both
+// descriptions reports itself connected, and closed once closed.
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 
 namespace Org.Webrtc
@@ -50,21 +53,57 @@ namespace Org.Webrtc
 
 	/// <summary>
 	/// A connection to one peer: it keeps the descriptions and the peer's candidates. With no media
-	/// engine it never gathers candidates of its own nor connects, so its ICE state stays New.
+	/// engine it gathers no candidates of its own; once it holds both descriptions it counts as
+	/// connected (nothing flows), and its observer hears of that and of its close.
 	/// </summary>
 	public class PeerConnection : Java.Lang.Object
 	{
 		readonly List<IceCandidate> _remoteCandidates = new List<IceCandidate>();
+		readonly IObserver _observer;
+		IceConnectionState _state = IceConnectionState.New;
+
+		internal PeerConnection(IObserver observer) { _observer = observer; }
 
 		public SessionDescription LocalDescription { get; private set; }
 		public SessionDescription RemoteDescription { get; private set; }
 
-		public IceConnectionState InvokeIceConnectionState() => IceConnectionState.New;
+		public IceConnectionState InvokeIceConnectionState() => _state;
+
+		public void CreateOffer(ISdpObserver observer, MediaConstraints constraints) =>
+			observer.OnCreateSuccess(new SessionDescription(SessionDescription.SessionDescriptionType.Offer, Sdp(
+				new[] { "audio", "video" }.Where(m => constraints.Mandatory.Any(c => c.Key.Equals("OfferToReceive" + m, System.StringComparison.OrdinalIgnoreCase) && c.Value == "true")))));
+
+		/// <summary>An answer takes the media lines of the offer it answers.</summary>
+		public void CreateAnswer(ISdpObserver observer, MediaConstraints constraints)
+		{
+			if (RemoteDescription?.SdpType != SessionDescription.SessionDescriptionType.Offer)
+				observer.OnCreateFailure("CreateAnswer: Called in wrong state");
+			else
+				observer.OnCreateSuccess(new SessionDescription(SessionDescription.SessionDescriptionType.Answer, Sdp(
+					RemoteDescription.Description.Split("\r\n").Where(l => l.StartsWith("m=")).Select(l => l.Substring(2).Split(' ')[0]))));
+		}
+
+		static string Sdp(IEnumerable<string> media) => "v=0\r\no=- " + System.Environment.TickCount + " 2 IN IP4 127.0.0.1\r\ns=-\r\nt=0 0\r\n"
+			+ string.Concat(media.Select(m => m == "audio" ? "m=audio 9 UDP/TLS/RTP/SAVPF 111\r\na=rtpmap:111 opus/48000/2\r\n" : "m=video 9 UDP/TLS/RTP/SAVPF 96\r\na=rtpmap:96 VP8/90000\r\n"));
 
 		public void SetLocalDescription(ISdpObserver observer, SessionDescription sdp)
 		{
 			LocalDescription = sdp;
 			observer.OnSetSuccess();
+			Connect();
+		}
+
+		public void SetRemoteDescription(ISdpObserver observer, SessionDescription sdp)
+		{
+			RemoteDescription = sdp;
+			observer.OnSetSuccess();
+			Connect();
+		}
+
+		void Connect()
+		{
+			if (_state == IceConnectionState.New && LocalDescription != null && RemoteDescription != null)
+				_observer.OnIceConnectionChange(_state = IceConnectionState.Connected);
 		}
 
 		public bool AddIceCandidate(IceCandidate candidate)
@@ -73,7 +112,24 @@ namespace Org.Webrtc
 			return true;
 		}
 
-		public enum IceConnectionState { New, Failed, Disconnected, Closed }
+		public void Close()
+		{
+			if (_state != IceConnectionState.Closed)
+				_observer.OnIceConnectionChange(_state = IceConnectionState.Closed);
+		}
+
+		public interface IObserver
+		{
+			void OnIceConnectionChange(IceConnectionState newState);
+		}
+
+		public class RTCConfiguration : Java.Lang.Object
+		{
+			public RTCConfiguration(IList<IceServer> iceServers) { IceServers = iceServers; }
+			public IList<IceServer> IceServers { get; }
+		}
+
+		public enum IceConnectionState { New, Connected, Failed, Disconnected, Closed }
 
 		public class IceServer : Java.Lang.Object
 		{
@@ -87,6 +143,32 @@ namespace Org.Webrtc
 			public string Uri { get; }
 			public string Username { get; }
 			public string Password { get; }
+		}
+	}
+
+	public class PeerConnectionFactory : Java.Lang.Object
+	{
+		PeerConnectionFactory() { }
+
+		public static Builder InvokeBuilder() => new Builder();
+
+		public PeerConnection CreatePeerConnection(PeerConnection.RTCConfiguration rtcConfig, PeerConnection.IObserver observer) => new PeerConnection(observer);
+
+		public class Builder : Java.Lang.Object
+		{
+			public PeerConnectionFactory CreatePeerConnectionFactory() => new PeerConnectionFactory();
+		}
+	}
+
+	public class MediaConstraints : Java.Lang.Object
+	{
+		public IList<KeyValuePair> Mandatory { get; } = new List<KeyValuePair>();
+
+		public class KeyValuePair : Java.Lang.Object
+		{
+			public KeyValuePair(string key, string value) { Key = key; Value = value; }
+			public string Key { get; }
+			public string Value { get; }
 		}
 	}
 
@@ -107,7 +189,7 @@ namespace Org.Webrtc
 
 	public static class RendererCommon
 	{
-		public enum ScalingType { ScaleAspectFit }
+		public enum ScalingType { ScaleAspectFit, ScaleAspectFill }
 	}
 
 	/// <summary>

@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Android.Util;
 using Java.Util.Concurrent;
+using Org.Webrtc;
 
 namespace TelleTix.WebRtc
 {
 	/// <summary>
-	/// The peer connections of a call: what their SDP observers read and call back. Work runs one
-	/// step at a time on its executor; the first error is reported once and stops the rest.
+	/// The peer connections of a call, one per peer (offered, answered, closed), and what their SDP
+	/// observers read and call back. Work runs one step at a time on its executor; the first error
+	/// is reported once and stops the rest.
 	/// </summary>
 	public class PeerConnectionClient
 	{
@@ -21,12 +24,91 @@ namespace TelleTix.WebRtc
 		public readonly string preferredVideoCodec;
 		public bool isError;
 
+		/// <summary>The connection to each peer of the room, by its EasyRTC id.</summary>
+		public readonly Dictionary<string, PeerConnectionEntry> peers = new Dictionary<string, PeerConnectionEntry>();
+
+		private readonly PeerConnectionFactory factory = PeerConnectionFactory.InvokeBuilder().CreatePeerConnectionFactory();
+		private readonly MediaConstraints sdpMediaConstraints = new MediaConstraints();
+
 		public PeerConnectionClient(PeerConnectionParameters parameters, PeerConnectionEvents events)
 		{
 			this.events = events;
 			videoCallEnabled = parameters.videoCallEnabled;
 			preferIsac = parameters.audioCodec == "ISAC";
 			preferredVideoCodec = string.IsNullOrEmpty(parameters.videoCodec) ? "VP8" : parameters.videoCodec;
+			sdpMediaConstraints.Mandatory.Add(new MediaConstraints.KeyValuePair("OfferToReceiveAudio", "true"));
+			sdpMediaConstraints.Mandatory.Add(new MediaConstraints.KeyValuePair("OfferToReceiveVideo", videoCallEnabled ? "true" : "false"));
+		}
+
+		/// <summary>
+		/// The connection to a peer who joined the room (the one there, or a new one); its
+		/// candidates wait until both descriptions are set.
+		/// </summary>
+		public PeerConnectionEntry createPeerConnection(SignalingParameters signalingParameters, string otherEasyRtcId, bool isInitiator)
+		{
+			var entry = new PeerConnectionEntry
+			{
+				easyRtcId = otherEasyRtcId,
+				isInitiator = isInitiator,
+				signalingParameters = signalingParameters,
+				queuedRemoteCandidates = new List<IceCandidate>(),
+			};
+			entry.sdpObserver = new SDPObserver(entry, this);
+			entry.pcObserver = new PCObserver(entry, this);
+			entry.peerConnection = factory.CreatePeerConnection(
+				new PeerConnection.RTCConfiguration(signalingParameters.iceServers ?? new List<PeerConnection.IceServer>()), entry.pcObserver);
+			lock (peers)
+				peers[otherEasyRtcId] = entry;
+			return entry;
+		}
+
+		public PeerConnectionEntry getPeer(string otherEasyRtcId)
+		{
+			lock (peers)
+				return otherEasyRtcId != null && peers.TryGetValue(otherEasyRtcId, out var entry) ? entry : null;
+		}
+
+		public void createOffer(PeerConnectionEntry entry) =>
+			executor.Execute(new Java.Lang.Runnable(() => entry.peerConnection?.CreateOffer(entry.sdpObserver, sdpMediaConstraints)));
+
+		public void createAnswer(PeerConnectionEntry entry) =>
+			executor.Execute(new Java.Lang.Runnable(() => entry.peerConnection?.CreateAnswer(entry.sdpObserver, sdpMediaConstraints)));
+
+		public void setRemoteDescription(PeerConnectionEntry entry, SessionDescription sdp) =>
+			executor.Execute(new Java.Lang.Runnable(() => entry.peerConnection?.SetRemoteDescription(entry.sdpObserver, sdp)));
+
+		public void addRemoteIceCandidate(PeerConnectionEntry entry, IceCandidate candidate) =>
+			executor.Execute(new Java.Lang.Runnable(() =>
+			{
+				if (entry.queuedRemoteCandidates != null)
+					entry.queuedRemoteCandidates.Add(candidate);
+				else
+					entry.peerConnection?.AddIceCandidate(candidate);
+			}));
+
+		/// <summary>Closes the connection to one peer; its observer then reports it closed.</summary>
+		public void closePeer(PeerConnectionEntry entry)
+		{
+			lock (peers)
+				peers.Remove(entry.easyRtcId);
+			executor.Execute(new Java.Lang.Runnable(() =>
+			{
+				if (entry.disposed)
+					return;
+				entry.disposed = true;
+				entry.sdpObserver.disabled = true;
+				entry.peerConnection?.Close();
+			}));
+		}
+
+		/// <summary>Closes the connections to every peer.</summary>
+		public void close()
+		{
+			List<PeerConnectionEntry> all;
+			lock (peers)
+				all = peers.Values.ToList();
+			foreach (var entry in all)
+				closePeer(entry);
 		}
 
 		/// <summary>
@@ -82,8 +164,38 @@ namespace TelleTix.WebRtc
 	/// <summary>
 	/// Watches one peer's connection (ICE, streams) for its entry.
 	/// </summary>
-	public class PCObserver : Java.Lang.Object
+	public class PCObserver : Java.Lang.Object, PeerConnection.IObserver
 	{
+		private readonly PeerConnectionEntry entry;
+		private readonly PeerConnectionClient client;
+
+		public PCObserver(PeerConnectionEntry entry, PeerConnectionClient client)
+		{
+			this.entry = entry;
+			this.client = client;
+		}
+
+		public void OnIceConnectionChange(PeerConnection.IceConnectionState newState)
+		{
+			client.executor.Execute(new Java.Lang.Runnable(() =>
+			{
+				switch (newState)
+				{
+					case PeerConnection.IceConnectionState.Connected:
+						client.events.onIceConnected(entry.easyRtcId);
+						break;
+					case PeerConnection.IceConnectionState.Disconnected:
+						client.events.onIceDisconnected(entry.easyRtcId);
+						break;
+					case PeerConnection.IceConnectionState.Failed:
+						client.events.onIceConnectedFailed(entry.easyRtcId);
+						break;
+					case PeerConnection.IceConnectionState.Closed:
+						client.events.onPeerConnectionClosed();
+						break;
+				}
+			}));
+		}
 	}
 
 	/// <summary>

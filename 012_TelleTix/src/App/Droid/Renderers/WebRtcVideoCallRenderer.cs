@@ -1,0 +1,318 @@
+using System.ComponentModel;
+using System.Linq;
+using Android.Content;
+using Org.Webrtc;
+using TelleTix.Controls;
+using TelleTix.ViewModels;
+using TelleTix.WebRtc;
+using WebRtcUtils;
+using App.Core.DevicePlatform;
+using TelleTix.Core.Ioc;
+using Xamarin.Forms.Platform.Android;
+using Device = Xamarin.Forms.Device;
+
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TelleTix.Controls.WebRtcVideoCall), typeof(App.Droid.Renderers.WebRtcVideoCallRenderer))]
+
+namespace App.Droid.Renderers
+{
+    /// <summary>
+    /// The call view's Android side: while the call runs it joins the view's room as its user
+    /// through the signalling client (IORTCClient), keeps a peer connection to each member
+    /// (PeerConnectionClient) and shows the video in its layouts (SurfaceRenderer). The view hears
+    /// when a peer connects, when the last one has gone, and of errors; ending the call leaves the
+    /// room.
+    /// </summary>
+    public class WebRtcVideoCallRenderer : ViewRenderer<WebRtcVideoCall, PercentFrameLayout>, SignalingEvents, PeerConnectionEvents
+    {
+        private readonly SurfaceRenderer surfaceRenderer = new SurfaceRenderer();
+        private PeerConnectionClient peerConnectionClient;
+        private IORTCClient rtcClient;
+        private bool connected;
+
+        public WebRtcVideoCallRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<WebRtcVideoCall> e)
+        {
+            base.OnElementChanged(e);
+            if (e.OldElement != null)
+            {
+                e.OldElement.OnCameraSwitch -= OnCameraSwitch;
+                Hangup();
+            }
+            if (e.NewElement == null)
+            {
+                return;
+            }
+            if (Control == null)
+            {
+                var localLayout = new PercentFrameLayout(Context);
+                var remoteLayout = new PercentFrameLayout(Context);
+                var localRender = new SurfaceViewRenderer(Context);
+                var remoteRender = new SurfaceViewRenderer(Context);
+                localLayout.AddView(localRender);
+                remoteLayout.AddView(remoteRender);
+                SetNativeControl(remoteLayout);
+                AddView(localLayout);
+                surfaceRenderer.init(localLayout, remoteLayout, localRender, remoteRender, Scaling(e.NewElement.ScalingType));
+                surfaceRenderer.initLocalRender(localRender);
+            }
+            e.NewElement.OnCameraSwitch += OnCameraSwitch;
+            UpdateCall();
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            base.OnElementPropertyChanged(sender, e);
+            if (e.PropertyName == WebRtcVideoCall.IsCallRunningProperty.PropertyName || e.PropertyName == WebRtcVideoCall.RoomIdProperty.PropertyName)
+            {
+                UpdateCall();
+            }
+            else if (e.PropertyName == WebRtcVideoCall.ScalingTypeProperty.PropertyName)
+            {
+                surfaceRenderer.remoteRendersSetScalingType(Scaling(Element.ScalingType));
+            }
+            else if (e.PropertyName == WebRtcVideoCall.VideoEnabledProperty.PropertyName && rtcClient != null)
+            {
+                foreach (var otherEasyRtcId in peerConnectionClient.peers.Keys.ToList())
+                {
+                    rtcClient.sendVideoChangeMessage(!Element.VideoEnabled, otherEasyRtcId);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Hangup();
+                surfaceRenderer.closeRenders();
+            }
+            base.Dispose(disposing);
+        }
+
+        private static RendererCommon.ScalingType Scaling(ScalingTypes scalingType) =>
+            scalingType == ScalingTypes.Fill ? RendererCommon.ScalingType.ScaleAspectFill : RendererCommon.ScalingType.ScaleAspectFit;
+
+        /// <summary>Joins the room once the call runs, and leaves it when the call ends.</summary>
+        private void UpdateCall()
+        {
+            if (Element.IsCallRunning && !string.IsNullOrEmpty(Element.RoomId) && rtcClient == null)
+            {
+                peerConnectionClient = new PeerConnectionClient(new PeerConnectionParameters(
+                    !Element.VideoDisallowed, Element.VideoEnabled, Element.MicEnabled, false, false, 0, 0, 0, 0, "VP8", true, false,
+                    0, "OPUS", false, false, false, false, false, false, false), this);
+                rtcClient = new IORTCClient(this, CallMode.Normal, Resolver.Resolve<IDevicePlatform>().GetVersion());
+                rtcClient.connectToRoom(new RoomConnectionParameters(null, Element.RoomId, false, Element.UserName), IORTCClient.ConnectionState.NEW);
+            }
+            else if (!Element.IsCallRunning)
+            {
+                Hangup();
+            }
+        }
+
+        private void Hangup()
+        {
+            var client = rtcClient;
+            if (client == null)
+            {
+                return;
+            }
+            rtcClient = null;
+            connected = false;
+            foreach (var otherEasyRtcId in peerConnectionClient.peers.Keys.ToList())
+            {
+                client.sendUserExitingMessage(otherEasyRtcId);
+            }
+            peerConnectionClient.close();
+            client.disconnectFromRoom();
+        }
+
+        /// <summary>No camera is switched on this side; the local preview is mirrored for the front camera only.</summary>
+        private void OnCameraSwitch(object sender, System.EventArgs e)
+        {
+            var local = surfaceRenderer.getLocalRenderer();
+            local?.SetMirror(!local.Mirror);
+        }
+
+        private void OnUi(System.Action<WebRtcVideoCall> action)
+        {
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                if (Element != null)
+                {
+                    action(Element);
+                }
+            });
+        }
+
+        // Signalling events
+
+        public void onConnectedToRoom(SignalingParameters param, string otherEasyRtcId, string userName, bool sendOffer)
+        {
+            var entry = peerConnectionClient.getPeer(otherEasyRtcId) ?? peerConnectionClient.createPeerConnection(param, otherEasyRtcId, sendOffer);
+            if (sendOffer)
+            {
+                peerConnectionClient.createOffer(entry);
+            }
+        }
+
+        public void onUserClearedMayCall(SignalingParameters signalingParameters, string otherEasyRtcId, string userName)
+        {
+        }
+
+        public void onConnectSelf(string easyRtcId, string userName)
+        {
+            OnUi(_ => surfaceRenderer.onSelfConnected());
+        }
+
+        public void setRtcData(string easyRtcId, string userName)
+        {
+        }
+
+        public void onTextMessage(string easyRtcId, string message)
+        {
+        }
+
+        /// <summary>An offer is answered; an answer completes our offer.</summary>
+        public void onRemoteDescription(SessionDescription sdp, string otherEasyRtcId, bool isInitiator)
+        {
+            var entry = peerConnectionClient.getPeer(otherEasyRtcId);
+            if (entry == null)
+            {
+                return;
+            }
+            peerConnectionClient.setRemoteDescription(entry, sdp);
+            if (!isInitiator)
+            {
+                peerConnectionClient.createAnswer(entry);
+            }
+        }
+
+        public SessionDescription getLocalDescription(string otherEasyRtcId) =>
+            peerConnectionClient.getPeer(otherEasyRtcId)?.peerConnection?.LocalDescription;
+
+        public void onRemoteIceCandidate(IceCandidate candidate, string otherEasyRtcId)
+        {
+            var entry = peerConnectionClient.getPeer(otherEasyRtcId);
+            if (entry != null)
+            {
+                peerConnectionClient.addRemoteIceCandidate(entry, candidate);
+            }
+        }
+
+        public void onChannelClose()
+        {
+        }
+
+        public void sendRenameUser(string oldEasyRtcId)
+        {
+        }
+
+        public void onRenameUser(string oldEasyRtcId, string newEasyRtcId)
+        {
+        }
+
+        /// <summary>A member who left the room: the connection to it closes.</summary>
+        public void onRemoveUser(string easyRtcId)
+        {
+            var entry = peerConnectionClient.getPeer(easyRtcId);
+            if (entry != null)
+            {
+                peerConnectionClient.closePeer(entry);
+            }
+        }
+
+        public void onUserExiting(string easyRtcId) => onRemoveUser(easyRtcId);
+
+        public void onSocketIODisconnect(string reason)
+        {
+        }
+
+        public void onSocketIOConnect()
+        {
+        }
+
+        public void onChannelError(string description) => OnUi(call => call.OnError(description));
+
+        public void onStartRecord()
+        {
+        }
+
+        public void onStopRecord()
+        {
+        }
+
+        public void onVideoStateChange(string otherEasyRtcId, bool isOn) => OnUi(_ => surfaceRenderer.onSwitchVideo(otherEasyRtcId, isOn));
+
+        public void onAmAlive(string otherEasyRtcId)
+        {
+        }
+
+        // Peer connection events
+
+        public void onLocalDescription(SessionDescription sdp, string otherEasyrtcID, bool isInitiator)
+        {
+            if (isInitiator)
+            {
+                rtcClient?.sendOfferSdp(sdp, otherEasyrtcID);
+            }
+            else
+            {
+                rtcClient?.sendAnswerSdp(sdp, otherEasyrtcID);
+            }
+        }
+
+        public void onIceCandidate(IceCandidate candidate, string otherEasyrtcID) => rtcClient?.sendLocalIceCandidate(candidate, otherEasyrtcID);
+
+        public void onIceCandidatesRemoved(IceCandidate[] candidates)
+        {
+        }
+
+        /// <summary>The first peer connected: the call runs.</summary>
+        public void onIceConnected(string otherEasyrtcID)
+        {
+            if (rtcClient == null || connected)
+            {
+                return;
+            }
+            connected = true;
+            OnUi(call =>
+            {
+                surfaceRenderer.initRemoteRender(otherEasyrtcID, true);
+                surfaceRenderer.showLocalRender(true, true);
+                call.OnCallConnected();
+            });
+        }
+
+        public void onIceDisconnected(string otherEasyrtcID)
+        {
+        }
+
+        public void onIceConnectedFailed(string otherEasyrtcID)
+        {
+        }
+
+        /// <summary>The last peer's connection closed while the call ran: the call has ended.</summary>
+        public void onPeerConnectionClosed()
+        {
+            if (rtcClient != null && connected && peerConnectionClient.peers.Count == 0)
+            {
+                connected = false;
+                OnUi(call => call.OnCallDisconnected());
+            }
+        }
+
+        public void onPeerConnectionStatsReady(StatsReport[] reports)
+        {
+        }
+
+        public void onPeerConnectionError(string description) => OnUi(call => call.OnError(description));
+
+        public void onStreamsConnect(string easyRtcId, int videoStreamCount, int audioStreamCount)
+        {
+        }
+    }
+}
