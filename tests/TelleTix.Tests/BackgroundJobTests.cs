@@ -120,13 +120,14 @@ namespace TelleTix.Tests
 				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta")), app.Text);
 				// The caller's call view is in the room: the call connects.
 				var ended = false;
-				VideoJobTests.OtherSide(app, room, Beta, () => { }, () => ended = true);
+				var caller = VideoJobTests.OtherSide(app, room, Beta, () => { }, () => ended = true);
 				Assert.True(app.Until(() => Screen().Contains(SR.Video_CallRunning)), app.Text);
 				Assert.True(await RoomComesTo("accepted", beta, room));
 
 				// Hanging up here ends it on the caller's side too.
 				Assert.True(app.Tap("video_call_reject"), app.Text);
 				Assert.True(app.Until(() => call.IsDestroyed && ended), app.Text);
+				app.OnUi(() => caller.IsCallRunning = false);
 				BackAfterAWhile("TelleTix.ViewModels.Purses.Index");
 			}
 			finally

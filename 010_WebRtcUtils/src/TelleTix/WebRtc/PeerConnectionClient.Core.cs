@@ -41,25 +41,28 @@ namespace TelleTix.WebRtc
 		}
 
 		/// <summary>
-		/// The connection to a peer who joined the room (the one there, or a new one); its
+		/// The connection to a peer in the room (the one there, or a new one), made once; its
 		/// candidates wait until both descriptions are set.
 		/// </summary>
 		public PeerConnectionEntry createPeerConnection(SignalingParameters signalingParameters, string otherEasyRtcId, bool isInitiator)
 		{
-			var entry = new PeerConnectionEntry
-			{
-				easyRtcId = otherEasyRtcId,
-				isInitiator = isInitiator,
-				signalingParameters = signalingParameters,
-				queuedRemoteCandidates = new List<IceCandidate>(),
-			};
-			entry.sdpObserver = new SDPObserver(entry, this);
-			entry.pcObserver = new PCObserver(entry, this);
-			entry.peerConnection = factory.CreatePeerConnection(
-				new PeerConnection.RTCConfiguration(signalingParameters.iceServers ?? new List<PeerConnection.IceServer>()), entry.pcObserver);
 			lock (peers)
-				peers[otherEasyRtcId] = entry;
-			return entry;
+			{
+				if (peers.TryGetValue(otherEasyRtcId, out var known))
+					return known;
+				var entry = new PeerConnectionEntry
+				{
+					easyRtcId = otherEasyRtcId,
+					isInitiator = isInitiator,
+					signalingParameters = signalingParameters,
+					queuedRemoteCandidates = new List<IceCandidate>(),
+				};
+				entry.sdpObserver = new SDPObserver(entry, this);
+				entry.pcObserver = new PCObserver(entry, this);
+				entry.peerConnection = factory.CreatePeerConnection(
+					new PeerConnection.RTCConfiguration(signalingParameters.iceServers ?? new List<PeerConnection.IceServer>()), entry.pcObserver);
+				return peers[otherEasyRtcId] = entry;
+			}
 		}
 
 		public PeerConnectionEntry getPeer(string otherEasyRtcId)

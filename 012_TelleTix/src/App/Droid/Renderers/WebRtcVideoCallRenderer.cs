@@ -152,7 +152,7 @@ namespace App.Droid.Renderers
 
         public void onConnectedToRoom(SignalingParameters param, string otherEasyRtcId, string userName, bool sendOffer)
         {
-            var entry = peerConnectionClient.getPeer(otherEasyRtcId) ?? peerConnectionClient.createPeerConnection(param, otherEasyRtcId, sendOffer);
+            var entry = peerConnectionClient.createPeerConnection(param, otherEasyRtcId, sendOffer);
             if (sendOffer)
             {
                 peerConnectionClient.createOffer(entry);
@@ -176,10 +176,15 @@ namespace App.Droid.Renderers
         {
         }
 
-        /// <summary>An offer is answered; an answer completes our offer.</summary>
+        /// <summary>
+        /// An offer is answered (from a member whose coming may not have been heard of yet); an
+        /// answer completes our offer.
+        /// </summary>
         public void onRemoteDescription(SessionDescription sdp, string otherEasyRtcId, bool isInitiator)
         {
-            var entry = peerConnectionClient.getPeer(otherEasyRtcId);
+            var client = rtcClient;
+            var entry = isInitiator || client == null ? peerConnectionClient.getPeer(otherEasyRtcId)
+                : peerConnectionClient.createPeerConnection(new SignalingParameters(null, false, client.getOwnEasyRtcId(), null, null, null, null), otherEasyRtcId, false);
             if (entry == null)
             {
                 return;
