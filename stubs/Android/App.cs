@@ -48,6 +48,7 @@ namespace Android.Content
 		public const string WindowService = "window";
 		public const string InputMethodService = "input_method";
 		public const string VibratorService = "vibrator";
+		public const string AudioService = "audio";
 		public const string WifiService = "wifi";
 
 		protected Context() { }
@@ -464,6 +465,7 @@ namespace Android.App
 					Context.NotificationService => new NotificationManager(),
 					Context.ClipboardService => new ClipboardManager(),
 					Context.DownloadService => new DownloadManager(),
+					Context.AudioService => new Android.Media.AudioManager(),
 					_ => null,
 				};
 				if (s != null)

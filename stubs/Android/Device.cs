@@ -27,6 +27,12 @@ namespace Android.Media
 			public AudioAttributes Build() => _a;
 		}
 	}
+
+	/// <summary>The audio service: it keeps where a call's sound goes (there is no speaker or earpiece).</summary>
+	public class AudioManager : Java.Lang.Object
+	{
+		public bool SpeakerphoneOn { get; set; }
+	}
 }
 
 namespace Android.Nfc

@@ -106,6 +106,15 @@ namespace Org.Webrtc
 				_observer.OnIceConnectionChange(_state = IceConnectionState.Connected);
 		}
 
+		/// <summary>The tracks sent to the peer (none carries media here).</summary>
+		public List<AudioTrack> Tracks { get; } = new List<AudioTrack>();
+
+		public RtpSender AddTrack(AudioTrack track, IList<string> streamIds)
+		{
+			Tracks.Add(track);
+			return new RtpSender();
+		}
+
 		public bool AddIceCandidate(IceCandidate candidate)
 		{
 			_remoteCandidates.Add(candidate);
@@ -154,6 +163,10 @@ namespace Org.Webrtc
 
 		public PeerConnection CreatePeerConnection(PeerConnection.RTCConfiguration rtcConfig, PeerConnection.IObserver observer) => new PeerConnection(observer);
 
+		public AudioSource CreateAudioSource(MediaConstraints constraints) => new AudioSource();
+
+		public AudioTrack CreateAudioTrack(string id, AudioSource source) => new AudioTrack();
+
 		public class Builder : Java.Lang.Object
 		{
 			public PeerConnectionFactory CreatePeerConnectionFactory() => new PeerConnectionFactory();
@@ -179,7 +192,16 @@ namespace Org.Webrtc
 
 	public class VideoFrame : Java.Lang.Object { }
 	public class VideoTrack : Java.Lang.Object { }
-	public class AudioTrack : Java.Lang.Object { }
+	public class AudioSource : Java.Lang.Object { }
+
+	/// <summary>A local audio track: no microphone feeds it; it keeps whether it is enabled.</summary>
+	public class AudioTrack : Java.Lang.Object
+	{
+		bool _enabled = true;
+		public bool Enabled() => _enabled;
+		public bool SetEnabled(bool enable) { _enabled = enable; return true; }
+	}
+
 	public class RtpSender : Java.Lang.Object { }
 	public class StatsReport : Java.Lang.Object { }
 	public class RTCStatsReport : Java.Lang.Object { }

@@ -29,6 +29,7 @@ namespace TelleTix.WebRtc
 
 		private readonly PeerConnectionFactory factory = PeerConnectionFactory.InvokeBuilder().CreatePeerConnectionFactory();
 		private readonly MediaConstraints sdpMediaConstraints = new MediaConstraints();
+		private readonly AudioTrack localAudioTrack;
 
 		public PeerConnectionClient(PeerConnectionParameters parameters, PeerConnectionEvents events)
 		{
@@ -38,7 +39,13 @@ namespace TelleTix.WebRtc
 			preferredVideoCodec = string.IsNullOrEmpty(parameters.videoCodec) ? "VP8" : parameters.videoCodec;
 			sdpMediaConstraints.Mandatory.Add(new MediaConstraints.KeyValuePair("OfferToReceiveAudio", "true"));
 			sdpMediaConstraints.Mandatory.Add(new MediaConstraints.KeyValuePair("OfferToReceiveVideo", videoCallEnabled ? "true" : "false"));
+			localAudioTrack = factory.CreateAudioTrack("ARDAMSa0", factory.CreateAudioSource(new MediaConstraints()));
+			localAudioTrack.SetEnabled(parameters.localAudioEnabled);
 		}
+
+		/// <summary>Turns the microphone's track, sent to every peer, on or off.</summary>
+		public void setAudioEnabled(bool enable) =>
+			executor.Execute(new Java.Lang.Runnable(() => localAudioTrack.SetEnabled(enable)));
 
 		/// <summary>
 		/// The connection to a peer in the room (the one there, or a new one), made once; its
@@ -61,6 +68,7 @@ namespace TelleTix.WebRtc
 				entry.pcObserver = new PCObserver(entry, this);
 				entry.peerConnection = factory.CreatePeerConnection(
 					new PeerConnection.RTCConfiguration(signalingParameters.iceServers ?? new List<PeerConnection.IceServer>()), entry.pcObserver);
+				entry.peerConnection.AddTrack(localAudioTrack, new List<string> { "ARDAMS" });
 				return peers[otherEasyRtcId] = entry;
 			}
 		}

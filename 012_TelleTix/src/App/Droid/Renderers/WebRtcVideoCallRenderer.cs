@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
 using Android.Content;
+using Android.Media;
 using Org.Webrtc;
 using TelleTix.Controls;
 using TelleTix.ViewModels;
@@ -70,6 +71,14 @@ namespace App.Droid.Renderers
             {
                 UpdateCall();
             }
+            else if (e.PropertyName == WebRtcVideoCall.MicEnabledProperty.PropertyName)
+            {
+                peerConnectionClient?.setAudioEnabled(Element.MicEnabled);
+            }
+            else if (e.PropertyName == WebRtcVideoCall.SpeakerPhoneEnabledProperty.PropertyName)
+            {
+                UpdateSpeakerPhone();
+            }
             else if (e.PropertyName == WebRtcVideoCall.ScalingTypeProperty.PropertyName)
             {
                 surfaceRenderer.remoteRendersSetScalingType(Scaling(Element.ScalingType));
@@ -96,6 +105,14 @@ namespace App.Droid.Renderers
         private static RendererCommon.ScalingType Scaling(ScalingTypes scalingType) =>
             scalingType == ScalingTypes.Fill ? RendererCommon.ScalingType.ScaleAspectFill : RendererCommon.ScalingType.ScaleAspectFit;
 
+        private void UpdateSpeakerPhone()
+        {
+            if (Context.GetSystemService(Context.AudioService) is AudioManager audio)
+            {
+                audio.SpeakerphoneOn = Element.SpeakerPhoneEnabled;
+            }
+        }
+
         /// <summary>Joins the room once the call runs, and leaves it when the call ends.</summary>
         private void UpdateCall()
         {
@@ -106,6 +123,7 @@ namespace App.Droid.Renderers
                     0, "OPUS", false, false, false, false, false, false, false), this);
                 rtcClient = new IORTCClient(this, CallMode.Normal, Resolver.Resolve<IDevicePlatform>().GetVersion());
                 rtcClient.connectToRoom(new RoomConnectionParameters(null, Element.RoomId, false, Element.UserName), IORTCClient.ConnectionState.NEW);
+                UpdateSpeakerPhone();
             }
             else if (!Element.IsCallRunning)
             {
