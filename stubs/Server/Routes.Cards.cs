@@ -1,7 +1,6 @@
 // Stands in for the TelleTix back end's routes of the card jobs: paying at a point-of-sale
-// terminal, returning a loan's payout (credit), attaching a bank card with the bank's 3-D Secure
-// page, and fast payments (SBP): a QR code a bank pays into a pseudo purse, the user's settings
-// and this service as their default bank.
+// terminal, returning a loan's payout (credit), and fast payments (SBP): a QR code a bank pays
+// into a pseudo purse, the user's settings and this service as their default bank.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -79,49 +78,6 @@ namespace TelleTix.ServerStandIn
 				return c.Store.History(c.User).Where(x => x.CorrWmid == t.CorrWmid && (x.IsCredit || (int)x.State == 3 || (int)x.State == 10)).ToList();
 			});
 
-			// A card attached to a pseudo purse: the bank's 3-D Secure page is passed before the attach completes
-			Post("/cardAttach/initiate", c =>
-			{
-				var m = c.Body<TalvoTorWebModelsCardAttachCardAttachInitiateModel>();
-				if (!c.User.PseudoPurses.Any(p => p.PurseName == m.Purse && p.SystemId == m.PseudoPurseSystemId))
-					throw new Refusal(400, "The purse is not yours");
-				var digits = new string((m.Number ?? "").Where(char.IsDigit).ToArray());
-				int.TryParse(m.ExpiryMonth, out var month);
-				int.TryParse(m.ExpiryYear, out var year);
-				if (digits.Length < 12 || digits.Length > 19 || !Luhn(digits) || (m.Cvv ?? "").Length != 3 || month < 1 || month > 12
-					|| new DateTime(2000 + year, month, 1).AddMonths(1) <= DateTime.UtcNow)
-					throw new Refusal(400, "The card's details are not right");
-				var id = Guid.NewGuid();
-				c.Store.CardAttaches[id] = new Store.CardAttach { Wmid = c.User.Wmid, Card = m };
-				var page = $"{Site(c)}/cardAttach/3ds/{id:N}";
-				return new TalvoTorWebModelsCardAttachCardAttachInitiateResultModel { Is3dsConfirmationRequired = true, ContextId = id, RedirectUrl = page, CallbackUrl = page + "/done" };
-			});
-			// The bank's page: it checks the card holder and sends the browser back to the app
-			Get("/cardAttach/3ds/{id}", c =>
-			{
-				var a = c.Store.CardAttaches.GetValueOrDefault(c.Guid("id")) ?? throw new Refusal(404, "No such card check");
-				a.Passed = true;
-				return Results.Redirect($"{Site(c)}/cardAttach/3ds/{c.Guid("id"):N}/done");
-			}, true);
-			Put("/cardAttach/complete/{operationId}", c =>
-			{
-				var a = c.Store.CardAttaches.GetValueOrDefault(c.Guid("operationId"));
-				if (a == null || a.Wmid != c.User.Wmid)
-					throw new Refusal(404, "No such operation");
-				if (!a.Passed)
-					throw new Refusal(400, "The bank has not confirmed the card");
-				c.Store.CardAttaches.Remove(c.Guid("operationId"));
-				var digits = new string(a.Card.Number.Where(char.IsDigit).ToArray());
-				var purse = c.User.PseudoPurses.First(p => p.PurseName == a.Card.Purse);
-				var card = new TalvoTorWebModelsCardsCard
-				{
-					Id = c.User.Cards.Select(x => x.Id).DefaultIfEmpty(0).Max() + 1, Number = "**** " + digits.Substring(digits.Length - 4), Description = a.Card.Holder,
-					Currency = "RUB", WmCurrency = purse.Currency, Type = 1, DateCreated = DateTime.UtcNow.ToString("yyyy-MM-dd"),
-				};
-				c.User.Cards.Add(card);
-				return new TalvoTorWebModelsCreateResult(card.Id);
-			});
-
 			// Fast payments: a QR code for an amount within the purse's limits, paid by the payer's bank at its address
 			Get("/sbp/qrTopupLimits", c => c.Store.CardJobs.SbpLimits);
 			Post("/sbp/createQrCode/{purse}", c =>
@@ -193,9 +149,6 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>This service's own address, as the app called it.</summary>
 		static string Site(Call c) => $"{c.Request.Scheme}://{c.Request.Host}";
-
-		/// <summary>A card number's check digit (Luhn): every second digit from the right doubled, less 9 when over 9.</summary>
-		static bool Luhn(string digits) => digits.Reverse().Select((d, i) => i % 2 == 0 ? d - '0' : (d - '0') * 2 > 9 ? (d - '0') * 2 - 9 : (d - '0') * 2).Sum() % 10 == 0;
 
 		static TalvoTorWebModelsSbpSbpSettingsModel Sbp(Call c)
 		{

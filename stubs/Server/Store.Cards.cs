@@ -1,5 +1,5 @@
 // Stands in for the TelleTix back end's data of the card jobs: the point-of-sale terminals and
-// the orders paid at them, loans returned as credit, cards being attached, fast payments (SBP),
+// the orders paid at them, loans returned as credit, fast payments (SBP),
 // and pay-for-services bills and templates.
 using System;
 using System.Collections.Generic;
@@ -30,14 +30,6 @@ namespace TelleTix.ServerStandIn
 			public string PosId { get; set; }
 			public long OrderId { get; set; }
 			public long InvoiceId { get; set; }
-		}
-
-		/// <summary>A card being attached to a purse: its details, and whether the bank's 3-D Secure step has passed.</summary>
-		public class CardAttach
-		{
-			public string Wmid { get; set; }
-			public TalvoTorWebModelsCardAttachCardAttachInitiateModel Card { get; set; }
-			public bool Passed { get; set; }
 		}
 
 		/// <summary>A fast-payment QR code to top up a pseudo purse, until a bank pays it.</summary>
@@ -74,9 +66,6 @@ namespace TelleTix.ServerStandIn
 		public Dictionary<long, decimal> CreditReturned { get; } = new Dictionary<long, decimal>();
 		[JsonIgnore]
 		public Dictionary<long, long> CreditReturns { get; } = new Dictionary<long, long>();
-
-		[JsonIgnore]
-		public Dictionary<Guid, CardAttach> CardAttaches { get; } = new Dictionary<Guid, CardAttach>();
 
 		/// <summary>Each user's fast-payment settings, the codes sent to make this service the default bank, and the QR codes not paid yet.</summary>
 		[JsonIgnore]

@@ -12,7 +12,7 @@ using Xunit;
 namespace TelleTix.Tests
 {
     /// <summary>
-    /// The card jobs (a point-of-sale order, returning a loan's payout, a card attached, fast payments) and the
+    /// The card jobs (a point-of-sale order, returning a loan's payout, fast payments) and the
     /// pay-for-services bills, templates, history and scanned bank details, driven through the
     /// running app as alpha; their effects read back on the server stand-in.
     /// </summary>
@@ -86,25 +86,6 @@ namespace TelleTix.Tests
             var url = _app.OnUi(() => ((TelleTix.ViewModels.TopupFromSbp.QrCode)RunningApp.Visible().BindingContext).Url);
             new HttpClient().GetStringAsync(url).Wait();
             Assert.Contains(new TalvoTor.Api.Requests.Purses.GetPseudoPursesRequest().Execute(new PursesApi(Alpha())).Result, p => p.PurseName == "P100000000014" && p.Amount >= 1500);
-        }
-
-        [Fact]
-        public void A_bank_card_attached_to_the_wmp_purse_through_the_bank_s_check_shows_among_the_cards()
-        {
-            _app.Tap("P100000000014");
-            _app.Tap(SR.Purse_Details_BtnTopup);
-            _app.Tap("Attach a bank card");
-            Shows("CardAttach.Index", "P100000000014");
-            _app.Type(1, "4111111111111111");
-            _app.Type(2, "Anna Alpha");
-            _app.Type(3, "123");
-            _app.Tap("12");
-            _app.Tap("2030");
-            _app.Submit();
-            Shows("CardAttach.Confirm");
-            _app.Tap("web ");
-
-            Shows("Purses.Index", "**** 1111 | Anna Alpha");
         }
 
         [Fact]

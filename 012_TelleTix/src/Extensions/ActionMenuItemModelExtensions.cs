@@ -335,10 +335,6 @@ namespace TelleTix.Extensions
                     {
                         return Init<ViewModels.Donate.Create>(m, ImageHelper.Actions.Donate);
                     }
-                case "CardAttach":
-                    {
-                        return Init<ViewModels.CardAttach.Index>(m, ImageHelper.Actions.Cards);
-                    }
                 default:
                     {
                         if (!string.IsNullOrEmpty(m.Url))
