@@ -1397,7 +1397,7 @@ namespace Resx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Credit rating.
+        ///   Looks up a localized string similar to Accept credit line.
         /// </summary>
         public static string WmDebt_CreditLine_AcceptTrustLimit {
             get {

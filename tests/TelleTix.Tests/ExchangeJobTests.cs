@@ -63,6 +63,7 @@ namespace TelleTix.Tests
             Services(SR.MainMenu_Exchanger);
             _app.Tap("WMR ⇆ WMZ");
             Assert.True(Shows("TelsaNex.QueriesSingle", "1 800 WMR"), _app.Text);
+            Assert.True(Shows("TelsaNex.QueriesSingle", $"{SR.TelsaNex_Offers_Buy} WMR{Environment.NewLine}{SR.TelsaNex_Offers_Buy} WMZ"), _app.Text);
             _app.Tap("1 800 WMR");
             _app.Tap(SR.Exchanger_Queries_ExchangeBuyThisWithRate.Split('{')[0]);
             Assert.True(Shows("TelsaNex.Create.AcceptOffer", "1 800.00"), _app.Text);

@@ -200,7 +200,7 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void A_user_who_confirms_by_sms_completes_a_transfer_with_the_code_sent()
+        public void A_user_who_confirms_by_sms_completes_a_transfer_with_the_code_a_push_brings()
         {
             var store = app.Server.Store;
             lock (store)
@@ -219,8 +219,10 @@ namespace TelleTix.Tests
                 string code;
                 lock (store)
                     code = store.ConfirmationCodes.Values.Last().Code;
-                app.Type(1, code);
-                app.Submit();
+                // The code comes in a system notification push (type 70), which the open SMS part reads and offers to confirm with.
+                new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(new Dictionary<string, string>
+                    { ["user"] = Alpha, ["jsonData"] = $"{{\"type\":70,\"data\":{{\"id\":3,\"text\":\"Your code is {code}\",\"code\":\"{code}\"}}}}" }));
+                app.Tap(SR.Yes);
 
                 Shows("Transactions.Details.Index", "Stamps by SMS");
             }

@@ -52,6 +52,8 @@ namespace TelleTix.App_Start
 			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.NotSupportedIncomingCallSound>().AsSingleton();
 			// The confirmation's SMS code: this host has no telephony to read it from, so the user types it.
 			container.Register<global::App.Core.Sms.ISmsListener, TelleTix.Core.Sms.NotSupportedSmsListener>().AsSingleton();
+			// Check-in's background location task: this host never gets a location fix, so none runs.
+			container.Register<TelleTix.Core.Location.ILocationBackgroundTask, TelleTix.Core.Location.NotSupportedLocationBackgroundTask>().AsSingleton();
 			// Diagnostics › Memory reads the Java heap beside the .NET figures.
 			container.Register<TelleTix.Core.Profiling.IMemoryService, TelleTix.Core.Profiling.AndroidMemoryService>().AsSingleton();
 		}

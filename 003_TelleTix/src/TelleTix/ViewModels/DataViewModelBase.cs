@@ -44,7 +44,13 @@ namespace TelleTix.ViewModels
 		/// <summary>
 		/// Whether bottom menu items are visible
 		/// </summary>
-		public bool BottomMenuItemsVisible { get; set; }
+		public bool BottomMenuItemsVisible
+		{
+			get => _bottomMenuItemsVisible;
+			set => SetProperty(ref _bottomMenuItemsVisible, value);
+		}
+
+		private bool _bottomMenuItemsVisible;
 
 		public ObservableCollectionFast<BottomMenuItem> BottomMenuItems { get; } = new ObservableCollectionFast<BottomMenuItem>();
 

@@ -75,6 +75,7 @@ namespace TelleTix.Core.IncomingEvents
                     break;
                 #endregion
                 #region Service Notification
+                case EventTypes.SystemNotification:
                 case EventTypes.ServiceNotification:
                     // The explicit long cast requires "id" to be present; the extension getters
                     // below are used where a key may be absent.

@@ -126,7 +126,7 @@ namespace TelleTix.ViewModels.Settings
                 },
                 new ActionListItem<Parts.CheckIn>(Resx.SR.Settings_CheckIn_Title)
                 {
-                    ImagePath = ImageHelper.Actions.Location,
+                    ImagePath = ImageHelper.Actions.CheckIn,
                     Group = Resx.SR.Settings_Index_System
                 },
                 new ActionListItem<Parts.Credit>(Resx.SR.Settings_Index_Credit)
