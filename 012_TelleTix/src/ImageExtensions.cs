@@ -19,10 +19,11 @@ namespace TelleTix
 	public static partial class ImageExtensions
 	{
 		/// <summary>
-		/// The avatar service; TelleTixImageCacheHook recognises its links by this prefix and the
-		/// WMID they end with.
+		/// The avatar service, at the API base address when that setting is set; TelleTixImageCacheHook
+		/// recognises the service's links by this prefix and the WMID they end with.
 		/// </summary>
-		private const string AvatarUrl = "https://events.avatars.example/open/avatar.aspx";
+		private static string AvatarUrl => Core.Ioc.Resolver.Resolve<global::App.Core.Settings.ICommonClientSettings>().ApiUrl is { Length: > 0 } api
+			? api.TrimEnd('/') + "/open/avatar.aspx" : "https://events.avatars.example/open/avatar.aspx";
 
 		public const string DefaultAvatarSize = "Normal";
 

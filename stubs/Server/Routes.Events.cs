@@ -1,10 +1,12 @@
 // Stands in for the back end's routes of the events' notifications (a group's invitation answered),
-// reactions and viewers (ICaldeTorApi), and the answer to a confirmation-code push
-// (INotificationsApi NotificationsPushAnswer).
+// reactions and viewers (ICaldeTorApi), the user's avatar, and the answer to a confirmation-code
+// push (INotificationsApi NotificationsPushAnswer).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using IO.Swagger.Model;
+using Microsoft.AspNetCore.Http;
 using TalvoTor.Api.Core.CaldeTor;
 
 namespace TelleTix.ServerStandIn
@@ -84,7 +86,19 @@ namespace TelleTix.ServerStandIn
 				var d = Comment(c, c.Int("id"));
 				return Viewers(c, d.EventId, d.DateCreated ?? DateTime.MinValue);
 			});
+
+			// The user's avatar, kept in a folder beside the server so that it outlives a restart, and answered at the avatar address
+			Post("/caldetor/avatar", c =>
+			{
+				Directory.CreateDirectory(AvatarFolder);
+				System.IO.File.WriteAllBytes(Path.Combine(AvatarFolder, c.User.Wmid), c.Body<TalvoTorWebModelsCaldeTorSetAvatarModel>().Data);
+				return null;
+			});
+			Get("/open/avatar.aspx", c => c.Store.FindUser(c["w"]) is Store.User u && System.IO.File.Exists(Path.Combine(AvatarFolder, u.Wmid))
+				? Results.File(Path.Combine(AvatarFolder, u.Wmid)) : throw new Refusal(404, "No avatar"), true);
 		}
+
+		static readonly string AvatarFolder = Path.Combine(AppContext.BaseDirectory, "avatars");
 
 		static List<TalvoTorWebModelsCaldeTorNotificationViewModel> EventNotifications(Call c) =>
 			c.Store.EventNotifications.TryGetValue(c.User.Wmid, out var all) ? all : new List<TalvoTorWebModelsCaldeTorNotificationViewModel>();

@@ -31,6 +31,15 @@ namespace TelleTix.Tests
             app.Tap(SR.MainMenu_Profile);
             Assert.True(Opens("TelleTix.ViewModels.SelfInfo.SelfInfo"));
             Assert.True(Shows("alpha | 100000000001"));
+
+            // A picture another app shares becomes the avatar, which the profile's image loads from the server.
+            var avatar = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "avatar.png");
+            System.IO.File.WriteAllBytes(avatar, System.Guid.NewGuid().ToByteArray());
+            app.OnUi(() => { app.Host.Open(new Android.Content.Intent(Android.Content.Intent.ActionSend).PutExtra(Android.Content.Intent.ExtraStream, Android.Net.Uri.Parse("file://" + avatar))); return 0; });
+            app.Tap(SR.Share_Options_SetAsAvatar);
+            Assert.True(Shows(SR.SelfInfo_ChangeAvatar_AvatarChanged), app.Text);
+            var image = (Xamarin.Forms.UriImageSource)app.OnUi(() => ((TelleTix.Controls.Models.DetailsFields.ImageField)((TelleTix.ViewModels.SelfInfo.SelfInfo)RunningApp.Visible().BindingContext).Fields[0]).ImagePath);
+            Assert.Equal(System.IO.File.ReadAllBytes(avatar), new System.Net.Http.HttpClient().GetByteArrayAsync(image.Uri).Result);
         }
 
         [Fact]

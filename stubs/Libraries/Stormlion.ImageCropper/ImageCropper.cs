@@ -1,7 +1,7 @@
 // Stand-in for Stormlion.ImageCropper (a fork: Success hands on the cropped picture as a stream;
 // the interface IImageCropperWrapper stands in-tree in 002/src/Stormlion and is compiled here):
 // the cropper's settings and callbacks. The cropping screen is the platform's, registered with
-// DependencyService as IImageCropperWrapper.
+// DependencyService as IImageCropperWrapper; a host without one hands back the whole picture.
 using System;
 using System.IO;
 using Xamarin.Forms;
@@ -46,16 +46,16 @@ namespace Stormlion.ImageCropper
         /// <summary>Told why no picture came (the name is the library's).</summary>
         public Action<ResultErrorType> Faiure { get; set; }
 
-        /// <summary>Opens the cropping screen on the picture file; without one, reports an error.</summary>
+        /// <summary>Opens the cropping screen on the picture file; a host without one hands back the whole picture.</summary>
         public void Show(Page page, string imageFile = null)
         {
             var wrapper = DependencyService.Get<IImageCropperWrapper>();
-            if (wrapper == null || imageFile == null)
-            {
+            if (imageFile == null)
                 Faiure?.Invoke(ResultErrorType.Error);
-                return;
-            }
-            wrapper.ShowFromFile(this, imageFile);
+            else if (wrapper == null)
+                Success?.Invoke(new MemoryStream(File.ReadAllBytes(imageFile)));
+            else
+                wrapper.ShowFromFile(this, imageFile);
         }
     }
 }
