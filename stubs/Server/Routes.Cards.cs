@@ -76,7 +76,7 @@ namespace TelleTix.ServerStandIn
 			Get("/credit/history/{id}", c =>
 			{
 				var t = c.Store.History(c.User).FirstOrDefault(x => x.Id == c.Long("id")) ?? throw new Refusal(404, "No such transaction");
-				return c.Store.History(c.User).Where(x => x.CorrWmid == t.CorrWmid && (x.IsCredit || (int)x.State == 3 || (int)x.State == 10)).ToList();
+				return c.Store.History(c.User).Where(x => x.CorrWmid == t.CorrWmid && (x.IsCredit || c.Store.CreditReturns.ContainsKey(x.IsIncome ? x.Id - 1 : x.Id))).ToList();
 			});
 
 			// A card attached to a pseudo purse: the bank's 3-D Secure page is passed before the attach completes

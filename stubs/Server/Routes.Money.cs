@@ -41,8 +41,9 @@ namespace TelleTix.ServerStandIn
 					throw new Refusal(400, "The voucher has been used");
 				c.Store.Payoffs.Remove(c.Guid("operationId"));
 				c.Store.Ended(c.Guid("operationId"));
+				// The voucher's money comes through the services' purse of its currency.
+				FromService(c, c.Store.FindUser("100000000009"), c.User.Purses.First(x => x.PurseName == p.Purse), p.Amount, "Paymer voucher " + p.Voucher.Number);
 				p.Voucher.Amount -= p.Amount;
-				c.User.Purses.First(x => x.PurseName == p.Purse).Amount += p.Amount;
 				return null;
 			});
 			// A card debit without the bank's 3-D Secure step: the card's money goes into the purse at once
@@ -53,8 +54,8 @@ namespace TelleTix.ServerStandIn
 				var purse = c.User.Purses.FirstOrDefault(p => p.PurseName == m.Purse) ?? throw new Refusal(400, "The purse is not yours");
 				if (!card.CanDebit || m.Amount < card.MinDebitAmount || m.Amount > card.MaxDebitAmount || m.Amount > card.Amount)
 					throw new Refusal(400, "The card cannot pay this amount");
+				FromCard(c, purse, m.Amount);
 				card.Amount -= m.Amount;
-				purse.Amount += m.Amount;
 				return new TalvoTorWebModelsCardDebitCardDebitInitiateResultModel { ResultMessage = $"{m.Amount:F2} {purse.Currency} came from the card" };
 			});
 			// A card given by its number pays into the purse through the card service's purse of that currency
@@ -170,14 +171,18 @@ namespace TelleTix.ServerStandIn
 		}
 
 		/// <summary>Money from a bank card into the purse through the card service's purse of its currency; the incoming transaction is the next id.</summary>
-		static Store.Transfer FromCard(Call c, TalvoTorWebModelsPursesPurse purse, decimal amount)
+		static Store.Transfer FromCard(Call c, TalvoTorWebModelsPursesPurse purse, decimal amount) =>
+			FromService(c, c.Store.Users.First(u => u.Login == "cards"), purse, amount, "From a bank card");
+
+		/// <summary>Money from outside (a bank card, a voucher) into the purse through a service's purse of its currency, a transaction of the purse's history.</summary>
+		static Store.Transfer FromService(Call c, Store.User user, TalvoTorWebModelsPursesPurse purse, decimal amount, string notes)
 		{
-			var service = c.Store.Users.First(u => u.Login == "cards").Purses.FirstOrDefault(p => p.Currency == purse.Currency)
-				?? throw new Refusal(400, "The card service takes no " + purse.Currency);
+			var service = user.Purses.FirstOrDefault(p => p.Currency == purse.Currency)
+				?? throw new Refusal(400, $"{user.Nick} takes no {purse.Currency}");
 			purse.Amount += amount;
 			var t = new Store.Transfer
 			{
-				Id = c.Store.NextId(), From = service.PurseName, To = purse.PurseName, Amount = amount, Notes = "From a bank card", Date = System.DateTime.UtcNow,
+				Id = c.Store.NextId(), From = service.PurseName, To = purse.PurseName, Amount = amount, Notes = notes, Date = System.DateTime.UtcNow,
 				FromBalance = service.Amount, ToBalance = purse.Amount,
 			};
 			c.Store.NextId();

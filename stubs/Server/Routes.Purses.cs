@@ -1,7 +1,8 @@
 // Stands in for the TelleTix back end's web API: the routes of the purse and transfer jobs
 // (pseudo purses opened with a code and topped up with a numbered code, a protected transfer
 // completed with its code, a purse's crypto top-up address, payment and donation links, an
-// incoming invoice refused, how each user confirms: codes sent by SMS or push, written to the log).
+// incoming invoice refused, how each user confirms: codes sent by SMS or push or shown as a captcha,
+// written to the log).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,7 +72,7 @@ namespace TelleTix.ServerStandIn
 			Get("/transactions/{systemId}/{purse}/{from}_{to}", c =>
 			{
 				var list = c.Store.PurseHistory(c.User, c.Int("systemId"), c["purse"]).Where(t => t.CreateDate >= c.Date("from") && t.CreateDate <= c.Date("to")).ToList();
-				return new TalvoTorWebModelsTransactionsTransactionsListPage { Data = list, Total = list.Count, From = c.Date("from"), To = c.Date("to") };
+				return new TalvoTorWebModelsTransactionsTransactionsListPage { Data = list, Total = list.Count, From = list.Select(t => t.CreateDate).DefaultIfEmpty(c.Date("from")).Min(), To = c.Date("to") };
 			});
 			// The pseudo purses' invoices: those of the system's purses (their issuer's purse)
 			Post("/incomingInvoices/ppList/{systemId}/{from}/{to}", c => PseudoInvoices(c, true, p => p.SystemId == c.Int("systemId"),
@@ -128,7 +129,7 @@ namespace TelleTix.ServerStandIn
 			Confirmation();
 		}
 
-		/// <summary>A purse's menu: the menu of its kind (a pseudo purse's when a system is named), each item for this purse.</summary>
+		/// <summary>A purse's menu: the menu of its kind (a pseudo purse's when a system is named), each item that takes a purse for this purse.</summary>
 		static TalvoTorWebModelsPurseActionsMenuActionsModel PurseMenu(Call c, string key)
 		{
 			var system = c.Int("systemId");
@@ -148,10 +149,17 @@ namespace TelleTix.ServerStandIn
 				Items = menu.Items.Where(Fits).Select(i => new TalvoTorWebModelsPurseActionsActionMenuItemModel
 				{
 					Kind = i.Kind, Group = i.Group, Tag = i.Tag, Title = i.Title, Description = i.Description, IconUrl = i.IconUrl, IconUrlFullSize = i.IconUrlFullSize,
-					Url = i.Url, Items = i.Items, ParameterValue = purse,
+					Url = i.Url, Items = i.Items, ParameterValue = TakesPurse.Contains(i.Tag) ? purse : null,
 				}).ToList(),
 			};
 		}
+
+		/// <summary>The tags of the screens that take a purse as their menu item's value (ActionMenuItemModelExtensions.GetItemForAppPage); the others take none of it (a phone, a currency).</summary>
+		static readonly HashSet<string> TakesPurse = new HashSet<string>
+		{
+			"IssueInvoice", "WmToPurse", "TopupFromOtherPurse", "WithdrawToCard", "ReplenishFromCard", "CardDebit", "TopupPurseFromBankCard", "TopupBankCardFromPurse",
+			"TopupPurseFromSbp", "ExchangeTopup", "ExchangeSend", "CryptoWithdrawal", "CryptoTopup", "PaymerPayoff", "EpiToWmpTopup", "CreatePaymentLink",
+		};
 
 		static TalvoTorWebModelsPursesPseudoPurseType PseudoPurseType(Call c, int system, string type) =>
 			c.Store.PseudoPurseSystems.Where(s => s.Id == system).SelectMany(s => s.Types).FirstOrDefault(t => t.CreateType == type) ?? throw new Refusal(400, "No such purse type");
@@ -262,21 +270,67 @@ namespace TelleTix.ServerStandIn
 		}
 
 		/// <summary>
-		/// A confirmation by SMS or push gets a code, sent to the user's phone or device (written
-		/// to the log, a push as the data the device takes: no SMS or push goes out); the push is
-		/// waited for a minute.
+		/// A confirmation by SMS, push or captcha gets a code, sent to the user's phone or device or
+		/// shown in the captcha's picture (written to the log, a push as the data the device takes:
+		/// no SMS or push goes out); the push is waited for a minute.
 		/// </summary>
 		static void SendCode(TalvoTorWebModelsConfirmationConfirmationInitiateRequest m, TalvoTorWebModelsConfirmationConfirmationInitiateResult r, Store store, Store.User user)
 		{
-			if ((int)m.Type != 8 && (int)m.Type != 64)
+			if ((int)m.Type != 8 && (int)m.Type != 64 && (int)m.Type != 256)
 				return;
 			var code = Random.Shared.Next(10000, 100000).ToString();
 			var sms = (int)m.Type == 8 ? Guid.NewGuid().ToString("N") : null;
 			store.ConfirmationCodes[r.ConfirmationId] = (code, sms, DateTime.UtcNow);
 			r.SmsId = sms;
+			if ((int)m.Type == 256)
+			{
+				// A captcha: the picture of the code (its reader, the user, reads it from the log).
+				r.Base64Image = "data:image/png;base64," + Convert.ToBase64String(CaptchaPng(code));
+				Console.WriteLine($"Captcha for {user.Wmid}: the confirmation code is {code}");
+				return;
+			}
 			r.RetryMs = sms == null ? 60000 : 0;
 			Console.WriteLine(sms != null ? $"SMS to {user.Login ?? user.Wmid}: the confirmation code is {code}"
 				: $"Push to {user.Wmid}: {{\"user\":\"{user.Wmid}\",\"title\":\"Confirmation\",\"text\":\"Code {code}\",\"jsonData\":{{\"type\":613,\"data\":{{\"confirmationId\":\"{r.ConfirmationId}\",\"code\":\"{code}\"}}}}}}");
+		}
+
+		/// <summary>The digits 0-9 as 3 by 5 cells, row by row from the top, a row's cells from the left (the highest bit first).</summary>
+		static readonly int[] Digits = { 0x7b6f, 0x2c97, 0x73e7, 0x73cf, 0x5bc9, 0x79cf, 0x79ef, 0x7292, 0x7bef, 0x7bcf };
+
+		/// <summary>A captcha's picture: the code's digits drawn dark on light, 8 pixels a cell, as a greyscale PNG.</summary>
+		static byte[] CaptchaPng(string code)
+		{
+			const int cell = 8;
+			int width = (code.Length * 4 + 1) * cell, height = 7 * cell;
+			var raw = new byte[(width + 1) * height];
+			for (var y = 0; y < height; y++)
+				for (var x = 0; x < width; x++)
+				{
+					int cx = x / cell - 1, cy = y / cell - 1, digit = cx / 4;
+					var dark = cx >= 0 && cx % 4 < 3 && digit < code.Length && cy >= 0 && cy < 5 && (Digits[code[digit] - '0'] >> (14 - cy * 3 - cx % 4) & 1) == 1;
+					raw[y * (width + 1) + 1 + x] = dark ? (byte)40 : (byte)230;
+				}
+			var z = new System.IO.MemoryStream();
+			using (var deflate = new System.IO.Compression.ZLibStream(z, System.IO.Compression.CompressionLevel.Optimal, true))
+				deflate.Write(raw);
+			var png = new System.IO.MemoryStream();
+			png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
+			void Chunk(string type, byte[] data)
+			{
+				var body = System.Text.Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
+				var crc = 0xFFFFFFFFu;
+				foreach (var b in body)
+					for (var k = 0; k < 8; k++)
+						crc = ((crc ^ (uint)(b >> k)) & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
+				png.Write(BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(data.Length)));
+				png.Write(body);
+				png.Write(BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(~crc)));
+			}
+			Chunk("IHDR", BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(width))
+				.Concat(BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(height))).Concat(new byte[] { 8, 0, 0, 0, 0 }).ToArray());
+			Chunk("IDAT", z.ToArray());
+			Chunk("IEND", new byte[0]);
+			return png.ToArray();
 		}
 
 		/// <summary>The answer to a confirmation that sent a code must be that code.</summary>

@@ -49,6 +49,8 @@ namespace TelleTix.ServerStandIn
 				return Results.Json(new Dictionary<string, string> { ["access_token"] = t.Token, ["refresh_token"] = t.RefreshToken });
 			}, true);
 			Get("/oauth/api/v1/tokens/{token}", c => Results.Json(new Dictionary<string, string> { ["wmid"] = c.Store.SessionOfToken(c["token"])?.Wmid }), true);
+			// Signing out revokes the token (the access or the refresh token): its session ends.
+			Delete("/oauth/api/v1/tokens/{token}", c => { c.Store.Sessions.RemoveAll(x => x.Token == c["token"] || x.RefreshToken == c["token"]); return null; }, true);
 
 			// A sign-in by password confirmed with its second factor (LoginConfirmation) gets its tokens.
 			Post("/login/confirm/{operationId}", c =>

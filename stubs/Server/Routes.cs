@@ -32,7 +32,7 @@ namespace TelleTix.ServerStandIn
 		static void Get(string t, Handler h, bool open = false) => All.Add(("GET", t, h, open));
 		static void Post(string t, Handler h, bool open = false) => All.Add(("POST", t, h, open));
 		static void Put(string t, Handler h, bool open = false) => All.Add(("PUT", t, h, open));
-		static void Delete(string t, Handler h) => All.Add(("DELETE", t, h, false));
+		static void Delete(string t, Handler h, bool open = false) => All.Add(("DELETE", t, h, open));
 
 		static List<T> Page<T>(IEnumerable<T> items, int count) => items.Take(count > 0 ? count : int.MaxValue).ToList();
 
@@ -92,12 +92,14 @@ namespace TelleTix.ServerStandIn
 				};
 			}, true);
 			Post("/login/refreshToken", c => c.Store.Refresh(c.Body<TalvoTorWebModelsLoginRefreshTokenModel>().RefreshToken), true);
-			Delete("/login", c => { c.Store.Sessions.Remove(c.Session); return null; });
+			// A token revoked already (signing out of a web sign-in revokes it first) signs out as well.
+			Delete("/login", c => { c.Store.Sessions.Remove(c.Session); return null; }, true);
 
 			// Registration: a phone gets a code (written to the log in place of an SMS), then a password and a new WMID
 			Post("/registration/initiate", c =>
 			{
-				var phone = c.Body<TalvoTorWebModelsRegistrationRegistrationInitiateModel>().Phone;
+				// The app sends the number's digits; the account's login is the number in its international form.
+				var phone = "+" + new string((c.Body<TalvoTorWebModelsRegistrationRegistrationInitiateModel>().Phone ?? "").Where(char.IsDigit).ToArray());
 				var r = new TalvoTorWebModelsRegistrationInitiateResult { OperationId = Guid.NewGuid(), AnswerLength = 5 };
 				var code = Random.Shared.Next(10000, 100000).ToString();
 				c.Store.Registrations[r.OperationId] = (phone, code, false);
@@ -167,7 +169,11 @@ namespace TelleTix.ServerStandIn
 			Get("/purseTypes", c => c.Store.PurseTypes);
 			Get("/purseTypes/defaultTypes", c => new List<TalvoTorWebModelsPurseTypesDefaultPurseType>());
 			Post("/purseTypes/default", c => c.Store.PurseTypes.FirstOrDefault());
-			Get("/comissions", c => c.Store.Comissions);
+			// The fee rules are those transfers are charged by here: none, for every purse type.
+			Get("/comissions", c => c.Store.PurseTypes.Select(t => new TalvoTorWebModelsComissionsComission
+			{
+				Type = (TalvoTorWebModelsComissionsComission.TypeEnum)(int)t.Id, Prefix = t.Prefix, Percent = 0, Min = 0, Max = 0,
+			}).ToList());
 
 			// Counters and notifications
 			Get("/notifications/counters", c => c.Store.Counters(c.User));
@@ -402,7 +408,11 @@ namespace TelleTix.ServerStandIn
 				.GroupBy(x => x.Wmid).Where(g => g.Key != null && c.Int("page") <= 1)
 				.Select(g => new TalvoTorWebModelsWmFilesContactModel { Wmid = g.Key, Nick = c.Store.FindUser(g.Key)?.Nick, Incoming = g.Sum(x => x.In), Outgoing = g.Count(x => x.In == 0), Unread = g.Sum(x => x.Unread) })
 				.Where(x => string.IsNullOrEmpty(c["searchQuery"]) || (x.Wmid + x.Nick).Contains(c["searchQuery"], StringComparison.OrdinalIgnoreCase)).ToList());
-			Post("/wmFiles/sendFile/{id}/{wmid}", c => { SendFile(c, c["id"], c["wmid"]); return new TalvoTorWebModelsMessageCreateResult(); });
+			Post("/wmFiles/sendFile/{id}/{wmid}", c =>
+			{
+				var m = c.Store.View(SendFile(c, c["id"], c["wmid"]), c.User);
+				return new TalvoTorWebModelsMessageCreateResult { Id = m.Id, SentDate = m.SentDate, Subject = m.Subject, Text = m.Text };
+			});
 
 			// Events: the user's groups, the feed (all of it or a group's), marked read
 			Get("/caldetor/groups", c => new TalvoTorWebModelsCaldeTorGroupsModel { Items = c.User.EventGroups, Total = c.User.EventGroups.Count });
@@ -522,7 +532,7 @@ namespace TelleTix.ServerStandIn
 			Post("/transactions/{wmid}/new", c => c.Store.History(c.User).Where(t => t.CorrWmid == c["wmid"] && t.UpdateStamp > Stamp(c)).ToList());
 			foreach (var filter in new[] { "", "/{filterType}/{filterValue}" })
 				Get("/transactions/{from}_{to}/{page}/{pageSize}/{sortingDir}/{sorting}" + filter, c => ListPage(c, c.Store.History(c.User), t => t.CreateDate,
-					(t, type, v) => type == 1 ? PurseId(c, t.Purse) == v : t.CorrWmid == v, (d, n) => new TalvoTorWebModelsTransactionsTransactionsListPage { Data = d, Total = n, From = c.Date("from"), To = c.Date("to") }));
+					(t, type, v) => type == 1 ? PurseId(c, t.Purse) == v : t.CorrWmid == v, (d, n, start) => new TalvoTorWebModelsTransactionsTransactionsListPage { Data = d, Total = n, From = start, To = c.Date("to") }));
 			Delete("/transactions/{id}", c => { c.Store.ReturnTransfer(c.User, c.Long("id")); return null; });
 
 			// Invoices: issue, incoming, outgoing, pay, refuse
@@ -558,13 +568,13 @@ namespace TelleTix.ServerStandIn
 			{
 				const string paged = "/list/{from}/{to}/{page}/{pageSize}/{sortingDir}/{sorting}";
 				Get("/incomingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, true), b => b.IssueDate, (b, type, v) => b.CorrWmid == v,
-					(d, n) => new TalvoTorWebModelsIncomingInvoicesIncomingInvoicesListPage { Data = d, Total = n }));
+					(d, n, start) => new TalvoTorWebModelsIncomingInvoicesIncomingInvoicesListPage { Data = d, Total = n, From = start, To = c.Date("to") }));
 				Get("/outgoingInvoices" + paged + filter, c => ListPage(c, c.Store.Bills(c.User, false), b => b.IssueDate,
 					(b, type, v) => type == 1 ? PurseId(c, b.IssuerPurse) == v : b.CorrWmid == v,
-					(d, n) => new TalvoTorWebModelsOutgoingInvoicesOutgoingInvoicesListPage { Data = d, Total = n }));
-				Get("/messages" + paged + filter, c => ListPage(c, c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
+					(d, n, start) => new TalvoTorWebModelsOutgoingInvoicesOutgoingInvoicesListPage { Data = d, Total = n, From = start, To = c.Date("to") }));
+				Get("/messages" + paged + filter, c => ListPage(c, c.Store.MessagesOf(c.User)
 					.OrderByDescending(m => m.Id).Select(m => c.Store.View(m, c.User)), m => m.SentDate, (m, type, v) => type == 1 ? m.IsIncome : m.CorrWmid == v,
-					(d, n) => new TalvoTorWebModelsMessagesMessagesListPage { Data = d, Total = n }));
+					(d, n, start) => new TalvoTorWebModelsMessagesMessagesListPage { Data = d, Total = n, From = start, To = c.Date("to") }));
 			}
 			Delete("/incomingInvoices/{id}", c =>
 			{
@@ -619,12 +629,12 @@ namespace TelleTix.ServerStandIn
 				msg.Text = c.Body<TalvoTorWebModelsMessagesEditMessageModel>().Message;
 				return new TalvoTorWebModelsMessageCreateResult { Id = msg.Id, SentDate = msg.Date, Text = msg.Text, IsEditable = true };
 			});
-			Get("/messages/{id}", c => c.Store.View(c.Store.Messages.FirstOrDefault(x => x.Id == c.Long("id") && (x.From == c.User.Wmid || x.To == c.User.Wmid))
+			Get("/messages/{id}", c => c.Store.View(c.Store.MessagesOf(c.User).FirstOrDefault(x => x.Id == c.Long("id"))
 				?? throw new Refusal(404, "No such message"), c.User));
 			Post("/messages/history/{wmid}/{id}/{count}", c => c.Store.Chat(c.User, c["wmid"]).Where(m => c.Long("id") <= 0 || m.Id < c.Long("id"))
 				.Reverse().Take(c.Int("count")).Reverse().Select(m => c.Store.View(m, c.User)).ToList());
 			Post("/messages/new/{wmid}/{id}", c => c.Store.Chat(c.User, c["wmid"]).Where(m => m.Id > c.Long("id")).Select(m => c.Store.View(m, c.User)).ToList());
-			Get("/messages/recent/{count}", c => Page(c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
+			Get("/messages/recent/{count}", c => Page(c.Store.MessagesOf(c.User)
 				.GroupBy(m => m.From == c.User.Wmid ? m.To : m.From).Select(g => g.OrderBy(m => m.Id).Last())
 				.OrderByDescending(m => m.Id).Select(m => c.Store.View(m, c.User)), c.Int("count")));
 			Get("/messages/state/{wmid}", c => new TalvoTorWebModelsMessagesChatStateModel
@@ -636,9 +646,11 @@ namespace TelleTix.ServerStandIn
 			Put("/messages", c => MarkRead(c, m => (c["ids"] ?? "").Split(',').Contains(m.Id.ToString())));
 			Delete("/messages/{wmid}/{all}", c =>
 			{
-				c.Store.Messages.RemoveAll(m => (m.From == c.User.Wmid && m.To == c["wmid"]) || (m.From == c["wmid"] && m.To == c.User.Wmid));
+				// The correspondent's chat is cleared too only when asked (all).
+				var corr = c["all"] == "true" ? c.Store.FindUser(c["wmid"]) : null;
+				c.Store.Clear(c.Store.Chat(c.User, c["wmid"]), corr == null ? new[] { c.User.Wmid } : new[] { c.User.Wmid, corr.Wmid });
 				Removed(c.User, c["wmid"], MsgRemType.Messages, DateTime.UtcNow);
-				if (c["all"] == "true" && c.Store.Users.FirstOrDefault(u => u.Wmid == c["wmid"]) is Store.User corr)
+				if (corr != null)
 					Removed(corr, c.User.Wmid, MsgRemType.Messages, DateTime.UtcNow);
 				return null;
 			});
@@ -646,10 +658,9 @@ namespace TelleTix.ServerStandIn
 			{
 				var upTo = c.Date("date");
 				var kinds = MsgRemType.Messages | (c["trans"] == "true" ? MsgRemType.Trans : 0) | (c["inv"] == "true" ? MsgRemType.Invoices : 0);
-				foreach (var wmid in c.Store.Messages.Where(m => m.From == c.User.Wmid || m.To == c.User.Wmid)
-					.Select(m => m.From == c.User.Wmid ? m.To : m.From).Distinct().ToList())
+				foreach (var wmid in c.Store.MessagesOf(c.User).Select(m => m.From == c.User.Wmid ? m.To : m.From).Distinct().ToList())
 					Removed(c.User, wmid, kinds, upTo);
-				c.Store.Messages.RemoveAll(m => (m.From == c.User.Wmid || m.To == c.User.Wmid) && m.Date <= upTo);
+				c.Store.Clear(c.Store.MessagesOf(c.User).Where(m => m.Date <= upTo), c.User.Wmid);
 				return null;
 			});
 			Get("/recent/removeInfo/{date}", c => c.User.Removed.Where(r => r.Updated > c.Date("date")).ToList());
@@ -696,19 +707,32 @@ namespace TelleTix.ServerStandIn
 			Id = f.Id, Name = f.Name, IsDir = f.IsDir, ParentId = f.ParentId, UserId = f.UserId, Shared = f.Shared, Created = f.Created, Updated = f.Updated,
 		};
 
-		static void SendFile(Call c, string id, string wmid)
+		/// <summary>
+		/// Sends a file of the user's to a contact: a copy in each side's files and a message in
+		/// their chat naming it (subject "wmfs://{id}?type=...", each side's copy's id), the file's
+		/// description as its text.
+		/// </summary>
+		static Store.Message SendFile(Call c, string id, string wmid)
 		{
 			var f = File(c, id);
 			var to = Known(c, wmid);
 			TalvoTorWebModelsWmFilesFolderContentModel Copy(string parent) => new TalvoTorWebModelsWmFilesFolderContentModel
 			{
-				Id = c.Store.NextId().ToString("x8"), Name = f.Name, Size = f.Size, ContentType = f.ContentType, SecureUrl = f.SecureUrl, ParentId = parent,
+				Id = c.Store.NextId().ToString("x8"), Name = f.Name, Description = f.Description, Size = f.Size, ContentType = f.ContentType, SecureUrl = f.SecureUrl, ParentId = parent,
 				Created = DateTime.UtcNow, Sender = new TalvoTorWebModelsWmFilesFileOwnerModel(c.User.Wmid, c.User.Nick),
 				AllowedWmids = new List<TalvoTorWebModelsWmFilesFileOwnerModel> { new TalvoTorWebModelsWmFilesFileOwnerModel(wmid, to.Nick) },
 			};
 			to.Files.Add(Copy("incoming"));
 			to.Files[^1].Unread = true;
 			c.User.Files.Add(Copy("outgoing"));
+			var msg = new Store.Message
+			{
+				Id = c.Store.NextId(), From = c.User.Wmid, To = wmid, Text = f.Description ?? "", Date = DateTime.UtcNow,
+				Subject = "wmfs://{0}?type=" + f.ContentType,
+				Files = new Dictionary<string, string> { [wmid] = to.Files[^1].Id, [c.User.Wmid] = c.User.Files[^1].Id },
+			};
+			c.Store.Messages.Add(msg);
+			return msg;
 		}
 
 		static TalvoTorWebModelsCaldeTorGroupViewModel Group(Call c, string id) =>
@@ -745,12 +769,16 @@ namespace TelleTix.ServerStandIn
 		static long Stamp(Call c) => c.Body<TalvoTorWebModelsChatChatStatesModel>()?.Items?
 			.Where(i => i.PseudoPurseSystemId == 0).Select(i => i.Stamp.ToUniversalTime().Ticks).DefaultIfEmpty(0).Max() ?? 0;
 
-		/// <summary>A list page of a date range, pages counted from 1, filtered as filterType names (match: the item, the type, the value).</summary>
-		static T ListPage<TItem, T>(Call c, IEnumerable<TItem> items, Func<TItem, DateTime> date, Func<TItem, int, string, bool> match, Func<List<TItem>, int, T> page)
+		/// <summary>
+		/// A list page of a date range, pages counted from 1, filtered as filterType names (match:
+		/// the item, the type, the value); page gets the page's items, their total and where they
+		/// start (the first one's date; the range's start when there is none).
+		/// </summary>
+		static T ListPage<TItem, T>(Call c, IEnumerable<TItem> items, Func<TItem, DateTime> date, Func<TItem, int, string, bool> match, Func<List<TItem>, int, DateTime, T> page)
 		{
 			DateTime from = c.Date("from"), to = c.Date("to");
 			var all = items.Where(x => date(x) >= from && date(x) <= to && (c.Int("filterType") == 0 || match(x, c.Int("filterType"), c["filterValue"]))).ToList();
-			return page(all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), all.Count);
+			return page(all.Skip(Math.Max(0, c.Int("page") - 1) * c.Int("pageSize")).Take(c.Int("pageSize")).ToList(), all.Count, all.Select(date).DefaultIfEmpty(from).Min());
 		}
 
 		static string PurseId(Call c, string purse) => c.User.Purses.FirstOrDefault(p => p.PurseName == purse)?.Id.ToString();

@@ -97,13 +97,12 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// A loan's payout is a credit: the borrower may return it until its returns add up to it
-		/// (its state says how much is back); a return is marked as one on both sides.
+		/// (its state says how much is back); a return is a completed transfer (CreditReturns
+		/// tells it).
 		/// </summary>
 		TalvoTorWebModelsTransactionsTransaction Credited(Transfer t, bool income, TalvoTorWebModelsTransactionsTransaction v)
 		{
-			if (CreditReturns.ContainsKey(t.Id))
-				v.State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(income ? 10 : 3);
-			else if (LoanOf(t.Id) != null)
+			if (LoanOf(t.Id) != null)
 			{
 				v.IsCredit = true;
 				v.ReturnedAmount = CreditReturned.GetValueOrDefault(t.Id);

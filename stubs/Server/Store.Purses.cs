@@ -37,7 +37,7 @@ namespace TelleTix.ServerStandIn
 		/// <summary>How each user (by WMID) confirms what he starts (ConfirmationMethods flags); Submit for those not named.</summary>
 		public Dictionary<string, int> ConfirmBy { get; set; } = new Dictionary<string, int>();
 
-		/// <summary>The code a confirmation by SMS or push was sent, and its SMS's id.</summary>
+		/// <summary>The code a confirmation by SMS, push or captcha was sent (or shown), and its SMS's id.</summary>
 		[JsonIgnore]
 		public Dictionary<Guid, (string Code, string SmsId, DateTime Sent)> ConfirmationCodes { get; } = new Dictionary<Guid, (string, string, DateTime)>();
 

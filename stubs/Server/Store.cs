@@ -92,6 +92,10 @@ namespace TelleTix.ServerStandIn
 			public string Subject { get; set; }
 			public DateTime Date { get; set; }
 			public bool Read { get; set; }
+			/// <summary>A file sent in the chat: each side's copy of it by WMID (the subject names the viewer's).</summary>
+			public Dictionary<string, string> Files { get; set; }
+			/// <summary>The sides (WMIDs) whose chat was cleared of the message.</summary>
+			public HashSet<string> ClearedFor { get; set; } = new HashSet<string>();
 		}
 
 		/// <summary>A started operation (a transfer or an invoice's payment) waiting to be completed.</summary>
@@ -120,7 +124,6 @@ namespace TelleTix.ServerStandIn
 		public Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel> Menus { get; set; } = new Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel>();
 		public TalvoTorWebModelsAvailableFeaturesAvailableFeaturesModel Features { get; set; } = new TalvoTorWebModelsAvailableFeaturesAvailableFeaturesModel();
 		public List<TalvoTorWebModelsPurseTypesPurseType> PurseTypes { get; set; } = new List<TalvoTorWebModelsPurseTypesPurseType>();
-		public List<TalvoTorWebModelsComissionsComission> Comissions { get; set; } = new List<TalvoTorWebModelsComissionsComission>();
 
 		[JsonIgnore]
 		public Dictionary<Guid, TalvoTorWebModelsConfirmationConfirmationInitiateResult> Confirmations { get; } = new Dictionary<Guid, TalvoTorWebModelsConfirmationConfirmationInitiateResult>();
@@ -282,7 +285,7 @@ namespace TelleTix.ServerStandIn
 			return Protected(t, income, Credited(t, income, new TalvoTorWebModelsTransactionsTransaction
 			{
 				Id = income ? t.Id + 1 : t.Id,
-				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(t.InvoiceId != 0 ? (income ? 200 : 100) : (income ? 11 : 4)),
+				State = (TalvoTorWebModelsTransactionsTransaction.StateEnum)(income ? 11 : 4),
 				Amount = income && t.Received != 0 ? t.Received : t.Amount,
 				Balance = income ? t.ToBalance : t.FromBalance,
 				Purse = income ? t.To : t.From,
@@ -337,7 +340,7 @@ namespace TelleTix.ServerStandIn
 				SentDate = m.Date,
 				Text = m.Text,
 				HtmlUnsafeText = m.Text,
-				Subject = m.Subject,
+				Subject = m.Files != null ? string.Format(m.Subject, m.Files[viewer.Wmid]) : m.Subject,
 				IsAuth = m.Subject == AuthRequestSubject,
 				IsIncome = income,
 				IsNew = income && !m.Read,
@@ -346,14 +349,25 @@ namespace TelleTix.ServerStandIn
 			};
 		}
 
+		/// <summary>The messages the user sent or received that the user's chats were not cleared of.</summary>
+		public IEnumerable<Message> MessagesOf(User user) => Messages.Where(m => (m.From == user.Wmid || m.To == user.Wmid) && !m.ClearedFor.Contains(user.Wmid));
+
 		/// <summary>The messages between the user and a correspondent, oldest first.</summary>
-		public IEnumerable<Message> Chat(User user, string wmid) => Messages
-			.Where(m => (m.From == user.Wmid && m.To == wmid) || (m.From == wmid && m.To == user.Wmid))
+		public IEnumerable<Message> Chat(User user, string wmid) => MessagesOf(user)
+			.Where(m => m.From == wmid || m.To == wmid)
 			.OrderBy(m => m.Id);
+
+		/// <summary>Clears the messages from the chats of the sides given; a message cleared from both is gone.</summary>
+		public void Clear(IEnumerable<Message> which, params string[] sides)
+		{
+			foreach (var m in which.ToList())
+				m.ClearedFor.UnionWith(sides);
+			Messages.RemoveAll(m => m.ClearedFor.Contains(m.From) && m.ClearedFor.Contains(m.To));
+		}
 
 		public TalvoTorWebModelsNotificationsNotificationsModel Counters(User user) => new TalvoTorWebModelsNotificationsNotificationsModel
 		{
-			MessagesV2 = Messages.Count(m => m.To == user.Wmid && !m.Read),
+			MessagesV2 = MessagesOf(user).Count(m => m.To == user.Wmid && !m.Read),
 			IncomingInvoices = Invoices.Count(b => b.Payer == user.Wmid && b.State == 0),
 			Notifications = user.Notifications.Count(n => n.IsNew),
 		};
