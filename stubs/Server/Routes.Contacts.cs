@@ -40,7 +40,7 @@ namespace TelleTix.ServerStandIn
 				var links = c.Store.Chat(c.User, c["wmid"]).Reverse().SelectMany(Links).Where(l => l.MessageDate < c.Date("todate")).ToList();
 				return new TalvoTorWebModelsMessagesChatLinksModel { Items = links.Take(20).ToList(), HasMore = links.Count > 20 };
 			});
-			Get("/chatLinks/link/{msgid}", c => c.Store.Messages.Where(m => m.Id == c.Long("msgid") && (m.From == c.User.Wmid || m.To == c.User.Wmid))
+			Get("/chatLinks/link/{msgid}", c => c.Store.MessagesOf(c.User).Where(m => m.Id == c.Long("msgid"))
 				.SelectMany(Links).FirstOrDefault() ?? throw new Refusal(404, "No link in the message"));
 
 			// An authorization request is a message to the WMID; its receiver accepts (granting it) or rejects it once
