@@ -120,7 +120,8 @@ namespace TelleTix.Tests
             Shows("PayInvoice.Confirm");
             app.Submit();
 
-            Shows("Transactions.Details.Index");
+            // The payment's state is one the app has a text for.
+            Shows("Transactions.Details.Index", "| " + SR.Transaction_stateOutCompleted);
             Assert.Equal(TalvoTorWebModelsInvoice.StateEnum.NUMBER_1, (await new GetOutgoingInvoiceRequest(id).Execute(beta)).State);
         }
 
@@ -154,6 +155,8 @@ namespace TelleTix.Tests
 
             Assert.True(app.Until(() => !RunningApp.Shows("TelleTix.ViewModels.CardDebit.Index")), app.Text);
             Assert.Equal(before + 5, await Balance("alpha", "Z100000000011"));
+            var history = await new GetTransactionsBeforeRequest(DateTime.Now.AddMinutes(1), 50).Execute(new TransactionsApi(app.Server.Config(await Token("alpha"))));
+            Assert.Contains(history, t => t.IsIncome && t.Amount == 5 && t.Purse == "Z100000000011" && t.CorrWmid == "100000000008");
         }
 
         [Fact]
@@ -180,6 +183,8 @@ namespace TelleTix.Tests
             app.Tap("Z100000000011");
             app.Tap(SR.Purse_Details_BtnSend);
             app.Tap("Send to a phone");
+            // The purse's menu item gives the form no phone.
+            Shows("WmToPhone.Index", "[1] " + SR.WmToPhone_Create_To_Placeholder + ": \n");
             app.Tap("- Z100000000011");
             app.Type(1, "+79990000004");
             app.Type(2, "2");
@@ -246,7 +251,7 @@ namespace TelleTix.Tests
             Shows("PaymerPayoff.Confirm", "70001");
             app.Submit();
 
-            Shows("Purses.Details.DetailsHistoryViewModel");
+            Shows("Purses.Details.DetailsHistoryViewModel", "+10.00 Paymer voucher 70001");
             Assert.Equal(before + 10, await Balance("alpha", "Z100000000011"));
         }
 

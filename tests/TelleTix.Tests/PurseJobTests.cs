@@ -15,7 +15,7 @@ namespace TelleTix.Tests
 {
     /// <summary>
     /// The jobs of purses' menus, pseudo purses, protected transfers, filtered lists, payment and
-    /// donation links, refused invoices and confirmation by SMS, driven on the running app (signed
+    /// donation links, refused invoices and confirmation by SMS or captcha, driven on the running app (signed
     /// in as alpha) from the purses home; beta's side and the effects go through the app's request
     /// classes, the codes sent by SMS through the server's state.
     /// </summary>
@@ -62,6 +62,8 @@ namespace TelleTix.Tests
             app.Tap("Exchange into my other purse");
             Shows("Exchange.Index", "Z100000000011");
             app.Type(1, "2");
+            // The fee previewed is the one charged, by the server's fee rules.
+            Shows("Exchange.Index", "2.00 WMZ " + SR.Transaction_Create_IncComission + " 0.00");
             app.Submit();
             Shows("Exchange.Confirm", "180.00 WMR");
             app.Submit();
@@ -144,6 +146,9 @@ namespace TelleTix.Tests
 
             Shows("Transactions.ListViewModel", "For the R list");
             Assert.DoesNotContain("For the Z list", app.Text);
+            // The period starts where the purse's history starts.
+            var start = app.Server.Store.History(app.Server.Store.FindUser("100000000001")).Where(t => t.Purse == "R100000000012").Min(t => t.CreateDate).ToLocalTime().Date;
+            Assert.True(app.Until(() => RunningApp.Visible().BindingContext is ViewModels.Transactions.ListViewModel { From: var from } && from == start), app.Text);
         }
 
         [Fact]
@@ -200,29 +205,32 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void A_user_who_confirms_by_sms_completes_a_transfer_with_the_code_sent()
+        public void A_user_who_confirms_by_sms_or_by_captcha_completes_a_transfer_with_the_code_sent_or_shown()
         {
             var store = app.Server.Store;
-            lock (store)
-                store.ConfirmBy[Alpha] = 8;
             try
             {
-                app.GoHome();
-                app.Tap("Z100000000011");
-                app.Tap(SR.Purse_Details_BtnSend);
-                app.Tap("Send to a purse");
-                app.Type(1, "Z100000000021");
-                app.Type(2, "1");
-                app.Type(3, "Stamps by SMS");
-                app.Submit();
-                Shows("WmToPurse.Confirm", SR.Confirmation_Title_SmsConfirmation);
-                string code;
-                lock (store)
-                    code = store.ConfirmationCodes.Values.Last().Code;
-                app.Type(1, code);
-                app.Submit();
+                foreach (var (by, notes, part) in new[] { (8, "Stamps by SMS", SR.Confirmation_Title_SmsConfirmation), (4, "Stamps by captcha", SR.Confirmation_Captcha_InputNumberFromPicture) })
+                {
+                    lock (store)
+                        store.ConfirmBy[Alpha] = by;
+                    app.GoHome();
+                    app.Tap("Z100000000011");
+                    app.Tap(SR.Purse_Details_BtnSend);
+                    app.Tap("Send to a purse");
+                    app.Type(1, "Z100000000021");
+                    app.Type(2, "1");
+                    app.Type(3, notes);
+                    app.Submit();
+                    Shows("WmToPurse.Confirm", part);
+                    string code;
+                    lock (store)
+                        code = store.ConfirmationCodes.Values.Last().Code;
+                    app.Type(1, code);
+                    app.Submit();
 
-                Shows("Transactions.Details.Index", "Stamps by SMS");
+                    Shows("Transactions.Details.Index", notes);
+                }
             }
             finally
             {

@@ -11,7 +11,7 @@ namespace TelleTix.Tests
 {
     /// <summary>
     /// The shell's sign-in, settings, support and link jobs as a user does them in the running
-    /// app: other ways to sign in, e-mail alerts, diagnostics, site links, service cancellation
+    /// app: registration, other ways to sign in, e-mail alerts, diagnostics, site links, service cancellation
     /// and the scanner's smart lock.
     /// </summary>
     [Collection("Resolver")]
@@ -41,6 +41,31 @@ namespace TelleTix.Tests
             app.GoHome();
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Users);
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task A_phone_registered_with_its_sms_code_signs_in_by_that_phone_as_typed()
+        {
+            OpenUsers();
+            app.Tap(SR.Login_Start_Registration);
+            app.Type(1, "+79990007788");
+            app.Submit();
+            Assert.True(Opens("TelleTix.ViewModels.Registration.SmsConfirm"), app.Text);
+            string code;
+            lock (app.Server.Store)
+                code = app.Server.Store.Registrations.Values.Last().Code;
+            app.Type(1, code);
+            app.Submit();
+            Assert.True(Opens("TelleTix.ViewModels.Registration.SetPassword"), app.Text);
+            app.Type(1, "omega-pass-7");
+            app.Type(2, "omega-pass-7");
+            app.Submit();
+            try
+            {
+                Assert.True(app.Until(() => global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName?.StartsWith("2") == true), app.Text);
+                Assert.NotNull(await ServerJobTests.SignIn(app.Server, "+79990007788", "omega-pass-7"));
+            }
+            finally { BackToAlpha(); }
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using Resx;
 using TalvoTor.Api.Requests.CaldeTor;
 using Api.Core.Requests;
 using Api.Core.Requests.WmFiles;
+using TelleTix.Extensions;
 using Xunit;
 
 namespace TelleTix.Tests
@@ -272,8 +273,20 @@ namespace TelleTix.Tests
 			app.Type(2, "our plan");
 			app.Tap("Send");
 
-			var gamma = new WmFilesApi(app.Server.Config(await SignIn("gamma", "gamma-pass-3")));
+			var gammaToken = await SignIn("gamma", "gamma-pass-3");
+			var gamma = new WmFilesApi(app.Server.Config(gammaToken));
 			Assert.True(await Eventually(async () => (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Any(x => x.Name == "plan.txt" && x.Sender.Wmid == Alpha)));
+			// The file is a message of gamma's chat with alpha, naming gamma's copy of it.
+			var copy = (await new GetFolderRequest(1, 30) { Id = "incoming" }.Execute(gamma)).Content.Last(x => x.Name == "plan.txt").Id;
+			var gammaChat = new MessagesApi(app.Server.Config(gammaToken));
+			Assert.Contains(await new GetNewChatMessagesRequest(Alpha, 0).Execute(gammaChat), m => m.IsIncome && m.GetFileIdFromSubject() == copy);
+
+			// alpha clears the chat, not for the correspondent: gamma keeps the message.
+			app.Tap(SR.Chat_ClearHistory);
+			app.Tap(SR.Yes);
+			var alphaChat = new MessagesApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1")));
+			Assert.True(await Eventually(async () => (await new GetNewChatMessagesRequest("100000000003", 0).Execute(alphaChat)).Count == 0));
+			Assert.Contains(await new GetNewChatMessagesRequest(Alpha, 0).Execute(gammaChat), m => m.GetFileIdFromSubject() == copy);
 		}
 
 		[Fact]
