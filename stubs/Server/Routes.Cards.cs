@@ -75,7 +75,7 @@ namespace TelleTix.ServerStandIn
 			Get("/credit/history/{id}", c =>
 			{
 				var t = c.Store.History(c.User).FirstOrDefault(x => x.Id == c.Long("id")) ?? throw new Refusal(404, "No such transaction");
-				return c.Store.History(c.User).Where(x => x.CorrWmid == t.CorrWmid && (x.IsCredit || (int)x.State == 3 || (int)x.State == 10)).ToList();
+				return c.Store.History(c.User).Where(x => x.CorrWmid == t.CorrWmid && (x.IsCredit || c.Store.CreditReturns.ContainsKey(x.IsIncome ? x.Id - 1 : x.Id))).ToList();
 			});
 
 			// Fast payments: a QR code for an amount within the purse's limits, paid by the payer's bank at its address
