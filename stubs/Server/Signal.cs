@@ -127,14 +127,17 @@ namespace TelleTix.ServerStandIn
 				me.EasyrtcId = Guid.NewGuid().ToString("N");
 				me.UserName = (string)data["msgData"]["username"];
 				var member = new JObject { [me.EasyrtcId] = new JObject { ["easyrtcid"] = me.EasyrtcId, ["username"] = me.UserName } };
-				lock (Clients)
-					me.Room = room.Name;
-				Console.WriteLine($"Video room {me.Room}: {me.UserName} joined");
-				await InRoom(me, "easyrtcCmd", RoomData(me.Room, "clientListDelta", new JObject { ["updateClient"] = member }));
+				// One join at a time: of two members joining together, only the later is answered the
+				// other (and offers), the earlier hears of the later's coming.
 				var list = new JObject();
 				lock (Clients)
+				{
+					me.Room = room.Name;
 					foreach (var c in Clients.Where(c => c.Room == me.Room))
 						list[c.EasyrtcId] = new JObject { ["easyrtcid"] = c.EasyrtcId, ["username"] = c.UserName };
+				}
+				Console.WriteLine($"Video room {me.Room}: {me.UserName} joined");
+				await InRoom(me, "easyrtcCmd", RoomData(me.Room, "clientListDelta", new JObject { ["updateClient"] = member }));
 				answer = RoomData(me.Room, "clientList", list);
 				answer["msgType"] = "token";
 				answer["msgData"]["easyrtcid"] = me.EasyrtcId;
