@@ -1011,7 +1011,9 @@ namespace WebRtcUtils
   
 
 
-        public void onMessage(string data)
+        // Handled on the executor, one at a time, as the room's state is kept and its sends are made:
+        // a member's offer is sent only once its token has been taken in.
+        public void onMessage(string data) => Execute(() =>
         {
             if (data == null)
             {
@@ -1027,7 +1029,7 @@ namespace WebRtcUtils
             {
                 IORTCClient.WriteLog(e.Message);
             }
-        }
+        });
 
         public void onSocketDisconnect(string reason)
         {
