@@ -251,7 +251,9 @@ namespace TelleTix.Tests
             Shows("PaymerPayoff.Confirm", "70001");
             app.Submit();
 
-            Shows("Purses.Details.DetailsHistoryViewModel", "+10.00 Paymer voucher 70001");
+            // The purse's history opens from its cache; refreshed, it shows the voucher's row.
+            Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Details.DetailsHistoryViewModel") && app.Text.Contains("+10.00 Paymer voucher 70001")
+                || DeviceStandIn.Screen.Read().Tap(SR.List_Refresh) && false), app.Text);
             Assert.Equal(before + 10, await Balance("alpha", "Z100000000011"));
         }
 
