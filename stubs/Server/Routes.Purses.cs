@@ -297,40 +297,21 @@ namespace TelleTix.ServerStandIn
 		/// <summary>The digits 0-9 as 3 by 5 cells, row by row from the top, a row's cells from the left (the highest bit first).</summary>
 		static readonly int[] Digits = { 0x7b6f, 0x2c97, 0x73e7, 0x73cf, 0x5bc9, 0x79cf, 0x79ef, 0x7292, 0x7bef, 0x7bcf };
 
-		/// <summary>A captcha's picture: the code's digits drawn dark on light, 8 pixels a cell, as a greyscale PNG.</summary>
+		/// <summary>A captcha's picture: the code's digits drawn dark on light, 8 pixels a cell, as a PNG.</summary>
 		static byte[] CaptchaPng(string code)
 		{
 			const int cell = 8;
 			int width = (code.Length * 4 + 1) * cell, height = 7 * cell;
-			var raw = new byte[(width + 1) * height];
+			var png = BigGustave.PngBuilder.Create(width, height, false);
 			for (var y = 0; y < height; y++)
 				for (var x = 0; x < width; x++)
 				{
 					int cx = x / cell - 1, cy = y / cell - 1, digit = cx / 4;
 					var dark = cx >= 0 && cx % 4 < 3 && digit < code.Length && cy >= 0 && cy < 5 && (Digits[code[digit] - '0'] >> (14 - cy * 3 - cx % 4) & 1) == 1;
-					raw[y * (width + 1) + 1 + x] = dark ? (byte)40 : (byte)230;
+					var shade = dark ? (byte)40 : (byte)230;
+					png.SetPixel(shade, shade, shade, x, y);
 				}
-			var z = new System.IO.MemoryStream();
-			using (var deflate = new System.IO.Compression.ZLibStream(z, System.IO.Compression.CompressionLevel.Optimal, true))
-				deflate.Write(raw);
-			var png = new System.IO.MemoryStream();
-			png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
-			void Chunk(string type, byte[] data)
-			{
-				var body = System.Text.Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
-				var crc = 0xFFFFFFFFu;
-				foreach (var b in body)
-					for (var k = 0; k < 8; k++)
-						crc = ((crc ^ (uint)(b >> k)) & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
-				png.Write(BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(data.Length)));
-				png.Write(body);
-				png.Write(BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(~crc)));
-			}
-			Chunk("IHDR", BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(width))
-				.Concat(BitConverter.GetBytes(System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(height))).Concat(new byte[] { 8, 0, 0, 0, 0 }).ToArray());
-			Chunk("IDAT", z.ToArray());
-			Chunk("IEND", new byte[0]);
-			return png.ToArray();
+			return png.Save();
 		}
 
 		/// <summary>The answer to a confirmation that sent a code must be that code.</summary>
