@@ -314,9 +314,8 @@ namespace App.Droid.Renderers
         {
         }
 
-        public void onIceConnectedFailed(string otherEasyrtcID)
-        {
-        }
+        /// <summary>A peer's connection could not be made: the call reports its error.</summary>
+        public void onIceConnectedFailed(string otherEasyrtcID) => OnUi(call => call.OnError("The connection to " + otherEasyrtcID + " failed"));
 
         /// <summary>The last peer's connection closed while the call ran: the call has ended.</summary>
         public void onPeerConnectionClosed()
