@@ -176,8 +176,12 @@ namespace TelleTix.Tests
             app.Tap(SR.Settings_Storage_Title);
 
             Assert.True(Shows(SR.FileSize_KB));
+            // The check-in queue is no cache: open, it keeps its table through the clear.
+            var queue = TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Location.ILocationStorage>();
+            queue.Get().Wait();
             app.Submit();
             Assert.True(Shows(SR.Settings_Storage_CacheSize_Cleared));
+            queue.Get().Wait();
             // The cleared cache fills again.
             app.GoHome();
             app.Tap(SR.List_Refresh);

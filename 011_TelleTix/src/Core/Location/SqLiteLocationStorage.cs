@@ -10,6 +10,9 @@ namespace TelleTix.Core.Location
 	/// </summary>
 	public class SqLiteLocationStorage : ILocationStorage
 	{
+		/// <summary>The queue's file, which Settings › Storage leaves: it is no cache.</summary>
+		public const string DbName = "checkin";
+
 		private readonly SqliteDbFactory _dbf;
 		private SQLiteAsyncConnection _connection;
 
@@ -22,7 +25,7 @@ namespace TelleTix.Core.Location
 		{
 			if (_connection == null)
 			{
-				var connection = _dbf.GetDb("checkin", null).GetConnection();
+				var connection = _dbf.GetDb(DbName, null).GetConnection();
 				await connection.CreateTableAsync<CheckInEvent>().ConfigureAwait(false);
 				_connection = connection;
 			}

@@ -7,6 +7,7 @@ using Resx;
 using TelleTix.Controls.Models.FormFields;
 using App.Core.Caching;
 using TelleTix.Core.Caching;
+using TelleTix.Core.Location;
 using TelleTix.Pages;
 
 namespace TelleTix.ViewModels.Settings.Parts
@@ -40,7 +41,10 @@ namespace TelleTix.ViewModels.Settings.Parts
 
         private string[] CacheFiles()
         {
-            return Directory.Exists(_folder) ? Directory.GetFiles(_folder, "*.db") : new string[0];
+            // The check-in queue holds events still to upload, not cached data.
+            return Directory.Exists(_folder)
+                ? Directory.GetFiles(_folder, "*.db").Where(x => Path.GetFileNameWithoutExtension(x) != SqLiteLocationStorage.DbName).ToArray()
+                : new string[0];
         }
 
         private void ShowSize()
