@@ -336,7 +336,11 @@ namespace TelleTix.Tests
             var lines = app.Text.Split('\n').Select(l => l.Trim()).ToList();
             string Balance(string currency) => currency + " " + lines[lines.IndexOf(currency + " [off]") + 1];
             app.Tap("Black");
-            app.OnUi(() => Screen.Read().Flip("WMR") && Screen.Read().Flip("WMZ"));
+            // Saved with none switched on, the form says so and takes the switches again.
+            app.Submit();
+            Assert.True(Shows(SR.Settings_AndroidWidget_SelectAtLeastOneCurrency));
+            app.Tap(SR.Alert_Alert_Ok);
+            Assert.True(app.Until(() => Screen.Read().Flip("WMR")) && app.Until(() => Screen.Read().Flip("WMZ")), app.Text);
             app.Submit();
 
             // Saved, the settings close the app, and the home screen shows the widget.

@@ -195,6 +195,7 @@ public class AndroidWidget : FormViewModelBase
 		if (_currencies.All(x => !x.Value))
 		{
 			await Dialogs.Alert(SR.Settings_AndroidWidget_SelectAtLeastOneCurrency).ConfigureAwait(false);
+			EnableForm();
 			return;
 		}
 
