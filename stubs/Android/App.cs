@@ -399,8 +399,8 @@ namespace Android.Content.PM
 		public const string FeatureCameraFront = "android.hardware.camera.front";
 		public const string FeatureTelephony = "android.hardware.telephony";
 
-		/// <summary>This device has no camera and no telephony.</summary>
-		public bool HasSystemFeature(string name) => false;
+		/// <summary>This device has a back and a front camera (they deliver no picture) and no telephony.</summary>
+		public bool HasSystemFeature(string name) => name == FeatureCamera || name == FeatureCameraFront;
 
 		public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
 		{

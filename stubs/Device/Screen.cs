@@ -298,7 +298,7 @@ namespace TelleTix.DeviceStandIn
 					return;
 				case CameraView _:
 				case ZXingScannerView _:
-					// A scanner's camera (this device has none): "scan TEXT" hands it a code.
+					// A scanner's camera (its cameras deliver no picture): "scan TEXT" hands it a code.
 					_scanners.Add((View)element);
 					return;
 				case Button button:

@@ -1,10 +1,12 @@
 // Stands in for the WebRTC library for Android (org.webrtc, through its Java binding): the types and
 // members 010_WebRtcUtils and 009_OrgWebrtc call. 009 is that binding's own part (its callback
 // interfaces, ISdpObserver among them), so this builds with the app, beside it (TelleTix.csproj).
-// A device with no camera and no media engine: no frames come and none are drawn; descriptions and
-// candidates are kept as the app sets them and the observer hears of each set. An offer or answer
-// holds the media lines its constraints ask for and no transport; a connection holding both
-// descriptions reports itself connected, and closed once closed.
+// A device with no media engine: its two cameras (back "0", front "1") deliver no frames and none
+// are drawn; tracks keep their sinks and whether they are enabled. Descriptions and candidates are
+// kept as the app sets them and the observer hears of each set. An offer or answer holds the media
+// lines its constraints and tracks ask for (a track's line sends it) and no transport; a remote
+// description whose lines send tracks hands the observer the peer's stream of such tracks (no
+// media); a connection holding both descriptions reports itself connected, and closed once closed.
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
@@ -71,7 +73,7 @@ namespace Org.Webrtc
 
 		public void CreateOffer(ISdpObserver observer, MediaConstraints constraints) =>
 			observer.OnCreateSuccess(new SessionDescription(SessionDescription.SessionDescriptionType.Offer, Sdp(
-				new[] { "audio", "video" }.Where(m => constraints.Mandatory.Any(c => c.Key.Equals("OfferToReceive" + m, System.StringComparison.OrdinalIgnoreCase) && c.Value == "true")))));
+				new[] { "audio", "video" }.Where(m => Tracks.Any(t => t.Kind() == m) || constraints.Mandatory.Any(c => c.Key.Equals("OfferToReceive" + m, System.StringComparison.OrdinalIgnoreCase) && c.Value == "true")))));
 
 		/// <summary>An answer takes the media lines of the offer it answers.</summary>
 		public void CreateAnswer(ISdpObserver observer, MediaConstraints constraints)
@@ -83,8 +85,10 @@ namespace Org.Webrtc
 					RemoteDescription.Description.Split("\r\n").Where(l => l.StartsWith("m=")).Select(l => l.Substring(2).Split(' ')[0]))));
 		}
 
-		static string Sdp(IEnumerable<string> media) => "v=0\r\no=- " + System.Environment.TickCount + " 2 IN IP4 127.0.0.1\r\ns=-\r\nt=0 0\r\n"
-			+ string.Concat(media.Select(m => m == "audio" ? "m=audio 9 UDP/TLS/RTP/SAVPF 111\r\na=rtpmap:111 opus/48000/2\r\n" : "m=video 9 UDP/TLS/RTP/SAVPF 96\r\na=rtpmap:96 VP8/90000\r\n"));
+		/// <summary>A media line sends the track of its kind (sendrecv, with its id), else only receives.</summary>
+		string Sdp(IEnumerable<string> media) => "v=0\r\no=- " + System.Environment.TickCount + " 2 IN IP4 127.0.0.1\r\ns=-\r\nt=0 0\r\n"
+			+ string.Concat(media.Select(m => (m == "audio" ? "m=audio 9 UDP/TLS/RTP/SAVPF 111\r\na=rtpmap:111 opus/48000/2\r\n" : "m=video 9 UDP/TLS/RTP/SAVPF 96\r\na=rtpmap:96 VP8/90000\r\n")
+				+ (Tracks.FirstOrDefault(t => t.Kind() == m) is { } track ? "a=sendrecv\r\na=msid:ARDAMS " + track.Id() + "\r\n" : "a=recvonly\r\n")));
 
 		public void SetLocalDescription(ISdpObserver observer, SessionDescription sdp)
 		{
@@ -95,6 +99,18 @@ namespace Org.Webrtc
 
 		public void SetRemoteDescription(ISdpObserver observer, SessionDescription sdp)
 		{
+			// The peer's tracks, one a media line that sends one, come as its stream the first time.
+			var kind = "";
+			var sent = new List<MediaStreamTrack>();
+			foreach (var line in sdp.Description.Split("\r\n"))
+			{
+				if (line.StartsWith("m="))
+					kind = line.Substring(2).Split(' ')[0];
+				else if (line.StartsWith("a=msid:"))
+					sent.Add(kind == "video" ? new VideoTrack(line.Split(' ')[1]) : new AudioTrack(line.Split(' ')[1]));
+			}
+			if (RemoteDescription == null && sent.Count > 0)
+				_observer.OnAddStream(new MediaStream(sent));
 			RemoteDescription = sdp;
 			observer.OnSetSuccess();
 			Connect();
@@ -107,12 +123,12 @@ namespace Org.Webrtc
 		}
 
 		/// <summary>The tracks sent to the peer (none carries media here).</summary>
-		public List<AudioTrack> Tracks { get; } = new List<AudioTrack>();
+		public List<MediaStreamTrack> Tracks { get; } = new List<MediaStreamTrack>();
 
-		public RtpSender AddTrack(AudioTrack track, IList<string> streamIds)
+		public RtpSender AddTrack(MediaStreamTrack track, IList<string> streamIds)
 		{
 			Tracks.Add(track);
-			return new RtpSender();
+			return new RtpSender(track);
 		}
 
 		public bool AddIceCandidate(IceCandidate candidate)
@@ -130,6 +146,7 @@ namespace Org.Webrtc
 		public interface IObserver
 		{
 			void OnIceConnectionChange(IceConnectionState newState);
+			void OnAddStream(MediaStream stream);
 		}
 
 		public class RTCConfiguration : Java.Lang.Object
@@ -165,7 +182,11 @@ namespace Org.Webrtc
 
 		public AudioSource CreateAudioSource(MediaConstraints constraints) => new AudioSource();
 
-		public AudioTrack CreateAudioTrack(string id, AudioSource source) => new AudioTrack();
+		public AudioTrack CreateAudioTrack(string id, AudioSource source) => new AudioTrack(id);
+
+		public VideoSource CreateVideoSource(bool isScreencast) => new VideoSource();
+
+		public VideoTrack CreateVideoTrack(string id, VideoSource source) => new VideoTrack(id);
 
 		public class Builder : Java.Lang.Object
 		{
@@ -191,23 +212,127 @@ namespace Org.Webrtc
 	}
 
 	public class VideoFrame : Java.Lang.Object { }
-	public class VideoTrack : Java.Lang.Object { }
 	public class AudioSource : Java.Lang.Object { }
 
-	/// <summary>A local audio track: no microphone feeds it; it keeps whether it is enabled.</summary>
-	public class AudioTrack : Java.Lang.Object
+	/// <summary>A track, local or a peer's: no media feeds it; it keeps whether it is enabled.</summary>
+	public abstract class MediaStreamTrack : Java.Lang.Object
 	{
+		readonly string _id;
 		bool _enabled = true;
+		protected MediaStreamTrack(string id) { _id = id; }
+		public string Id() => _id;
+		public abstract string Kind();
 		public bool Enabled() => _enabled;
 		public bool SetEnabled(bool enable) { _enabled = enable; return true; }
 	}
 
-	public class RtpSender : Java.Lang.Object { }
+	public class AudioTrack : MediaStreamTrack
+	{
+		public AudioTrack(string id) : base(id) { }
+		public override string Kind() => "audio";
+	}
+
+	/// <summary>A video track keeps the sinks (views) its frames would go to.</summary>
+	public class VideoTrack : MediaStreamTrack
+	{
+		public VideoTrack(string id) : base(id) { }
+		public override string Kind() => "video";
+		public List<IVideoSink> Sinks { get; } = new List<IVideoSink>();
+		public void AddSink(IVideoSink sink) { if (!Sinks.Contains(sink)) Sinks.Add(sink); }
+		public void RemoveSink(IVideoSink sink) => Sinks.Remove(sink);
+	}
+
+	/// <summary>The tracks a peer sends, by kind.</summary>
+	public class MediaStream : Java.Lang.Object
+	{
+		public MediaStream(IEnumerable<MediaStreamTrack> tracks)
+		{
+			AudioTracks = tracks.OfType<AudioTrack>().ToList();
+			VideoTracks = tracks.OfType<VideoTrack>().ToList();
+		}
+
+		public IList<AudioTrack> AudioTracks { get; }
+		public IList<VideoTrack> VideoTracks { get; }
+	}
+
+	public class RtpSender : Java.Lang.Object
+	{
+		readonly MediaStreamTrack _track;
+		public RtpSender(MediaStreamTrack track) { _track = track; }
+		public MediaStreamTrack Track() => _track;
+	}
+
+	public class VideoSource : Java.Lang.Object
+	{
+		public ICapturerObserver CapturerObserver { get; } = new CapturerObserverImpl();
+		class CapturerObserverImpl : Java.Lang.Object, ICapturerObserver { }
+	}
+
+	/// <summary>The device's cameras through the Camera2 API: "0" faces back, "1" front.</summary>
+	public class Camera2Enumerator : Java.Lang.Object
+	{
+		internal static readonly string[] Names = { "0", "1" };
+		readonly Context _context;
+
+		public Camera2Enumerator(Context context) { _context = context; }
+
+		public string[] GetDeviceNames() => (string[])Names.Clone();
+		public bool IsFrontFacing(string deviceName) => deviceName == "1";
+		public ICameraVideoCapturer CreateCapturer(string deviceName, ICameraVideoCapturerCameraEventsHandler eventsHandler) =>
+			Names.Contains(deviceName) ? new Camera2Capturer(_context, deviceName, eventsHandler) : null;
+	}
+
+	/// <summary>
+	/// A camera's capturer: it captures from its camera (CameraName) until stopped, delivering no
+	/// frames, and switches to the other camera when asked.
+	/// </summary>
+	public class Camera2Capturer : Java.Lang.Object, ICameraVideoCapturer
+	{
+		bool _capturing;
+
+		public Camera2Capturer(Context context, string cameraName, ICameraVideoCapturerCameraEventsHandler eventsHandler) { CameraName = cameraName; }
+
+		public string CameraName { get; private set; }
+		public bool IsScreencast => false;
+		public void Initialize(SurfaceTextureHelper surfaceTextureHelper, Context context, ICapturerObserver capturerObserver) { }
+		public void StartCapture(int width, int height, int framerate) => _capturing = true;
+		public void ChangeCaptureFormat(int width, int height, int framerate) { }
+		public void StopCapture() => _capturing = false;
+
+		public void SwitchCamera(ICameraVideoCapturerCameraSwitchHandler switchEventsHandler)
+		{
+			if (!_capturing)
+			{
+				switchEventsHandler?.OnCameraSwitchError("switchCamera: camera is not running.");
+				return;
+			}
+			CameraName = Camera2Enumerator.Names.First(name => name != CameraName);
+			switchEventsHandler?.OnCameraSwitchDone(CameraName == "1");
+		}
+	}
+
+	public interface ICameraVideoCapturer : IVideoCapturer
+	{
+		void SwitchCamera(ICameraVideoCapturerCameraSwitchHandler switchEventsHandler);
+	}
+
+	public interface ICameraVideoCapturerCameraSwitchHandler
+	{
+		void OnCameraSwitchDone(bool isFrontCamera);
+		void OnCameraSwitchError(string errorDescription);
+	}
+
+	public interface ICameraVideoCapturerCameraEventsHandler { }
 	public class StatsReport : Java.Lang.Object { }
 	public class RTCStatsReport : Java.Lang.Object { }
-	public class SurfaceTextureHelper : Java.Lang.Object { }
+	public class SurfaceTextureHelper : Java.Lang.Object
+	{
+		public static SurfaceTextureHelper Create(string threadName, IEglBaseContext sharedContext) => new SurfaceTextureHelper();
+	}
+
 	public interface ICapturerObserver { }
 	public interface IEglBase { }
+	public interface IEglBaseContext { }
 
 	public static class RendererCommon
 	{

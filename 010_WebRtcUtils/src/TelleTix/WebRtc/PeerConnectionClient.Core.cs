@@ -10,8 +10,9 @@ namespace TelleTix.WebRtc
 {
 	/// <summary>
 	/// The peer connections of a call, one per peer (offered, answered, closed), and what their SDP
-	/// observers read and call back. Work runs one step at a time on its executor; the first error
-	/// is reported once and stops the rest.
+	/// observers read and call back. With video on, the camera's track goes to each peer and to the
+	/// local view, and a peer's video track to the views its id is given. Work runs one step at a
+	/// time on its executor; the first error is reported once and stops the rest.
 	/// </summary>
 	public class PeerConnectionClient
 	{
@@ -22,6 +23,8 @@ namespace TelleTix.WebRtc
 		public readonly bool videoCallEnabled;
 		public readonly bool preferIsac;
 		public readonly string preferredVideoCodec;
+		public readonly IVideoRenderers videoRenderers;
+		public readonly IVideoCapturer videoCapturer;
 		public bool isError;
 
 		/// <summary>The connection to each peer of the room, by its EasyRTC id.</summary>
@@ -30,10 +33,17 @@ namespace TelleTix.WebRtc
 		private readonly PeerConnectionFactory factory = PeerConnectionFactory.InvokeBuilder().CreatePeerConnectionFactory();
 		private readonly MediaConstraints sdpMediaConstraints = new MediaConstraints();
 		private readonly AudioTrack localAudioTrack;
+		private readonly VideoTrack localVideoTrack;
 
-		public PeerConnectionClient(PeerConnectionParameters parameters, PeerConnectionEvents events)
+		/// <summary>
+		/// With video on, the capturer starts (at 1280x720, 30 fps unless the parameters say) and
+		/// its track, enabled as localVideoEnabled says, is shown in localRender.
+		/// </summary>
+		public PeerConnectionClient(PeerConnectionParameters parameters, PeerConnectionEvents events,
+			Android.Content.Context appContext, IVideoCapturer videoCapturer, IVideoSink localRender, IVideoRenderers videoRenderers)
 		{
 			this.events = events;
+			this.videoRenderers = videoRenderers;
 			videoCallEnabled = parameters.videoCallEnabled;
 			preferIsac = parameters.audioCodec == "ISAC";
 			preferredVideoCodec = string.IsNullOrEmpty(parameters.videoCodec) ? "VP8" : parameters.videoCodec;
@@ -41,11 +51,34 @@ namespace TelleTix.WebRtc
 			sdpMediaConstraints.Mandatory.Add(new MediaConstraints.KeyValuePair("OfferToReceiveVideo", videoCallEnabled ? "true" : "false"));
 			localAudioTrack = factory.CreateAudioTrack("ARDAMSa0", factory.CreateAudioSource(new MediaConstraints()));
 			localAudioTrack.SetEnabled(parameters.localAudioEnabled);
+			if (videoCallEnabled && videoCapturer != null)
+			{
+				this.videoCapturer = videoCapturer;
+				var videoSource = factory.CreateVideoSource(videoCapturer.IsScreencast);
+				videoCapturer.Initialize(SurfaceTextureHelper.Create("CaptureThread", null), appContext, videoSource.CapturerObserver);
+				var hd = parameters.videoWidth == 0 || parameters.videoHeight == 0;
+				videoCapturer.StartCapture(hd ? 1280 : parameters.videoWidth, hd ? 720 : parameters.videoHeight, parameters.videoFps == 0 ? 30 : parameters.videoFps);
+				localVideoTrack = factory.CreateVideoTrack("ARDAMSv0", videoSource);
+				localVideoTrack.SetEnabled(parameters.localVideoEnabled);
+				localVideoTrack.AddSink(localRender);
+			}
 		}
 
 		/// <summary>Turns the microphone's track, sent to every peer, on or off.</summary>
 		public void setAudioEnabled(bool enable) =>
 			executor.Execute(new Java.Lang.Runnable(() => localAudioTrack.SetEnabled(enable)));
+
+		/// <summary>Turns the camera's track, sent to every peer, on or off.</summary>
+		public void setVideoEnabled(bool enable) =>
+			executor.Execute(new Java.Lang.Runnable(() => localVideoTrack?.SetEnabled(enable)));
+
+		/// <summary>Turns the capture to the device's other camera; the handler hears which it is.</summary>
+		public void switchCamera(ICameraVideoCapturerCameraSwitchHandler handler) =>
+			executor.Execute(new Java.Lang.Runnable(() =>
+			{
+				if (videoCapturer is ICameraVideoCapturer camera && !isError)
+					camera.SwitchCamera(handler);
+			}));
 
 		/// <summary>
 		/// The connection to a peer in the room (the one there, or a new one), made once; its
@@ -69,6 +102,8 @@ namespace TelleTix.WebRtc
 				entry.peerConnection = factory.CreatePeerConnection(
 					new PeerConnection.RTCConfiguration(signalingParameters.iceServers ?? new List<PeerConnection.IceServer>()), entry.pcObserver);
 				entry.peerConnection.AddTrack(localAudioTrack, new List<string> { "ARDAMS" });
+				if (localVideoTrack != null)
+					entry.localVideoSender = entry.peerConnection.AddTrack(localVideoTrack, new List<string> { "ARDAMS" });
 				return peers[otherEasyRtcId] = entry;
 			}
 		}
@@ -97,7 +132,10 @@ namespace TelleTix.WebRtc
 					entry.peerConnection?.AddIceCandidate(candidate);
 			}));
 
-		/// <summary>Closes the connection to one peer; its observer then reports it closed.</summary>
+		/// <summary>
+		/// Closes the connection to one peer; its video leaves its views, and its observer then
+		/// reports it closed.
+		/// </summary>
 		public void closePeer(PeerConnectionEntry entry)
 		{
 			lock (peers)
@@ -108,11 +146,13 @@ namespace TelleTix.WebRtc
 					return;
 				entry.disposed = true;
 				entry.sdpObserver.disabled = true;
+				foreach (var sink in videoRenderers?.removeVideoRenderers(entry.easyRtcId) ?? new List<IVideoSink>())
+					entry.remoteVideoTrack?.RemoveSink(sink);
 				entry.peerConnection?.Close();
 			}));
 		}
 
-		/// <summary>Closes the connections to every peer.</summary>
+		/// <summary>Closes the connections to every peer, and stops the camera.</summary>
 		public void close()
 		{
 			List<PeerConnectionEntry> all;
@@ -120,6 +160,7 @@ namespace TelleTix.WebRtc
 				all = peers.Values.ToList();
 			foreach (var entry in all)
 				closePeer(entry);
+			executor.Execute(new Java.Lang.Runnable(() => videoCapturer?.StopCapture()));
 		}
 
 		/// <summary>
@@ -173,7 +214,8 @@ namespace TelleTix.WebRtc
 	}
 
 	/// <summary>
-	/// Watches one peer's connection (ICE, streams) for its entry.
+	/// Watches one peer's connection (ICE, streams) for its entry: the peer's video track goes to
+	/// the views given for its id.
 	/// </summary>
 	public class PCObserver : Java.Lang.Object, PeerConnection.IObserver
 	{
@@ -184,6 +226,24 @@ namespace TelleTix.WebRtc
 		{
 			this.entry = entry;
 			this.client = client;
+		}
+
+		public void OnAddStream(MediaStream stream)
+		{
+			client.executor.Execute(new Java.Lang.Runnable(() =>
+			{
+				if (entry.disposed || client.isError)
+					return;
+				if (stream.AudioTracks.Count == 1)
+					entry.remoteAudioTrack = stream.AudioTracks[0];
+				if (stream.VideoTracks.Count == 1)
+				{
+					entry.remoteVideoTrack = stream.VideoTracks[0];
+					foreach (var sink in client.videoRenderers?.getVideoRenderers(entry.easyRtcId) ?? new List<IVideoSink>())
+						entry.remoteVideoTrack.AddSink(sink);
+				}
+				client.events.onStreamsConnect(entry.easyRtcId, stream.VideoTracks.Count, stream.AudioTracks.Count);
+			}));
 		}
 
 		public void OnIceConnectionChange(PeerConnection.IceConnectionState newState)

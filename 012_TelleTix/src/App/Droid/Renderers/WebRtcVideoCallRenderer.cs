@@ -20,11 +20,11 @@ namespace App.Droid.Renderers
     /// <summary>
     /// The call view's Android side: while the call runs it joins the view's room as its user
     /// through the signalling client (IORTCClient), keeps a peer connection to each member
-    /// (PeerConnectionClient) and shows the video in its layouts (SurfaceRenderer). The view hears
-    /// when a peer connects, when the last one has gone, and of errors; ending the call leaves the
-    /// room.
+    /// (PeerConnectionClient) and shows the video in its layouts (SurfaceRenderer): the camera's
+    /// in the local one, the peers' in the remote one. The view hears when a peer connects, when
+    /// the last one has gone, and of errors; ending the call leaves the room.
     /// </summary>
-    public class WebRtcVideoCallRenderer : ViewRenderer<WebRtcVideoCall, PercentFrameLayout>, SignalingEvents, PeerConnectionEvents
+    public class WebRtcVideoCallRenderer : ViewRenderer<WebRtcVideoCall, PercentFrameLayout>, SignalingEvents, PeerConnectionEvents, ICameraVideoCapturerCameraSwitchHandler
     {
         private readonly SurfaceRenderer surfaceRenderer = new SurfaceRenderer();
         private PeerConnectionClient peerConnectionClient;
@@ -85,6 +85,7 @@ namespace App.Droid.Renderers
             }
             else if (e.PropertyName == WebRtcVideoCall.VideoEnabledProperty.PropertyName && rtcClient != null)
             {
+                peerConnectionClient.setVideoEnabled(Element.VideoEnabled);
                 foreach (var otherEasyRtcId in peerConnectionClient.peers.Keys.ToList())
                 {
                     rtcClient.sendVideoChangeMessage(!Element.VideoEnabled, otherEasyRtcId);
@@ -118,9 +119,12 @@ namespace App.Droid.Renderers
         {
             if (Element.IsCallRunning && !string.IsNullOrEmpty(Element.RoomId) && rtcClient == null)
             {
+                // The remote view takes the peers' video from the start.
+                surfaceRenderer.initRemoteRender(null, false);
                 peerConnectionClient = new PeerConnectionClient(new PeerConnectionParameters(
                     !Element.VideoDisallowed, Element.VideoEnabled, Element.MicEnabled, false, false, 0, 0, 0, 0, "VP8", true, false,
-                    0, "OPUS", false, false, false, false, false, false, false), this);
+                    0, "OPUS", false, false, false, false, false, false, false), this,
+                    Context, Element.VideoDisallowed ? null : CreateCameraCapturer(), surfaceRenderer.getLocalRenderer(), surfaceRenderer);
                 rtcClient = new IORTCClient(this, CallMode.Normal, Resolver.Resolve<IDevicePlatform>().GetVersion());
                 rtcClient.connectToRoom(new RoomConnectionParameters(null, Element.RoomId, false, Element.UserName), IORTCClient.ConnectionState.NEW);
                 UpdateSpeakerPhone();
@@ -148,11 +152,24 @@ namespace App.Droid.Renderers
             client.disconnectFromRoom();
         }
 
-        /// <summary>No camera is switched on this side; the local preview is mirrored for the front camera only.</summary>
-        private void OnCameraSwitch(object sender, System.EventArgs e)
+        /// <summary>The device's front camera, else its first; none when it has no camera.</summary>
+        private IVideoCapturer CreateCameraCapturer()
         {
-            var local = surfaceRenderer.getLocalRenderer();
-            local?.SetMirror(!local.Mirror);
+            var enumerator = new Camera2Enumerator(Context);
+            var names = enumerator.GetDeviceNames();
+            return names.Where(enumerator.IsFrontFacing).Concat(names)
+                .Select(name => enumerator.CreateCapturer(name, null)).FirstOrDefault(capturer => capturer != null);
+        }
+
+        /// <summary>The capture turns to the other camera.</summary>
+        private void OnCameraSwitch(object sender, System.EventArgs e) => peerConnectionClient?.switchCamera(this);
+
+        /// <summary>The local preview is mirrored for the front camera only.</summary>
+        public void OnCameraSwitchDone(bool isFrontCamera) => OnUi(_ => surfaceRenderer.getLocalRenderer()?.SetMirror(isFrontCamera));
+
+        /// <summary>The camera stays as it was.</summary>
+        public void OnCameraSwitchError(string errorDescription)
+        {
         }
 
         private void OnUi(System.Action<WebRtcVideoCall> action)
@@ -333,8 +350,7 @@ namespace App.Droid.Renderers
 
         public void onPeerConnectionError(string description) => OnUi(call => call.OnError(description));
 
-        public void onStreamsConnect(string easyRtcId, int videoStreamCount, int audioStreamCount)
-        {
-        }
+        public void onStreamsConnect(string easyRtcId, int videoStreamCount, int audioStreamCount) =>
+            OnUi(_ => surfaceRenderer.onStreamsConnect(easyRtcId, videoStreamCount > 0));
     }
 }
