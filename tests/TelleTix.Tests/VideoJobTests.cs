@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using Android.Views;
 using Api.Core.Requests.WmVideo;
+using App.Droid.Renderers;
 using IO.Swagger.Api;
 using Resx;
 using TalvoTor.Api.Requests.Login;
@@ -10,6 +13,8 @@ using TalvoTor.Api.Requests.Notifications;
 using TelleTix.Controls;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Mvvm;
+using Org.Webrtc;
+using TelleTix.WebRtc;
 using Xamarin.Forms;
 using Xunit;
 
@@ -67,6 +72,20 @@ namespace TelleTix.Tests
             return call;
         });
 
+        /// <summary>
+        /// A call view's renderer (the listener of its camera switch), its remote and local video
+        /// views, and the peer connections it keeps.
+        /// </summary>
+        private static (SurfaceViewRenderer remote, SurfaceViewRenderer local, PeerConnectionClient client) Views(WebRtcVideoCall call)
+        {
+            var renderer = (WebRtcVideoCallRenderer)call.OnCameraSwitch.Target;
+            return ((SurfaceViewRenderer)renderer.Control.GetChildAt(0), (SurfaceViewRenderer)((ViewGroup)renderer.GetChildAt(1)).GetChildAt(0),
+                (PeerConnectionClient)typeof(WebRtcVideoCallRenderer).GetField("peerConnectionClient", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(renderer));
+        }
+
+        private static IEnumerable<Element> Descendants(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Descendants));
+
         [Fact]
         public async Task A_call_connects_once_the_called_side_joins_its_room_and_ends_when_that_side_hangs_up()
         {
@@ -74,7 +93,7 @@ namespace TelleTix.Tests
             app.GoHome();
             app.Tap(SR.MainMenu_Chats);
             app.Tap("beta");
-            Assert.True(app.Tap(SR.Correspondent_Details_AudioCall), app.Text);
+            Assert.True(app.Tap(SR.Correspondent_Details_VideoCall), app.Text);
             Assert.True(app.Until(() => Call()?.IsCallRunning == true), app.Text);
             var room = app.OnUi(() => Call().RoomId);
 
@@ -84,6 +103,27 @@ namespace TelleTix.Tests
             for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(app.Server, room) != "accepted" && DateTime.UtcNow < end;)
                 await Task.Delay(100);
             Assert.Equal("accepted", await RoomState(app.Server, room));
+
+            // Video: each side's view of the other holds the other's track; alpha's camera, in its
+            // local view and sent to beta, goes off and on with the video switch, and the camera
+            // switch turns it from the front camera (mirrored) to the back one and back.
+            var alpha = app.OnUi(() => Views(Descendants(Application.Current.MainPage.Navigation.ModalStack.Last()).OfType<WebRtcVideoCall>().Single()));
+            var betaViews = app.OnUi(() => Views(beta));
+            Assert.True(app.Until(() => alpha.client.peers.Values.SingleOrDefault()?.remoteVideoTrack?.Sinks.Contains(alpha.remote) == true
+                && betaViews.client.peers.Values.SingleOrDefault()?.remoteVideoTrack?.Sinks.Contains(betaViews.remote) == true), app.Text);
+            var camera = (VideoTrack)alpha.client.peers.Values.Single().localVideoSender.Track();
+            Assert.Contains(alpha.local, camera.Sinks);
+            Assert.True(camera.Enabled() && alpha.local.Mirror);
+            app.Tap("video_camera_off");
+            Assert.True(app.Until(() => !camera.Enabled()), app.Text);
+            app.Tap("video_camera_off");
+            Assert.True(app.Until(() => camera.Enabled()), app.Text);
+            var capturer = (Camera2Capturer)alpha.client.videoCapturer;
+            Assert.Equal("1", capturer.CameraName);
+            app.Tap("video_switch_camera");
+            Assert.True(app.Until(() => capturer.CameraName == "0" && !alpha.local.Mirror), app.Text);
+            app.Tap("video_switch_camera");
+            Assert.True(app.Until(() => capturer.CameraName == "1" && alpha.local.Mirror), app.Text);
 
             // Beta hangs up: alpha's call ends and its screen closes.
             app.OnUi(() => beta.IsCallRunning = false);
