@@ -154,10 +154,10 @@ namespace TelleTix.ServerStandIn
 			};
 		}
 
-		/// <summary>The tags of the screens that take a purse as their menu item's value (ActionMenuItemModelExtensions.GetItemForAppPage); the others take none of it (a phone, a currency).</summary>
+		/// <summary>The tags of the screens that take a purse as their menu item's value (ActionMenuItemModelExtensions.GetItemForAppPage); the others take none of it (a currency).</summary>
 		static readonly HashSet<string> TakesPurse = new HashSet<string>
 		{
-			"IssueInvoice", "WmToPurse", "TopupFromOtherPurse", "WithdrawToCard", "ReplenishFromCard", "CardDebit", "TopupPurseFromBankCard", "TopupBankCardFromPurse",
+			"IssueInvoice", "WmToPurse", "WmToPhone", "TopupFromOtherPurse", "WithdrawToCard", "ReplenishFromCard", "CardDebit", "TopupPurseFromBankCard", "TopupBankCardFromPurse",
 			"TopupPurseFromSbp", "ExchangeTopup", "ExchangeSend", "CryptoWithdrawal", "CryptoTopup", "PaymerPayoff", "EpiToWmpTopup", "CreatePaymentLink",
 		};
 

@@ -183,9 +183,9 @@ namespace TelleTix.Tests
             app.Tap("Z100000000011");
             app.Tap(SR.Purse_Details_BtnSend);
             app.Tap("Send to a phone");
-            // The purse's menu item gives the form no phone.
+            // The purse's menu item gives the form its purse (not the richest, R100000000012) and no phone.
+            Shows("WmToPhone.Index", "- Z100000000011) >");
             Shows("WmToPhone.Index", "[1] " + SR.WmToPhone_Create_To_Placeholder + ": \n");
-            app.Tap("- Z100000000011");
             app.Type(1, "+79990000004");
             app.Type(2, "2");
             app.Submit();

@@ -137,7 +137,7 @@ namespace TelleTix.Extensions
                     return Init<ViewModels.WmToPhone.Index>(m, ImageHelper.Actions.DorvaTo, (t, p) =>
                     {
                         // An empty ParameterValue leaves DataSource null, so the screen opens
-                        // without a prefilled target instead of with an empty one.
+                        // from its richest purse instead of an empty one.
                         t.DataSource = string.IsNullOrEmpty(m.ParameterValue)
                             ? null
                             : new ViewModels.WmToPhone.WmToPhoneDataSource(m.ParameterValue);

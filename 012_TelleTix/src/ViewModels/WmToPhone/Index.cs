@@ -25,16 +25,16 @@ using static Xamarin.Essentials.Permissions;
 namespace TelleTix.ViewModels.WmToPhone
 {
     /// <summary>
-    /// The phone number a transfer to a phone starts with (from a server menu item).
+    /// The purse a transfer to a phone starts from (a purse's server menu item).
     /// </summary>
     public class WmToPhoneDataSource
     {
-        public WmToPhoneDataSource(string phone)
+        public WmToPhoneDataSource(string purse)
         {
-            Phone = phone;
+            Purse = purse;
         }
 
-        public string Phone { get; set; }
+        public string Purse { get; set; }
     }
 
     /// <summary>
@@ -112,10 +112,7 @@ namespace TelleTix.ViewModels.WmToPhone
 
             _fromPurse.Values = new ObservableCollection<PickerItem>(_purses);
             if (!DataInitiated)
-            {
-                _fromPurse.Value = _purses[0].Value;
-                _phone.Value = DataSource?.Phone;
-            }
+                _fromPurse.Value = (_purses.FirstOrDefault(x => x.PurseName == DataSource?.Purse) ?? _purses[0]).Value;
 
             UpdateLimits();
             EnableForm();
