@@ -549,6 +549,7 @@ namespace TelleTix.ServerStandIn
 				{
 					Id = c.Store.NextId(), Issuer = c.User.Wmid, Purse = m.Purse, Payer = m.Wmid, Amount = m.Amount,
 					Description = m.Description, Address = m.Address, IssueDate = DateTime.UtcNow,
+					TimeLive = m.TimeLive ?? 0, ProtectionPeriod = m.ProtectionPeriod ?? 0, StoreOrderId = m.StoreOrderId ?? 0,
 				};
 				c.Store.Invoices.Add(b);
 				return new TalvoTorWebModelsCreateResult(b.Id);

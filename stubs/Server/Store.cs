@@ -77,6 +77,10 @@ namespace TelleTix.ServerStandIn
 			public decimal Amount { get; set; }
 			public string Description { get; set; }
 			public string Address { get; set; }
+			/// <summary>The days it may be paid in, the payment's protection days and the issuer's order number, as issued (0 when not given).</summary>
+			public int TimeLive { get; set; }
+			public int ProtectionPeriod { get; set; }
+			public long StoreOrderId { get; set; }
 			public DateTime IssueDate { get; set; }
 			public DateTime? PayDate { get; set; }
 			public int State { get; set; }
@@ -317,6 +321,11 @@ namespace TelleTix.ServerStandIn
 				Amount = b.Amount,
 				Address = b.Address,
 				Description = b.Description,
+				TimeLive = b.TimeLive,
+				TimeLiveDays = b.TimeLive > 0 ? $"{b.TimeLive} days" : null,
+				ProtectionPeriod = b.ProtectionPeriod,
+				ProtectionPeriodDays = b.ProtectionPeriod > 0 ? $"{b.ProtectionPeriod} days" : null,
+				StoreOrderId = b.StoreOrderId,
 				IssuerPurse = b.Purse,
 				CorrWmid = corr?.Wmid,
 				CorrNick = corr?.Nick,

@@ -94,11 +94,15 @@ namespace TelleTix.Tests
             app.Tap("Z100000000011");
             app.Type(3, "Concert tickets");
             app.Type(4, "Main street 1");
+            app.Type(5, "77");
+            app.Type(6, "3");
             app.Submit();
 
-            Shows("OutgoingInvoices.Details");
+            // The invoice keeps its order number and validity, for both sides.
+            Shows("OutgoingInvoices.Details", $"{SR.OutgoingInvoice_Details_IdInStore} | 77");
+            Shows("OutgoingInvoices.Details", $"{SR.OutgoingInvoice_Details_Valid} | 3 days");
             var incoming = await new Incoming.GetInvoicesBeforeRequest(DateTime.Now.AddMinutes(1), 20).Execute(new IncomingInvoicesApi(app.Server.Config(await Token("beta"))));
-            Assert.Contains(incoming, i => i.Description == "Concert tickets" && i.Amount == 3m && i.IssuerPurse == "Z100000000011");
+            Assert.Contains(incoming, i => i.Description == "Concert tickets" && i.Amount == 3m && i.IssuerPurse == "Z100000000011" && i.StoreOrderId == 77 && i.TimeLiveDays == "3 days");
         }
 
         [Fact]
