@@ -106,7 +106,8 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// Sends back a transfer the user received: a protected one waiting for him goes back
-		/// whole to its sender; any other is returned by a new transfer.
+		/// whole to its sender; any other is returned by a new transfer, and a loan's payout
+		/// returned so ends its loan as denied (CreditStates.Denied).
 		/// </summary>
 		public void ReturnTransfer(User user, long id)
 		{
@@ -121,6 +122,15 @@ namespace TelleTix.ServerStandIn
 			var back = Return(user, id);
 			Returned.Add(t.Id);
 			Returned.Add(back.Id);
+			if (LoanOf(t.Id)?.Credit is { } loan)
+			{
+				CreditReturned[t.Id] = t.Amount;
+				CreditReturns[back.Id] = t.Id;
+				loan.ReturnedAmount += t.Amount;
+				loan.AmountRestToReturn = 0;
+				loan.State = 2;
+				loan.StateDescription = "Denied";
+			}
 		}
 
 		(Transfer, Protection) Waiting(User user, long id)

@@ -307,7 +307,7 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void A_loan_taken_on_an_offer_with_the_sms_code_pays_the_purse_and_is_among_those_borrowed()
+        public void A_loan_taken_on_an_offer_with_the_sms_code_pays_the_purse_and_is_among_those_borrowed_until_its_payout_is_sent_back()
         {
             // The back office has given alpha a formal passport, which the lenders require.
             var passport = _app.Server.Store.FindUser("100000000001").Passport;
@@ -328,6 +328,16 @@ namespace TelleTix.Tests
 
                 Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Credits") && Screen.Read().ToString().Contains("20.60")), _app.Text);
                 Assert.Equal(before + 20, Balance("Z100000000011"));
+
+                // Its payout sent back (Reject) ends it: nothing is left to pay off, and the payout no longer repays it.
+                var loan = _app.Server.Store.Debt.Loans.Last(l => l.Borrower == "100000000001").Credit;
+                Open($"quaritro://op/{loan.WmTranId + 1}", "TelleTix.ViewModels.Transactions.Details.Index");
+                _app.Tap(SR.Transaction_Details_RejectBtn);
+                _app.Tap(SR.Yes);
+                Assert.True(_app.Until(() => !_app.Text.Contains(SR.Transaction_Details_RejectBtn)), _app.Text);
+                Assert.Equal(0, loan.AmountRestToReturn);
+                _app.Tap(SR.Transaction_Details_ShowPaymentByCreditsBtn);
+                Assert.True(_app.Until(() => _app.Text.Contains(SR.Credit_Return_AlreadyReturnedOrNotCredit)), _app.Text);
             }
             finally
             {
