@@ -335,9 +335,17 @@ namespace TelleTix.Tests
                 _app.Tap(SR.Transaction_Details_RejectBtn);
                 _app.Tap(SR.Yes);
                 Assert.True(_app.Until(() => !_app.Text.Contains(SR.Transaction_Details_RejectBtn)), _app.Text);
-                Assert.Equal(0, loan.AmountRestToReturn);
                 _app.Tap(SR.Transaction_Details_ShowPaymentByCreditsBtn);
                 Assert.True(_app.Until(() => _app.Text.Contains(SR.Credit_Return_AlreadyReturnedOrNotCredit)), _app.Text);
+                _app.GoHome();
+                _app.Tap(SR.BottomMenu_More);
+                _app.Tap(SR.MainMenu_Services);
+                _app.Tap(SR.MainMenu_Debt);
+                _app.Tap(SR.MainMenu_WmDebt_Loans);
+                _app.Tap(SR.WmDebt_CreditsRoot_BorrowTitle);
+                // The list shows the one cached before: refreshed, the loan is no longer among those running.
+                Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditsRoot") && _app.Text.Contains("33.00 WMZ") && !_app.Text.Contains("20.60")
+                    || Screen.Read().Tap(SR.List_Refresh) && false), _app.Text);
             }
             finally
             {

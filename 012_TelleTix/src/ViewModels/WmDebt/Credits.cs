@@ -43,9 +43,17 @@ namespace TelleTix.ViewModels.WmDebt
 
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var ds = _user.WmDebt.GetMyLoansItem(Type, _activeOnly);
-            await ds.Load(mode).ConfigureAwait(true);
-            _items.Update(ds.ToList().OrderByDescending(x => x.CreateDate).Select(x => new CreditListItem(x)).ToList());
+            try
+            {
+                var ds = _user.WmDebt.GetMyLoansItem(Type, _activeOnly);
+                await ds.Load(mode).ConfigureAwait(true);
+                _items.Update(ds.ToList().OrderByDescending(x => x.CreateDate).Select(x => new CreditListItem(x)).ToList());
+            }
+            finally
+            {
+                // The list starts as refreshing (ListViewModelBase), and Refresh runs only once a load clears it.
+                IsRefreshing = false;
+            }
         }
     }
 }
