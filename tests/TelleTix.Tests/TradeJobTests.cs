@@ -307,7 +307,7 @@ namespace TelleTix.Tests
         }
 
         [Fact]
-        public void A_loan_taken_on_an_offer_with_the_sms_code_pays_the_purse_and_is_among_those_borrowed()
+        public void A_loan_taken_on_an_offer_with_the_sms_code_pays_the_purse_and_is_among_those_borrowed_until_its_payout_is_sent_back()
         {
             // The back office has given alpha a formal passport, which the lenders require.
             var passport = _app.Server.Store.FindUser("100000000001").Passport;
@@ -328,6 +328,24 @@ namespace TelleTix.Tests
 
                 Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Credits") && Screen.Read().ToString().Contains("20.60")), _app.Text);
                 Assert.Equal(before + 20, Balance("Z100000000011"));
+
+                // Its payout sent back (Reject) ends it: nothing is left to pay off, and the payout no longer repays it.
+                var loan = _app.Server.Store.Debt.Loans.Last(l => l.Borrower == "100000000001").Credit;
+                Open($"quaritro://op/{loan.WmTranId + 1}", "TelleTix.ViewModels.Transactions.Details.Index");
+                _app.Tap(SR.Transaction_Details_RejectBtn);
+                _app.Tap(SR.Yes);
+                Assert.True(_app.Until(() => !_app.Text.Contains(SR.Transaction_Details_RejectBtn)), _app.Text);
+                _app.Tap(SR.Transaction_Details_ShowPaymentByCreditsBtn);
+                Assert.True(_app.Until(() => _app.Text.Contains(SR.Credit_Return_AlreadyReturnedOrNotCredit)), _app.Text);
+                _app.GoHome();
+                _app.Tap(SR.BottomMenu_More);
+                _app.Tap(SR.MainMenu_Services);
+                _app.Tap(SR.MainMenu_Debt);
+                _app.Tap(SR.MainMenu_WmDebt_Loans);
+                _app.Tap(SR.WmDebt_CreditsRoot_BorrowTitle);
+                // The list shows the one cached before: refreshed, the loan is no longer among those running.
+                Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditsRoot") && _app.Text.Contains("33.00 WMZ") && !_app.Text.Contains("20.60")
+                    || Screen.Read().Tap(SR.List_Refresh) && false), _app.Text);
             }
             finally
             {
