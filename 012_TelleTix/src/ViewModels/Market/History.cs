@@ -33,9 +33,16 @@ namespace TelleTix.ViewModels.Market
 
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var list = await _user.Execute(new GetHistoryRequest(0, PageSize), false).ConfigureAwait(true);
-            _items.Update((list ?? new System.Collections.Generic.List<TalvoTorWebModelsMarketPurchaseHistoryItemModel>())
-                .OrderByDescending(x => x.Created).Select(x => new HistoryListItem(x)).ToList());
+            try
+            {
+                var list = await _user.Execute(new GetHistoryRequest(0, PageSize), false).ConfigureAwait(true);
+                _items.Update((list ?? new System.Collections.Generic.List<TalvoTorWebModelsMarketPurchaseHistoryItemModel>())
+                    .OrderByDescending(x => x.Created).Select(x => new HistoryListItem(x)).ToList());
+            }
+            finally
+            {
+                IsRefreshing = false;
+            }
         }
     }
 

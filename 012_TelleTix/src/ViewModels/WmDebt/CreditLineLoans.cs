@@ -43,9 +43,16 @@ namespace TelleTix.ViewModels.WmDebt
 
         protected override async Task LoadData(ApiRequestMode mode)
         {
-            var ds = _user.WmDebt.GetMyLoansWithCorrItem(Type, Wmid, _activeOnly);
-            await ds.Load(mode).ConfigureAwait(true);
-            _items.Update(ds.ToList().OrderByDescending(x => x.CreateDate).Select(x => new CreditListItem(x)).ToList());
+            try
+            {
+                var ds = _user.WmDebt.GetMyLoansWithCorrItem(Type, Wmid, _activeOnly);
+                await ds.Load(mode).ConfigureAwait(true);
+                _items.Update(ds.ToList().OrderByDescending(x => x.CreateDate).Select(x => new CreditListItem(x)).ToList());
+            }
+            finally
+            {
+                IsRefreshing = false;
+            }
         }
     }
 

@@ -39,6 +39,7 @@ namespace TelleTix.ViewModels.WmDebt
 				{
 					Details = r.Details
 				}).ToList());
+			IsRefreshing = false;
 			return Task.CompletedTask;
 		}
 	}

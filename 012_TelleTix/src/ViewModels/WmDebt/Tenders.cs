@@ -34,9 +34,16 @@ namespace TelleTix.ViewModels.WmDebt
 
 		protected override async Task LoadData(ApiRequestMode mode)
 		{
-			var ds = _user.WmDebt.GetTenders(Type);
-			await ds.Load(mode).ConfigureAwait(true);
-			_items.Update(ds.ToList().Select(x => new TenderListItem(x)).ToList());
+			try
+			{
+				var ds = _user.WmDebt.GetTenders(Type);
+				await ds.Load(mode).ConfigureAwait(true);
+				_items.Update(ds.ToList().Select(x => new TenderListItem(x)).ToList());
+			}
+			finally
+			{
+				IsRefreshing = false;
+			}
 		}
 	}
 

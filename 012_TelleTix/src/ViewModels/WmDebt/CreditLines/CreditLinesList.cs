@@ -48,9 +48,16 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
 
 		protected override async Task LoadData(ApiRequestMode mode)
 		{
-			var ds = _user.WmDebt.GetCreditLines(Type, _state);
-			await ds.Load(mode).ConfigureAwait(true);
-			_items.Update(ds.ToList().Select(x => new CreditLineListItem(x, _user, this)).ToList());
+			try
+			{
+				var ds = _user.WmDebt.GetCreditLines(Type, _state);
+				await ds.Load(mode).ConfigureAwait(true);
+				_items.Update(ds.ToList().Select(x => new CreditLineListItem(x, _user, this)).ToList());
+			}
+			finally
+			{
+				IsRefreshing = false;
+			}
 		}
 	}
 }
