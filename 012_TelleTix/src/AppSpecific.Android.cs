@@ -275,13 +275,13 @@ namespace TelleTix
 			return true;
 		}
 
-		public static async System.Threading.Tasks.Task<bool> OpenRoomModalWithPermissonsCheck(RoomInitData data)
+		public static async System.Threading.Tasks.Task<bool> OpenRoomModalWithPermissonsCheck(RoomInitData data, string userName = null)
 		{
 			if (await RequirePermissons(data.VideoEnabled).ConfigureAwait(true))
 			{
 				// The caller's RoomInitData is handed to the view model unchanged, including its
-				// VideoEnabled value.
-				await Resolver.Resolve<ViewModelNavigation>().PushModalAsync<WmVideoRoomViewModel>((vm, p) => vm.InitData = data, true);
+				// VideoEnabled value; userName is the account that answers (its accept is sent).
+				await Resolver.Resolve<ViewModelNavigation>().PushModalAsync<WmVideoRoomViewModel>((vm, p) => { vm.InitData = data; vm.UserName = userName; }, true);
 				return true;
 			}
 

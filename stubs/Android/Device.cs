@@ -1,5 +1,5 @@
-// Stands in for the Android host: device features the parts read (media attributes, NFC tags,
-// the contacts provider). The device's NFC reads the tags a host hands in: a tag with a link, or
+// Stands in for the Android host: device features the parts read (media attributes, the phone's
+// ringtone and call tones, which only keep what sounds, NFC tags, the contacts provider). The device's NFC reads the tags a host hands in: a tag with a link, or
 // a bank card whose chip holds its number and expiry. The address book is empty.
 using System;
 using System.Collections.Generic;
@@ -33,6 +33,51 @@ namespace Android.Media
 	public class AudioManager : Java.Lang.Object
 	{
 		public bool SpeakerphoneOn { get; set; }
+	}
+
+	public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4, All = 7 }
+
+	/// <summary>The phone's sounds (ringtones); there is no audio output, the device shows which sounds.</summary>
+	public static class RingtoneManager
+	{
+		public static Android.Net.Uri GetDefaultUri(RingtoneType type) => Android.Net.Uri.Parse("content://settings/system/" + type.ToString().ToLowerInvariant());
+		public static Ringtone GetRingtone(Android.Content.Context context, Android.Net.Uri uri) => new Ringtone(uri.ToString());
+	}
+
+	/// <summary>A sound that plays until stopped: it only keeps that it sounds (Sounding).</summary>
+	public class Ringtone : Java.Lang.Object
+	{
+		static readonly List<string> Playing = new List<string>();
+		readonly string _name;
+
+		internal Ringtone(string name) { _name = name; }
+
+		/// <summary>What sounds now, as the device shows it.</summary>
+		public static string[] Sounding { get { lock (Playing) return Playing.ToArray(); } }
+
+		public bool IsPlaying { get { lock (Playing) return Playing.Contains(_name); } }
+		public void Play() { lock (Playing) if (!Playing.Contains(_name)) Playing.Add(_name); }
+		public void Stop() { lock (Playing) Playing.Remove(_name); }
+	}
+
+	public enum Tone { SupBusy = 17, SupRingtone = 23 }
+
+	/// <summary>The call tones (ringback, busy), kept as sounding as a ringtone is.</summary>
+	public class ToneGenerator : Java.Lang.Object
+	{
+		Ringtone _tone;
+
+		public ToneGenerator(Stream streamType, int volume) { }
+
+		public bool StartTone(Tone toneType)
+		{
+			StopTone();
+			(_tone = new Ringtone("tone " + toneType)).Play();
+			return true;
+		}
+
+		public void StopTone() => _tone?.Stop();
+		public void Release() => StopTone();
 	}
 }
 

@@ -135,11 +135,14 @@ namespace TelleTix.DeviceStandIn
 		/// <summary>
 		/// Starts the activity an intent names in front of the app's, as the system does for a side
 		/// entry (the call screen over the lock screen): the app's activity pauses, and resumes once
-		/// the side one finishes.
+		/// the side one finishes. An intent that names no activity of the app starts none (null).
 		/// </summary>
 		public Activity Launch(Intent intent)
 		{
-			var side = (Activity)Activator.CreateInstance(AppTypes().First(t => t.FullName == intent.Component.ClassName));
+			var type = AppTypes().FirstOrDefault(t => t.FullName == intent.Component?.ClassName && typeof(Activity).IsAssignableFrom(t));
+			if (type == null)
+				return null;
+			var side = (Activity)Activator.CreateInstance(type);
 			side.Intent = intent;
 			side.Finished += (s, e) => new Handler(Looper.MainLooper).Post(() =>
 			{
@@ -153,6 +156,20 @@ namespace TelleTix.DeviceStandIn
 			_inst.CallActivityOnStart(side);
 			_inst.CallActivityOnResume(side);
 			return side;
+		}
+
+		int _launched;
+
+		/// <summary>
+		/// Starts the activities of the app that it has started since the last look (the full-screen
+		/// call of a call push), each in front; the last one, or null where none was started.
+		/// </summary>
+		public Activity LaunchStarted()
+		{
+			Activity last = null;
+			for (var intents = Application.StartedIntents; _launched < intents.Count; _launched++)
+				last = Launch(intents[_launched]) ?? last;
+			return last;
 		}
 
 		/// <summary>A push message from the push service, as the phone hands it to the app's Firebase messaging service.</summary>

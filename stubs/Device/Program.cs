@@ -58,6 +58,7 @@ namespace TelleTix.DeviceStandIn
 			{
 				var screen = (paused ? "(the app is in the background)" + Environment.NewLine : "")
 					+ (Connectivity.NetworkAccess == NetworkAccess.None ? "(the device is offline)" + Environment.NewLine : "")
+					+ string.Concat(Android.Media.Ringtone.Sounding.Select(r => $"(the phone sounds: {r}){Environment.NewLine}"))
 					+ (host.Activity.IsDestroyed ? "(the app has closed)" + Environment.NewLine : Screen.Read().ToString())
 					+ (paused || host.Activity.IsDestroyed ? Host.HomeScreen() : "");
 				var posted = host.Notifications();
@@ -71,7 +72,7 @@ namespace TelleTix.DeviceStandIn
 				Console.Write(screen);
 				var intents = Android.App.Application.StartedIntents;
 				for (; started < intents.Count; started++)
-					Console.WriteLine($"(the app started: {intents[started].Action} {intents[started].DataString})");
+					Console.WriteLine($"(the app started: {intents[started].Action ?? intents[started].Component?.ClassName} {intents[started].DataString})");
 				Console.WriteLine(Help);
 			}
 
@@ -86,6 +87,9 @@ namespace TelleTix.DeviceStandIn
 					configuring = 0;
 					host.Stop();
 				}
+				// An activity the app starts (the full-screen call of a call push) comes in front.
+				if (host.LaunchStarted() != null)
+					paused = false;
 				Show(false);
 				ui.PostDelayed(Watch, 500);
 			}

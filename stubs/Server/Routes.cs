@@ -483,10 +483,6 @@ namespace TelleTix.ServerStandIn
 			Get("/caldetor/discussion/pinned/{id}/{page}/{count}", c => new TalvoTorWebModelsCaldeTorDiscussionPinnedListModel(0, new List<TalvoTorWebModelsCaldeTorPinnedDiscussViewModel>()));
 			Get("/caldetor/event/{eventId}", c => c.Store.AsSeenBy(Event(c, c.Int("eventId")), c.User));
 
-			// Calls: the called side accepts or rejects the room
-			Put("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "accepted"; return null; });
-			Delete("/wmVideo/{id}", c => { c.Store.Rooms[c["id"].ToUpperInvariant()] = "rejected"; return null; });
-
 			// A link to one of the service's own sites (*.example) opens signed in: it comes back with a one-time token
 			Get("/outerLink/{url}", c =>
 			{

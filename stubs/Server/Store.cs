@@ -119,6 +119,10 @@ namespace TelleTix.ServerStandIn
 		/// <summary>The comments of the events, oldest first.</summary>
 		public List<TalvoTorWebModelsCaldeTorDiscussDataViewModel> Comments { get; set; } = new List<TalvoTorWebModelsCaldeTorDiscussDataViewModel>();
 		public Dictionary<string, string> Rooms { get; } = new Dictionary<string, string>();
+		/// <summary>The call rooms' sides by room id: who called whom.</summary>
+		public Dictionary<string, (string Caller, string Called)> RoomSides { get; } = new Dictionary<string, (string, string)>();
+		/// <summary>The calls' pushes the service sends (none goes out, each is written to the log), oldest first: to whom, and the event's data.</summary>
+		public List<(string To, string JsonData)> Pushes { get; } = new List<(string, string)>();
 		/// <summary>Exchange rates by the purse letters of the pair, "ZR": how many R one Z buys.</summary>
 		public Dictionary<string, double> Rates { get; set; } = new Dictionary<string, double>();
 		public Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel> Menus { get; set; } = new Dictionary<string, TalvoTorWebModelsPurseActionsMenuActionsModel>();

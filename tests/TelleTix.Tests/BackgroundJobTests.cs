@@ -76,24 +76,37 @@ namespace TelleTix.Tests
 			return false;
 		}
 
+		/// <summary>The push of this type the server sent this user last about this room (its event's data).</summary>
+		internal static string ServerPush(StandInServer server, string to, string room, int type)
+		{
+			lock (server.Store)
+				return server.Store.Pushes.Last(p => p.To == to && p.JsonData.Contains(room) && p.JsonData.Contains($"\"type\":{type},")).JsonData;
+		}
+
+		/// <summary>Whether the phone sounds its ringtone (the incoming call's ringing).</summary>
+		internal static bool Rings() => Android.Media.Ringtone.Sounding.Any(s => s.Contains("ringtone"));
+
 		[Fact]
-		public async Task Call_a_call_push_shows_the_incoming_call_and_hanging_up_rejects_it()
+		public async Task Call_a_call_push_rings_and_asks_and_refused_the_caller_hears_of_the_refusal()
 		{
 			app.GoHome();
 			var beta = (await new LoginPasswordRequest(Beta, "beta-pass-2").Execute(new LoginApi(app.Server.Config()))).Token;
 			var room = await new CreateRoomRequest(Alpha).Execute(new WmVideoApi(app.Server.Config(beta)));
 
-			Push($"{{\"type\":618,\"data\":{{\"roomid\":\"{room}\",\"caller\":\"{Beta}\",\"callerNick\":\"beta\",\"date\":\"{DateTimeOffset.UtcNow.ToUnixTimeSeconds()}\"}}}}");
+			Push(ServerPush(app.Server, Alpha, room, 618));
 			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext is TelleTix.ViewModels.IncomingCallViewModel), app.Text);
-			Assert.True(app.Until(() => Screen().Contains(SR.Video_IncomingCall) && Screen().Contains("beta")), app.Text);
+			// It rings and asks before it joins the room.
+			Assert.True(app.Until(() => Screen().Contains(SR.Video_IncomingCall) && Screen().Contains("beta") && Screen().Contains(SR.Video_Answer) && Rings()), app.Text);
+			Assert.Equal("calling", (await new GetRoomStatesRequest(new List<Guid> { Guid.Parse(room) }).Execute(new WmVideoApi(app.Server.Config(beta)))).Single().Status);
 
-			Assert.True(app.Tap("video_call_reject"), app.Text);
-			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.Count == 0), app.Text);
+			Assert.True(app.Tap(SR.Video_Reject), app.Text);
+			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.Count == 0 && !Rings()), app.Text);
 			Assert.True(await RoomComesTo("rejected", beta, room));
+			Assert.NotNull(ServerPush(app.Server, Beta, room, 619));
 		}
 
 		[Fact]
-		public void Call_a_refusal_push_ends_the_outgoing_call()
+		public async Task Call_the_called_side_s_refusal_ends_the_outgoing_call_as_rejected()
 		{
 			app.GoHome();
 			app.OnUi(() => TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Mvvm.ViewModelNavigation>().PushAsync<CorrDetailsIndex>((vm, p) => vm.Wmid = Beta));
@@ -101,27 +114,34 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => (Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext as WmVideoRoomViewModel)?.IsCallRunning == true), app.Text);
 			var room = app.OnUi(() => ((WmVideoRoomViewModel)Application.Current.MainPage.Navigation.ModalStack.Last().BindingContext).RoomId);
 
-			Push($"{{\"type\":619,\"data\":{{\"roomid\":\"{room}\"}}}}");
+			// Beta refuses; the server's call-state push comes to alpha.
+			var beta = (await new LoginPasswordRequest(Beta, "beta-pass-2").Execute(new LoginApi(app.Server.Config()))).Token;
+			await new TalvoTor.Api.Requests.WmVideo.RejectCallRequest(room).Execute(new WmVideoApi(app.Server.Config(beta)));
+			Push(ServerPush(app.Server, Alpha, room, 619));
+			Assert.True(app.Until(() => Screen().Contains(SR.Video_CallRejected)), app.Text);
 			Assert.True(app.Until(() => Application.Current.MainPage.Navigation.ModalStack.Count == 0), app.Text);
 		}
 
 		[Fact]
-		public async Task Call_the_call_screen_an_intent_opens_answers_when_it_joins_the_room_and_closes_with_the_call()
+		public async Task Call_a_call_push_in_the_background_shows_the_full_screen_call_which_asks_and_answered_connects()
 		{
 			app.GoHome();
 			var beta = (await new LoginPasswordRequest(Beta, "beta-pass-2").Execute(new LoginApi(app.Server.Config()))).Token;
 			var room = await new CreateRoomRequest(Alpha).Execute(new WmVideoApi(app.Server.Config(beta)));
-			var intent = new Android.Content.Intent(Android.App.Application.Context, typeof(VideoRoomActivity)).PutExtra("VideoCallExtras",
-				Newtonsoft.Json.JsonConvert.SerializeObject(new { user = Alpha, jsonData = new { type = 400, data = new { roomid = room, caller = Beta, callerNick = "beta" } } }));
 
-			var call = app.OnUi(() => app.Host.Launch(intent));
+			// The app is in the background: the call push starts the full-screen call, which the device shows.
+			app.OnUi(() => { app.Host.Pause(); return 0; });
+			Push(ServerPush(app.Server, Alpha, room, 618));
+			Android.App.Activity call = null;
 			try
 			{
-				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta")), app.Text);
+				Assert.True(app.Until(() => (call ??= app.Host.LaunchStarted()) != null), app.Text);
+				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta") && Screen().Contains(SR.Video_Answer) && Rings()), app.Text);
+				Assert.True(app.Tap(SR.Yes), app.Text);
 				// The caller's call view is in the room: the call connects.
 				var ended = false;
 				var caller = VideoJobTests.OtherSide(app, room, Beta, () => { }, () => ended = true);
-				Assert.True(app.Until(() => Screen().Contains(SR.Video_CallRunning)), app.Text);
+				Assert.True(app.Until(() => Screen().Contains(SR.Video_CallRunning) && Screen().Contains("00:00:") && !Rings()), app.Text);
 				Assert.True(await RoomComesTo("accepted", beta, room));
 
 				// Hanging up here ends it on the caller's side too.
@@ -132,7 +152,9 @@ namespace TelleTix.Tests
 			}
 			finally
 			{
-				if (!call.IsFinishing)
+				if (call == null)
+					app.OnUi(() => { app.Host.Resume(); return 0; });
+				else if (!call.IsFinishing)
 					app.OnUi(() => { call.Finish(); return 0; });
 			}
 		}

@@ -130,7 +130,7 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
-		public async Task Call_the_call_screen_hung_up_before_joining_refuses_the_call()
+		public async Task Call_the_call_screen_closes_when_the_caller_hangs_up_while_it_rings()
 		{
 			app.GoHome();
 			var beta = new WmVideoApi(app.Server.Config((await new LoginPasswordRequest(Beta, "beta-pass-2").Execute(new LoginApi(app.Server.Config()))).Token));
@@ -141,13 +141,11 @@ namespace TelleTix.Tests
 			var call = app.OnUi(() => app.Host.Launch(intent));
 			try
 			{
-				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta")), app.Text);
-				app.Tap("video_call_reject");
-				Assert.True(app.Until(() => call.IsDestroyed), app.Text);
-				async Task<string> State() => (await new GetRoomStatesRequest(new List<Guid> { Guid.Parse(room) }).Execute(beta)).Single().Status;
-				for (var end = DateTime.UtcNow.AddSeconds(60); await State() != "rejected" && DateTime.UtcNow < end;)
-					await Task.Delay(100);
-				Assert.Equal("rejected", await State());
+				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta") && Screen().Contains(SR.Video_Answer)), app.Text);
+				// Beta hangs up (its call screen refuses the room); the server's call-state push comes to alpha.
+				await new TalvoTor.Api.Requests.WmVideo.RejectCallRequest(room).Execute(beta);
+				app.Host.Push(new Dictionary<string, string> { ["user"] = Alpha, ["jsonData"] = BackgroundJobTests.ServerPush(app.Server, Alpha, room, 401) });
+				Assert.True(app.Until(() => call.IsDestroyed && !Screen().Contains(SR.Video_Answer) && !BackgroundJobTests.Rings()), app.Text);
 				BackAfterAWhile(() => RunningApp.Shows("TelleTix.ViewModels.Purses.Index"));
 			}
 			finally

@@ -50,9 +50,7 @@ namespace TelleTix.Tests
             Assert.True(app.Tap("video_call_reject"), app.Text);
             Assert.True(app.Until(() => Call() == null), app.Text);
             // The room is rejected on the server once the screen has closed.
-            for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(app.Server, room) != "rejected" && DateTime.UtcNow < end;)
-                await Task.Delay(100);
-            Assert.Equal("rejected", await RoomState(app.Server, room));
+            Assert.Equal("rejected", await RoomStateComes(app.Server, room, "rejected"));
         }
 
         /// <summary>
@@ -81,13 +79,64 @@ namespace TelleTix.Tests
             var connected = false;
             var beta = OtherSide(app, room, "100000000002", () => connected = true, () => { });
             Assert.True(app.Until(() => connected && app.Text.Contains(SR.Video_CallRunning) && Call()?.CallTime?.StartsWith("00:00:") == true), app.Text);
-            for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(app.Server, room) != "accepted" && DateTime.UtcNow < end;)
-                await Task.Delay(100);
-            Assert.Equal("accepted", await RoomState(app.Server, room));
+            Assert.Equal("accepted", await RoomStateComes(app.Server, room, "accepted"));
 
             // Beta hangs up: alpha's call ends and its screen closes.
             app.OnUi(() => beta.IsCallRunning = false);
             Assert.True(app.Until(() => Call() == null), app.Text);
+        }
+
+        [Fact]
+        public async Task A_call_s_invitation_in_the_chat_refuses_or_answers_the_call_of_a_user_who_ignores_call_pushes()
+        {
+            var app = RunningApp.Instance;
+            app.GoHome();
+            var settings = Resolver.Resolve<TelleTix.Core.Settings.QuaritroClientSettings>();
+            app.OnUi(() => settings.IgnoreVideoCalls = true);
+            try
+            {
+                var gammaApi = new WmVideoApi(app.Server.Config((await new LoginPasswordRequest("100000000003", "gamma-pass-3").Execute(new LoginApi(app.Server.Config()))).Token));
+                // The server's pushes of a call: the call's shows nothing, the chat message's brings the invitation.
+                void Pushes(string room)
+                {
+                    foreach (var type in new[] { 609, 618 })
+                        app.Host.Push(new Dictionary<string, string> { ["user"] = "100000000001", ["jsonData"] = BackgroundJobTests.ServerPush(app.Server, "100000000001", room, type) });
+                }
+                var refused = await new CreateRoomRequest("100000000001").Execute(gammaApi);
+                Pushes(refused);
+                app.Tap(SR.MainMenu_Chats);
+                app.Tap("gamma");
+                Assert.True(app.Until(() => app.Text.Contains(SR.Chat_Video_RoomInviteText) && app.Text.Contains(SR.Video_Reject)), app.Text);
+                app.Tap(SR.Video_Reject);
+                Assert.Equal("rejected", await RoomStateComes(app.Server, refused, "rejected"));
+
+                // A second call, once the chat reads the refused room's state again (it keeps one 5 seconds):
+                // its invitation (the refused one's buttons gone) answers it.
+                await Task.Delay(TimeSpan.FromSeconds(5));
+                var room = await new CreateRoomRequest("100000000001").Execute(gammaApi);
+                Pushes(room);
+                Assert.True(app.Until(() => app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
+                app.Tap(SR.Video_Answer);
+                Assert.True(app.Until(() => Call()?.IsCallRunning == true && Call().RoomId == room), app.Text);
+                var connected = false;
+                var gamma = OtherSide(app, room, "100000000003", () => connected = true, () => { });
+                Assert.True(app.Until(() => connected && Call()?.CallTime?.StartsWith("00:00:") == true), app.Text);
+                Assert.Equal("accepted", await RoomStateComes(app.Server, room, "accepted"));
+                app.OnUi(() => gamma.IsCallRunning = false);
+                Assert.True(app.Until(() => Call() == null), app.Text);
+            }
+            finally
+            {
+                app.OnUi(() => settings.IgnoreVideoCalls = false);
+            }
+        }
+
+        /// <summary>The room's state once it comes to this one (or after a minute).</summary>
+        private static async Task<string> RoomStateComes(StandInServer server, string roomId, string state)
+        {
+            for (var end = DateTime.UtcNow.AddSeconds(60); await RoomState(server, roomId) != state && DateTime.UtcNow < end;)
+                await Task.Delay(100);
+            return await RoomState(server, roomId);
         }
 
         /// <summary>A site link tapped in the app (a chat message's, a notification's) opens its screen.</summary>

@@ -48,8 +48,8 @@ namespace TelleTix.App_Start
 				System.IO.Path.Combine(context.FilesDir.AbsolutePath, "keystore"), c.Resolve<global::App.Core.Settings.ISettingsStorage>())).AsSingleton();
 			// Sign-in and the push handlers register this device's token with FCM's service.
 			container.Register<IPushService, TelleTix.Push.PushService>().AsSingleton();
-			// The call screens' ringing: the tree has no Android player for it, so calls ring silently.
-			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.NotSupportedIncomingCallSound>().AsSingleton();
+			// The call screens' ringing: the phone's ringtone and call tones.
+			container.Register<TelleTix.Core.Sounds.IIncomingCallSound, TelleTix.Core.Sounds.AndroidIncomingCallSound>().AsSingleton();
 			// The confirmation's SMS code: this host has no telephony to read it from, so the user types it.
 			container.Register<global::App.Core.Sms.ISmsListener, TelleTix.Core.Sms.NotSupportedSmsListener>().AsSingleton();
 			// Check-in's background location task: this host never gets a location fix, so none runs.

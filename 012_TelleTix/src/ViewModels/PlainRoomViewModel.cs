@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using App.Core;
+using App.Core.Extensions;
 using App.Core.DevicePlatform;
 using App.Core.Security;
 using TelleTix.Core.Ioc;
@@ -8,13 +9,15 @@ using TelleTix.Core.Sounds;
 using TelleTix.Pages;
 using TelleTix.Pages.WmVideo;
 using TalvoTor.Api.Requests.WmVideo;
+using Rg.Plugins.Popup.Contracts;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels
 {
     /// <summary>
-    /// A call shown by its own activity over the lock screen: when the call ends the activity
-    /// finishes; hanging up before it connects refuses it.
+    /// A call shown by its own activity over the lock screen: it rings and asks before it joins
+    /// the room; when the call ends the activity finishes; refusing it, or hanging up before it
+    /// connects, refuses it.
     /// </summary>
     [RegisterViewAttribite(typeof(RoomPage))]
     public class PlainRoomViewModel : RoomViewModelBase
@@ -24,6 +27,8 @@ namespace TelleTix.ViewModels
         }
 
         public Android.App.Activity Activity { get; set; }
+
+        protected override bool AsksFirst => true;
 
         /// <summary>
         /// Ends the call as the back button does.
@@ -38,6 +43,9 @@ namespace TelleTix.ViewModels
         {
             // CallTime is set once the call connects; hanging up before that refuses the call.
             var answered = !string.IsNullOrEmpty(CallTime);
+            if (!answered)
+                // The question, if the caller hung up while it was asked.
+                await Resolver.Resolve<IPopupNavigation>().ClearStackBesidesToast().ConfigureAwait(true);
             await base.EndCall().ConfigureAwait(true);
             Activity?.Finish();
             if (answered)

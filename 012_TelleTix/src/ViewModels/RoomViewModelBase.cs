@@ -249,6 +249,12 @@ namespace TelleTix.ViewModels
         }
 
         /// <summary>
+        /// Whether the screen asks the user to take the call before joining its room (a call coming
+        /// in that the user has not answered yet).
+        /// </summary>
+        protected virtual bool AsksFirst => false;
+
+        /// <summary>
         /// Asks for the microphone and Bluetooth connect permissions, plus the camera when cam is
         /// true; a refusal shows a toast and returns false.
         /// </summary>
@@ -467,6 +473,19 @@ namespace TelleTix.ViewModels
             // EndCall.
             _mc.Subscribe<WmVideoControlPushNotificationHandler, WmVideoControlPushNotificationEvent>(this, "CallCancelled", this.OnCallCancelled);
             _mc.Subscribe<VideoCallStateChangedHandler, string>(this, "CallCancelled", this.OnCallCancelled);
+
+            // A call coming in rings and asks before it joins the room; refused, or ended while
+            // asking (the caller hung up), it ends unanswered.
+            if (AsksFirst)
+            {
+                _sound.Start(SoundTypes.Ringtone);
+                CallStatus = Resx.SR.Video_IncomingCall;
+                if (!await Dialogs.Confirm(Resx.SR.Video_Answer, Resx.SR.Video_Reject).ConfigureAwait(true) || _alreadyDisconnected)
+                {
+                    UpdateState(VideoCallState.Ended);
+                    return;
+                }
+            }
 
             MicEnabled = true;
             // The speakerphone starts on for video calls and off for voice-only calls.

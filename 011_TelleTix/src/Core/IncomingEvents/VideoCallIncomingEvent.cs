@@ -24,9 +24,10 @@ namespace TelleTix.Core.IncomingEvents
 				{
 					switch (PushType)
 					{
-						// Type 400 is a call invite carrying "roomid" and "caller"; every other
-						// type reads message fields.
+						// Types 400 and 618 (the call push) are call invites carrying "roomid"
+						// and "caller"; every other type reads message fields.
 						case 400:
+						case 618:
 							var dataObj = JObject.Parse(data.ToString());
 							IsVideoCall = true;
 							if (dataObj.TryGetValue("roomid", out var room))

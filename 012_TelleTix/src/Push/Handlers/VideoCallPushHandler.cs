@@ -1,20 +1,35 @@
 using Android.Content;
+using Api.Portable.Core;
 using App.Core.Model;
 using TelleTix.Core.IncomingEvents;
 
 namespace TelleTix.Push.Handlers
 {
     /// <summary>
-    /// An incoming call goes to the running app as a call event, which shows the answer screen.
+    /// An incoming call goes to the app in the foreground as a call event, which shows the answer
+    /// screen; otherwise it starts the full-screen call (VideoRoomActivity) with the push's data.
     /// </summary>
     public class VideoCallPushHandler : IAndroidPushHandler
     {
-        public bool CanHandle(Context ctx, AndroidPushNotification data) => data.IsVideoCall && !string.IsNullOrEmpty(data.VideoRoomId);
+        /// <summary>
+        /// The call push only: the chat message that carries the call (a message push flagged as a
+        /// call) goes on as the chat's other messages do.
+        /// </summary>
+        public bool CanHandle(Context ctx, AndroidPushNotification data) => data.Type == (int)EventTypes.VideoCall && !string.IsNullOrEmpty(data.VideoRoomId);
 
         public void Handle(Context ctx, AndroidPushNotification data)
         {
             var n = new QuaritroPushIncomingEvent(data.FullJson).Notification;
-            AppModel.Instance?.OnIncomingEvent(new VideoCallIncomingEvent(n));
+            if (AppModel.Instance?.IsActive() == true)
+            {
+                AppModel.Instance.OnIncomingEvent(new VideoCallIncomingEvent(n));
+                return;
+            }
+
+            var intent = new Intent(ctx, typeof(VideoRoomActivity)).PutExtra("VideoCallExtras", data.FullJson).AddFlags(ActivityFlags.NewTask);
+            if (n.NoVideo)
+                intent.PutExtra("NoVideoCallExtrasKey", true);
+            ctx.StartActivity(intent);
         }
     }
 }

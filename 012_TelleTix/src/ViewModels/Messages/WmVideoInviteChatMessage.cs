@@ -6,6 +6,7 @@ using Resx;
 using TelleTix.Core.Chat;
 using TelleTix.Core.Model;
 using TelleTix.Extensions;
+using TalvoTor.Api.Requests.WmVideo;
 using Xamarin.Forms;
 
 namespace TelleTix.ViewModels.Messages
@@ -23,14 +24,20 @@ namespace TelleTix.ViewModels.Messages
 			: base(x.Message, user, fs, x.Message.IsIncome ? SR.Chat_Video_RoomInviteText : SR.Chat_Video_RoomInviteText_Outgoing)
 		{
 			var m = x.Message;
+			// The room's id as the call push gives it and the caller's screen joins it.
+			var roomId = m.Subject.GetWmVideoRoomId().ToString().ToUpperInvariant();
 			ImagePath = ImageHelper.Actions.AudioCall;
 			AnswerCommand = new Command(async () =>
 			{
 				ShowCheckinPart = false;
 				await WmVideoRoomViewModel.OpenRoomModalWithPermissonsCheck(
-					new IncomingRoomInitData(m.Subject.GetWmVideoRoomId().ToString("N"), m.CorrWmid, false)).ConfigureAwait(false);
+					new IncomingRoomInitData(roomId, m.CorrWmid, false) { Nick = m.CorrNick }, user.UserName).ConfigureAwait(false);
 			});
-			RejectCommand = new Command(() => ShowCheckinPart = false);
+			RejectCommand = new Command(async () =>
+			{
+				ShowCheckinPart = false;
+				await user.Execute(new RejectCallRequest(roomId), false).ConfigureAwait(false);
+			});
 			Update(x);
 			x.MyWhenAnyPropertyChanged(nameof(ChatHistoryItem.VideoRoomData)).ToWeakObservable(this)
 				.Subscribe(h => Device.BeginInvokeOnMainThread(() => Update(h)));

@@ -10,7 +10,7 @@ namespace TelleTix.Core.Push.EventHandlers
 {
     /// <summary>
     /// A new chat message for the signed-in account reloads the recent chats and adds the message
-    /// to its correspondent's history. Video-call messages are left to the call handlers.
+    /// to its correspondent's history (a call's message too: the chat's call invitation).
     /// </summary>
     public class NewMessagePushNotificationHandler : IPushNotificationHandler<QuaritroPushNotification>
     {
@@ -23,7 +23,7 @@ namespace TelleTix.Core.Push.EventHandlers
 
         public Task Handle(QuaritroPushNotification pn)
         {
-            if (pn.Wmid != _user.UserName || (EventTypes)pn.Type != EventTypes.CommonMessage || pn.IsVideoCall)
+            if (pn.Wmid != _user.UserName || (EventTypes)pn.Type != EventTypes.CommonMessage)
                 return Task.CompletedTask;
 
             UpdateTimes.SetTime(UpdateTimes.UpdateTimesIds.Recent);
