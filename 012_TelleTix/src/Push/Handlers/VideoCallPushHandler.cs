@@ -1,7 +1,11 @@
+using System;
 using Android.Content;
 using Api.Portable.Core;
 using App.Core.Model;
 using TelleTix.Core.IncomingEvents;
+using TelleTix.Core.Ioc;
+using TelleTix.Core.Settings;
+using TelleTix.IncomingEvents.Handlers;
 
 namespace TelleTix.Push.Handlers
 {
@@ -25,6 +29,11 @@ namespace TelleTix.Push.Handlers
                 AppModel.Instance.OnIncomingEvent(new VideoCallIncomingEvent(n));
                 return;
             }
+
+            // Ignored calls are not shown, nor calls too old to be still ringing, as in the app.
+            if (Resolver.Resolve<QuaritroClientSettings>().IgnoreVideoCalls
+                || n.VideoCallUtcDate.ToUniversalTime().Add(VideoCallEventHandler.CallingTimeout) < DateTime.UtcNow)
+                return;
 
             var intent = new Intent(ctx, typeof(VideoRoomActivity)).PutExtra("VideoCallExtras", data.FullJson).AddFlags(ActivityFlags.NewTask);
             if (n.NoVideo)
