@@ -231,8 +231,16 @@ namespace TelleTix.Tests
                         // The SMS code comes in a system notification push (type 70), which the open SMS part reads and offers to confirm with.
                         new TelleTix.Push.FcmMessagingService().OnMessageReceived(new Firebase.Messaging.RemoteMessage(new Dictionary<string, string>
                             { ["user"] = Alpha, ["jsonData"] = $"{{\"type\":70,\"data\":{{\"id\":3,\"text\":\"Your code is {code}\",\"code\":\"{code}\"}}}}" }));
-                        app.Tap(SR.Yes);
+                        // The push's own code alert races the form's question for the popup stack, each clearing it
+                        // first: a user closes the alert on top, then answers the question, or types the code if the
+                        // alert took its place.
+                        Assert.True(app.Until(() => app.Text.Contains("[ " + SR.Yes + " ]") || app.Text.Contains(SR.Notifications_List_CopyCode)), app.Text);
+                        if (app.Text.Contains(SR.Notifications_List_CopyCode))
+                            app.Tap(SR.Alert_Confirm_Close);
                     }
+
+                    if (by == 8 && app.Until(() => app.Text.Contains("[ " + SR.Yes + " ]"), 5))
+                        app.Tap(SR.Yes);
                     else
                     {
                         app.Type(1, code);

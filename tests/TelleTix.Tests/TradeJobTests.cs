@@ -63,8 +63,8 @@ namespace TelleTix.Tests
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Confirm")), _app.Text);
             _app.Submit();
 
-            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Payment") && Screen.Read().ToString().Contains(SR.Telepay_Payment_State_Complete)), _app.Text);
-            Assert.Contains("Amount | 12.50 WMZ", _app.Text);
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Payment") && Screen.Read().ToString().Contains(SR.Telepay_Payment_State_Complete)
+                && Screen.Read().ToString().Contains("Amount | 12.50 WMZ")), _app.Text);
             Assert.Equal(before - 12.5m, Balance("Z100000000011"));
         }
 
