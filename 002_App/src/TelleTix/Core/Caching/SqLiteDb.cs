@@ -42,11 +42,24 @@ namespace TelleTix.Core.Caching
         /// </summary>
         public void Remove()
         {
-            new PumpingSyncContext().Run(() => GetConnection().CloseAsync());
+            Close();
             File.Delete(_path);
             File.Delete(_path + "-wal");
             File.Delete(_path + "-shm");
-            new PumpingSyncContext().Run(() => GetConnection().CloseAsync());
+            Close();
+        }
+
+        /// <summary>
+        /// Closes the connection under its lock, so that no other thread's statement is running on
+        /// it while it closes.
+        /// </summary>
+        private void Close()
+        {
+            var cn = GetConnectionWithLock();
+            using (cn.Lock())
+            {
+                new PumpingSyncContext().Run(() => GetConnection().CloseAsync());
+            }
         }
 
         public void Clear()
