@@ -170,17 +170,31 @@ namespace TelleTix.Tests
         [Fact]
         public void The_storage_shows_the_cache_size_and_clears_it()
         {
+            // The size shown, in bytes (-1 while none shows).
+            double Size()
+            {
+                var shown = app.Text.Split('\n').SkipWhile(x => x.Trim() != SR.Files_File_Size).Skip(1).FirstOrDefault()?.Trim().Split(' ');
+                var unit = System.Array.IndexOf(new[] { SR.FileSize_B, SR.FileSize_KB, SR.FileSize_MB, SR.FileSize_GB }, shown?.Last());
+                return unit < 0 ? -1 : double.Parse(shown[0]) * System.Math.Pow(1024, unit);
+            }
+
             app.GoHome();
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Settings);
+            // The caches' files, each database with its write-ahead log and index, all that the clear takes.
+            var folder = TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Caching.SqliteDbFactory>().Folder;
+            var files = System.IO.Directory.GetFiles(folder, "*.db*").Where(x => !System.IO.Path.GetFileName(x).StartsWith(TelleTix.Core.Location.SqLiteLocationStorage.DbName + ".")).Sum(x => new System.IO.FileInfo(x).Length);
             app.Tap(SR.Settings_Storage_Title);
 
-            Assert.True(Shows(SR.FileSize_KB));
+            // Shown to one decimal of its unit.
+            Assert.True(app.Until(() => Size() >= files / 1.05), files + " B:\n" + app.Text);
+            var before = Size();
             // The check-in queue is no cache: open, it keeps its table through the clear.
             var queue = TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Location.ILocationStorage>();
             queue.Get().Wait();
             app.Submit();
             Assert.True(Shows(SR.Settings_Storage_CacheSize_Cleared));
+            Assert.True(Size() < before, app.Text);
             queue.Get().Wait();
             // The cleared cache fills again.
             app.GoHome();

@@ -49,7 +49,7 @@ namespace TelleTix.ViewModels.Settings.Parts
 
         private void ShowSize()
         {
-            double size = CacheFiles().Sum(x => new FileInfo(x).Length);
+            double size = CacheFiles().SelectMany(x => new[] { x, x + "-wal", x + "-shm" }).Where(File.Exists).Sum(x => new FileInfo(x).Length);
             var unit = 0;
             while (size >= 1024 && unit < Units.Length - 1)
             {
