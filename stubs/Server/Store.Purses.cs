@@ -107,7 +107,8 @@ namespace TelleTix.ServerStandIn
 		/// <summary>
 		/// Sends back a transfer the user received: a protected one waiting for him goes back
 		/// whole to its sender; any other is returned by a new transfer, and a loan's payout
-		/// returned so ends its loan as denied (CreditStates.Denied).
+		/// returned so ends its loan as denied (CreditStates.Denied); one of which anything was
+		/// repaid is not returned.
 		/// </summary>
 		public void ReturnTransfer(User user, long id)
 		{
@@ -117,7 +118,7 @@ namespace TelleTix.ServerStandIn
 				Settle(t, p, true);
 				return;
 			}
-			if (Returned.Contains(t.Id) || p != null)
+			if (Returned.Contains(t.Id) || p != null || CreditReturned.ContainsKey(t.Id))
 				throw new Refusal(400, "The transfer cannot be returned");
 			var back = Return(user, id);
 			Returned.Add(t.Id);
@@ -157,14 +158,14 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// Adds a transfer's protection to the user's view of it (settling one whose period has
-		/// ended: by period it is received, by code it goes back), whether it can be returned, and
-		/// whether its purses can be sent to again.
+		/// ended: by period it is received, by code it goes back), whether it can be returned (not a
+		/// loan's payout of which anything was repaid), and whether its purses can be sent to again.
 		/// </summary>
 		TalvoTorWebModelsTransactionsTransaction Protected(Transfer t, bool income, TalvoTorWebModelsTransactionsTransaction v)
 		{
 			v.IsWmToPurse = !income && OwnerOf(t.To) != null;
 			v.IsWmFromPurse = income && OwnerOf(t.From) != null;
-			v.IsRejectable = income && !Returned.Contains(t.Id);
+			v.IsRejectable = income && !Returned.Contains(t.Id) && !CreditReturned.ContainsKey(t.Id);
 			if (!Protections.TryGetValue(t.Id, out var p))
 				return v;
 			if (!p.Completed && !p.Returned && t.Date.AddDays(p.Period) <= DateTime.UtcNow)

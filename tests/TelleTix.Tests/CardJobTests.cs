@@ -70,6 +70,7 @@ namespace TelleTix.Tests
             var payout = new TalvoTor.Api.Requests.Transactions.GetTransactionRequest(41).Execute(new TransactionsApi(Alpha())).Result;
             Assert.Equal(5m, payout.ReturnedAmount);
             Assert.True(payout.IsCreditReturnable);
+            Assert.False(payout.IsRejectable);
         }
 
         [Fact]
