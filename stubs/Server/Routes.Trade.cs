@@ -736,7 +736,8 @@ namespace TelleTix.ServerStandIn
 
 		/// <summary>
 		/// A loan's schedule: one payment a period of its periodicity (one at its end when it has
-		/// none), from the borrower's purse to the lender's, the last one what is left to return.
+		/// none), from the borrower's purse to the lender's, the last one what is left to return;
+		/// none for an ended loan (its payout returned).
 		/// </summary>
 		static List<TalvoTorWebModelsWmDebtCreditPayment> Schedule(Call c, Store.Loan l)
 		{
@@ -747,7 +748,7 @@ namespace TelleTix.ServerStandIn
 			dates.Add(x.ReturnDate);
 			var each = Math.Floor(x.AmountToReturn / dates.Count * 100) / 100;
 			var from = c.Store.FindUser(l.Borrower)?.Purses.FirstOrDefault(p => p.Currency == x.Currency)?.PurseName ?? x.PurseRet;
-			return dates.Select((d, i) => new TalvoTorWebModelsWmDebtCreditPayment
+			return dates.Where(_ => x.State < 2).Select((d, i) => new TalvoTorWebModelsWmDebtCreditPayment
 			{
 				Id = i + 1, CreditId = x.Id, Date = d, SrcPurse = from, DestPurse = x.PurseRet, Amount = i < dates.Count - 1 ? each : x.AmountToReturn - each * (dates.Count - 1),
 			}).ToList();

@@ -329,7 +329,7 @@ namespace TelleTix.Tests
                 Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Credits") && Screen.Read().ToString().Contains("20.60")), _app.Text);
                 Assert.Equal(before + 20, Balance("Z100000000011"));
 
-                // Its payout sent back (Reject) ends it: nothing is left to pay off, and the payout no longer repays it.
+                // Its payout sent back (Reject) ends it: nothing is left to pay off (no payment due), and the payout no longer repays it.
                 var loan = _app.Server.Store.Debt.Loans.Last(l => l.Borrower == "100000000001").Credit;
                 Open($"quaritro://op/{loan.WmTranId + 1}", "TelleTix.ViewModels.Transactions.Details.Index");
                 _app.Tap(SR.Transaction_Details_RejectBtn);
@@ -337,6 +337,7 @@ namespace TelleTix.Tests
                 Assert.True(_app.Until(() => !_app.Text.Contains(SR.Transaction_Details_RejectBtn)), _app.Text);
                 _app.Tap(SR.Transaction_Details_ShowPaymentByCreditsBtn);
                 Assert.True(_app.Until(() => _app.Text.Contains(SR.Credit_Return_AlreadyReturnedOrNotCredit)), _app.Text);
+                Assert.Empty(new TalvoTor.Api.Requests.WmDebt.Credits.GetCreditPaymentsRequest(loan.Id).Execute(new WmDebtCreditsApi(Alpha())).Result);
                 _app.GoHome();
                 _app.Tap(SR.BottomMenu_More);
                 _app.Tap(SR.MainMenu_Services);
