@@ -474,6 +474,19 @@ namespace TelleTix.ViewModels
             _mc.Subscribe<WmVideoControlPushNotificationHandler, WmVideoControlPushNotificationEvent>(this, "CallCancelled", this.OnCallCancelled);
             _mc.Subscribe<VideoCallStateChangedHandler, string>(this, "CallCancelled", this.OnCallCancelled);
 
+            // A one-shot timer, because it returns false. It does nothing if the call connected or
+            // the page is no longer visible.
+            Device.StartTimer(CallingTimeout, () =>
+            {
+                if (!_isConnected && this.IsVisible)
+                {
+                    Dialogs.Toast(Resx.SR.Video_NoAnswer, 2000);
+                    UpdateState(VideoCallState.Rejected);
+                }
+
+                return false;
+            });
+
             // A call coming in rings and asks before it joins the room; refused, or ended while
             // asking (the caller hung up), it ends unanswered.
             if (AsksFirst)
@@ -498,19 +511,6 @@ namespace TelleTix.ViewModels
                 _sound.Start(SoundTypes.VideoCallRing);
                 CallStatus = Resx.SR.Video_OutgoingCallIntro;
             }
-
-            // A one-shot timer, because it returns false. It does nothing if the call connected or
-            // the page is no longer visible.
-            Device.StartTimer(CallingTimeout, () =>
-            {
-                if (!_isConnected && this.IsVisible)
-                {
-                    Dialogs.Toast(Resx.SR.Video_NoAnswer, 2000);
-                    UpdateState(VideoCallState.Rejected);
-                }
-
-                return false;
-            });
         }
 
         private void OnCallCancelled(WmVideoControlPushNotificationHandler arg, WmVideoControlPushNotificationEvent data)
