@@ -267,6 +267,15 @@ namespace Xamarin.Forms.Platform.Android
 			_paused = false;
 		}
 
+		/// <summary>As the platform's page renderers do as the window's views detach: the pages shown disappear.</summary>
+		protected override void OnDestroy()
+		{
+			base.OnDestroy();
+			if (_application?.MainPage is Xamarin.Forms.Page main)
+				foreach (var page in main.Navigation.ModalStack.Reverse().Append(main))
+					page.SendDisappearing();
+		}
+
 		/// <summary>Back goes to the app's page first; only when it does not handle it does the activity go back.</summary>
 		public override void OnBackPressed()
 		{

@@ -137,6 +137,7 @@ namespace TelleTix.Tests
 			{
 				Assert.True(app.Until(() => (call ??= app.Host.LaunchStarted()) != null), app.Text);
 				Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.PlainRoomViewModel") && Screen().Contains("beta") && Screen().Contains(SR.Video_Answer) && Rings()), app.Text);
+				var page = app.OnUi(() => (TelleTix.ViewModels.ViewModelBase)RunningApp.Visible().BindingContext);
 				Assert.True(app.Tap(SR.Yes), app.Text);
 				// The caller's call view is in the room: the call connects.
 				var ended = false;
@@ -147,6 +148,8 @@ namespace TelleTix.Tests
 				// Hanging up here ends it on the caller's side too.
 				Assert.True(app.Tap("video_call_reject"), app.Text);
 				Assert.True(app.Until(() => call.IsDestroyed && ended), app.Text);
+				// Its page has gone with it (else its ringing timeout would find it shown).
+				Assert.False(app.OnUi(() => page.IsVisible));
 				app.OnUi(() => caller.IsCallRunning = false);
 				BackAfterAWhile("TelleTix.ViewModels.Purses.Index");
 			}
