@@ -35,9 +35,11 @@ namespace TelleTix.DeviceStandIn
 		/// <summary>
 		/// Starts the app on the calling thread, which becomes the UI thread: the device's data
 		/// lives in <paramref name="dataDirectory"/>; a given <paramref name="apiUrl"/> is stored in
-		/// the app's client settings before any activity exists.
+		/// the app's client settings before any activity exists. A given <paramref name="push"/> is a
+		/// push message that starts the app's process: the push service hands it over at once, on a
+		/// thread of its own, and no activity starts.
 		/// </summary>
-		public static Host Start(string dataDirectory, string apiUrl)
+		public static Host Start(string dataDirectory, string apiUrl, IDictionary<string, string> push = null)
 		{
 			Directory.CreateDirectory(dataDirectory);
 			Application.DataDirectory = Path.GetFullPath(dataDirectory);
@@ -54,6 +56,8 @@ namespace TelleTix.DeviceStandIn
 
 			var host = new Host((Application)Activator.CreateInstance(appType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
 			host._inst.CallApplicationOnCreate(host.Application);
+			if (push != null)
+				System.Threading.Tasks.Task.Run(() => host.Push(push));
 
 			if (!string.IsNullOrEmpty(apiUrl))
 			{
@@ -63,7 +67,8 @@ namespace TelleTix.DeviceStandIn
 				AppInitManager.Context.ClientSettings.ApiUrl = apiUrl;
 			}
 
-			host.StartLauncher(launcher, new Intent(Intent.ActionMain));
+			if (push == null)
+				host.StartLauncher(launcher, new Intent(Intent.ActionMain));
 			return host;
 		}
 
@@ -85,9 +90,9 @@ namespace TelleTix.DeviceStandIn
 		/// </summary>
 		public void Open(Intent intent)
 		{
-			if (Activity.IsFinishing)
+			if (Activity?.IsFinishing != false)
 			{
-				if (!Activity.IsDestroyed)
+				if (Activity?.IsDestroyed == false)
 					Stop();
 				StartLauncher(FindLauncher(), intent);
 				return;
@@ -135,7 +140,9 @@ namespace TelleTix.DeviceStandIn
 		/// <summary>
 		/// Starts the activity an intent names in front of the app's, as the system does for a side
 		/// entry (the call screen over the lock screen): the app's activity pauses, and resumes once
-		/// the side one finishes. An intent that names no activity of the app starts none (null).
+		/// the side one finishes; with none of the app's running (closed, or the process started for a
+		/// push), the side one is the app's activity. An intent that names no activity of the app
+		/// starts none (null).
 		/// </summary>
 		public Activity Launch(Intent intent)
 		{
@@ -144,14 +151,19 @@ namespace TelleTix.DeviceStandIn
 				return null;
 			var side = (Activity)Activator.CreateInstance(type);
 			side.Intent = intent;
-			side.Finished += (s, e) => new Handler(Looper.MainLooper).Post(() =>
+			if (Activity?.IsDestroyed != false)
+				Activity = side;
+			else
 			{
-				_inst.CallActivityOnPause(side);
-				_inst.CallActivityOnStop(side);
-				_inst.CallActivityOnDestroy(side);
-				_inst.CallActivityOnResume(Activity);
-			});
-			_inst.CallActivityOnPause(Activity);
+				side.Finished += (s, e) => new Handler(Looper.MainLooper).Post(() =>
+				{
+					_inst.CallActivityOnPause(side);
+					_inst.CallActivityOnStop(side);
+					_inst.CallActivityOnDestroy(side);
+					_inst.CallActivityOnResume(Activity);
+				});
+				_inst.CallActivityOnPause(Activity);
+			}
 			_inst.CallActivityOnCreate(side, null);
 			_inst.CallActivityOnStart(side);
 			_inst.CallActivityOnResume(side);

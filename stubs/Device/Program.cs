@@ -23,24 +23,27 @@ namespace TelleTix.DeviceStandIn
 
 		public static int Main(string[] args)
 		{
-			string data = null, api = null;
+			string data = null, api = null, push = null;
 			for (var i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--api" && i + 1 < args.Length)
 					api = args[++i];
+				else if (args[i] == "--push" && i + 1 < args.Length)
+					push = args[++i];
 				else
 					data = args[i];
 			}
 			if (data == null)
 			{
-				Console.Error.WriteLine("usage: TelleTix.Device DATA_FOLDER [--api http://127.0.0.1:PORT/]");
+				Console.Error.WriteLine("usage: TelleTix.Device DATA_FOLDER [--api http://127.0.0.1:PORT/] [--push JSON]");
 				return 2;
 			}
 
 			Host host;
 			try
 			{
-				host = Host.Start(data, api);
+				// A push given starts the app's process for it, not the app.
+				host = Host.Start(data, api, push == null ? null : PushData(push));
 			}
 			catch (Exception ex) when (ex is InvalidOperationException || ex is TimeoutException)
 			{
@@ -59,8 +62,8 @@ namespace TelleTix.DeviceStandIn
 				var screen = (paused ? "(the app is in the background)" + Environment.NewLine : "")
 					+ (Connectivity.NetworkAccess == NetworkAccess.None ? "(the device is offline)" + Environment.NewLine : "")
 					+ string.Concat(Android.Media.Ringtone.Sounding.Select(r => $"(the phone sounds: {r}){Environment.NewLine}"))
-					+ (host.Activity.IsDestroyed ? "(the app has closed)" + Environment.NewLine : Screen.Read().ToString())
-					+ (paused || host.Activity.IsDestroyed ? Host.HomeScreen() : "");
+					+ (host.Activity?.IsDestroyed != false ? "(the app has closed)" + Environment.NewLine : Screen.Read().ToString())
+					+ (paused || host.Activity?.IsDestroyed != false ? Host.HomeScreen() : "");
 				var posted = host.Notifications();
 				if (posted.Length > 0)
 					screen += "--- notifications ---" + Environment.NewLine
@@ -78,7 +81,7 @@ namespace TelleTix.DeviceStandIn
 
 			void Watch()
 			{
-				if (host.Activity.IsFinishing && !host.Activity.IsDestroyed)
+				if (host.Activity?.IsFinishing == true && !host.Activity.IsDestroyed)
 				{
 					// The activity finished itself (a widget's settings saved): the app has left for
 					// the home screen, which keeps a new widget only where its settings were saved.
@@ -177,9 +180,7 @@ namespace TelleTix.DeviceStandIn
 						paused = false;
 						break;
 					case "push":
-						// The data of a push message; an object or number in it travels as its JSON text.
-						var data = JObject.Parse(arg).Properties().ToDictionary(p => p.Name,
-							p => p.Value.Type == JTokenType.String ? (string)p.Value : p.Value.ToString(Newtonsoft.Json.Formatting.None));
+						var data = PushData(arg);
 						// The push service hands it over on a thread of its own.
 						System.Threading.Tasks.Task.Run(() => host.Push(data));
 						break;
@@ -257,5 +258,9 @@ namespace TelleTix.DeviceStandIn
 			Looper.Loop();
 			return 0;
 		}
+
+		/// <summary>The data of a push message; an object or number in it travels as its JSON text.</summary>
+		static System.Collections.Generic.Dictionary<string, string> PushData(string json) => JObject.Parse(json).Properties().ToDictionary(p => p.Name,
+			p => p.Value.Type == JTokenType.String ? (string)p.Value : p.Value.ToString(Newtonsoft.Json.Formatting.None));
 	}
 }

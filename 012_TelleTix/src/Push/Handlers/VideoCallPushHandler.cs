@@ -2,6 +2,7 @@ using System;
 using Android.Content;
 using Api.Portable.Core;
 using App.Core.Model;
+using TelleTix.App_Start;
 using TelleTix.Core.IncomingEvents;
 using TelleTix.Core.Ioc;
 using TelleTix.Core.Settings;
@@ -30,6 +31,9 @@ namespace TelleTix.Push.Handlers
                 return;
             }
 
+            // The container has to be configured before Resolve, because a call push can start the
+            // app's process (no UI started).
+            UnityConfig.ConfigureIfNeeded().Wait();
             // Ignored calls are not shown, nor calls too old to be still ringing, as in the app.
             if (Resolver.Resolve<QuaritroClientSettings>().IgnoreVideoCalls
                 || n.VideoCallUtcDate.ToUniversalTime().Add(VideoCallEventHandler.CallingTimeout) < DateTime.UtcNow)
