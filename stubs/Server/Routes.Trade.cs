@@ -205,9 +205,9 @@ namespace TelleTix.ServerStandIn
 
 		static void Debt()
 		{
-			// Loans: those lent (type Loan) or borrowed (type Credit), else both; the other side is the correspondent
+			// Loans: those lent (type Loan, or Lend on a credit line) or borrowed (type Credit, or Borrow), else both; the other side is the correspondent
 			Handler credits = c => c.Store.Debt.Loans
-				.Where(l => c.Int("type") == 5 ? l.Lender == c.User.Wmid : c.Int("type") == 4 ? l.Borrower == c.User.Wmid : l.Lender == c.User.Wmid || l.Borrower == c.User.Wmid)
+				.Where(l => c.Int("type") is 5 or 3 ? l.Lender == c.User.Wmid : c.Int("type") is 4 or 2 ? l.Borrower == c.User.Wmid : l.Lender == c.User.Wmid || l.Borrower == c.User.Wmid)
 				.Where(l => c["wmid"] == null || l.Lender == c["wmid"] || l.Borrower == c["wmid"])
 				.Where(l => c["onlyActive"] != "true" || l.Credit.AmountRestToReturn > 0)
 				.Select(l =>
@@ -244,12 +244,12 @@ namespace TelleTix.ServerStandIn
 				Items = c.Store.Debt.Tenders.Where(t => t.Active && (c.Int("type") == 13) == (t.Wmid == c.User.Wmid) && !c.Store.Debt.Rejected.Contains((t.Id, c.User.Wmid))).ToList(),
 				Requirements = new List<TalvoTorWebModelsWmDebtDebtRequirement>(),
 			});
-			// Getting a loan automatically: the lenders ask for a formal passport at least; those who have one get the open offers
+			// Getting a loan automatically: the lenders ask for a formal passport at least; those who have one get the lenders' open offers (type 1), not the requests for a loan
 			Get("/wmDebtAutomate/automateTenders", c => new TalvoTorWebModelsWmDebtGetTendersModel
 			{
 				Requirements = (int)c.User.Passport.Passport >= 110 ? new List<TalvoTorWebModelsWmDebtDebtRequirement>()
 					: new List<TalvoTorWebModelsWmDebtDebtRequirement> { new TalvoTorWebModelsWmDebtDebtRequirement { Code = 1, Text = "A formal passport is required", ResolutionInnerUrl = "quaritro://formalpassport" } },
-				Items = (int)c.User.Passport.Passport >= 110 ? c.Store.Debt.Tenders.Where(t => t.Active && t.Wmid != c.User.Wmid).ToList() : new List<TalvoTorWebModelsWmDebtDebtTender>(),
+				Items = (int)c.User.Passport.Passport >= 110 ? c.Store.Debt.Tenders.Where(t => t.Active && t.Wmid != c.User.Wmid && t.Type == TalvoTorWebModelsWmDebtDebtTender.TypeEnum.NUMBER_1).ToList() : new List<TalvoTorWebModelsWmDebtDebtTender>(),
 			});
 			Get("/wmDebtTender/tender/{id}", c => c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id")) ?? throw new Refusal(404, "No such request"));
 

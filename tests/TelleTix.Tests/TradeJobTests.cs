@@ -250,6 +250,12 @@ namespace TelleTix.Tests
             [Fact]
         public void The_trust_limit_a_correspondent_opened_shows_in_the_credit_line_s_details_with_its_loans()
         {
+            // A loan alpha lent to beta is of the other direction: not among the loans of beta's line to alpha.
+            var lent = new TelleTix.ServerStandIn.Store.Loan { Lender = "100000000001", Borrower = "100000000002", Credit = new TalvoTorWebModelsWmDebtCredit
+            {
+                Id = 899, Amount = 12.12m, AmountToReturn = 12.12m, AmountRestToReturn = 12.12m, Currency = "WMZ", CreateDate = System.DateTime.UtcNow, ReturnDate = System.DateTime.UtcNow.AddDays(9), State = 1,
+            } };
+            _app.Server.Store.Debt.Loans.Add(lent);
             _app.Tap(SR.BottomMenu_More);
             _app.Tap(SR.MainMenu_Correspondents);
             _app.Tap("beta");
@@ -261,6 +267,8 @@ namespace TelleTix.Tests
             _app.Tap(SR.WmDebt_CreditLineLoans_Title);
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.CreditLineLoans") && Screen.Read().ToString().Contains("33.00 WMZ")), _app.Text);
+            Assert.DoesNotContain("12.12 WMZ", _app.Text);
+            _app.Server.Store.Debt.Loans.Remove(lent);
         }
 
         /// <summary>The code the server sent alpha's phone last, to confirm a credit operation.</summary>
@@ -319,7 +327,7 @@ namespace TelleTix.Tests
                 _app.Tap(SR.MainMenu_Services);
                 _app.Tap(SR.MainMenu_Debt);
                 _app.Tap(SR.MainMenu_WmDebt_GetALoan);
-                _app.Tap("20 WMZ");
+                // Beta's 20 WMZ is the only offer (gamma's requests for a loan are none): the app opens it straight away.
                 Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.AutomateLoan.Index") && Screen.Read().Tap("Z100000000011")), _app.Text);
                 _app.Submit();
                 _app.Tap(SR.Alert_Confirm_Ok);
