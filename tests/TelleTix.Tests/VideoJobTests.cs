@@ -151,11 +151,12 @@ namespace TelleTix.Tests
                 Assert.Equal("rejected", await RoomStateComes(app.Server, refused, "rejected"));
 
                 // A second call, once the chat reads the refused room's state again (it keeps one 5 seconds):
-                // its invitation (the refused one's buttons gone) answers it.
+                // its own invitation (the refused one's buttons gone) answers it.
                 await Task.Delay(TimeSpan.FromSeconds(5));
                 var room = await new CreateRoomRequest("100000000001").Execute(gammaApi);
                 Pushes(room);
-                Assert.True(app.Until(() => app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
+                Assert.True(app.Until(() => (RunningApp.Visible().BindingContext as TelleTix.ViewModels.Messages.Chat)?.Items.OfType<TelleTix.ViewModels.Messages.WmVideoInviteChatMessage>()
+                    .Any(i => i.ShowCheckinPart && i.Item.Subject.Contains(Guid.Parse(room).ToString("N"))) == true && app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
                 app.Tap(SR.Video_Answer);
                 Assert.True(app.Until(() => Call()?.IsCallRunning == true && Call().RoomId == room), app.Text);
                 var connected = false;

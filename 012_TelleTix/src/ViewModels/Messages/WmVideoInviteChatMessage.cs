@@ -30,23 +30,26 @@ namespace TelleTix.ViewModels.Messages
 			AnswerCommand = new Command(async () =>
 			{
 				ShowCheckinPart = false;
+				WmVideoRoomStates.AddHandled(roomId);
 				await WmVideoRoomViewModel.OpenRoomModalWithPermissonsCheck(
 					new IncomingRoomInitData(roomId, m.CorrWmid, false) { Nick = m.CorrNick }, user.UserName).ConfigureAwait(false);
 			});
 			RejectCommand = new Command(async () =>
 			{
 				ShowCheckinPart = false;
+				WmVideoRoomStates.AddHandled(roomId);
 				await user.Execute(new RejectCallRequest(roomId), false).ConfigureAwait(false);
 			});
-			Update(x);
+			Update(x, roomId);
 			x.MyWhenAnyPropertyChanged(nameof(ChatHistoryItem.VideoRoomData)).ToWeakObservable(this)
-				.Subscribe(h => Device.BeginInvokeOnMainThread(() => Update(h)));
+				.Subscribe(h => Device.BeginInvokeOnMainThread(() => Update(h, roomId)));
 		}
 
-		private void Update(ChatHistoryItem x)
+		/// <summary>A room the user answered or refused here or on the call screen asks no more, whatever a late lookup read.</summary>
+		private void Update(ChatHistoryItem x, string roomId)
 		{
 			var room = x.VideoRoomData;
-			ShowCheckinPart = x.Message.IsIncome && (room == null || !WmVideoRoomStatuses.IsFinal(room.Status));
+			ShowCheckinPart = x.Message.IsIncome && !WmVideoRoomStates.IsHandled(roomId) && (room == null || !WmVideoRoomStatuses.IsFinal(room.Status));
 			VideoText = room?.TimeTaken > 0 ? FormatDuration(TimeSpan.FromSeconds(room.TimeTaken.Value)) : null;
 		}
 
