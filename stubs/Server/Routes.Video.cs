@@ -3,7 +3,8 @@
 // room); the pushes to the called side (the chat message's, flagged as a call, then the call's)
 // are written to the log; the called side accepts or rejects it,
 // the caller rejects it by hanging up before it is answered, and the other side's call-state push
-// (refused, cancelled) is written to the log; the rooms' states are read by their ids.
+// (refused, cancelled) is written to the log; an accepted call is finished once a side leaves its
+// room (Signal.cs); the rooms' states are read by their ids.
 using System.Collections.Generic;
 using System.Linq;
 using IO.Swagger.Model;

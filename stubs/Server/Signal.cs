@@ -5,7 +5,8 @@
 // A client without token is a video call's (EasyRTC signalling): it joins a room by name with
 // easyrtcAuth and is answered its own id and the room's members; the others hear of its coming
 // and going (roomData), and its easyrtcCmd/easyrtcMsg messages (offers, answers, candidates,
-// messages) reach the member they target with the sender's id.
+// messages) reach the member they target with the sender's id. A member leaving an accepted
+// call's room ends the call: the room is finished.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -94,6 +95,10 @@ namespace TelleTix.ServerStandIn
 				if (me.Room != null)
 				{
 					Console.WriteLine($"Video room {me.Room}: {me.UserName} left");
+					// A member leaving an answered call ends it (hung up, or gone): its room is finished.
+					lock (store)
+						if (store.Rooms.TryGetValue(me.Room, out var state) && state == "accepted")
+							store.Rooms[me.Room] = "finished";
 					await InRoom(me, "easyrtcCmd", RoomData(me.Room, "clientListDelta", new JObject { ["removeClient"] = new JObject { [me.EasyrtcId] = new JObject { ["easyrtcid"] = me.EasyrtcId } } }));
 				}
 			}

@@ -118,7 +118,7 @@ namespace TelleTix.ServerStandIn
 		public List<Transfer> Transactions { get; set; } = new List<Transfer>();
 		public List<Bill> Invoices { get; set; } = new List<Bill>();
 		public List<Message> Messages { get; set; } = new List<Message>();
-		/// <summary>The events feed, newest last, and the call rooms' states (accepted or rejected).</summary>
+		/// <summary>The events feed, newest last, and the call rooms' states (calling, accepted, rejected or finished).</summary>
 		public List<TalvoTorWebModelsCaldeTorFeedItemModel> Feed { get; set; } = new List<TalvoTorWebModelsCaldeTorFeedItemModel>();
 		/// <summary>The comments of the events, oldest first.</summary>
 		public List<TalvoTorWebModelsCaldeTorDiscussDataViewModel> Comments { get; set; } = new List<TalvoTorWebModelsCaldeTorDiscussDataViewModel>();

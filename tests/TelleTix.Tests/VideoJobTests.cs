@@ -165,6 +165,8 @@ namespace TelleTix.Tests
                 Assert.Equal("accepted", await RoomStateComes(app.Server, room, "accepted"));
                 app.OnUi(() => gamma.IsCallRunning = false);
                 Assert.True(app.Until(() => Call() == null), app.Text);
+                // The call has ended: its room is finished (a final state, so no chat asks again).
+                Assert.Equal("finished", await RoomStateComes(app.Server, room, "finished"));
             }
             finally
             {
