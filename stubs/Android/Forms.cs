@@ -204,9 +204,11 @@ namespace Xamarin.Forms.Platform.Android
 						renderer.SetElement(view);
 					}
 			};
-			// A modal page appears as it is pushed and disappears as it is popped.
+			// A modal page appears as it is pushed and disappears as it is popped; the page it covers
+			// (the modal under it, else the main page) disappears and appears again.
+			application.ModalPushing += (s, e) => (application.MainPage?.Navigation.ModalStack.LastOrDefault() ?? application.MainPage)?.SendDisappearing();
 			application.ModalPushed += (s, e) => e.Modal.SendAppearing();
-			application.ModalPopped += (s, e) => e.Modal.SendDisappearing();
+			application.ModalPopped += (s, e) => { e.Modal.SendDisappearing(); (application.MainPage?.Navigation.ModalStack.LastOrDefault() ?? application.MainPage)?.SendAppearing(); };
 			if (_started)
 			{
 				application.SendStart();
