@@ -36,7 +36,7 @@ namespace TelleTix.DeviceStandIn
 		/// Starts the app on the calling thread, which becomes the UI thread: the device's data
 		/// lives in <paramref name="dataDirectory"/>; a given <paramref name="apiUrl"/> is stored in
 		/// the app's client settings before any activity exists. A given <paramref name="push"/> is a
-		/// push message that starts the app's process: the push service hands it over at once, on a
+		/// push message that starts the app's process: the push service hands it over then, on a
 		/// thread of its own, and no activity starts.
 		/// </summary>
 		public static Host Start(string dataDirectory, string apiUrl, IDictionary<string, string> push = null)
@@ -56,8 +56,6 @@ namespace TelleTix.DeviceStandIn
 
 			var host = new Host((Application)Activator.CreateInstance(appType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
 			host._inst.CallApplicationOnCreate(host.Application);
-			if (push != null)
-				System.Threading.Tasks.Task.Run(() => host.Push(push));
 
 			if (!string.IsNullOrEmpty(apiUrl))
 			{
@@ -67,7 +65,9 @@ namespace TelleTix.DeviceStandIn
 				AppInitManager.Context.ClientSettings.ApiUrl = apiUrl;
 			}
 
-			if (push == null)
+			if (push != null)
+				System.Threading.Tasks.Task.Run(() => host.Push(push));
+			else
 				host.StartLauncher(launcher, new Intent(Intent.ActionMain));
 			return host;
 		}
@@ -200,13 +200,13 @@ namespace TelleTix.DeviceStandIn
 			Open(posted.Notification.ContentIntent.Intent);
 		}
 
-		/// <summary>The user leaves the app (home button): the activity pauses.</summary>
-		public void Pause() => _inst.CallActivityOnPause(Activity);
+		/// <summary>The user leaves the app (home button): the activity pauses (with none of the app's, nothing happens).</summary>
+		public void Pause() { if (Activity != null) _inst.CallActivityOnPause(Activity); }
 
-		/// <summary>The user comes back to the app: the activity resumes.</summary>
-		public void Resume() => _inst.CallActivityOnResume(Activity);
+		/// <summary>The user comes back to the app: the activity resumes (with none of the app's, nothing happens).</summary>
+		public void Resume() { if (Activity != null) _inst.CallActivityOnResume(Activity); }
 
-		/// <summary>The device's back button (it closes an open dialog first); returns false once the activity has finished.</summary>
+		/// <summary>The device's back button (it closes an open dialog first; with no activity of the app, nothing happens); returns false once the activity has finished.</summary>
 		public bool Back()
 		{
 			if (Dialog.Showing.LastOrDefault() is Dialog dialog)
@@ -214,12 +214,14 @@ namespace TelleTix.DeviceStandIn
 				dialog.Cancel();
 				return true;
 			}
-			Activity.OnBackPressed();
-			return !Activity.IsFinishing;
+			Activity?.OnBackPressed();
+			return Activity?.IsFinishing != true;
 		}
 
 		public void Stop()
 		{
+			if (Activity == null)
+				return;
 			_inst.CallActivityOnPause(Activity);
 			_inst.CallActivityOnStop(Activity);
 			_inst.CallActivityOnDestroy(Activity);
