@@ -587,7 +587,10 @@ namespace TelleTix.ServerStandIn
 				var b = c.Store.Invoices.FirstOrDefault(x => x.Id == m.InvoiceId && x.Payer == c.User.Wmid) ?? throw new Refusal(404, "No such invoice");
 				if (b.State != 0)
 					throw new Refusal(400, "The invoice is closed");
-				return Started(c.Store.Initiate(c.User, m.FromPurse, b.Purse, b.Amount, b.Description, b.Id));
+				var id = c.Store.Initiate(c.User, m.FromPurse, b.Purse, b.Amount, b.Description, b.Id);
+				if (b.ProtectionPeriod > 0)
+					c.Store.ProtectedOperations[id] = new Store.Protection { Type = 1, Period = b.ProtectionPeriod };
+				return Started(id);
 			};
 			Post("/payInvoice/initiate", pay);
 			Post("/payInvoice/initiate/{systemId}", pay);
@@ -597,11 +600,12 @@ namespace TelleTix.ServerStandIn
 				return new TalvoTorWebModelsWmTransactionPayInvoiceDetailsModel
 				{
 					InvoiceId = op.InvoiceId, FromPurse = op.From, ToPurse = op.To, Amount = op.Amount, Notes = op.Notes,
+					Protection = c.Store.ProtectedOperations.TryGetValue(c.Guid("operationId"), out var p) ? $"For {p.Period} days" : null,
 				};
 			});
 			Put("/payInvoice/complete/{operationId}", c =>
 			{
-				var t = c.Store.Complete(c.User, c.Guid("operationId"));
+				var t = c.Store.CompleteTransfer(c.User, c.Guid("operationId"));
 				var b = c.Store.Invoices.First(x => x.Id == t.InvoiceId);
 				b.State = 1;
 				b.PayDate = t.Date;

@@ -110,7 +110,8 @@ namespace TelleTix.Tests
         {
             var beta = new OutgoingInvoicesApi(app.Server.Config(await Token("beta")));
             var id = await new Outgoing.CreateInvoiceRequest(0, new TalvoTorWebModelsOutgoingInvoicesCreateInvoiceModel(
-                Wmid: "100000000001", Description: "Desk lamp", Amount: 4m, Purse: "Z100000000021")).Execute(beta);
+                Wmid: "100000000001", Description: "Desk lamp", Amount: 4m, Purse: "Z100000000021", ProtectionPeriod: 7)).Execute(beta);
+            var before = await Balance("beta", "Z100000000021");
             app.GoHome();
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Invoices);
@@ -121,12 +122,14 @@ namespace TelleTix.Tests
             app.Submit();
             Shows("PayInvoice.Index");
             app.Submit();
-            Shows("PayInvoice.Confirm");
+            // The invoice's protection period protects its payment: it waits for beta.
+            Shows("PayInvoice.Confirm", $"{SR.Transaction_Create_Protection}:\nFor 7 days");
             app.Submit();
 
             // The payment's state is one the app has a text for.
-            Shows("Transactions.Details.Index", "| " + SR.Transaction_stateOutCompleted);
+            Shows("Transactions.Details.Index", "| " + SR.Transaction_stateOutProtectedWithTime.Split('{')[0]);
             Assert.Equal(TalvoTorWebModelsInvoice.StateEnum.NUMBER_1, (await new GetOutgoingInvoiceRequest(id).Execute(beta)).State);
+            Assert.Equal(before, await Balance("beta", "Z100000000021"));
         }
 
         [Fact]
