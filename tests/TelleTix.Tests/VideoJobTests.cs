@@ -147,6 +147,9 @@ namespace TelleTix.Tests
                 app.Tap(SR.MainMenu_Chats);
                 app.Tap("gamma");
                 Assert.True(app.Until(() => app.Text.Contains(SR.Chat_Video_RoomInviteText) && app.Text.Contains(SR.Video_Reject)), app.Text);
+                // What a room lookup reads before the refusal.
+                var user = Resolver.Resolve<TelleTix.Core.Model.QuaritroUserModel>();
+                var before = (await user.RecentMessages.GetWmVideoRoomStates(new List<Guid> { Guid.Parse(refused) })).Single();
                 app.Tap(SR.Video_Reject);
                 Assert.Equal("rejected", await RoomStateComes(app.Server, refused, "rejected"));
 
@@ -157,6 +160,11 @@ namespace TelleTix.Tests
                 Pushes(room);
                 Assert.True(app.Until(() => (RunningApp.Visible().BindingContext as TelleTix.ViewModels.Messages.Chat)?.Items.OfType<TelleTix.ViewModels.Messages.WmVideoInviteChatMessage>()
                     .Any(i => i.ShowCheckinPart && i.Item.Subject.Contains(Guid.Parse(room).ToString("N"))) == true && app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
+                // Once the chat has read the refusal, the refused room's state as before it comes in again (a late lookup's): it asks no more.
+                TelleTix.Core.Chat.ChatHistoryItem Refused() => user.Chats.GetHistoryModel("100000000003").Items.Items.Single(i => i.Message?.Subject?.Contains(Guid.Parse(refused).ToString("N")) == true);
+                Assert.True(app.Until(() => Refused().VideoRoomData?.Status == "rejected"), app.Text);
+                app.OnUi(() => Refused().VideoRoomData = before);
+                Assert.Equal(2, app.Text.Split(SR.Video_Answer).Length);
                 app.Tap(SR.Video_Answer);
                 Assert.True(app.Until(() => Call()?.IsCallRunning == true && Call().RoomId == room), app.Text);
                 var connected = false;
