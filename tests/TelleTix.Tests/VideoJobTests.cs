@@ -133,6 +133,7 @@ namespace TelleTix.Tests
             app.GoHome();
             var settings = Resolver.Resolve<TelleTix.Core.Settings.QuaritroClientSettings>();
             app.OnUi(() => settings.IgnoreVideoCalls = true);
+            void Microphone(Android.Content.PM.Permission p) => Xamarin.Essentials.Platform.OnRequestPermissionsResult(0, new[] { "android.permission.RECORD_AUDIO" }, new[] { p });
             try
             {
                 var gammaApi = new WmVideoApi(app.Server.Config((await new LoginPasswordRequest("100000000003", "gamma-pass-3").Execute(new LoginApi(app.Server.Config()))).Token));
@@ -165,6 +166,16 @@ namespace TelleTix.Tests
                 Assert.True(app.Until(() => Refused().VideoRoomData?.Status == "rejected"), app.Text);
                 app.OnUi(() => Refused().VideoRoomData = before);
                 Assert.Equal(2, app.Text.Split(SR.Video_Answer).Length);
+
+                // With the microphone refused, Answer opens no call and leaves it unanswered: the chat opened again asks about it.
+                Microphone(Android.Content.PM.Permission.Denied);
+                app.Tap(SR.Video_Answer);
+                Assert.True(app.Until(() => app.Text.Contains(SR.Video_PermissonsRequiredToMakeCalls)), app.Text);
+                Microphone(Android.Content.PM.Permission.Granted);
+                app.GoHome();
+                app.Tap(SR.MainMenu_Chats);
+                app.Tap("gamma");
+                Assert.True(app.Until(() => app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
                 app.Tap(SR.Video_Answer);
                 Assert.True(app.Until(() => Call()?.IsCallRunning == true && Call().RoomId == room), app.Text);
                 var connected = false;
@@ -179,6 +190,7 @@ namespace TelleTix.Tests
             finally
             {
                 app.OnUi(() => settings.IgnoreVideoCalls = false);
+                Microphone(Android.Content.PM.Permission.Granted);
             }
         }
 

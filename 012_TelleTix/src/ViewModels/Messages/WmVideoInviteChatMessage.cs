@@ -30,7 +30,6 @@ namespace TelleTix.ViewModels.Messages
 			AnswerCommand = new Command(async () =>
 			{
 				ShowCheckinPart = false;
-				WmVideoRoomStates.AddHandled(roomId);
 				await WmVideoRoomViewModel.OpenRoomModalWithPermissonsCheck(
 					new IncomingRoomInitData(roomId, m.CorrWmid, false) { Nick = m.CorrNick }, user.UserName).ConfigureAwait(false);
 			});
