@@ -133,6 +133,7 @@ namespace TelleTix.Tests
             app.GoHome();
             var settings = Resolver.Resolve<TelleTix.Core.Settings.QuaritroClientSettings>();
             app.OnUi(() => settings.IgnoreVideoCalls = true);
+            void Microphone(Android.Content.PM.Permission p) => Xamarin.Essentials.Platform.OnRequestPermissionsResult(0, new[] { "android.permission.RECORD_AUDIO" }, new[] { p });
             try
             {
                 var gammaApi = new WmVideoApi(app.Server.Config((await new LoginPasswordRequest("100000000003", "gamma-pass-3").Execute(new LoginApi(app.Server.Config()))).Token));
@@ -147,6 +148,9 @@ namespace TelleTix.Tests
                 app.Tap(SR.MainMenu_Chats);
                 app.Tap("gamma");
                 Assert.True(app.Until(() => app.Text.Contains(SR.Chat_Video_RoomInviteText) && app.Text.Contains(SR.Video_Reject)), app.Text);
+                // What a room lookup reads before the refusal.
+                var user = Resolver.Resolve<TelleTix.Core.Model.QuaritroUserModel>();
+                var before = (await user.RecentMessages.GetWmVideoRoomStates(new List<Guid> { Guid.Parse(refused) })).Single();
                 app.Tap(SR.Video_Reject);
                 Assert.Equal("rejected", await RoomStateComes(app.Server, refused, "rejected"));
 
@@ -157,6 +161,21 @@ namespace TelleTix.Tests
                 Pushes(room);
                 Assert.True(app.Until(() => (RunningApp.Visible().BindingContext as TelleTix.ViewModels.Messages.Chat)?.Items.OfType<TelleTix.ViewModels.Messages.WmVideoInviteChatMessage>()
                     .Any(i => i.ShowCheckinPart && i.Item.Subject.Contains(Guid.Parse(room).ToString("N"))) == true && app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
+                // Once the chat has read the refusal, the refused room's state as before it comes in again (a late lookup's): it asks no more.
+                TelleTix.Core.Chat.ChatHistoryItem Refused() => user.Chats.GetHistoryModel("100000000003").Items.Items.Single(i => i.Message?.Subject?.Contains(Guid.Parse(refused).ToString("N")) == true);
+                Assert.True(app.Until(() => Refused().VideoRoomData?.Status == "rejected"), app.Text);
+                app.OnUi(() => Refused().VideoRoomData = before);
+                Assert.Equal(2, app.Text.Split(SR.Video_Answer).Length);
+
+                // With the microphone refused, Answer opens no call and leaves it unanswered: the chat opened again asks about it.
+                Microphone(Android.Content.PM.Permission.Denied);
+                app.Tap(SR.Video_Answer);
+                Assert.True(app.Until(() => app.Text.Contains(SR.Video_PermissonsRequiredToMakeCalls)), app.Text);
+                Microphone(Android.Content.PM.Permission.Granted);
+                app.GoHome();
+                app.Tap(SR.MainMenu_Chats);
+                app.Tap("gamma");
+                Assert.True(app.Until(() => app.Text.Split(SR.Video_Answer).Length == 2), app.Text);
                 app.Tap(SR.Video_Answer);
                 Assert.True(app.Until(() => Call()?.IsCallRunning == true && Call().RoomId == room), app.Text);
                 var connected = false;
@@ -171,6 +190,7 @@ namespace TelleTix.Tests
             finally
             {
                 app.OnUi(() => settings.IgnoreVideoCalls = false);
+                Microphone(Android.Content.PM.Permission.Granted);
             }
         }
 
