@@ -108,7 +108,7 @@ namespace TelleTix.ServerStandIn
 		/// Sends back a transfer the user received: a protected one waiting for him goes back
 		/// whole to its sender; any other is returned by a new transfer, and a loan's payout
 		/// returned so ends its loan as denied (CreditStates.Denied); one of which anything was
-		/// repaid is not returned.
+		/// repaid, or a loan's repayment, is not returned.
 		/// </summary>
 		public void ReturnTransfer(User user, long id)
 		{
@@ -118,7 +118,7 @@ namespace TelleTix.ServerStandIn
 				Settle(t, p, true);
 				return;
 			}
-			if (Returned.Contains(t.Id) || p != null || CreditReturned.ContainsKey(t.Id))
+			if (Returned.Contains(t.Id) || p != null || CreditReturned.ContainsKey(t.Id) || CreditReturns.ContainsKey(t.Id))
 				throw new Refusal(400, "The transfer cannot be returned");
 			var back = Return(user, id);
 			Returned.Add(t.Id);
@@ -159,13 +159,14 @@ namespace TelleTix.ServerStandIn
 		/// <summary>
 		/// Adds a transfer's protection to the user's view of it (settling one whose period has
 		/// ended: by period it is received, by code it goes back), whether it can be returned (not a
-		/// loan's payout of which anything was repaid), and whether its purses can be sent to again.
+		/// loan's payout of which anything was repaid, nor a loan's repayment), and whether its purses
+		/// can be sent to again.
 		/// </summary>
 		TalvoTorWebModelsTransactionsTransaction Protected(Transfer t, bool income, TalvoTorWebModelsTransactionsTransaction v)
 		{
 			v.IsWmToPurse = !income && OwnerOf(t.To) != null;
 			v.IsWmFromPurse = income && OwnerOf(t.From) != null;
-			v.IsRejectable = income && !Returned.Contains(t.Id) && !CreditReturned.ContainsKey(t.Id);
+			v.IsRejectable = income && !Returned.Contains(t.Id) && !CreditReturned.ContainsKey(t.Id) && !CreditReturns.ContainsKey(t.Id);
 			if (!Protections.TryGetValue(t.Id, out var p))
 				return v;
 			if (!p.Completed && !p.Returned && t.Date.AddDays(p.Period) <= DateTime.UtcNow)

@@ -71,6 +71,12 @@ namespace TelleTix.Tests
             Assert.Equal(5m, payout.ReturnedAmount);
             Assert.True(payout.IsCreditReturnable);
             Assert.False(payout.IsRejectable);
+
+            // The lender (gamma) cannot send the repayment back: it offers no Reject, and returning it is refused.
+            var gamma = new TransactionsApi(_app.Server.Config(new LoginPasswordRequest("100000000003", "gamma-pass-3").Execute(new LoginApi(_app.Server.Config())).Result.Token));
+            var repayment = _app.Server.Store.CreditReturns.Last(r => r.Value == 40).Key + 1;
+            Assert.False(new TalvoTor.Api.Requests.Transactions.GetTransactionRequest(repayment).Execute(gamma).Result.IsRejectable);
+            Assert.ThrowsAny<System.Exception>(() => new Api.Core.Requests.ReturnTransactionRequest(repayment).Execute(gamma).Wait());
         }
 
         [Fact]
