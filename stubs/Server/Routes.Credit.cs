@@ -45,19 +45,25 @@ namespace TelleTix.ServerStandIn
 			});
 			Post("/wmDebtCreditLines/confirmCreditLine/{operationId}", Confirmed);
 
-			// A loan the user asks for: published among the requests once confirmed
+			// A loan the user asks for: published among the requests once confirmed, to the lender named only if one is
 			Post("/wmDebtTender/initiateTender", c =>
 			{
 				var m = c.Body<TalvoTorWebModelsWmDebtCreateTenderModel>();
 				var purse = OwnPurse(c, m.Purse);
 				var lender = string.IsNullOrEmpty(m.Wmid) ? null : Known(c, m.Wmid);
 				Terms(c, lender, m.Amount, m.DailyPercent, m.Period);
-				return Coded(c, purse.PurseName, lender ?? c.User, m.Amount, m.DailyPercent, m.Period, m.Periodicity, done => done.Store.Debt.Tenders.Add(new TalvoTorWebModelsWmDebtDebtTender
+				return Coded(c, purse.PurseName, lender ?? c.User, m.Amount, m.DailyPercent, m.Period, m.Periodicity, done =>
 				{
-					Id = (int)done.Store.NextId(), Wmid = done.User.Wmid, WmidNick = done.User.Nick, Amount = m.Amount, Period = m.Period, Percent = m.DailyPercent,
-					Periodicity = m.Periodicity, PurseType = purse.PurseName.Substring(0, 1), Currency = purse.Currency, AmountString = $"{m.Amount:0.##} {purse.Currency}",
-					ReturnPeriodString = $"{m.Period} days", ReturnPercentString = $"{m.DailyPercent}%", ReturnPeriodicityString = Periodicity(m.Periodicity), Active = true,
-				}));
+					var id = (int)done.Store.NextId();
+					if (lender != null)
+						done.Store.Debt.Addressed[id] = lender.Wmid;
+					done.Store.Debt.Tenders.Add(new TalvoTorWebModelsWmDebtDebtTender
+					{
+						Id = id, Wmid = done.User.Wmid, WmidNick = done.User.Nick, Amount = m.Amount, Period = m.Period, Percent = m.DailyPercent,
+						Periodicity = m.Periodicity, PurseType = purse.PurseName.Substring(0, 1), Currency = purse.Currency, AmountString = $"{m.Amount:0.##} {purse.Currency}",
+						ReturnPeriodString = $"{m.Period} days", ReturnPercentString = $"{m.DailyPercent}%", ReturnPeriodicityString = Periodicity(m.Periodicity), Active = true,
+					});
+				});
 			});
 			Post("/wmDebtTender/confirmTender/{operationId}", Confirmed);
 
@@ -131,10 +137,10 @@ namespace TelleTix.ServerStandIn
 			});
 			Post("/wmDebtCredits/confirmCredit/{operationId}", Confirmed);
 
-			// A request for a loan accepted by a lender: the lender's purse pays it out once confirmed, and the request is closed
+			// A request for a loan accepted by a lender it is open to: the lender's purse pays it out once confirmed, and the request is closed
 			Post("/wmDebtTender/initiateAcceptLoanByTender/{id}", c =>
 			{
-				var tender = c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id") && t.Active && t.Wmid != c.User.Wmid) ?? throw new Refusal(404, "No such request");
+				var tender = c.Store.Debt.Tenders.FirstOrDefault(t => t.Id == c.Int("id") && OpenTo(c, t)) ?? throw new Refusal(404, "No such request");
 				var purse = OwnPurse(c, c.Body<TalvoTorWebModelsWmDebtAcceptTenderModel>().Purse);
 				if (purse.Currency != tender.Currency)
 					throw new Refusal(400, "The request is for " + tender.Currency);
@@ -170,6 +176,10 @@ namespace TelleTix.ServerStandIn
 					ReturnPeriodicity = periodicity, ReturnPeriodicityString = Periodicity(periodicity),
 				},
 			});
+
+		/// <summary>Whether another user's tender is a request for a loan (type 0, not a lender's offer) open to the user: active, and addressed to none or to him.</summary>
+		static bool OpenTo(Call c, TalvoTorWebModelsWmDebtDebtTender t) =>
+			t.Active && t.Type == TalvoTorWebModelsWmDebtDebtTender.TypeEnum.NUMBER_0 && t.Wmid != c.User.Wmid && c.Store.Debt.Addressed.GetValueOrDefault(t.Id, c.User.Wmid) == c.User.Wmid;
 
 		static TalvoTorWebModelsPursesPurse OwnPurse(Call c, string name) =>
 			c.User.Purses.FirstOrDefault(p => p.PurseName == name) ?? throw new Refusal(400, "The purse is not yours");

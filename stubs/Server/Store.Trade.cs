@@ -117,9 +117,9 @@ namespace TelleTix.ServerStandIn
 		}
 
 		/// <summary>
-		/// Credit and debt: the loans, the open requests for a loan (tenders) and those a lender
-		/// turned down (request, lender); escrow contracts and deals with their two sides, and the
-		/// escrow service's currencies.
+		/// Credit and debt: the loans, the open requests for a loan (tenders), the lender a request
+		/// is addressed to, and those a lender turned down (request, lender); escrow contracts and
+		/// deals with their two sides, and the escrow service's currencies.
 		/// </summary>
 		public class DebtData
 		{
@@ -129,6 +129,8 @@ namespace TelleTix.ServerStandIn
 			public List<EscrowContract> Contracts { get; set; } = new List<EscrowContract>();
 			public List<TalvoTorWebModelsEscrowCurrency> EscrowCurrencies { get; set; } = new List<TalvoTorWebModelsEscrowCurrency>();
 			public List<CreditLine> CreditLines { get; set; } = new List<CreditLine>();
+			[JsonIgnore]
+			public Dictionary<int, string> Addressed { get; } = new Dictionary<int, string>();
 			[JsonIgnore]
 			public HashSet<(int Tender, string Wmid)> Rejected { get; } = new HashSet<(int, string)>();
 		}

@@ -259,6 +259,9 @@ namespace TelleTix.Tests
             Assert.True(Shows("WmDebt.Credits", "gamma"), _app.Text);
             Assert.Equal(before - 8, Purse("Z100000000011"));
             Assert.Contains(_app.Server.Store.Debt.Loans, l => l.Lender == Alpha && l.Borrower == "100000000003" && l.Credit.AmountToReturn == 8.4m);
+            // Beta's offer to lend is no request for a loan: it is not accepted.
+            Assert.ThrowsAny<Exception>(() => new TalvoTor.Api.Requests.WmDebt.Tender.InitiateAcceptLoanByTenderRequest(952, new TalvoTorWebModelsWmDebtAcceptTenderModel { Purse = "Z100000000011" })
+                .Execute(new WmDebtTenderApi(AlphaElsewhere())).Result);
         }
 
         [Fact]

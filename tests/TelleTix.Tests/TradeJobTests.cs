@@ -8,6 +8,8 @@ using TalvoTor.Api.Requests.Indx;
 using Resx;
 using Api.Core.Requests;
 using TalvoTor.Api.Requests.Login;
+using TalvoTor.Api.Requests.WmDebt.Tender;
+using TalvoTor.Api.Core.WmDebt;
 using TelleTix.DeviceStandIn;
 using Xunit;
 
@@ -312,6 +314,15 @@ namespace TelleTix.Tests
             _app.Submit();
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tenders") && Screen.Read().ToString().Contains("30 WMZ - 0.05%")), _app.Text);
+
+            // Asked of beta, the request is among beta's loan requests only: gamma neither sees nor accepts it.
+            var asked = _app.Server.Store.Debt.Tenders.Last(t => t.Wmid == "100000000001").Id;
+            WmDebtTenderApi As(string wmid, string password) =>
+                new WmDebtTenderApi(_app.Server.Config(new LoginPasswordRequest(wmid, password).Execute(new LoginApi(_app.Server.Config())).Result.Token));
+            Assert.Contains(new GetTendersRequest(CreditOperationTypes.To).Execute(As("100000000002", "beta-pass-2")).Result.Items, t => t.Id == asked);
+            var gamma = As("100000000003", "gamma-pass-3");
+            Assert.DoesNotContain(new GetTendersRequest(CreditOperationTypes.To).Execute(gamma).Result.Items, t => t.Id == asked);
+            Assert.ThrowsAny<System.Exception>(() => new InitiateAcceptLoanByTenderRequest(asked, new TalvoTorWebModelsWmDebtAcceptTenderModel { Purse = "Z100000000031" }).Execute(gamma).Result);
         }
 
         [Fact]
@@ -382,6 +393,9 @@ namespace TelleTix.Tests
             _app.Tap(SR.MainMenu_Services);
             _app.Tap(SR.MainMenu_Debt);
             _app.Tap(SR.MainMenu_WmDebt_Tenders);
+            // Only requests for a loan: beta's offer to lend (20 WMZ) is not among them.
+            Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tenders") && _app.Text.Contains("50 WMZ - 5%")), _app.Text);
+            Assert.DoesNotContain("20 WMZ - 0.1%", _app.Text);
             _app.Tap("50 WMZ - 5%");
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Details") && Screen.Read().ToString().Contains("gamma")), _app.Text);
