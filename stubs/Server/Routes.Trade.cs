@@ -238,10 +238,11 @@ namespace TelleTix.ServerStandIn
 				.Where(l => LendSide(c) ? l.Lender == c.User.Wmid && l.Borrower == c["wmid"] : l.Lender == c["wmid"] && l.Borrower == c.User.Wmid)
 				.Select(l => CreditLine(c, l)).FirstOrDefault() ?? new TalvoTorWebModelsWmDebtCreditLine { IsOpened = false, CorrWmid = c["wmid"] });
 
-			// Requests for a loan: the user's own (type TenderCreate) or the others' requests open to the user (not lenders' offers), a request by its id
+			// Requests for a loan (not lenders' offers): the user's own (type TenderCreate) or the others' open to the user, a request by its id
 			Get("/wmDebtTender/tenders/{type}", c => new TalvoTorWebModelsWmDebtGetTendersModel
 			{
-				Items = c.Store.Debt.Tenders.Where(t => (c.Int("type") == 13 ? t.Active && t.Wmid == c.User.Wmid : OpenTo(c, t)) && !c.Store.Debt.Rejected.Contains((t.Id, c.User.Wmid))).ToList(),
+				Items = c.Store.Debt.Tenders.Where(t => (c.Int("type") == 13 ? t.Active && t.Type == TalvoTorWebModelsWmDebtDebtTender.TypeEnum.NUMBER_0 && t.Wmid == c.User.Wmid : OpenTo(c, t))
+					&& !c.Store.Debt.Rejected.Contains((t.Id, c.User.Wmid))).ToList(),
 				Requirements = new List<TalvoTorWebModelsWmDebtDebtRequirement>(),
 			});
 			// Getting a loan automatically: the lenders ask for a formal passport at least; those who have one get the lenders' open offers (type 1), not the requests for a loan

@@ -315,11 +315,14 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tenders") && Screen.Read().ToString().Contains("30 WMZ - 0.05%")), _app.Text);
 
-            // Asked of beta, the request is among beta's loan requests only: gamma neither sees nor accepts it.
+            // Asked of beta, the request is among beta's loan requests only: gamma neither sees nor accepts it. Beta's own
+            // requests hold no offer of his to lend (952).
             var asked = _app.Server.Store.Debt.Tenders.Last(t => t.Wmid == "100000000001").Id;
             WmDebtTenderApi As(string wmid, string password) =>
                 new WmDebtTenderApi(_app.Server.Config(new LoginPasswordRequest(wmid, password).Execute(new LoginApi(_app.Server.Config())).Result.Token));
-            Assert.Contains(new GetTendersRequest(CreditOperationTypes.To).Execute(As("100000000002", "beta-pass-2")).Result.Items, t => t.Id == asked);
+            var beta = As("100000000002", "beta-pass-2");
+            Assert.Contains(new GetTendersRequest(CreditOperationTypes.To).Execute(beta).Result.Items, t => t.Id == asked);
+            Assert.DoesNotContain(new GetTendersRequest(CreditOperationTypes.TenderCreate).Execute(beta).Result.Items, t => t.Id == 952);
             var gamma = As("100000000003", "gamma-pass-3");
             Assert.DoesNotContain(new GetTendersRequest(CreditOperationTypes.To).Execute(gamma).Result.Items, t => t.Id == asked);
             Assert.ThrowsAny<System.Exception>(() => new InitiateAcceptLoanByTenderRequest(asked, new TalvoTorWebModelsWmDebtAcceptTenderModel { Purse = "Z100000000031" }).Execute(gamma).Result);
