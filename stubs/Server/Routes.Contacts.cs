@@ -51,11 +51,12 @@ namespace TelleTix.ServerStandIn
 			});
 			Post("/authRequests/accept/{id}", c =>
 			{
-				// Accepting grants what the request asks: messages, invoices and transactions from its sender.
+				// Accepting grants what the request asks: its subject is the plain authorization request's,
+				// which asks every permission, as the app reads it.
 				var from = Answer(c, Store.AuthRequestSubject).From;
 				if (!c.User.Permissions.TryGetValue(from, out var p))
 					c.User.Permissions[from] = p = new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions();
-				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)7;
+				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)Api.Portable.Core.UserPermissions.All;
 				return null;
 			});
 			Post("/authRequests/reject/{id}", c => { Answer(c, Store.AuthRequestSubject); return null; });
