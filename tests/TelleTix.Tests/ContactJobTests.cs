@@ -6,6 +6,8 @@ using Api.Core.Requests;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using Resx;
+using TalvoTor.Api.Core.Checkin;
+using TalvoTor.Api.Requests.WmCheckIn;
 using Xunit;
 
 namespace TelleTix.Tests
@@ -159,7 +161,7 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
-		public async Task A_location_request_reaches_the_correspondent_and_a_refused_one_shows_why()
+		public async Task A_location_request_reaches_the_correspondent_a_refused_one_shows_why_and_a_rejected_one_asks_no_more()
 		{
 			void Request()
 			{
@@ -181,6 +183,31 @@ namespace TelleTix.Tests
 			app.Tap("100000000099");
 			Request();
 			Assert.True(Shows("No such WMID"), app.Text);
+
+			// The exchanger's request, seen and rejected after the app has loaded its user again (as a start
+			// does: each chat from its cache, then the server), asks no more once its chat is opened again,
+			// nor once the app has loaded its user again.
+			await new SendLocationRequestRequest(Alpha, LocationRequestType.CurrentLocation).Execute(new WmCheckInApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "exchanger", "exchanger-pass-6"))));
+			void OpenExchanger()
+			{
+				app.GoHome();
+				app.Tap(SR.MainMenu_Chats);
+				app.Tap("Exchanger");
+			}
+			void Reload() => app.OnUi(() => global::App.Core.Model.AppModel.Instance.SwitchUser(Alpha)).Wait();
+			void AsksNoMore() => Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen() is var s
+				&& s.Contains(SR.Chat_Checkin_LocationRequestText) && !s.Contains(SR.Chat_Checkin_Reject)), app.Text);
+			OpenExchanger();
+			Assert.True(Shows(SR.Chat_Checkin_LocationRequestText + " | " + SR.Chat_Checkin_Accept), app.Text);
+			Reload();
+			OpenExchanger();
+			app.Tap(SR.Chat_Checkin_Reject);
+			Assert.True(Shows("Location request declined"), app.Text);
+			OpenExchanger();
+			AsksNoMore();
+			Reload();
+			OpenExchanger();
+			AsksNoMore();
 		}
 
 		[Fact]

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using App.Core.Exceptions;
 using App.Core.FilePicker;
 using DynamicData;
+using DynamicData.Kernel;
 using IO.Swagger.Model;
 using TalvoTor.Api.Core.Checkin;
 using TelleTix.Core.Caching;
@@ -234,6 +235,9 @@ namespace TelleTix.Core.Chat
         public async Task RejectLocationRequest(long id)
         {
             await _user.RecentMessages.RejectLocationRequest(id).ConfigureAwait(false);
+            // Answered, the request is no longer active, in the chat opened again and in the cache
+            // saved with the refusal loaded next.
+            _messages.Items.Lookup(id).IfHasValue(x => x.Message.IsActive = false);
             await OnNewItemIgnoreErrors<TalvoTorWebModelsMessagesMessage>(0, true, false).ConfigureAwait(false);
         }
 

@@ -367,8 +367,9 @@ namespace TelleTix.Core.Chat
 					else if (reset)
 					{
 						// On a reload that overlaps the list, only items newer than the recorded
-						// maximum per chat are applied and reported.
-						toAdd = toAdd.Where(x => IsNewerThanLoaded(x)).ToList();
+						// maximum per chat, and changed ones already listed, are applied; only the
+						// newer ones are reported.
+						toAdd = toAdd.Where(x => IsNewerThanLoaded(x) || Items.Lookup(GetKey(x)).HasValue).ToList();
 						// in this case we don't need to show already exist items
 						items = items.Where(x => IsNewerThanLoaded(x)).ToList();
 					}

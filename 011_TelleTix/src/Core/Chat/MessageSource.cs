@@ -204,8 +204,8 @@ namespace TelleTix.Core.Chat
 
         protected override bool ItemEquals(ChatHistoryItem a, ChatHistoryItem b)
         {
-            // A new EditId on the same Id counts as a changed message.
-            return a.Message.Id == b.Message.Id && a.Message.EditId == b.Message.EditId;
+            // A new EditId on the same Id, or a request answered since, counts as a changed message.
+            return a.Message.Id == b.Message.Id && a.Message.EditId == b.Message.EditId && a.Message.IsActive == b.Message.IsActive;
         }
 
         protected override ChatHistoryItem Convert(TalvoTorWebModelsMessagesMessage item)
