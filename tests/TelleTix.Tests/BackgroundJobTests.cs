@@ -44,6 +44,10 @@ namespace TelleTix.Tests
 			// The counts the app asked the server for at its start are in.
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Services.More")
 				&& ((TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser).Notifications.Counters.ContainsKey(Alpha)));
+			// And those asked for since (a resume asks again, a second later) are in before the push.
+			var settled = new TaskCompletionSource<bool>();
+			global::App.Core.BackgroundWork.TryEnqueue(() => Task.FromResult(settled.TrySetResult(true)), 0);
+			Assert.True(settled.Task.Wait(TimeSpan.FromSeconds(60)));
 
 			Push("{\"type\":614,\"data\":{\"MessagesV2\":7,\"Transactions\":2}}");
 			Assert.True(app.Until(() => Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);
