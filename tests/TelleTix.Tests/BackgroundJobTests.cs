@@ -47,6 +47,11 @@ namespace TelleTix.Tests
 
 			Push("{\"type\":614,\"data\":{\"MessagesV2\":7,\"Transactions\":2}}");
 			Assert.True(app.Until(() => Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);
+			// Opened again, the menu shows the counts there are at once.
+			app.Tap(SR.MainMenu_Purses);
+			app.Tap(SR.BottomMenu_More);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Services.More")
+				&& Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);
 
 			Push("{\"type\":5,\"data\":{}}", "0");
 			Assert.True(app.Until(() => !Screen().Contains($"{SR.MainMenu_Chats} | 7") && !Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);

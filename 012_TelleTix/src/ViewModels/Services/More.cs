@@ -40,8 +40,8 @@ using TelleTix.Views;
 namespace TelleTix.ViewModels.Services
 {
     /// <summary>
-    /// Tile menu for the More tab. Each badge is pushed from the user's notification counters,
-    /// zeroed for any category flagged in the badge-exclude settings.
+    /// Tile menu for the More tab. Each badge shows the user's notification counters as the page
+    /// opens and as they change, zeroed for any category flagged in the badge-exclude settings.
     /// </summary>
     [RegisterViewAttribite(typeof(TelleTixTilePage))]
     public class More : ActionsBase
@@ -98,7 +98,7 @@ namespace TelleTix.ViewModels.Services
 
             // Re-evaluates whenever the count or the exclude flags change, so toggling a badge
             // setting clears or restores the badge without a new count arriving.
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Notifications), nameof(NotificationsModel.NotificationCounterExcludes))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Notifications), nameof(NotificationsModel.NotificationCounterExcludes)).StartWith(notifications)
                 .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.Notifications, x.Notifications))
                 .Subscribe(x => notificationsItem.Notifications = x);
 
@@ -121,33 +121,33 @@ namespace TelleTix.ViewModels.Services
             // Note the exclude member is named through the enum type here; nameof yields the same
             // string "NotificationCounterExcludes" as the model property, so the watch still
             // fires.
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Messages), nameof(NotificationCounterExcludes))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Messages), nameof(NotificationCounterExcludes)).StartWith(notifications)
                .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.Messages, x.Messages))
                .Subscribe(x => messagesItem.Notifications = x);
 
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.TotalTransactions), nameof(NotificationCounterExcludes))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.TotalTransactions), nameof(NotificationCounterExcludes)).StartWith(notifications)
                .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.Transactions, x.TotalTransactions))
                .Subscribe(x => transactionsItem.Notifications = x);
 
             // Incoming and outgoing invoices share one tile, and each half is excluded on its own.
             // With 3 in and 2 out and only outgoing excluded, the badge shows 3.
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.TotalInInvoices), nameof(NotificationsModel.TotalOutInvoices), nameof(NotificationCounterExcludes))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.TotalInInvoices), nameof(NotificationsModel.TotalOutInvoices), nameof(NotificationCounterExcludes)).StartWith(notifications)
                 .Select(x => 
                     GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.InInvoices, x.TotalInInvoices)
                     + GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.OutInvoices, x.TotalOutInvoices))
                 .Subscribe(x => invoicesItem.Notifications = x);
 
             // This count is never filtered by the exclude settings.
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.OtherUser))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.OtherUser)).StartWith(notifications)
                 .Subscribe(x => otherUserItem.Notifications = x.OtherUser);
 
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.CustomerBills), nameof(NotificationCounterExcludes))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.CustomerBills), nameof(NotificationCounterExcludes)).StartWith(notifications)
                 .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.CustomerBills, x.CustomerBills))
                 .Subscribe(x => telepayItem.Notifications = x);
 
             // Events and debt share the services tile, and each is excluded separately before the
             // two are added.
-            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Events), nameof(NotificationsModel.WmDebt), nameof(NotificationCounterExcludes))
+            notifications.MyWhenAnyPropertyChanged(nameof(NotificationsModel.Events), nameof(NotificationsModel.WmDebt), nameof(NotificationCounterExcludes)).StartWith(notifications)
                 .Select(x => GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.CaldeTor, x.Events)
                     + GetIfFlagged(x.NotificationCounterExcludes, NotificationCounterExcludes.WmDebt, x.WmDebt))
                 .Subscribe(x => servicesItem.Notifications = x);
