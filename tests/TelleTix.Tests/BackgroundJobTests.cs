@@ -41,9 +41,14 @@ namespace TelleTix.Tests
 		{
 			app.GoHome();
 			app.Tap(SR.BottomMenu_More);
-			// The counts the app asked the server for at its start are in.
+			// The counts the app asked the server for at its start are in, and those it asks for
+			// as it comes back to the front (after a test before) too: its background work has
+			// been through its queue.
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Services.More")
 				&& ((TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser).Notifications.Counters.ContainsKey(Alpha)));
+			var settled = new TaskCompletionSource<bool>();
+			global::App.Core.BackgroundWork.TryEnqueue(() => Task.FromResult(settled.TrySetResult(true)), 0);
+			Assert.True(settled.Task.Wait(TimeSpan.FromSeconds(60)));
 
 			Push("{\"type\":614,\"data\":{\"MessagesV2\":7,\"Transactions\":2}}");
 			Assert.True(app.Until(() => Screen().Contains($"{SR.MainMenu_Chats} | 7") && Screen().Contains($"{SR.MainMenu_Transactions} | 2")), app.Text);
