@@ -122,6 +122,8 @@ namespace TelleTix.Tests
 
             OpenUsers();
             app.Tap(SR.Login_Classic_Title);
+            // The list has loaded (a key added while it first loads is not refreshed into it).
+            Assert.True(app.Until(() => RunningApp.Visible()?.BindingContext is ViewModels.ClassicKeysManagement.List { DataLoaded: true }), app.Text);
             app.Tap(SR.Login_Classic_AddKeys);
             app.Type(1, "300000000061");
             app.Tap("OK");
