@@ -264,8 +264,11 @@ namespace TelleTix.ServerStandIn
 				Known(c, c["wmid"]);
 				if (!c.User.Permissions.TryGetValue(c["wmid"], out var p))
 					c.User.Permissions[c["wmid"]] = p = new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions();
+				// The contact form's switches (messages, invoices, transactions) set their permissions; what an
+				// accepted authorization request granted beside them stays.
+				const int switches = (int)(Api.Portable.Core.UserPermissions.Messages | Api.Portable.Core.UserPermissions.Invoices | Api.Portable.Core.UserPermissions.Transactions);
 				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)
-					(int)c.Body<TalvoTorWebModelsCorrespondentPermissionsSavePermissionsModel>().Permissions;
+					((int)p.Permissions & ~switches | (int)c.Body<TalvoTorWebModelsCorrespondentPermissionsSavePermissionsModel>().Permissions & switches);
 				return null;
 			});
 			Get("/usersAuthorization/{wmid}", c =>
