@@ -34,10 +34,10 @@ namespace TelleTix.Tests
         private void Shows(string viewModel, string text = "") =>
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel) && _app.Text.Contains(text)), _app.Text);
 
-        /// <summary>Opens a link from outside the app; back in it, the PIN is entered when the lock asks for it.</summary>
+        /// <summary>Opens a link from outside the app, handed over on the UI loop as the device does (the app builds its page there); back in it, the PIN is entered when the lock asks for it.</summary>
         private void Open(string link, string viewModel, string text = "")
         {
-            _app.Host.Open(link);
+            _app.OnUi(() => { _app.Host.Open(link); return 0; });
             _app.AfterPinUntil(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel) && _app.Text.Contains(text));
         }
 
