@@ -50,7 +50,7 @@ namespace TelleTix.Tests
         /// <summary>Opens a link from outside the app and waits for its screen, entering the PIN when the lock asks for it.</summary>
         private void Open(string link, string viewModel)
         {
-            _app.Host.Open(link);
+            _app.OnUi(() => { _app.Host.Open(link); return 0; });
             _app.AfterPinUntil(() => RunningApp.Shows("TelleTix.ViewModels." + viewModel));
         }
 
@@ -184,7 +184,7 @@ namespace TelleTix.Tests
             _app.Tap("settings_mainmenu");
             _app.Tap(SR.Indx_Transactions_Title);
             Assert.True(Shows("Indx.Transactions", "Bought 10 notes of Demo Index | -10.00 WMZ"), _app.Text);
-            _app.Host.Back();
+            _app.OnUi(() => _app.Host.Back());
             Assert.True(_app.Until(() => Screen.Read().Hold("Demo Index")), _app.Text);
             _app.Tap(SR.Indx_Balance_History);
 

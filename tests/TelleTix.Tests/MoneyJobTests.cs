@@ -357,7 +357,7 @@ namespace TelleTix.Tests
         {
             var before = await Balance("beta", "Z100000000021");
             app.GoHome();
-            app.Host.Open("quaritro://lmi?sid=5b1d0c3e-0001");
+            app.OnUi(() => { app.Host.Open("quaritro://lmi?sid=5b1d0c3e-0001"); return 0; });
             // Back in the app from the link, the PIN is entered when the lock asks for it.
             app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmMerchant.Index")
                 || RunningApp.Shows("TelleTix.ViewModels.PinLock.Index") && "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString())) && false);

@@ -54,7 +54,7 @@ namespace TelleTix.Tests
 		public void Chats_a_message_link_opens_its_details()
 		{
 			app.GoHome();
-			app.Host.Open("quaritro://message?id=31");
+			app.OnUi(() => { app.Host.Open("quaritro://message?id=31"); return 0; });
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Details") && Screen().Contains("Hi, I sent you the invoice")), app.Text);
 			Assert.Contains("beta (100000000002)", app.Text);
 		}
@@ -235,7 +235,7 @@ namespace TelleTix.Tests
 			var post = await new CreateEventRequest(new IO.Swagger.Model.TalvoTorWebModelsCaldeTorCreateEventModel("Who brings the map?")).Execute(beta);
 			var comment = await new CreateDiscussionCommentRequest(post.Id, new IO.Swagger.Model.TalvoTorWebModelsCaldeTorCreateDiscussionCommentModel("I will bring it")).Execute(beta);
 
-			app.Host.Open($"quaritro://events?eventId={post.Id}&commentId={comment.Id}");
+			app.OnUi(() => { app.Host.Open($"quaritro://events?eventId={post.Id}&commentId={comment.Id}"); return 0; });
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("I will bring it")), app.Text);
 			Assert.Contains("Who brings the map?", app.Text);
 		}

@@ -40,7 +40,7 @@ namespace TelleTix.Tests
         /// </summary>
         private void Open(string link, string viewModel)
         {
-            _app.Host.Open(link);
+            _app.OnUi(() => { _app.Host.Open(link); return 0; });
             _app.AfterPinUntil(() => RunningApp.Shows(viewModel));
         }
 
