@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core.Exceptions;
@@ -210,17 +211,24 @@ namespace App.Core.Model
 
         private string Key => _isCultureDependent ? _key + "_" + CultureInfo.CurrentUICulture.Name : _key;
 
+        /// <summary>
+        /// Counts invalidations: a load asked for after one does not share a run started before it,
+        /// and such an older run shows what it fetched without storing it.
+        /// </summary>
+        private int _generation;
+
         public Task Load(ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
         {
             var key = Key;
+            var generation = _generation;
             return Executor.Execute(async () =>
             {
-                await LoadImpl(key, mode, fetch, publish).ConfigureAwait(false);
+                await LoadImpl(key, mode, fetch, publish, generation).ConfigureAwait(false);
                 return true;
-            }, key + "_" + mode);
+            }, key + "_" + mode + "_" + generation);
         }
 
-        private async Task LoadImpl(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
+        private async Task LoadImpl(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish, int generation)
         {
             var cached = mode == ApiRequestMode.Refresh ? null : await _cache.Get<TVal>(key).ConfigureAwait(false);
             var hasCached = cached != null && cached.Item != null;
@@ -244,7 +252,7 @@ namespace App.Core.Model
                 case ApiRequestMode.WhenFailedIfNoCache:
                     try
                     {
-                        await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
+                        await FetchAndStore(key, mode, fetch, publish, generation).ConfigureAwait(false);
                     }
                     catch (Exception) when (hasCached)
                     {
@@ -258,7 +266,7 @@ namespace App.Core.Model
                         Show(cached, publish);
                         try
                         {
-                            await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
+                            await FetchAndStore(key, mode, fetch, publish, generation).ConfigureAwait(false);
                         }
                         catch (Exception)
                         {
@@ -280,16 +288,21 @@ namespace App.Core.Model
                     break;
             }
 
-            await FetchAndStore(key, mode, fetch, publish).ConfigureAwait(false);
+            await FetchAndStore(key, mode, fetch, publish, generation).ConfigureAwait(false);
         }
 
-        private async Task FetchAndStore(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
+        private async Task FetchAndStore(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish, int generation)
         {
             var data = await fetch(mode).ConfigureAwait(false);
 
             // Nothing is stored for a failed answer.
             if (data == null)
                 throw new ViewModelInitException(null);
+            if (generation != _generation)
+            {
+                publish(data);
+                return;
+            }
 
             var item = new CachedItem<TVal>(data, _validity);
             await _cache.Add(key, item).ConfigureAwait(false);
@@ -298,6 +311,7 @@ namespace App.Core.Model
 
         public void Invalidate()
         {
+            Interlocked.Increment(ref _generation);
             _validUntil = DateTime.MinValue;
             _cache.Invalidate(Key);
         }
