@@ -134,8 +134,11 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
 			Assert.True(await RunningApp.Eventually(async () => !(await ChatWithAlpha("+79990000004", "delta-pass-4")).Single(m => m.IsAuth).IsActive));
 			Assert.Contains(app.Server.Store.FindUser(Alpha).Correspondents.Keys, w => w == "100000000004");
-			// Its sender holds what the request asks as the app reads it (every permission), so the chat no longer asks.
-			Assert.Equal((int)Api.Portable.Core.UserPermissions.All, (int)app.Server.Store.FindUser(Alpha).Permissions["100000000004"].Permissions);
+			// Opened again, the chat no longer asks: its sender holds what the request asks.
+			app.GoHome();
+			app.Tap(SR.MainMenu_Chats);
+			app.Tap("delta");
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.Chat") && Screen() is var s && s.Contains("Authorization request") && !s.Contains(SR.Chat_Accept)), app.Text);
 		}
 
 		[Fact]
