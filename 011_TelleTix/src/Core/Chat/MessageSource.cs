@@ -204,8 +204,10 @@ namespace TelleTix.Core.Chat
 
         protected override bool ItemEquals(ChatHistoryItem a, ChatHistoryItem b)
         {
-            // A new EditId on the same Id, or a request answered since, counts as a changed message.
-            return a.Message.Id == b.Message.Id && a.Message.EditId == b.Message.EditId && a.Message.IsActive == b.Message.IsActive;
+            // A new EditId on the same Id, or a listed request answered since (active, now not),
+            // counts as a changed message; a message sent here is listed inactive, as the app
+            // builds it, and stays listed when the server lists it active.
+            return a.Message.Id == b.Message.Id && a.Message.EditId == b.Message.EditId && !(a.Message.IsActive && !b.Message.IsActive);
         }
 
         protected override ChatHistoryItem Convert(TalvoTorWebModelsMessagesMessage item)
