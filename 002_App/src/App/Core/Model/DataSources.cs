@@ -213,7 +213,7 @@ namespace App.Core.Model
 
         /// <summary>
         /// Counts invalidations: a load asked for after one does not share a run started before it,
-        /// and such an older run shows what it fetched without storing it.
+        /// and such an older run stores what it fetched as stale.
         /// </summary>
         private int _generation;
 
@@ -298,13 +298,8 @@ namespace App.Core.Model
             // Nothing is stored for a failed answer.
             if (data == null)
                 throw new ViewModelInitException(null);
-            if (generation != _generation)
-            {
-                publish(data);
-                return;
-            }
-
-            var item = new CachedItem<TVal>(data, _validity);
+            // What a run started before an invalidation fetched is kept as already stale.
+            var item = new CachedItem<TVal>(data, generation == _generation ? _validity : TimeSpan.Zero);
             await _cache.Add(key, item).ConfigureAwait(false);
             Show(item, publish);
         }
