@@ -45,6 +45,20 @@ namespace TelleTix.Tests
             fail = true;
             Assert.Equal("v3", await ds.Get(ApiRequestMode.WhenFailedIfNoCache));
             await Assert.ThrowsAsync<ApiCallException>(() => ds.Load(ApiRequestMode.Refresh));
+
+            // A run started before an invalidation that answers after the newer run's answer
+            // neither shows nor stores its older data.
+            var late = new TaskCompletionSource<string>();
+            var answers = new[] { late.Task, Task.FromResult("new") };
+            var n = 0;
+            var list = new CacheableItemDataSource<string>(cache, user, "l", (u, m) => answers[n++], TimeSpan.FromHours(1));
+            var older = list.Load();
+            list.InvalidateCache();
+            Assert.Equal("new", await list.Get());
+            late.SetResult("old");
+            await older;
+            Assert.Equal("new", list.Data);
+            Assert.Equal("new", await list.Get(ApiRequestMode.CacheElseWeb));
         }
 
         private class Retriable : ApiRequestContext<int, object>, IRetriableRequest

@@ -217,6 +217,12 @@ namespace App.Core.Model
         /// </summary>
         private int _generation;
 
+        /// <summary>
+        /// Numbers the fetches in the order they start; the cache keeps and shows the answer of
+        /// the latest one, so an answer that comes after a newer one's is dropped.
+        /// </summary>
+        private long _started, _held;
+
         public Task Load(ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
         {
             var key = Key;
@@ -293,6 +299,7 @@ namespace App.Core.Model
 
         private async Task FetchAndStore(string key, ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish, int generation)
         {
+            var number = Interlocked.Increment(ref _started);
             var data = await fetch(mode).ConfigureAwait(false);
 
             // Nothing is stored for a failed answer.
@@ -300,8 +307,16 @@ namespace App.Core.Model
                 throw new ViewModelInitException(null);
             // What a run started before an invalidation fetched is kept as already stale.
             var item = new CachedItem<TVal>(data, generation == _generation ? _validity : TimeSpan.Zero);
-            await _cache.Add(key, item).ConfigureAwait(false);
-            Show(item, publish);
+            Task stored;
+            lock (this)
+            {
+                if (number < _held)
+                    return;
+                _held = number;
+                stored = _cache.Add(key, item);
+                Show(item, publish);
+            }
+            await stored.ConfigureAwait(false);
         }
 
         public void Invalidate()
@@ -315,6 +330,7 @@ namespace App.Core.Model
         {
             var item = new CachedItem<TVal>(value, _validity);
             _validUntil = item.Expires;
+            Interlocked.Exchange(ref _held, Interlocked.Read(ref _started) + 1);
             _cache.Add(Key, item);
         }
     }
