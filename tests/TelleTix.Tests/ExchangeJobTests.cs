@@ -109,6 +109,9 @@ namespace TelleTix.Tests
 
             Assert.True(_app.Until(() => (int)Offer(67).Query.State == 5), _app.Text);
             Assert.Equal(before + 3, Purse("Z100000000011"));
+            // The deleted offer stays listed, its details naming the state it ended in.
+            _app.Tap("3.00 WMZ → 0.00 WMR");
+            Assert.True(Shows("TelsaNex.MyQueryViewModel", $"{SR.TelsaNex_MyOffer_State} | {SR.ResourceManager.GetString("TelsaNex_MyOffer_State_NUMBER_5")}"), _app.Text);
         }
 
         [Fact]

@@ -22,7 +22,13 @@ namespace IO.Swagger.Model
             [EnumMember(Value = "0")]
             NUMBER_0 = 0,
             [EnumMember(Value = "1")]
-            NUMBER_1 = 1
+            NUMBER_1 = 1,
+            [EnumMember(Value = "2")]
+            NUMBER_2 = 2,
+            [EnumMember(Value = "4")]
+            NUMBER_4 = 4,
+            [EnumMember(Value = "5")]
+            NUMBER_5 = 5
         }
 
         /// <summary>
