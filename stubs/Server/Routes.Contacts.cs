@@ -52,11 +52,15 @@ namespace TelleTix.ServerStandIn
 			Post("/authRequests/accept/{id}", c =>
 			{
 				// Accepting grants what the request asks: its subject is the plain authorization request's,
-				// which asks every permission, as the app reads it.
-				var from = Answer(c, Store.AuthRequestSubject).From;
+				// which asks every permission, as the app reads it; the contact form's switches set since the
+				// request came (saved beside the accept, which may reach here first) stay as the user set them.
+				var request = Answer(c, Store.AuthRequestSubject);
+				var from = request.From;
 				if (!c.User.Permissions.TryGetValue(from, out var p))
 					c.User.Permissions[from] = p = new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions();
-				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)Api.Portable.Core.UserPermissions.All;
+				var kept = c.User.PermissionsSet.TryGetValue(from, out var set) && set >= request.Date ? Switches : 0;
+				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)
+					((int)Api.Portable.Core.UserPermissions.All & ~kept | (int)p.Permissions & kept);
 				return null;
 			});
 			Post("/authRequests/reject/{id}", c => { Answer(c, Store.AuthRequestSubject); return null; });

@@ -34,6 +34,9 @@ namespace TelleTix.ServerStandIn
 		static void Put(string t, Handler h, bool open = false) => All.Add(("PUT", t, h, open));
 		static void Delete(string t, Handler h, bool open = false) => All.Add(("DELETE", t, h, open));
 
+		/// <summary>The permissions the contact form's switches set: messages, invoices, transactions.</summary>
+		const int Switches = (int)(Api.Portable.Core.UserPermissions.Messages | Api.Portable.Core.UserPermissions.Invoices | Api.Portable.Core.UserPermissions.Transactions);
+
 		static List<T> Page<T>(IEnumerable<T> items, int count) => items.Take(count > 0 ? count : int.MaxValue).ToList();
 
 		static Routes()
@@ -265,10 +268,10 @@ namespace TelleTix.ServerStandIn
 				if (!c.User.Permissions.TryGetValue(c["wmid"], out var p))
 					c.User.Permissions[c["wmid"]] = p = new TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions();
 				// The contact form's switches (messages, invoices, transactions) set their permissions; what an
-				// accepted authorization request granted beside them stays.
-				const int switches = (int)(Api.Portable.Core.UserPermissions.Messages | Api.Portable.Core.UserPermissions.Invoices | Api.Portable.Core.UserPermissions.Transactions);
+				// accepted authorization request granted beside them stays, and it leaves these as set (see its accept).
 				p.Permissions = (TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions.PermissionsEnum)
-					((int)p.Permissions & ~switches | (int)c.Body<TalvoTorWebModelsCorrespondentPermissionsSavePermissionsModel>().Permissions & switches);
+					((int)p.Permissions & ~Switches | (int)c.Body<TalvoTorWebModelsCorrespondentPermissionsSavePermissionsModel>().Permissions & Switches);
+				c.User.PermissionsSet[c["wmid"]] = DateTime.UtcNow;
 				return null;
 			});
 			Get("/usersAuthorization/{wmid}", c =>

@@ -32,6 +32,8 @@ namespace TelleTix.ServerStandIn
 			public TalvoTorWebModelsSettingsSettingsModel Settings { get; set; } = new TalvoTorWebModelsSettingsSettingsModel();
 			public TalvoTorWebModelsSettingsCreditSettingsModel CreditSettings { get; set; } = new TalvoTorWebModelsSettingsCreditSettingsModel();
 			public Dictionary<string, TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions> Permissions { get; set; } = new Dictionary<string, TalvoTorWebModelsCorrespondentPermissionsCorrespondentPermissions>();
+			/// <summary>When this user last set each correspondent's permissions with the contact form's switches.</summary>
+			public Dictionary<string, DateTime> PermissionsSet { get; set; } = new Dictionary<string, DateTime>();
 			public Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel> CorrPush { get; set; } = new Dictionary<string, TalvoTorWebModelsNotificationsCorrPushSettingModel>();
 			public List<TalvoTorWebModelsCorrespondentGroupGroup> Groups { get; set; } = new List<TalvoTorWebModelsCorrespondentGroupGroup>();
 			public TalvoTorWebModelsEmailNotificationsEmailNotificationsModel EmailNotifications { get; set; } = new TalvoTorWebModelsEmailNotificationsEmailNotificationsModel();

@@ -128,12 +128,16 @@ namespace TelleTix.Tests
 			app.Tap(SR.MainMenu_Chats);
 			app.Tap("delta");
 			app.Tap(SR.Chat_Accept);
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit")), app.Text);
+			// The form shows what the request asks; invoices switched off there stay off, whichever of the save and the accept beside it comes first.
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Correspondents.Edit") && DeviceStandIn.Screen.Read().Flip(SR.Correspondent_Details_Profile_AllowInvoices)), app.Text);
+			Assert.Contains(SR.Correspondent_Details_Profile_AllowInvoices + " [off]", Screen());
 			app.Submit();
 
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
 			Assert.True(await RunningApp.Eventually(async () => !(await ChatWithAlpha("+79990000004", "delta-pass-4")).Single(m => m.IsAuth).IsActive));
 			Assert.Contains(app.Server.Store.FindUser(Alpha).Correspondents.Keys, w => w == "100000000004");
+			Assert.Equal(Api.Portable.Core.UserPermissions.All & ~Api.Portable.Core.UserPermissions.Invoices,
+				(Api.Portable.Core.UserPermissions)app.Server.Store.FindUser(Alpha).Permissions["100000000004"].Permissions);
 			// Opened again, the chat no longer asks: its sender holds what the request asks.
 			app.GoHome();
 			app.Tap(SR.MainMenu_Chats);
