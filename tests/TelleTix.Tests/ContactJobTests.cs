@@ -133,7 +133,9 @@ namespace TelleTix.Tests
 			Assert.Contains(SR.Correspondent_Details_Profile_AllowInvoices + " [off]", Screen());
 			app.Submit();
 
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex")), app.Text);
+			// The details page it opens loads the contact list, which now holds the sender (no Add).
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.CorrDetailsIndex") && Screen() is var d
+				&& d.Contains("== delta ==") && !d.Contains("[" + SR.Correspondent_Details_Add + "]")), app.Text);
 			Assert.True(await RunningApp.Eventually(async () => !(await ChatWithAlpha("+79990000004", "delta-pass-4")).Single(m => m.IsAuth).IsActive));
 			Assert.Contains(app.Server.Store.FindUser(Alpha).Correspondents.Keys, w => w == "100000000004");
 			Assert.Equal(Api.Portable.Core.UserPermissions.All & ~Api.Portable.Core.UserPermissions.Invoices,
