@@ -149,6 +149,15 @@ namespace TelleTix.Tests
 
                 Assert.True(_app.Until(() => store.Indx.Traders.TryGetValue(Alpha, out var a) && a.Nickname == "alpha"), _app.Text);
                 Assert.True(_app.Until(() => Screen.Read().ToString().Contains(string.Format(SR.Indx_Offers_BuyNotesFor, 1.25m))), _app.Text);
+
+                // Registered, the next trade tap trades: no registration form again.
+                _app.Tap(string.Format(SR.Indx_Offers_BuyNotesFor, 1.25m));
+                Assert.True(Shows("Indx.CreateOffer", ": 1.25"), _app.Text);
+                _app.OnUi(() => _app.Host.Back());
+                Assert.True(Shows("Indx.Offers", "1.3"), _app.Text);
+                _app.Tap("1.3");
+                Assert.True(_app.Until(() => Screen.Read().ToString().Contains(string.Format(SR.Indx_Offers_BuyNotesFor, 1.3m))), _app.Text);
+                Assert.False(RunningApp.Shows("TelleTix.ViewModels.Indx.Register"), _app.Text);
             }
             finally
             {

@@ -100,9 +100,15 @@ namespace TelleTix.Core.Model
 			return _user.Execute(new GetRegistrationStateRequest());
 		}
 
-		public Task Register()
+		/// <summary>
+		/// The balance carries the registered state the order book's trade taps read, so it is
+		/// invalidated after registering, then update time 100 is set.
+		/// </summary>
+		public async Task Register()
 		{
-			return _user.Execute(new RegisterRequest());
+			await _user.Execute(new RegisterRequest()).ConfigureAwait(false);
+			Balance.InvalidateCache();
+			UpdateTimes.SetTime(100);
 		}
 
 		/// <summary>
