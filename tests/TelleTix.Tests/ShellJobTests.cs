@@ -345,6 +345,17 @@ namespace TelleTix.Tests
         public void A_placed_widget_shows_the_purses_its_settings_switch_on_in_their_layout_and_a_tap_opens_the_app()
         {
             app.GoHome();
+            // Placed right after a transfer, the settings list the balances after it, as the widget draws them.
+            app.Tap("Z100000000011");
+            app.Tap(SR.Purse_Details_BtnSend);
+            app.Tap("Send to a purse");
+            app.Type(1, "Z100000000021");
+            app.Type(2, "4.35");
+            app.Type(3, "for the widget");
+            app.Submit();
+            Assert.True(Opens("TelleTix.ViewModels.WmToPurse.Confirm") && Shows("for the widget"));
+            app.Submit();
+            Assert.True(Opens("TelleTix.ViewModels.Transactions.Details.Index"));
             app.OnUi(() => { app.Host.PlaceWidget(7); return 0; });
             Assert.True(Opens("TelleTix.ViewModels.Settings.Parts.AndroidWidget") && Shows("WMZ [off]"));
             var lines = app.Text.Split('\n').Select(l => l.Trim()).ToList();

@@ -26,7 +26,7 @@ namespace TelleTix.Core.Model
         /// </summary>
         public bool CanHideEmpty { get => _canHideEmpty; set => SetProperty(ref _canHideEmpty, value); }
 
-        public override async Task Load(ApiRequestMode mode = ApiRequestMode.CacheElseWeb)
+        public override async Task Load(ApiRequestMode mode = ApiRequestMode.Default)
         {
             await base.Load(mode).ConfigureAwait(false);
             // True only with at least one zero and one non-zero wallet; an empty list, all zero or

@@ -152,7 +152,7 @@ public class AndroidWidget : FormViewModelBase
 	private async Task OnWmidUpdated()
 	{
 		var user = _users[_wmid.Value];
-		var purses = await user.Purses.AllPurses.Get(ApiRequestMode.CacheElseWeb);
+		var purses = await user.Purses.AllPurses.Get(ApiRequestMode.Default);
 		var q = purses.GroupBy(x => x.Currency).OrderBy(x => x.Key).ToList();
 		var sel = _sett.GetWidgetEnabledCurrencies(user.UserName);
 
