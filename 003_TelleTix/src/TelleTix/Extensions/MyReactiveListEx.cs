@@ -53,7 +53,9 @@ namespace TelleTix.Extensions
 		}
 
 		/// <summary>
-		/// The two properties' values now and after each change of either.
+		/// The two properties' values now and after each change of either. Changes are watched
+		/// before the values are first read, and each read and its value go out together, so a
+		/// change made meanwhile on another thread is not lost.
 		/// </summary>
 		public static IObservable<(T1, T2)> MyWhenValueChanged<TObject, T1, T2>(this TObject source,
 			Expression<Func<TObject, T1>> property1, Expression<Func<TObject, T2>> property2)
@@ -61,9 +63,19 @@ namespace TelleTix.Extensions
 		{
 			var get1 = property1.Compile();
 			var get2 = property2.Compile();
-			return source.WhenAnyPropertyChanged(((MemberExpression)property1.Body).Member.Name, ((MemberExpression)property2.Body).Member.Name)
-				.StartWith(source)
-				.Select(x => (get1(x), get2(x)));
+			return Observable.Create<(T1, T2)>(observer =>
+			{
+				var gate = new object();
+				void Emit()
+				{
+					lock (gate)
+						observer.OnNext((get1(source), get2(source)));
+				}
+				var changes = source.WhenAnyPropertyChanged(((MemberExpression)property1.Body).Member.Name, ((MemberExpression)property2.Body).Member.Name)
+					.Subscribe(_ => Emit());
+				Emit();
+				return changes;
+			});
 		}
 
 		/// <summary>
