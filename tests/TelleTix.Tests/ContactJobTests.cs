@@ -194,6 +194,8 @@ namespace TelleTix.Tests
 			// does: each chat from its cache, then the server), asks no more once its chat is opened again,
 			// nor once the app has loaded its user again.
 			await new SendLocationRequestRequest(Alpha, LocationRequestType.CurrentLocation).Execute(new WmCheckInApi(app.Server.Config(await ServerJobTests.SignIn(app.Server, "exchanger", "exchanger-pass-6"))));
+			// It comes with no push; the chats list keeps what it read a moment ago for a second, less than a user takes.
+			await Task.Delay(global::App.Core.Model.LoadableData.PerRequestValidity);
 			void OpenExchanger()
 			{
 				app.GoHome();
