@@ -218,10 +218,12 @@ namespace App.Core.Model
         private int _generation;
 
         /// <summary>
-        /// Numbers the fetches in the order they start; the cache keeps and shows the answer of
-        /// the latest one, so an answer that comes after a newer one's is dropped.
+        /// Numbers the fetches in the order they start; the cache keeps and shows the answer of the
+        /// latest fetch that has answered so far (Add counting as newest), so an answer that comes
+        /// after a newer fetch's is dropped.
         /// </summary>
         private long _started, _held;
+        private readonly object _syncRoot = new object();
 
         public Task Load(ApiRequestMode mode, Func<ApiRequestMode, Task<TVal>> fetch, Action<TVal> publish)
         {
@@ -308,7 +310,7 @@ namespace App.Core.Model
             // What a run started before an invalidation fetched is kept as already stale.
             var item = new CachedItem<TVal>(data, generation == _generation ? _validity : TimeSpan.Zero);
             Task stored;
-            lock (this)
+            lock (_syncRoot)
             {
                 if (number < _held)
                     return;
