@@ -63,8 +63,6 @@ namespace TelleTix
         protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            // Pushes are shown on this channel.
-            CreateNotificationChannel(Android.Provider.Settings.System.DefaultNotificationUri, TelleTix.Push.NotificationHelper.NotificationChannelId, "TelleTix");
 
             try
             {
@@ -73,6 +71,8 @@ namespace TelleTix
                 ProcessIntent(Intent);
 
                 await (_init ??= context.Execute());
+                // Pushes are shown on this channel; it takes the theme's colour the init sets.
+                CreateNotificationChannel(Android.Provider.Settings.System.DefaultNotificationUri, TelleTix.Push.NotificationHelper.NotificationChannelId, "TelleTix");
 
                 LoadApplication(new App());
                 _loaded.TrySetResult(true);

@@ -10,7 +10,7 @@ namespace TelleTix.Tests
         /// The launcher runs the init queue and, with no user stored, shows the login start; its
         /// sign-in button opens the password form; a wrong password is refused with the server's
         /// message in the app's alert; the right one, after a new PIN, reaches the purses home
-        /// with the seed balances.
+        /// with the seed balances. The start has made the channel pushes are shown on.
         /// </summary>
         [StartFact]
         public void A_seed_user_signs_in_through_the_login_form_to_the_purses_home_and_a_wrong_password_is_refused()
@@ -22,6 +22,8 @@ namespace TelleTix.Tests
             Assert.Contains("Invalid login or password", app.Refusal);
             Assert.Contains("Z100000000011 | Main | 150 | WMZ", app.Home);
             Assert.Contains("R100000000012 | 5 000 | WMR", app.Home);
+            Assert.True(app.OnUi(() => ((Android.App.NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService))
+                .Channels.ContainsKey(TelleTix.Push.NotificationHelper.NotificationChannelId)));
         }
     }
 
