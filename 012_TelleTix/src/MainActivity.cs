@@ -71,8 +71,10 @@ namespace TelleTix
                 ProcessIntent(Intent);
 
                 await (_init ??= context.Execute());
-                // Pushes are shown on this channel; it takes the theme's colour the init sets.
+                // Pushes are shown on this channel; it takes the theme's colour the init sets, and a
+                // push soon after a sounding one goes to the silent channel.
                 CreateNotificationChannel(Android.Provider.Settings.System.DefaultNotificationUri, TelleTix.Push.NotificationHelper.NotificationChannelId, "TelleTix");
+                CreateNotificationChannel(null, NotificationSilentChannelId, "TelleTix", silent: true);
 
                 LoadApplication(new App());
                 _loaded.TrySetResult(true);
