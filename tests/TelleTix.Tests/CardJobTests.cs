@@ -159,6 +159,10 @@ namespace TelleTix.Tests
 
             _app.Tap(SR.BottomMenu_More);
             _app.Tap(SR.MainMenu_PayForServices);
+            // Opened with none yet, the templates' list says so.
+            _app.Tap(SR.Telepay_Templates_Title);
+            Shows("Telepay.Templates.Templates", SR.List_EmptyMessage);
+            _app.OnUi(() => _app.Host.Back());
             _app.Tap(SR.Root_Messages_History);
             _app.Tap("4.00 WMZ");
             Shows("Telepay.Payment", "79005550202");

@@ -252,7 +252,7 @@ namespace TelleTix.Tests
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.Settings_Index_Support);
 
-            Assert.True(Opens("TelleTix.ChatIndexType") && Shows("== 123456789012 =="), app.Text);
+            Assert.True(Opens("TelleTix.ChatIndexType") && Shows("== 123456789012 ==") && Shows(SR.Chat_NoMessages), app.Text);
         }
     }
 }

@@ -33,7 +33,13 @@ namespace TelleTix.ViewModels
 		/// <summary>
 		/// Indicates that data was loaded
 		/// </summary>
-		public bool DataLoaded { get; private set; }
+		public bool DataLoaded
+		{
+			get => _dataLoaded;
+			private set => SetProperty(ref _dataLoaded, value);
+		}
+
+		private bool _dataLoaded;
 		
 
 		/// <summary>
