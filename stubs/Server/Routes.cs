@@ -435,7 +435,8 @@ namespace TelleTix.ServerStandIn
 				.Select(id => new TalvoTorWebModelsCaldeTorFeedStatsViewModel { EventId = id, IsNew = !c.User.EventsRead.Contains(id) }).ToList());
 			Put("/caldetor/feed", c => { c.User.EventsRead.UnionWith(ids(c)); return null; });
 			Get("/caldetor/reactions/info", c => c.Store.EventReactionKinds);
-			// A post goes to the end of the feed (into its group when it names one); an event is read by its id
+			// A post goes to the end of the feed (into its group when it names one), with the files it
+			// names (uploaded by /fast_upload) as its attachments; an event is read by its id
 			Post("/caldetor", c =>
 			{
 				var m = c.Body<TalvoTorWebModelsCaldeTorCreateEventModel>();
@@ -444,10 +445,11 @@ namespace TelleTix.ServerStandIn
 					Id = (int)c.Store.NextId(), Message = m.Text, DateCreated = DateTime.UtcNow, CanReact = true,
 					Author = new TalvoTorWebModelsCaldeTorUserFriendPublicDataViewModel { Wmid = c.User.Wmid, Nickname = c.User.Nick },
 					Group = m.Group == null ? null : Group(c, m.Group),
+					Attachments = m.Files?.Select(id => File(c, id)).Select(f => new TalvoTorWebModelsCaldeTorAttachmentViewModel { Id = f.Id, Name = f.Name, Size = f.Size, ContentType = f.ContentType }).ToList(),
 				};
 				c.Store.Feed.Add(new TalvoTorWebModelsCaldeTorFeedItemModel { Id = e.Id, Type = TalvoTorWebModelsCaldeTorFeedItemModel.TypeEnum.NUMBER_0, Data = new TalvoTorWebModelsCaldeTorFeedItemDataModel
 				{
-					Id = e.Id, Message = e.Message, DateCreated = e.DateCreated, CanReact = true, Author = e.Author, Group = e.Group,
+					Id = e.Id, Message = e.Message, DateCreated = e.DateCreated, CanReact = true, Author = e.Author, Group = e.Group, Attachments = e.Attachments,
 					Events = new List<TalvoTorWebModelsCaldeTorEventViewModel> { e },
 				} });
 				return e;

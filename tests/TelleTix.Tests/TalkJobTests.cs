@@ -74,11 +74,16 @@ namespace TelleTix.Tests
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.FeedViewModel")));
 			app.Tap(app.OnUi(() => DeviceStandIn.Screen.IconText(ImageHelper.Fab.Add)));
 			app.Type(1, "Picnic on Sunday");
+			// A file picked on the device goes with the post (uploaded, then named in it)
+			Xamarin.Essentials.FilePicker.Picks.Enqueue(new[] { DeviceFile("route-notes.txt") });
+			app.Tap(SR.CaldeTor_CreateEvent_Attach);
+			app.Tap(SR.Chat_AttachmentType_File);
+			Assert.True(app.Until(() => Screen().Contains("route-notes.txt")), app.Text);
 			app.Submit();
 
-			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("Picnic on Sunday")), app.Text);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.CaldeTor.DiscussionViewModel") && Screen().Contains("Picnic on Sunday | route-notes.txt")), app.Text);
 			var feed = await new GetFeedRequest(0, 20).Execute(new CaldeTorApi(app.Server.Config(await SignIn("alpha", "alpha-pass-1"))));
-			Assert.Contains(feed, x => x.Data.Message == "Picnic on Sunday" && x.Data.Author.Wmid == Alpha);
+			Assert.Contains(feed, x => x.Data.Message == "Picnic on Sunday" && x.Data.Author.Wmid == Alpha && x.Data.Attachments?.Single().Name == "route-notes.txt");
 		}
 
 		/// <summary>What the push service hands the device for a message from beta (its data, as FCM carries it).</summary>
