@@ -213,8 +213,12 @@ namespace TelleTix.ServerStandIn
 				var o = c.Store.CryptoWithdraw.Options.FirstOrDefault(x => x.WithdrawType == m.WithdrawType) ?? throw new Refusal(400, "No such way to withdraw");
 				if (m.Amount < o.MinAmount || m.Amount > o.MaxAmount || m.Fee < o.MinFee || m.Fee > o.MaxFee)
 					throw new Refusal(400, "The amount or fee is out of the limits");
+				// An address is saved once for its purse; saved again (the withdrawal started again), it takes the latest name
 				if (!string.IsNullOrEmpty(m.AddressName))
+				{
+					c.Store.CryptoAddresses.RemoveAll(x => x.Purse == purse.PurseName && x.Address.Address == address);
 					c.Store.CryptoAddresses.Add((purse.PurseName, new TalvoTorWebModelsCryptoWithdrawStoredWithdrawAddressModel { Address = address, Name = m.AddressName }));
+				}
 				var service = c.Store.FindUser("100000000009");
 				return new TalvoTorWebModelsCryptoWithdrawWithdrawInitiateResult { InvoiceId = CardInvoice(c, purse.Currency, m.Amount + m.Fee, $"To {address}", service).Id };
 			});

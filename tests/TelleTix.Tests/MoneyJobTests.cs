@@ -5,6 +5,7 @@ using Api.Core.Requests;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using Resx;
+using TalvoTor.Api.Requests.CryptoWithdraw;
 using TalvoTor.Api.Requests.Transactions;
 using Xunit;
 using Outgoing = TalvoTor.Api.Requests.OutgoingInvoices;
@@ -345,6 +346,17 @@ namespace TelleTix.Tests
             Shows("CryptoWithdraw.Index");
             app.Type(1, "TXr7kPbcA5Mdc1nEbJt9S3kZQ8yVwRuE4m");
             app.Type(2, "10");
+            Assert.True(app.Until(() => DeviceStandIn.Screen.Read().Flip(SR.CryptoWithdraw_Index_SaveAddress)), app.Text);
+            app.Type(4, "Cold wallet");
+            app.Submit();
+            Shows("PayInvoice.Index", "TXr7kPbcA5Mdc1nEbJt9S3kZQ8yVwRuE4m");
+            app.Submit();
+            Shows("PayInvoice.Confirm");
+            // Back from the invoice's confirm to the form without paying, and the withdrawal started again: the address is saved once
+            app.OnUi(() => app.Host.Back());
+            Shows("PayInvoice.Index");
+            app.OnUi(() => app.Host.Back());
+            Shows("CryptoWithdraw.Index", "Cold wallet");
             app.Submit();
             Shows("PayInvoice.Index", "TXr7kPbcA5Mdc1nEbJt9S3kZQ8yVwRuE4m");
             app.Submit();
@@ -353,6 +365,8 @@ namespace TelleTix.Tests
 
             Shows("Transactions.Details.Index");
             Assert.Equal(before - 11, await Balance("alpha", "Z100000000011"));
+            var saved = await new GetStoredWithdrawAddressesRequest("Z100000000011").Execute(new CryptoWithdrawApi(app.Server.Config(await Token("alpha"))));
+            Assert.Equal("Cold wallet", Assert.Single(saved, x => x.Address == "TXr7kPbcA5Mdc1nEbJt9S3kZQ8yVwRuE4m").Name);
         }
 
         [Fact]
