@@ -1,6 +1,11 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Specialized;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Resx;
+using TelleTix.Core.Ioc;
 using TelleTix.DeviceStandIn;
 using Xunit;
 
@@ -53,8 +58,44 @@ namespace TelleTix.Tests
             Assert.True(Opens("TelleTix.ViewModels.Messages.Index"));
             app.Tap(SR.BottomMenu_More);
             Assert.True(Opens("TelleTix.ViewModels.Services.More"));
-            app.Tap(SR.MainMenu_Purses);
-            Assert.True(Opens("TelleTix.ViewModels.Purses.Index"));
+            // The purses home loads its cache on a worker first: the groups its list is bound to change on the UI thread alone.
+            var changes = new ConcurrentBag<bool>();
+            var resolver = (IResolver)typeof(Resolver).GetField("_resolver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Resolver.SetResolver(new WatchingResolver(resolver, x => ((INotifyCollectionChanged)x.Groups).CollectionChanged += (s, e) => changes.Add(Android.OS.Looper.MainLooper.IsCurrentThread)));
+            try
+            {
+                app.Tap(SR.MainMenu_Purses);
+                Assert.True(Opens("TelleTix.ViewModels.Purses.Index"));
+                Assert.True(app.Until(() => !changes.IsEmpty));
+            }
+            finally
+            {
+                Resolver.SetResolver(resolver);
+            }
+            Assert.DoesNotContain(false, changes);
+        }
+
+        /// <summary>Resolves as the app does, and hands each purses home made to the watcher before it loads.</summary>
+        private sealed class WatchingResolver : IResolver
+        {
+            private readonly IResolver _app;
+            private readonly Action<TelleTix.ViewModels.Purses.Index> _watch;
+
+            public WatchingResolver(IResolver app, Action<TelleTix.ViewModels.Purses.Index> watch) => (_app, _watch) = (app, watch);
+
+            public T Resolve<T>() where T : class => (T)Resolve(typeof(T));
+
+            public object Resolve(Type type)
+            {
+                var x = _app.Resolve(type);
+                if (x is TelleTix.ViewModels.Purses.Index home)
+                    _watch(home);
+                return x;
+            }
+
+            public bool IsRegistered(Type type) => _app.IsRegistered(type);
+
+            public bool IsRegistered<T>() where T : class => _app.IsRegistered<T>();
         }
 
         [Fact]
@@ -182,7 +223,7 @@ namespace TelleTix.Tests
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Settings);
             // The caches' files, each database with its write-ahead log and index, all that the clear takes.
-            var folder = TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Caching.SqliteDbFactory>().Folder;
+            var folder = Resolver.Resolve<TelleTix.Core.Caching.SqliteDbFactory>().Folder;
             var files = System.IO.Directory.GetFiles(folder, "*.db*").Where(x => !System.IO.Path.GetFileName(x).StartsWith(TelleTix.Core.Location.SqLiteLocationStorage.DbName + ".")).Sum(x => new System.IO.FileInfo(x).Length);
             app.Tap(SR.Settings_Storage_Title);
 
@@ -190,7 +231,7 @@ namespace TelleTix.Tests
             Assert.True(app.Until(() => Size() >= files / 1.05), files + " B:\n" + app.Text);
             var before = Size();
             // The check-in queue is no cache: open, it keeps its table through the clear.
-            var queue = TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Location.ILocationStorage>();
+            var queue = Resolver.Resolve<TelleTix.Core.Location.ILocationStorage>();
             queue.Get().Wait();
             app.Submit();
             Assert.True(Shows(SR.Settings_Storage_CacheSize_Cleared));

@@ -161,8 +161,8 @@ namespace TelleTix.ViewModels.Purses
                 .ThenBy(x => x.Key, StringComparer.Ordinal)
                 .Select(x => new PurseGroup(x.Key, GetGroupTitle(x.Key), x.ToList(), GetState(x.Key)))
                 .ToList();
-            _groups.Clear();
-            _groups.AddRange(groups);
+            // The list is bound to the groups: they change on the UI thread, the cached load running on a worker.
+            Device.BeginInvokeOnMainThread(() => _groups.AddRange(groups, true));
         }
 
         private static string GetGroupTitle(string key)
