@@ -189,12 +189,16 @@ namespace TelleTix.Tests
             // Shown to one decimal of its unit.
             Assert.True(app.Until(() => Size() >= files / 1.05), files + " B:\n" + app.Text);
             var before = Size();
+            // A database no account here has open, as an account signed in before left it, goes.
+            var left = System.IO.Path.Combine(folder, "WMID_100000000009.db");
+            System.IO.File.WriteAllBytes(left, new byte[0]);
             // The check-in queue is no cache: open, it keeps its table through the clear.
             var queue = TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Location.ILocationStorage>();
             queue.Get().Wait();
             app.Submit();
             Assert.True(Shows(SR.Settings_Storage_CacheSize_Cleared));
             Assert.True(Size() < before, app.Text);
+            Assert.False(System.IO.File.Exists(left));
             queue.Get().Wait();
             // The cleared cache fills again.
             app.GoHome();
@@ -306,11 +310,15 @@ namespace TelleTix.Tests
             app.Tap(SR.BottomMenu_More);
             app.Tap(SR.MainMenu_Users);
 
+            // The log-off removes the account's cache database.
+            var db = System.IO.Path.Combine(TelleTix.Core.Ioc.Resolver.Resolve<TelleTix.Core.Caching.SqliteDbFactory>().Folder, "WMID_100000000002.db");
+            Assert.True(System.IO.File.Exists(db));
             app.Tap("100000000002 | [ icon");
             app.Tap(SR.Yes);
             Assert.True(app.Until(() => !Screen.Read().ToString().Contains("100000000002")), app.Text);
             Assert.True(Shows("100000000001 | [ icon"));
             Assert.Equal("100000000001", global::App.Core.Model.AppModel.Instance.CurrentUser?.UserName);
+            Assert.False(System.IO.File.Exists(db));
         }
 
         [Fact]

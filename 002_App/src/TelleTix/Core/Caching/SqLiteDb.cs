@@ -19,8 +19,10 @@ namespace TelleTix.Core.Caching
         public SqLiteDb(string path, string key = null)
         {
             _path = path;
-            // FullMutex serializes access from shared connections; true stores DateTime as ticks.
-            _cs   = new SQLiteConnectionString(_path, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create | SQLiteOpenFlags.FullMutex, true, key);
+            // No FullMutex: for such a connection sqlite-net's pool makes Lock() lock nothing, and
+            // every use of the connection here keeps others apart by that lock; true stores
+            // DateTime as ticks.
+            _cs   = new SQLiteConnectionString(_path, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create, true, key);
 
             InitWithKeyCheck();
         }
@@ -36,28 +38,20 @@ namespace TelleTix.Core.Caching
         }
 
         /// <summary>
-        /// Closes the connection before deleting the file with its write-ahead log (Init sets WAL
-        /// mode), and pumps synchronously to wait for the async close; a connection another thread
-        /// opened meanwhile still points at the deleted file, so it is closed after the delete.
+        /// Deletes the file with its write-ahead log (Init sets WAL mode), then closes the
+        /// connection, both under its lock, so that no other thread's statement is running on it
+        /// meanwhile; till the close the pool hands out this connection, so none is opened on the
+        /// deleted file, and one opened after it makes a new file. Pumps synchronously to wait for
+        /// the async close.
         /// </summary>
         public void Remove()
-        {
-            Close();
-            File.Delete(_path);
-            File.Delete(_path + "-wal");
-            File.Delete(_path + "-shm");
-            Close();
-        }
-
-        /// <summary>
-        /// Closes the connection under its lock, so that no other thread's statement is running on
-        /// it while it closes.
-        /// </summary>
-        private void Close()
         {
             var cn = GetConnectionWithLock();
             using (cn.Lock())
             {
+                File.Delete(_path);
+                File.Delete(_path + "-wal");
+                File.Delete(_path + "-shm");
                 new PumpingSyncContext().Run(() => GetConnection().CloseAsync());
             }
         }

@@ -24,6 +24,13 @@ namespace TelleTix.Core.Caching
             var cn = _db.GetConnectionWithLock();
             using (cn.Lock())
             {
+                // Closed while this thread waited for it (a log-off, a cleared cache): the pool
+                // hands out the open one.
+                if (cn.Handle == null)
+                {
+                    return Locked(f);
+                }
+
                 try
                 {
                     return f(cn);
