@@ -38,7 +38,7 @@ namespace TelleTix.Tests
             Assert.True(Shows("alpha | 100000000001"));
 
             // A picture another app shares becomes the avatar, which the profile's image loads from the server.
-            var avatar = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "avatar.png");
+            var avatar = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "avatar-" + System.Environment.ProcessId + ".png");
             System.IO.File.WriteAllBytes(avatar, System.Guid.NewGuid().ToByteArray());
             app.OnUi(() => { app.Host.Open(new Android.Content.Intent(Android.Content.Intent.ActionSend).PutExtra(Android.Content.Intent.ExtraStream, Android.Net.Uri.Parse("file://" + avatar))); return 0; });
             app.Tap(SR.Share_Options_SetAsAvatar);
