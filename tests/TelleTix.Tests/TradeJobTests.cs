@@ -124,6 +124,9 @@ namespace TelleTix.Tests
         public void A_coupon_of_a_running_campaign_is_reserved_with_its_own_code()
         {
             Open("quaritro://coupons", "TelleTix.ViewModels.Megaseller.Index");
+            _app.Type(1, "qqq");
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains(SR.List_EmptyMessage)), _app.Text);
+            _app.Type(1, "half");
             _app.Tap("Pizza at half price");
             _app.Tap(SR.Megaseller_Action_GetCoupon);
 
@@ -147,6 +150,8 @@ namespace TelleTix.Tests
             // Refreshed until it shows them (a refresh tapped while one runs is passed by).
             Assert.True(_app.Until(() => Screen.Read().ToString().Split('\n').Count(l => l.Contains("Pizza at half price")) == count
                 || Screen.Read().Tap(SR.List_Refresh) && false), _app.Text);
+            _app.Type(1, "qqq");
+            Assert.True(_app.Until(() => Screen.Read().ToString().Contains(SR.List_EmptyMessage)), _app.Text);
         }
 
         [Fact]

@@ -54,6 +54,7 @@ namespace TelleTix.ViewModels.Megaseller
             SetSourceItems(_user.Megaseller.Coupons.Connect(this)
                 .Filter(onlyActive)
                 .Transform(x => new CouponListItem(x))
+                .Filter(CreateSearchFilter(x => string.IsNullOrEmpty(SearchValueNormalized) || x.IsMatch(SearchValueNormalized)))
                 .Sort(SortExpressionComparer<CouponListItem>.Descending(x => x.Coupon.ReservedAt)));
             base.BindModel();
         }

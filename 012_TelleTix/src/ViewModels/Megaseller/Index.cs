@@ -72,6 +72,7 @@ namespace TelleTix.ViewModels.Megaseller
             SetSourceItems(_user.Megaseller.Campaigns.Connect(this)
                 .Filter(_filter.Select(c => (Func<TalvoTorWebModelsMegasellerCampaignModel, bool>)(x => x.IsActive() && (c == 0 || x.CategoryId == c))))
                 .Transform(x => new CampaignListItem(x))
+                .Filter(CreateSearchFilter(x => string.IsNullOrEmpty(SearchValueNormalized) || x.IsMatch(SearchValueNormalized)))
                 .Sort(SortExpressionComparer<CampaignListItem>.Descending(x => x.Campaign.CreatedAt)));
             base.BindModel();
         }
