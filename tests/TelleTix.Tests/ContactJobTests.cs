@@ -64,8 +64,16 @@ namespace TelleTix.Tests
 			// The card service's card: no other job opens it, so its links are not a moment old.
 			await new TalvoTor.Api.Requests.Message.CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel(Alpha, "The route: https://maps.example/route/7"))
 				.Execute(await Messages("cards", "cards-pass-8"));
+			var lost = new List<Exception>();
+			EventHandler<UnobservedTaskExceptionEventArgs> unobserved = (_, e) => lost.Add(e.Exception);
+			TaskScheduler.UnobservedTaskException += unobserved;
 			Card("100000000008");
 			Assert.True(Shows("maps.example"), app.Text);
+			// Its sections' cache-only reads found nothing cached; no load's failure is left unobserved.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			TaskScheduler.UnobservedTaskException -= unobserved;
+			Assert.DoesNotContain(lost, e => e.ToString().Contains("Correspondents.Details"));
 			app.Tap(SR.Correspondent_Details_History_Links);
 			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.LinksViewModel") && Screen().Contains("https://maps.example/route/7")), app.Text);
 		}

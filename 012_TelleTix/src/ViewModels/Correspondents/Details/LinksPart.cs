@@ -44,12 +44,13 @@ public class LinksPart : ObservableObject
     }
 
     /// <summary>
-    /// A failed request leaves the section as it was.
+    /// A failed request, or a cache-only read with nothing cached (Get's Wrap gives the default),
+    /// leaves the section as it was.
     /// </summary>
     public async Task Load(ApiRequestMode mode)
     {
         var ds = _user.RecentMessages.CorrTopLinks(_owner.Wmid);
-        await ds.Load(mode).Wrap().ConfigureAwait(true);
+        await ds.Get(mode).Wrap().ConfigureAwait(true);
         if (ds.Data == null)
             return;
         Items.Load((ds.Data.Items ?? new()).Select(x => new LinkAttachement(x)));
