@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using Api.Core;
 using Api.Core.Exceptions;
@@ -9,6 +10,7 @@ using App.Core.Api.Handlers;
 using App.Core.Exceptions;
 using App.Core.Model;
 using MessagePack.Resolvers;
+using SQLite;
 using TelleTix.Core;
 using TelleTix.Core.Caching;
 using Xunit;
@@ -59,6 +61,32 @@ namespace TelleTix.Tests
             await older;
             Assert.Equal("new", list.Data);
             Assert.Equal("new", await list.Get(ApiRequestMode.CacheElseWeb));
+        }
+
+        private class Row
+        {
+            [PrimaryKey]
+            public string Key { get; set; }
+        }
+
+        [Fact]
+        public async Task A_store_waits_for_the_cache_lock_and_a_removal_under_it_leaves_it_the_open_connection()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var db = new SqLiteDb(path);
+            var cache = new SqliteObjectCache<Row>(db);
+            Task store;
+            using (db.GetConnectionWithLock().Lock())
+            {
+                store = Task.Run(() => cache.Store(new Row { Key = "k" }));
+                Thread.Sleep(400);
+                Assert.False(store.IsCompleted);
+                db.Remove();
+            }
+
+            await store;
+            Assert.NotNull(cache.Find("k"));
+            db.Remove();
         }
 
         private class Retriable : ApiRequestContext<int, object>, IRetriableRequest
