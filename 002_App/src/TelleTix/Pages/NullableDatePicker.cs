@@ -48,7 +48,7 @@ namespace TelleTix.Pages
         {
             if (NullableDate.HasValue)
             {
-                if (_format != null) Format = _format;
+                if (_format != null) { Format = _format; _format = null; }
                 // Setting Date only when it differs stops the Date/NullableDate round trip from
                 // repeating.
                 if (Date != NullableDate.Value)
@@ -59,7 +59,7 @@ namespace TelleTix.Pages
             else
             {
                 // The real format is kept so it can be restored once a value arrives.
-                _format = Format;
+                if (_format == null) _format = Format;
                 if (Device.RuntimePlatform == "UWP") Format = "  ";
                 else Format = "\u3164  ";
             }
