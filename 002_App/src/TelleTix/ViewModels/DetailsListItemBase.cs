@@ -119,7 +119,7 @@ namespace TelleTix.ViewModels
 
 		public override bool Equals(object obj)
 		{
-			var to = (DetailsListItemBase) obj;
+			var to = obj as DetailsListItemBase;
 			return to != null && Equals(to);
 		}
 
