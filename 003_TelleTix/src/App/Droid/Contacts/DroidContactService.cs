@@ -80,7 +80,8 @@ public class DroidContactService: ContactService
                     // The photo stream is opened here only to check that a photo exists. The image
                     // source opens a new stream on each load, and any failure leaves the contact
                     // without a photo.
-                    if( ContactsContract.Contacts.OpenContactPhotoInputStream(Android.App.Application.Context.ApplicationContext!.ContentResolver, contactUri)!=null ) {
+                    using var photoStream=ContactsContract.Contacts.OpenContactPhotoInputStream(Android.App.Application.Context.ApplicationContext!.ContentResolver, contactUri);
+                    if( photoStream!=null ) {
                         c.PhotoUriThumbnail=new StreamImageSource {
                             Stream=(ct) => {
                                 try {
