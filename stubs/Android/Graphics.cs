@@ -330,6 +330,8 @@ namespace Android.Graphics.Drawables
 	{
 		public LayerDrawable(Drawable[] layers) { Layers = layers; }
 		public Drawable[] Layers { get; }
+		public int NumberOfLayers => Layers.Length;
+		public Drawable GetDrawable(int index) => Layers[index];
 	}
 
 	public class BitmapDrawable : SettingsDrawable

@@ -171,6 +171,9 @@ namespace App.Droid.renderers
                     if (((INavigationPageController)Element).StackDepth > 1)
                     {
                         var n = toolbar.NavigationIcon;
+                        var existingLayer = n as LayerDrawable;
+                        if (existingLayer != null && existingLayer.NumberOfLayers == 2 && _badge.Equals(existingLayer.GetDrawable(1)))
+                            n = existingLayer.GetDrawable(0);
                         var drawerArrowDrawable = n as DrawerArrowDrawable;
                         if (drawerArrowDrawable != null)
                             drawerArrowDrawable.Color = Colors.ToolbarOnlineTextColor.ToAndroid().ToArgb();
