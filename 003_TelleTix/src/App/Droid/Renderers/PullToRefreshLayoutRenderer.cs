@@ -257,7 +257,7 @@ namespace App.Droid.Renderers
                 // we have a scrollview - use only scrollView related
                 if (child is Android.Widget.ScrollView sv)
                 {
-                    return sv.ScrollY <= 0;
+                    return sv.ScrollY > 0;
                 }
 
                 // we have a webview - use the only scrollY instead nested scroll??
