@@ -63,7 +63,7 @@ namespace App.Droid.Services
                 {
                     if (c.PackageManager.ResolveActivity(intent, PackageInfoFlags.MatchDefaultOnly) != null)
                     {
-                        c.StartActivity(intent);
+                        c.StartActivity(new Intent(intent).AddFlags(ActivityFlags.NewTask));
                     }
                 }
             }
