@@ -121,7 +121,8 @@ public class FingerprintService
                     CancelTitle=SR.PinLock_Fingerprint_Cancel,
                     AllowAlternativeAuthentication=false
                 };
-                var result=await _fingerprint.AuthenticateAsync(cfg,_fingerprintCancellationTokenSource.Token).ConfigureAwait(true);
+                var token=_fingerprintCancellationTokenSource.Token;
+                var result=await _fingerprint.AuthenticateAsync(cfg,token).ConfigureAwait(true);
                 if(result.Authenticated) {
                     SetResult(new FingerprintAuthResult(true));
                     return;
@@ -139,6 +140,8 @@ public class FingerprintService
                         return;
                     case FingerprintAuthenticationResultStatus.Canceled:
                     case FingerprintAuthenticationResultStatus.Denied:
+                        // A prompt cancelled by Suspend or Stop leaves Result to them.
+                        if(token.IsCancellationRequested) return;
                         SetResult(new FingerprintAuthResult(false) {Cancelled=true});
                         return;
                     default: throw new ArgumentOutOfRangeException();
