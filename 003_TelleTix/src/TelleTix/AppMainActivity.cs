@@ -59,6 +59,11 @@ namespace TelleTix
         {
             ActionMode actionMode = base.StartSupportActionMode(new Hook(callback));
 
+            if (actionMode == null)
+            {
+                return null;
+            }
+
             ActionModeRunning = true;
             // Called again here because the mode already exists and OnCreateActionMode may have
             // run before the menu was fully populated.
