@@ -21,8 +21,6 @@ namespace TelleTix.Controls.Views.FormFields
             var label = CreateLabel();
             label.SetBinding(Label.TextProperty, "Label");
 
-            Children.Add(label);
-
             var text = new Label
             {
                 FontSize = Styling.FormTextSize,
