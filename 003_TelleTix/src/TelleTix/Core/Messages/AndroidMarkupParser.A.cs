@@ -136,7 +136,7 @@ namespace TelleTix.Core.Messages
             int lenTagEnd = tagEnd.Length;
             bool hasPrefix = !string.IsNullOrEmpty(prefix);
             int indexStart = text.IndexOf(tagStart, StringComparison.OrdinalIgnoreCase);
-            int indexEnd = text.IndexOf(tagEnd, StringComparison.OrdinalIgnoreCase);
+            int indexEnd = text.IndexOf(tagEnd, indexStart <= 0 ? 0 : indexStart, StringComparison.OrdinalIgnoreCase);
             
             while (indexStart >= 0)
             {
