@@ -33,13 +33,19 @@ namespace TelleTix.Renderers
 				SetColors();
 		}
 
+		private int? _defaultTextColor;
+
 		private void SetColors()
 		{
+			if ( _defaultTextColor == null ) _defaultTextColor = CurrentTextColor;
+			var color = Element.TextColor.IsDefault
+				? new Android.Graphics.Color( _defaultTextColor.Value ).ToColor()
+				: Element.TextColor;
 			// Disabled buttons draw the same text colour at half its alpha, e.g. alpha 1.0 becomes
 			// 0.5.
 			SetTextColor( Element.IsEnabled
-				? Element.TextColor.ToAndroid()
-				: Element.TextColor.MultiplyAlpha( 0.5 ).ToAndroid() );
+				? color.ToAndroid()
+				: color.MultiplyAlpha( 0.5 ).ToAndroid() );
 		}
 	}
 }
