@@ -22,7 +22,7 @@ namespace TelleTix.Services
         {
             try
             {
-                var cb = Current;
+                var cb = brightnessOverrideIsActive ? _brightnessOverride.OldBrightness : Current;
                 brightnessOverrideIsActive = true;
                 _brightnessOverride = new BrightnessOverride(cb, brightness);
                 SetImpl(brightness);
