@@ -16,6 +16,10 @@ namespace TelleTix.Models
 
 		public override async Task Load(ApiRequestMode mode)
 		{
+			// No file selected (an empty logs folder) leaves the list empty.
+			if (FileName == null)
+				return;
+
 			var list = await WriteSafeReadAllLines(FileName);
 			Items.Update(list);
 		}

@@ -129,8 +129,9 @@ namespace TelleTix.ViewModels.Diagnostics
 		}
 		protected override void SetupModel()
 		{
-			// Needs a non-null FilterValue, which means at least one file in the logs folder.
-			Model.FileName = FilterValue.Value;
+			// The file name is only set when a file is selected, which means at least one file in the logs folder.
+			if (FilterValue != null)
+				Model.FileName = FilterValue.Value;
 			base.SetupModel();
 		}
 	}
