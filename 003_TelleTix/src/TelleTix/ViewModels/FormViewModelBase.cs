@@ -69,7 +69,7 @@ namespace TelleTix.ViewModels
 
         public override void OnDetached()
         {
-            base.OnViewDisappearing();
+            base.OnDetached();
             _innerFields.Items.ToList().ForEach(x => x.OnDetached());
         }
 
