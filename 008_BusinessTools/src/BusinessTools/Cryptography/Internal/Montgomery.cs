@@ -54,14 +54,14 @@ namespace BusinessTools.Cryptography.Internal
 
 			// The top word 1 at index 2n gives 2^(64n); reduced mod m this is R^2, which moves x
 			// into Montgomery form.
-			uint[] xP = new uint[m.Length * 2 + 1];
+			uint[] xP = new uint[m_len * 2 + 1];
 			xP[xP.Length - 1] = 1;
 			Algebra.Remainder(ref xP, m);
 
 			uint[] xP_ = montgomeryMultiplication(x, xP, m, mQ);
 
 			// 2^(32n) mod m is R, the Montgomery form of 1.
-			uint[] y = new uint[m.Length + 1];
+			uint[] y = new uint[m_len + 1];
 			y[y.Length - 1] = 1;
 			Algebra.Remainder(ref y, m);
 
