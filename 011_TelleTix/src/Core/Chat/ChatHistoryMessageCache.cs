@@ -203,7 +203,10 @@ namespace TelleTix.Core.Chat
             var result = new List<TalvoTorWebModelsMessagesMessage>();
             if ( part != null)
             {
-                result.AddRange( part.Items.Where(x => !x.Value.IsUserInvisible()).OrderByDescending( x => x.Key).Select( x => x.Value).Take( maxCount));
+                lock ( _partsLock)
+                {
+                    result.AddRange( part.Items.Where(x => !x.Value.IsUserInvisible()).OrderByDescending( x => x.Key).Select( x => x.Value).Take( maxCount));
+                }
             }
 
             return result;
@@ -226,7 +229,10 @@ namespace TelleTix.Core.Chat
             {
                 // Local items older than oid are used first. For example, with count 20 and 12
                 // found locally, the server is asked for 8 more, older than the smallest local id.
-                result.AddRange( part.Items.Where( x => x.Key < oid).OrderByDescending( x => x.Key).Select( x => x.Value).Take( Math.Min(part.Items.Count, count)));
+                lock ( _partsLock)
+                {
+                    result.AddRange( part.Items.Where( x => x.Key < oid).OrderByDescending( x => x.Key).Select( x => x.Value).Take( Math.Min(part.Items.Count, count)));
+                }
                 if ( result.Any())
                 {
                     count -= result.Count;
