@@ -102,7 +102,10 @@ namespace TelleTix.Core.Chat
         {
             await InitPartsIfNeeded().ConfigureAwait( false);
             var result = new List<TalvoTorWebModelsInvoice>();
-            result.AddRange( _part.Items.OrderByDescending( x => x.Key).Select( x => x.Value).Take( maxCount));
+            lock ( _partsLock)
+            {
+                result.AddRange( _part.Items.OrderByDescending( x => x.Key).Select( x => x.Value).Take( maxCount));
+            }
             return result;
         }
 
@@ -117,7 +120,10 @@ namespace TelleTix.Core.Chat
             {
                 // Local invoices issued before oid are used first, and only the shortfall is
                 // fetched from the server, older than the oldest local date.
-                result.AddRange( _part.Items.Where( x => x.Value.IssueDate < oid).OrderByDescending( x => x.Value.IssueDate).Select( x => x.Value).Take( Math.Min(_part.Items.Count, count)));
+                lock ( _partsLock)
+                {
+                    result.AddRange( _part.Items.Where( x => x.Value.IssueDate < oid).OrderByDescending( x => x.Value.IssueDate).Select( x => x.Value).Take( Math.Min(_part.Items.Count, count)));
+                }
                 if ( result.Any())
                 {
                     count -= result.Count;
