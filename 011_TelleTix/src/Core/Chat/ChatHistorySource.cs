@@ -15,27 +15,30 @@ namespace TelleTix.Core.Chat
 		public event EventHandler<HistoryAddedEA> OnAdded;
 		public virtual TalvoTorWebModelsRecentViewedItem[] MarkReadIfNeeded()
 		{
-			if (_maxItems.Count > 0)
+			lock (_maxItems)
 			{
-				return _maxItems.Select(x =>
+				if (_maxItems.Count > 0)
 				{
-					// Only chats whose newest stamp is above the last reported stamp produce an
-					// entry, so calling this twice in a row returns an empty array the second
-					// time.
-					if (!_maxReadItems.TryGetValue(x.Key, out var l) || x.Value.Stamp > l)
+					return _maxItems.Select(x =>
 					{
-						// The read stamp is recorded before the request is sent, so a failed
-						// request is not retried by the next call.
-						_maxReadItems[x.Key] = x.Value.Stamp;
-						// NOTE: this is not awaited, so readed status will be changed if request failed.
-						return new TalvoTorWebModelsRecentViewedItem(x.Value.Stamp, x.Value.SystemId, _viewedType);
-					}
+						// Only chats whose newest stamp is above the last reported stamp produce an
+						// entry, so calling this twice in a row returns an empty array the second
+						// time.
+						if (!_maxReadItems.TryGetValue(x.Key, out var l) || x.Value.Stamp > l)
+						{
+							// The read stamp is recorded before the request is sent, so a failed
+							// request is not retried by the next call.
+							_maxReadItems[x.Key] = x.Value.Stamp;
+							// NOTE: this is not awaited, so readed status will be changed if request failed.
+							return new TalvoTorWebModelsRecentViewedItem(x.Value.Stamp, x.Value.SystemId, _viewedType);
+						}
 
-					return null;
-				}).Where(x => x != null).ToArray();
+						return null;
+					}).Where(x => x != null).ToArray();
+				}
+
+				return Array.Empty<TalvoTorWebModelsRecentViewedItem>();
 			}
-
-			return Array.Empty<TalvoTorWebModelsRecentViewedItem>();
 		}
 
 		protected readonly string Wmid;
@@ -171,7 +174,10 @@ namespace TelleTix.Core.Chat
 
 		private bool IsNewerThanLoaded(ChatHistoryItem item)
 		{
-			return !_maxItems.TryGetValue(item.SystemId, out var cmp) || item.Stamp > cmp.Stamp;
+			lock (_maxItems)
+			{
+				return !_maxItems.TryGetValue(item.SystemId, out var cmp) || item.Stamp > cmp.Stamp;
+			}
 		}
 
 		public virtual Task LoadNewItems()
@@ -249,8 +255,13 @@ namespace TelleTix.Core.Chat
 				{
 					do
 					{
+						T[] known;
+						lock (_maxItems)
+						{
+							known = _maxItems.Values.Select(x => GetItem(x)).ToArray();
+						}
 						var items = await _cache.GetNew(
-							_maxItems.Values.Select(x => GetItem(x)).ToArray()
+							known
 						).ConfigureAwait(false);
 
 						if (items.Count == 0)
@@ -402,7 +413,10 @@ namespace TelleTix.Core.Chat
 
 		private void ResetState()
 		{
-			_maxItems.Clear();
+			lock (_maxItems)
+			{
+				_maxItems.Clear();
+			}
 			_maxLoadedId = 0;
 			_oldestItem = null;
 			Items.Clear();
@@ -419,14 +433,17 @@ namespace TelleTix.Core.Chat
 		protected virtual void OnItemsAdded(List<ChatHistoryItem> items)
 		{
 			var toSort = items.OrderBy(x => x.UpdateDate).ToList();
-			foreach (var pair in toSort.GroupBy(x => x.SystemId))
+			lock (_maxItems)
 			{
-				// Keeps the highest stamp seen per chat, used both for GetNew and for read
-				// marking.
-				var max = pair.OrderBy(x => x.Stamp).Last();
-				if (!_maxItems.TryGetValue(pair.Key, out var cmp) || max.Stamp > cmp.Stamp)
+				foreach (var pair in toSort.GroupBy(x => x.SystemId))
 				{
-					_maxItems[pair.Key] = max;
+					// Keeps the highest stamp seen per chat, used both for GetNew and for read
+					// marking.
+					var max = pair.OrderBy(x => x.Stamp).Last();
+					if (!_maxItems.TryGetValue(pair.Key, out var cmp) || max.Stamp > cmp.Stamp)
+					{
+						_maxItems[pair.Key] = max;
+					}
 				}
 			}
 
