@@ -135,12 +135,15 @@ namespace TelleTix.Core.Chat
 
             if (oldest != null)
             {
-                result.AddRange(
-                    _part.Items
-                        .Where(x => x.Value.UpdateDate < od)
-                        .OrderByDescending(x => x.Value.UpdateDate)
-                        .Take(Math.Min(_part.Items.Count, count))
-                        .Select(x => x.Value));
+                lock (_partsLock)
+                {
+                    result.AddRange(
+                        _part.Items
+                            .Where(x => x.Value.UpdateDate < od)
+                            .OrderByDescending(x => x.Value.UpdateDate)
+                            .Take(Math.Min(_part.Items.Count, count))
+                            .Select(x => x.Value));
+                }
 
                 if (result.Any())
                 {
