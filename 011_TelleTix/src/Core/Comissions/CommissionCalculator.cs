@@ -26,9 +26,9 @@ namespace TelleTix.Core.Comissions
         /// </summary>
         public decimal Available(int system, string type, decimal balance, double? granularity)
         {
-            // The granularity argument is not passed here, so the commission itself rounds to the
-            // default 0.01; it only sets the stopping tolerance.
-            var calc = Calculator(system, type);
+            // The commission rounds to the requested granularity (0.01 when none is given); it
+            // also sets the stopping tolerance.
+            var calc = Calculator(system, type, granularity ?? 0.01);
             var avail = calc(balance);
             var res = avail;
             var iterations = 4;
