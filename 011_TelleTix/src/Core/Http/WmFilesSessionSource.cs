@@ -109,9 +109,11 @@ namespace TelleTix.Core.Http
 				request.CookieContainer = new CookieContainer();
 				request.CookieContainer.Add(url, new Cookie(WmFilesCookieName, session.Session, "/") { HttpOnly = true, Secure = true });
 				request.Method = "GET";
-				var response = (HttpWebResponse)await request.GetResponseAsync().ConfigureAwait(false);
-				if (response.StatusCode == HttpStatusCode.OK)
-					return true;
+				using (var response = (HttpWebResponse)await request.GetResponseAsync().ConfigureAwait(false))
+				{
+					if (response.StatusCode == HttpStatusCode.OK)
+						return true;
+				}
 			}
 			catch (Exception e)
 			{
@@ -127,7 +129,9 @@ namespace TelleTix.Core.Http
 		/// </summary>
 		private async Task<string> GetSessionSingleton(UserData ud)
 		{
-			var s = Sessions.GetValue(ud.GetUserKey());
+			FilesSession s;
+			lock (Sessions)
+				s = Sessions.GetValue(ud.GetUserKey());
 			bool renew = s == null;
 			if (!renew)
 			{
@@ -140,7 +144,8 @@ namespace TelleTix.Core.Http
 				s = new FilesSession(sessionId);
 				if (!string.IsNullOrEmpty(sessionId))
 				{
-					Sessions[ud.GetUserKey()] = s;
+					lock (Sessions)
+						Sessions[ud.GetUserKey()] = s;
 				}
 			}
 
