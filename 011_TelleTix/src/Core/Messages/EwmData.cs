@@ -128,9 +128,9 @@ namespace TelleTix.Core.Messages
                     var wmid = GetAttr(ewm, GroupWmidAttr);
                     var name = GetAttr(ewm, GroupNicknameAttr);
                     // A nickname present without a wmid makes text non-empty while wmid is null,
-                    // so Trim below would throw.
+                    // so such a tag yields no item.
                     var text = String.IsNullOrEmpty(name) ? wmid : name;
-                    if (!String.IsNullOrEmpty(text))
+                    if (!String.IsNullOrEmpty(text) && wmid != null)
                     {
                         var link = AppSchemeHelper.GetContactLink(wmid.Trim());
                         var imgUrl = TelleTixMessageParser.GetCorrChatIcon(wmid);
