@@ -57,9 +57,9 @@ namespace TelleTix.Core.Messages
                 if (_init)
                     return;
                 // Queue ids are negative and counted down from minus the current Unix time in
-                // seconds, e.g. 1700000000 gives -1700000000, -1700000001 and so on. Starting from
-                // a fresh clock value on every launch keeps new ids apart from rows still stored
-                // from earlier sessions.
+                // seconds, e.g. 1700000000 gives -1700000000, -1700000001 and so on. A launch soon
+                // after one that queued many items can reach their ids, so the start is lowered
+                // below the stored rows once they are read.
                 _id = -Math.Abs((int)DateTimeOffset.Now.ToUnixTimeSeconds());
                 _db = _user.GetCache<MessageSendingQueueDbItem>();
                 foreach (var dbItem in _db.List())
@@ -94,6 +94,9 @@ namespace TelleTix.Core.Messages
                         }
                     }
                 }
+                // Keep new ids below every id still stored from earlier sessions.
+                if (_items.Count > 0)
+                    _id = Math.Min(_id, _items.Keys.Min() - 1);
                 _init = true;
             }
         }
@@ -104,7 +107,8 @@ namespace TelleTix.Core.Messages
         /// </summary>
         private void RemoveFromQueue(MessageSendingQueueItem item)
         {
-            _items.Remove(item.Id);
+            lock (_syncRoot)
+                _items.Remove(item.Id);
             _db.Remove<int>(item.Id);
             UpdateItemDeliveryState(item);
             item.Cleanup();
@@ -123,7 +127,11 @@ namespace TelleTix.Core.Messages
         /// </summary>
         public bool Cancel(int id)
         {
-            if (_items.TryGetValue(id, out var item))
+            MessageSendingQueueItem item;
+            bool found;
+            lock (_syncRoot)
+                found = _items.TryGetValue(id, out item);
+            if (found)
             {
                 if (item.Cancel())
                 {
@@ -138,7 +146,11 @@ namespace TelleTix.Core.Messages
 
         public MessageSendingQueueItem Retry(int id)
         {
-            if (_items.TryGetValue(id, out var item))
+            MessageSendingQueueItem item;
+            bool found;
+            lock (_syncRoot)
+                found = _items.TryGetValue(id, out item);
+            if (found)
             {
                 item.PrepareForRetry();
                 SaveItem(item);
@@ -151,7 +163,8 @@ namespace TelleTix.Core.Messages
         private MessageSendingQueueItem AddNewItem(MessageSendingQueueDbItem dbitem)
         {
             var item = new MessageSendingQueueItem(dbitem);
-            _items.Add(dbitem.Id, item);
+            lock (_syncRoot)
+                _items.Add(dbitem.Id, item);
             SaveItem(dbitem);
             OnAdded?.Invoke(this, null);
             Start();
@@ -234,7 +247,9 @@ namespace TelleTix.Core.Messages
             InitIfNeeded();
             // Earlier queued edits of the same message are dropped, so only the newest text gets
             // sent. An edit already being sent is kept because it is in flight.
-            var pending = _items.Where(x => x.Value.EditId == msgId && x.Value.SendingState != SendingStates.Sending).ToList();
+            List<KeyValuePair<int, MessageSendingQueueItem>> pending;
+            lock (_syncRoot)
+                pending = _items.Where(x => x.Value.EditId == msgId && x.Value.SendingState != SendingStates.Sending).ToList();
             if (pending.Count > 0)
             {
                 foreach (var e in pending)
@@ -255,6 +270,7 @@ namespace TelleTix.Core.Messages
         {
             InitIfNeeded();
             var selectedTypes = types == null || types.Length == 0 ? UserVisibleTypes : types;
+            lock (_syncRoot)
             return _items
                 .Where(x => x.Value.CorrWmid == wmid && selectedTypes.Contains(x.Value.ItemType))
                 .Select(x => x.Value)
@@ -266,6 +282,7 @@ namespace TelleTix.Core.Messages
             InitIfNeeded();
             var selectedTypes = types == null || types.Length == 0 ? UserVisibleTypes : types;
             // Gives the newest item of the chosen types for each correspondent, by SentDate.
+            lock (_syncRoot)
             return _items.Values
                 .Where(x => selectedTypes.Contains(x.ItemType))
                 .GroupBy(x => x.CorrWmid)
@@ -285,6 +302,7 @@ namespace TelleTix.Core.Messages
         /// </summary>
         public MessageSendingQueueItem GetPendingEditFor(long id)
         {
+            lock (_syncRoot)
             return _items.Values
                 .Where(x => x.EditId == id && x.ItemType == MessageItemType.Edit)
                 .OrderByDescending(d => d.SentDate)
@@ -293,6 +311,7 @@ namespace TelleTix.Core.Messages
 
         public MessageSendingQueueItem GetSendingFor(long id)
         {
+            lock (_syncRoot)
             return _items.Values
                 .Where(x => x.Id == id)
                 .OrderByDescending(d => d.SentDate)
@@ -331,6 +350,7 @@ namespace TelleTix.Core.Messages
         {
             // Picks the highest id among items that are due. Because ids count down, this is the
             // oldest item added this session.
+            lock (_syncRoot)
             return _items
                 .Select(x => x.Value)
                 .Where(x => x.SendingState == SendingStates.Waiting && t.Contains(x.ItemType) && x.RetryAfter <= DateTime.UtcNow)
@@ -342,6 +362,7 @@ namespace TelleTix.Core.Messages
         {
             // Picks the waiting item with the earliest RetryAfter, whether or not it is due yet,
             // so the timer can be set for it.
+            lock (_syncRoot)
             return _items
                 .Select(x => x.Value)
                 .Where(x => x.SendingState == SendingStates.Waiting && t.Contains(x.ItemType))
