@@ -356,7 +356,7 @@ namespace TelleTix.Core.Model
                     // InternetAvailable turns true. Sample passes on at most one such change per
                     // 3000 ms, so a flapping connection does not restart the queue on every
                     // toggle.
-                    AppModel.Instance.MyWhenAnyPropertyChanged("InternetAvailable").Where(x => x.InternetAvailable)
+                    _internetSubscription = AppModel.Instance.MyWhenAnyPropertyChanged("InternetAvailable").Where(x => x.InternetAvailable)
                         .Sample(TimeSpan.FromMilliseconds(3000)).Subscribe(x => { MessageSendingQueue.Start(); });
                 }
                 catch (Exception)
@@ -484,6 +484,8 @@ namespace TelleTix.Core.Model
         {
             _notificationConnection?.Stop();
             _notificationConnection = null;
+            _internetSubscription?.Dispose();
+            _internetSubscription = null;
             Notifications?.Clear();
 
             base.Clean();
@@ -517,6 +519,8 @@ namespace TelleTix.Core.Model
 
 
         private INotificationConnection _notificationConnection;
+
+        private IDisposable _internetSubscription;
 
         #endregion
 
