@@ -279,6 +279,8 @@ namespace TelleTix.Core.Model
         {
             await _user.Execute(new ConfirmTenderRequest(operationId, model))
                 .ConfigureAwait(false);
+            GetTendersItem(CreditOperationTypes.From).InvalidateCache();
+            GetTendersItem(CreditOperationTypes.To).InvalidateCache();
             GetTenders(CreditOperationTypes.From).InvalidateCache();
             GetTenders(CreditOperationTypes.To).InvalidateCache();
             InvalidateIncomeCredits();
@@ -289,8 +291,9 @@ namespace TelleTix.Core.Model
         {
             await (type == CreditOperationTypes.To ? _user.Execute(new CancelTenderRequest(id, corrWmid)) : _user.Execute(new CancelTenderRequest(id, corrWmid)))
                 .ConfigureAwait(false);
-            // Only the list for the given type is cleared. The other direction and the loan lists
+            // Only the list and item for the given type are cleared. The other direction and the loan lists
             // keep their cached data.
+            GetTendersItem(type).InvalidateCache();
             GetTenders(type).InvalidateCache();
             UpdateTimes.SetTime(902);
         }
