@@ -106,7 +106,7 @@ namespace DraleNo.OAuth.Domain
         /// underlying type: <see cref="System.Int32"/> type.
         /// <inheritdoc />
         /// </summary>
-        public override int GetHashCode() { return (byte)method_ * 397 ^ value_.GetHashCode(); }
+        public override int GetHashCode() { return unchecked((byte)method_ * 397 ^ value_.Aggregate(17, (h, b) => h * 31 + b)); }
 
         /// <summary>
         /// <inheritdoc cref="Equals(CodeChallenge)" />
