@@ -86,7 +86,7 @@ namespace TelleTix.App_Start
 				// The resolver is published only after Configure finishes, so no caller can see
 				// Resolver.IsSet true while registrations are still missing.
 				Resolver.SetResolver(result);
-				return Task.FromResult(false);
+				return Task.FromResult(true);
 			}, loggingTag: nameof(UnityConfig));
 		}
 
