@@ -18,6 +18,7 @@ namespace TelleTix.Cells
     public class TelleTixImageCollectionFieldCell : NavigatableListItemCell
     {
         readonly MyFlexLayout _flex;
+        INotifyCollectionChanged _observedItems;
 
         private ImageCollectionField ViewModel => BindingContext as ImageCollectionField;
 
@@ -39,15 +40,18 @@ namespace TelleTix.Cells
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            if (_observedItems != null) _observedItems.CollectionChanged -= Fields_CollectionChanged;
+            _observedItems = null;
             // A null or other-typed context leaves the previous thumbnails on screen, because
             // nothing is cleared here.
             if (ViewModel == null) return;
 
             UpdateFormFields();
 
-            // The handler is attached on every context change and never removed, so an earlier
-            // Items collection can still trigger rebuilds.
-            ViewModel.Items.CollectionChanged += Fields_CollectionChanged;
+            // The handler is moved from the previous Items collection to the current one on
+            // every context change.
+            _observedItems = ViewModel.Items;
+            _observedItems.CollectionChanged += Fields_CollectionChanged;
         }
 
         void Fields_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
