@@ -117,9 +117,9 @@ namespace TelleTix.Controls.Models.FormFields
                     ClearCorrPursesState();
                     var purses = await GetCorrPurses(val);
                     // The user may have typed again during the load; results are kept only if the
-                    // text still equals the ID they were requested for. The trimmed value is
-                    // compared, so surrounding spaces make this check fail.
-                    if (PrimaryValue == val)
+                    // text still equals the ID they were requested for. The current text is
+                    // trimmed before comparing, so surrounding spaces do not make this check fail.
+                    if ((PrimaryValue?.Trim() ?? "") == val)
                     {
                         _corrPurses = purses;
                     }
@@ -222,7 +222,7 @@ namespace TelleTix.Controls.Models.FormFields
             {
                 if (CurrentMode == Mode.Wmid)
                 {
-                    if (CorrPursesSelectedIndex >= 0 && CorrPurses.Any())
+                    if (CorrPursesSelectedIndex >= 0 && CorrPursesSelectedIndex < CorrPurses.Count)
                     {
                         return CorrPurses[CorrPursesSelectedIndex].Value;
                     }
