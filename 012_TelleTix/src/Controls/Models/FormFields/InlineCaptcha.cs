@@ -42,6 +42,9 @@ namespace TelleTix.Controls.Models.FormFields
                 // Version selects the captcha variant: 1 when IsHard is set, otherwise 0.
                 var captcha = await user.Execute(new GetCaptchaRequest { Version = IsHard ? 1 : 0 }).ConfigureAwait(true);
 
+                if (captcha is null)
+                    return;
+
                 ConfirmationId = captcha.ConfirmationId;
 
                 // The server returns a data URI, so the fixed "data:image/png;base64," prefix is
@@ -63,8 +66,8 @@ namespace TelleTix.Controls.Models.FormFields
         }
 
         /// <summary>
-        /// Loads the first captcha. Unlike the refresh command, it ignores Enabled and returns
-        /// early on a null response, leaving the old ConfirmationId and Image in place.
+        /// Loads the first captcha. Unlike the refresh command, it ignores Enabled; like it, it
+        /// returns early on a null response, leaving the old ConfirmationId and Image in place.
         /// </summary>
         public async Task Init()
         {
