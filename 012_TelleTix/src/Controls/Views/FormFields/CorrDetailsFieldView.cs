@@ -27,8 +27,6 @@ namespace TelleTix.Controls.Views.FormFields
 			// icon.
 			lbl.SetBinding(IsVisibleProperty, nameof(CorrDetailsField.Nick), converter: InstancedValueConverter<NotEmptyConverter>.Instance);
 
-			this.Children.Add(lbl);
-
 			var lblWmid = new Label
 			{
 				FontSize = Styling.FormTextSize,
