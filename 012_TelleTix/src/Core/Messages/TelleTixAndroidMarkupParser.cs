@@ -328,7 +328,8 @@ namespace TelleTix.Core.Messages
                     {
                         // The link covers the text plus the one-character image placeholder. For
                         // example, text "Pay" with an image gives a span from index to index + 4.
-                        int shift = string.IsNullOrEmpty(ewm.ImageUrl) ? ewm.Text.Length : ewm.Text.Length + 1;
+                        int textLength = ewm.Text?.Length ?? 0;
+                        int shift = string.IsNullOrEmpty(ewm.ImageUrl) ? textLength : textLength + 1;
                         int end = index + shift;
 
                         URLSpan urlSpan = new URLSpan(ewm.Link);
@@ -373,7 +374,8 @@ namespace TelleTix.Core.Messages
 
                     if (!string.IsNullOrEmpty(ewm.Link))
                     {
-                        int shift = string.IsNullOrEmpty(ewm.ImageUrl) ? ewm.Text.Length : ewm.Text.Length + 1;
+                        int textLength = ewm.Text?.Length ?? 0;
+                        int shift = string.IsNullOrEmpty(ewm.ImageUrl) ? textLength : textLength + 1;
                         int end = index + shift;
 
                         URLSpan urlSpan = new URLSpan(ewm.Link);
