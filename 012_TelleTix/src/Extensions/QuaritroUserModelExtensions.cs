@@ -194,9 +194,9 @@ namespace TelleTix.Extensions
 				: Path.GetFileName(f.Path);
 
 			// Cache and UI refresh only happen after a successful crop and upload.
-			if (await StartCropper(user, stream, filename).ConfigureAwait(false))
+			if (await StartCropper(user, stream, filename).ConfigureAwait(true))
 			{
-				await OnAvatarChangeSuccess(user).ConfigureAwait(false);
+				await OnAvatarChangeSuccess(user).ConfigureAwait(true);
 				UserDialogsHelper.Toast(SR.SelfInfo_ChangeAvatar_AvatarChanged);
 				success?.Invoke();
 			}
@@ -204,9 +204,9 @@ namespace TelleTix.Extensions
 
 		public static async Task SetAvatar(this QuaritroUserModel user, Stream s, string filename, Action success = null)
 		{
-			if (await StartCropper(user, s, filename).ConfigureAwait(false))
+			if (await StartCropper(user, s, filename).ConfigureAwait(true))
 			{
-				await OnAvatarChangeSuccess(user).ConfigureAwait(false);
+				await OnAvatarChangeSuccess(user).ConfigureAwait(true);
 				UserDialogsHelper.Toast(SR.SelfInfo_ChangeAvatar_AvatarChanged);
 				success?.Invoke();
 			}
@@ -231,10 +231,10 @@ namespace TelleTix.Extensions
 			{
 				// Every cached avatar variant is invalidated; a failure in one is logged inside
 				// ClearCache and does not stop the others.
-				await ClearCache(ImageExtensions.GetCorrIcon(user.UserName)).ConfigureAwait(false);
-				await ClearCache(ImageExtensions.GetCorrIconUrl(user.UserName, "Original")).ConfigureAwait(false);
-				await ClearCache(ImageExtensions.GetCorrIconUrl(user.UserName, "Small")).ConfigureAwait(false);
-				await ClearCache(ImageExtensions.GetCorrBigIcon(user.UserName)).ConfigureAwait(false);
+				await ClearCache(ImageExtensions.GetCorrIcon(user.UserName)).ConfigureAwait(true);
+				await ClearCache(ImageExtensions.GetCorrIconUrl(user.UserName, "Original")).ConfigureAwait(true);
+				await ClearCache(ImageExtensions.GetCorrIconUrl(user.UserName, "Small")).ConfigureAwait(true);
+				await ClearCache(ImageExtensions.GetCorrBigIcon(user.UserName)).ConfigureAwait(true);
 			}
 			catch (Exception e)
 			{
