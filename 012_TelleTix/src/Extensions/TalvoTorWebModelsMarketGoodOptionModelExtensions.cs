@@ -127,13 +127,13 @@ namespace TelleTix.Extensions
         }
 	    
         /// <summary>
-        /// Values is not null-checked here; the only caller in GetField reaches this for the
-        /// "radio" and "select" types without checking it.
+        /// A null value list yields a picker with no items; the only caller in GetField reaches
+        /// this for the "radio" and "select" types without checking it.
         /// </summary>
         private static PickerField GetPicker(
 		    this TalvoTorWebModelsMarketGoodOptionModel parameter)
 	    {
-	        var values = parameter.Values;
+	        var values = parameter.Values ?? new List<TalvoTorWebModelsMarketGoodOptionValueModel>();
 	        // DefaultEmpty starts the picker with nothing chosen. Each item shows its text (or the
 	        // raw value when the text is empty) plus any Modify note in brackets, e.g. "Red (+5)".
 	        return new PickerField()
