@@ -73,7 +73,7 @@ namespace TelleTix.Models.CaldeTor
 				if (readNews.Any())
 				{
 					var ids = readNews
-						.Select(x=>x.Id)
+						.Select(x=>x.GetEventId())
 						.ToArray();
 					await _user.CaldeTor.MarkFeedRead(ids)
 						.ConfigureAwait(false);
@@ -152,11 +152,11 @@ namespace TelleTix.Models.CaldeTor
 			CanLoadMore = page.Count == PageSize;
 			if (page.Any())
 			{
-				// Stats here are keyed by x.Id while Load uses GetEventId(); IsNew matches stats
+				// Stats here are keyed by GetEventId(), as in Load; IsNew matches stats
 				// by GetEventId().
 				var stats = await _user.Execute(
 					new GetFeedStatsRequest(page
-						.Select(x => x.Id).ToArray()){Group = GroupId}, purpose: false
+						.Select(x => x.GetEventId()).ToArray()){Group = GroupId}, purpose: false
 				).ConfigureAwait(true);
 				// Appended, matching Items.AddRange, so earlier pages keep their stats.
 				Stats.AddRange(stats);
