@@ -62,8 +62,8 @@ namespace TelleTix.Models.Indx
                 .ToList();
 
             // Both stay null when their side has no offers.
-            BestBid = buys.FirstOrDefault();
-            BestAsk = sells.FirstOrDefault();
+            BestBid = sells.FirstOrDefault();
+            BestAsk = buys.FirstOrDefault();
 
             // The shorter side is padded with null cells, so 3 levels against 5 give 5 rows.
             var len = Math.Max(sells.Count, buys.Count);
