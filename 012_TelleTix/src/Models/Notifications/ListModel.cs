@@ -139,13 +139,17 @@ namespace TelleTix.Models.Notifications
                 // with max 50 at page size 50 needs two rounds.
                 while (true)
                 {
+                    var previousMaxId = CurrentMaxId;
+                    long previousPushedId;
+                    lock (_state)
+                        previousPushedId = _state.PushedMessageId;
                     await LoadNewMessagesImpl().ConfigureAwait(false);
 
                     lock (_state)
                     {
-                        // If a page returns nothing while the pushed id is still higher, this loop
-                        // repeats without end.
-                        if (CurrentMaxId >= _state.PushedMessageId)
+                        // If a page brings no newer id while the pushed id is still higher, the
+                        // loop stops instead of repeating, unless a newer push came in meanwhile.
+                        if (CurrentMaxId >= _state.PushedMessageId || (CurrentMaxId <= previousMaxId && _state.PushedMessageId == previousPushedId))
                             break;
                     }
                 }
