@@ -63,10 +63,9 @@ namespace TelleTix.Models.WmFiles
             if (SearchQuery != sq) return;
             var items = Filter(Folder.Content);
             Content.Update(items);
-            // A page is treated as full, and more are assumed to exist, only when its filtered
-            // count equals PageSize. Filtering can make a full server page look short and stop
-            // paging early.
-            CanLoadMore = items.Count == PageSize;
+            // A page is treated as full, and more are assumed to exist, only when its server
+            // count before filtering equals PageSize.
+            CanLoadMore = Folder.Content.Count == PageSize;
         }
         
         public async Task LoadMore()
@@ -81,7 +80,7 @@ namespace TelleTix.Models.WmFiles
             // leaves paging where it was.
             PageNumber++;
             var items = Filter(folder.Content);
-            CanLoadMore = items.Count == PageSize;
+            CanLoadMore = folder.Content.Count == PageSize;
             // Appends to Content only when the page is non-empty, so an empty last page changes
             // nothing in the list.
             if (items.Count > 0) Content.AddRange(items);
