@@ -189,7 +189,9 @@ namespace Android.Content
 
 		Bundle Own => _extras ?? (_extras = new Bundle());
 
+		public string Package { get; set; }
 		public Intent SetAction(string action) { Action = action; return this; }
+		public Intent SetPackage(string package) { Package = package; return this; }
 		public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
 		public Intent SetComponent(ComponentName component) { Component = component; return this; }
 		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }

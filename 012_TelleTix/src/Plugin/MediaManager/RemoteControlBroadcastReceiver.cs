@@ -50,8 +50,9 @@ namespace Plugin.MediaManager
 
             try
             {
-                // The service is reached by action name alone.
+                // The service is reached by action name within this app's package.
                 var controlIntent = new Intent(action);
+                controlIntent.SetPackage(context.PackageName);
 
                 context.StartService(controlIntent);
             }
