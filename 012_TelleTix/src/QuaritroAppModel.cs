@@ -102,7 +102,7 @@ namespace TelleTix
             // ignores the action, so each shortcut is handled once.
             if (Instance != this && Instance is QuaritroAppModel appmodel)
             {
-                AppActions.OnAppAction -= appmodel.AppActions_OnAppAction;
+                AppActions.OnAppAction -= AppActions_OnAppAction;
                 return;
             }
 
