@@ -83,7 +83,14 @@ namespace TelleTix.ViewModels.Confirmation
                     // new confirmation before the error is rethrown.
                     case 409:
                         Answer.Value = null;
-                        await Init().ConfigureAwait(true);
+                        try
+                        {
+                            await Init().ConfigureAwait(true);
+                        }
+                        catch(Exception)
+                        {
+                            // The 409 below is the error the caller sees.
+                        }
                         break;
 
                     default:
