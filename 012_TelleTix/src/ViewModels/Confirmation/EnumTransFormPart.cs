@@ -39,6 +39,7 @@ namespace TelleTix.ViewModels.Confirmation
             {
                 Label = SR.Confirmation_Enum_Account
             };
+            AddField(Account);
 
             Amount = new OneRowTextDisplayField()
             {
