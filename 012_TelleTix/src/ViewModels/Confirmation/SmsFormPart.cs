@@ -412,7 +412,7 @@ namespace TelleTix.ViewModels.Confirmation
         {
             base.OnAppearing();
 
-            if (_subscribed && _disappearedUnsubscribed)
+            if (!_subscribed && _disappearedUnsubscribed)
             {
                 SubscribeConfirmationEvents();
             }
