@@ -183,17 +183,20 @@ namespace TelleTix.ViewModels.Correspondents
 
 			_isCorr = corr != null;
 			var permissions = (UserPermissions)permissionsData.Permissions;
-			_allowMessages.Value = permissions.HasFlag(UserPermissions.Messages) || AddPermissions.HasFlag(UserPermissions.Messages);
-			_allowInvoices.Value = permissions.HasFlag(UserPermissions.Invoices) || AddPermissions.HasFlag(UserPermissions.Invoices);
-			_allowTransactions.Value = permissions.HasFlag(UserPermissions.Transactions) || AddPermissions.HasFlag(UserPermissions.Transactions);
+			_allowMessages.Value = permissions.HasFlag(UserPermissions.Messages);
+			_allowInvoices.Value = permissions.HasFlag(UserPermissions.Invoices);
+			_allowTransactions.Value = permissions.HasFlag(UserPermissions.Transactions);
 			_pushMessages.Value = pushConfig.Messages;
 			_pushInvoices.Value = pushConfig.InInvoices;
 			_pushRejInvoices.Value = pushConfig.OutInvoices;
 			_pushTransactions.Value = pushConfig.Trans;
 
 			// Records the loaded values as the baseline for HasChanged, so values switched on from
-			// AddPermissions count as unchanged.
+			// AddPermissions below count as changed.
 			SetOldValues();
+			_allowMessages.Value = permissions.HasFlag(UserPermissions.Messages) || AddPermissions.HasFlag(UserPermissions.Messages);
+			_allowInvoices.Value = permissions.HasFlag(UserPermissions.Invoices) || AddPermissions.HasFlag(UserPermissions.Invoices);
+			_allowTransactions.Value = permissions.HasFlag(UserPermissions.Transactions) || AddPermissions.HasFlag(UserPermissions.Transactions);
 
 			// Saving is allowed at once for a non-contact, or when the added permissions differ
 			// from those granted. Example: granted Messages, added Messages gives false; added
