@@ -255,11 +255,11 @@ public class PaymentMethods : FormViewModelBase
 		        continue;
 	        }
 
-	        if (pm.AllowedMultiplePurseCurrencies)
+	        if (pm.AllowedMultiplePurseCurrencies && pm.PurseCurrencies.Count != 1)
 	        {
 		        // Only reached when a "currencies" part was built; a multi-currency method with
-		        // one currency used the "purse" picker instead, finds nothing here and is left
-		        // out.
+		        // one currency uses the "purse" picker instead and is read in the branch
+		        // below.
 		        var currencies = p.Fields.FirstOrDefault((x) => x.Tag == "currencies") as CompositeFormPart;
 		        if (currencies != null)
 		        {
