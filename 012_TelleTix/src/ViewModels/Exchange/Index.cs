@@ -308,8 +308,10 @@ namespace TelleTix.ViewModels.Exchange
             _amount.MinAmount = amountMin;
             _amount.MaxAmount = amountMax;
             // The validator checks the entered amount against the raw balance of the source
-            // account. This holds in both modes, unlike the hint bounds above.
-            _amountValidator.Max = p.Amount;
+            // account, converted into the target currency in buy mode.
+            _amountValidator.Max = mode == Api.Portable.Core.ExchangeMode.Sell
+                ? p.Amount
+                : Math.Floor(CalcSellAmount(p.Amount, _currentRates.DirectRates, _currentRates.InverseRates) * 100) / 100;
             _amount.HintVisible = amountMax != decimal.Zero && amountMin != decimal.Zero;
             _amount.Visible = true;
         }
