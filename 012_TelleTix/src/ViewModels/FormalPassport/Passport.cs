@@ -100,14 +100,7 @@ namespace TelleTix.ViewModels.FormalPassport
                 }).ToList();
 
             _passportCountry.UpdateValues(countries);
-            // Picking another country switches which of the INN, SNILS or personal number fields
-            // are shown.
-            _passportCountry.Changed += (sender, args) =>
-            {
-                UpdateFields();
-            };
-            // The passport country defaults to the address country from the previous step, and
-            // this triggers UpdateFields.
+            // The passport country defaults to the address country from the previous step.
             _passportCountry.Value = Context.AddressCountryId.ToString();
 
             // These fields are created only after the country list loads. Until then they are
@@ -146,6 +139,13 @@ namespace TelleTix.ViewModels.FormalPassport
             // characters in all, such as 1234567A123BC4.
             _personalNumber.SetValidator(
                 new RegexValidator("^\\d{7}[a-zA-Z]\\d{3}[a-zA-Z]{2}\\d$", SR.Validation_IncorrectValue, true));
+
+            // Picking another country switches which of the INN, SNILS or personal number fields
+            // are shown.
+            _passportCountry.Changed += (sender, args) =>
+            {
+                UpdateFields();
+            };
 
             // Runs once directly, since the value was set before these fields existed.
             UpdateFields();
@@ -218,6 +218,7 @@ namespace TelleTix.ViewModels.FormalPassport
             // passed.
             Context.PassportIssueDate = _date.Date.Value;
             Context.PassportIssuer = _issuer.Value;
+            Context.PassportCountryId = int.Parse(_passportCountry.Value);
             // Fields that are hidden keep their values and are still copied here.
             Context.Inn = _inn?.Value;
             Context.Snils = _snils?.Value;
@@ -251,7 +252,7 @@ namespace TelleTix.ViewModels.FormalPassport
 
         private Task RequestPassport()
         {
-            // PassportCountryId comes from the Address step, not from the picker on this page.
+            // PassportCountryId comes from the picker on this page.
             var model = new TalvoTorWebModelsPassportRequestFormalPassportModel
             {
                 FirstName = Context.FirstName,
