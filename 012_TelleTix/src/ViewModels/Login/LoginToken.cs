@@ -76,7 +76,7 @@ namespace TelleTix.ViewModels.Login
         {
             // The vendor check is started before the request is built and awaited afterwards, so
             // it can run while the request is prepared.
-            _vc.StartVendorCheck(Token);
+            _vc.StartVendorCheck(_vendorCheckNonce);
 
             var req = new LoginTokenRequest(Token);
 
