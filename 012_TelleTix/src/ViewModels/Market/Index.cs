@@ -92,6 +92,7 @@ namespace TelleTix.ViewModels.Market
                     var currencies = Model.Currencies.Select(x => x.Name).ToArray();
                     var selected = await Dialogs.ActionSheet(SR.Market_Index_Currency_AlertTitle, SR.Alert_Confirm_Cancel,
                         currencies);
+                    if (selected == null || !currencies.Contains(selected)) return;
                     _user.Market.SetSelectedCurrecy(selected);
                     Currency = selected;
                 })
@@ -148,14 +149,13 @@ namespace TelleTix.ViewModels.Market
             // then appended after them.
             _results.Update(GetItems(s));
 
-            if (!string.IsNullOrEmpty(s))
+            // The _isLoading guard is shared with LoadMore, so a search that starts while a
+            // page is loading is skipped. The local matches from above still stay in the
+            // list.
+            if (!string.IsNullOrEmpty(s) && !_isLoading)
             {
                 try
                 {
-                    // This guard shares _isLoading with LoadMore, so a search that starts while a
-                    // page is loading is skipped. The local matches from above still stay in the
-                    // list.
-                    if (_isLoading) return;
                     _isLoading = true;
 
                     IsBusy = true;
@@ -181,6 +181,8 @@ namespace TelleTix.ViewModels.Market
             // The term is sent lower-cased, so case differences in the typed text do not change
             // the request.
             var r = await _user.Execute(new TalvoTor.Api.Requests.Market.SearchRequest(_pageNumber, _pageSize, sv.ToLowerInvariant())).ConfigureAwait(true);
+
+            if (!string.Equals(GetSearchValue(), sv, StringComparison.OrdinalIgnoreCase)) return;
 
             // Each row captures the currency selected at request time for its price text.
             _results.AddRange(r.Rows.Select(x => new MarketIndexListItem(x, Currency)));
@@ -228,11 +230,11 @@ namespace TelleTix.ViewModels.Market
 
         private async Task LoadMore()
         {
+            // This prevents overlapping page requests. Without it, a second scroll event would
+            // advance _pageNumber twice.
+            if (_isLoading) return;
             try
             {
-                // This prevents overlapping page requests. Without it, a second scroll event would
-                // advance _pageNumber twice.
-                if (_isLoading) return;
                 _isLoading = true;
 
                 IsBusy = true;
@@ -279,7 +281,7 @@ namespace TelleTix.ViewModels.Market
         {
             if (Section != null)
             {
-                if (Section.Folders != null || Section.Sections != null)
+                if (Section.Folders?.Any() == true || Section.Sections?.Any() == true)
                 {
                     var section = Section;
 
