@@ -56,8 +56,8 @@ namespace TelleTix.ViewModels.Market
             AddFieldIfNotEmpty(SR.Market_SellerDetails_Facebook, _item.Facebook);
             AddFieldIfNotEmpty(SR.Market_SellerDetails_Vkontakte, _item.Vkontakte);
 
-            // Not awaited, so base.LoadData may still be running when this method returns.
-            base.LoadData(mode);
+            // Awaited, so base.LoadData has finished when this method returns.
+            await base.LoadData(mode).ConfigureAwait(true);
         }               
     }
 }
