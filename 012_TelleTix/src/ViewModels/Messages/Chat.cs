@@ -1170,7 +1170,7 @@ namespace TelleTix.ViewModels.Messages
 
             var vp = _viewPosition;
             // Reaching the last row pins the view to the bottom, so later additions keep scrolling
-            // it down. Leaving the last two rows moves it to the middle. Only when not pinned does
+            // it down. Moving off the last row moves it to the middle. Only when not pinned does
             // nearing the top (first row under 10) request older history.
             if (e.LastVisibleItemIndex == totalCount - 1)
             {
@@ -1179,7 +1179,7 @@ namespace TelleTix.ViewModels.Messages
                     SetViewPosition(ViewPosition.Bottom);
                 }
             }
-            else if (vp == ViewPosition.Bottom && e.LastVisibleItemIndex > totalCount - 3)
+            else if (vp == ViewPosition.Bottom && e.LastVisibleItemIndex < totalCount - 1)
             {
                 SetViewPosition(ViewPosition.Middle);
             }
@@ -1188,7 +1188,7 @@ namespace TelleTix.ViewModels.Messages
                 // FirstVisibleItemIndex counts group headers too, but here it indexes _items,
                 // which holds messages only. So the item passed as the scroll anchor can sit a few
                 // positions away from the row actually on screen.
-                _loadHistoryCommand.Execute(_items[e.FirstVisibleItemIndex]);
+                _loadHistoryCommand.Execute(_items[Math.Min(e.FirstVisibleItemIndex, _items.Count - 1)]);
             }
 
             if (e.LastVisibleItemIndex == totalCount - 1)
