@@ -94,7 +94,11 @@ namespace TelleTix.ViewModels.Pos
             {
                 await Navigation.PushAsync<WaitingInvoice>((vm, page) =>
                 {
-                    vm.OrderId = res.OrderId;
+                    vm.OrderId = OrderId;
+                    vm.Amount = Amount;
+                    vm.PosId = PosId;
+                    vm.AgentId = AgentId;
+                    vm.Crc = Crc;
 
                     vm.AddSuccessCallback(() => { return Navigation.RemoveAsync(this); });
                 });
