@@ -98,9 +98,9 @@ namespace TelleTix.Tests
                 code = app.Server.Store.PendingPseudoPurses[Alpha].Code;
             app.Type(1, code);
             app.Submit();
-            Shows("Purses.Index");
+            // The opened purse's history shows over the purse list.
+            Shows("Purses.Details.PpDetailsHistoryViewModel");
             var purse = (await new GetPseudoPursesRequest().Execute(new PursesApi(await Api("alpha")))).Single(p => p.Notes == "Points").PurseName;
-            app.Tap(purse);
             Shows("Purses.Details.PpDetailsHistoryViewModel", purse);
             app.Tap(SR.Purse_Details_BtnTopup);
             app.Tap("Redeem a prepaid code");

@@ -77,10 +77,11 @@ namespace TelleTix.ViewModels.Purses.Create
 
             var res = await _user.Purses.PseudoPurses.Confirm(model).ConfigureAwait(true);
 
-            // A returned purse opens its history page; otherwise any alert is shown. The purse
-            // list is pushed in every case, so the user always ends up there.
+            // A returned purse opens its history page over the purse list; otherwise any alert is
+            // shown and the purse list is pushed, so the list is always in the stack.
             if (res.Purse != null)
             {
+                await Navigation.PushAsync<Purses.Index>(false).ConfigureAwait(true);
                 await Navigation
                     .PushAsync<PpDetailsHistoryViewModel>(
                         (v, page) =>
@@ -95,7 +96,8 @@ namespace TelleTix.ViewModels.Purses.Create
                 await Dialogs.Alert(res.Alert).ConfigureAwait(true);
             }
 
-            await Navigation.PushAsync<Purses.Index>(false).ConfigureAwait(false);
+            if (res.Purse == null)
+                await Navigation.PushAsync<Purses.Index>(false).ConfigureAwait(false);
 
             // Re-enabled so the form stays usable if navigation returns to this page.
             EnableForm();
