@@ -146,6 +146,13 @@ namespace TelleTix.ViewModels.Purses.Create
         protected override async Task SubmitAction()
         {
             var selected = GetSelected();
+            if (selected == null)
+            {
+                await Dialogs.Alert(SR.Validation_IncorrectValue).ConfigureAwait(true);
+                EnableForm();
+                return;
+            }
+
             var isWm = selected.WmPurseType != null;
             var createEnabled = true;
 
