@@ -130,7 +130,7 @@ namespace TelleTix.ViewModels.Purses
 
             BackgroundImagePath = p.GetBackground();
             // Cards pass 0 as the WMZ amount, so no WMZ line is shown for them.
-            SetAmounts(p.Amount, 0, p.Currency, user, !p.ShowAmount);
+            SetAmounts(p.Amount, 0, p.Currency, user, p.ShowAmount);
             PurseNumber = p.Number;
             PurseName = name;
         }
