@@ -581,11 +581,11 @@ namespace TelleTix.ViewModels.QrCode
 		public override async Task<bool> HandleImpl(string text)
 		{
 			var groups = text.Substring(0, 10);
-			// The four digits for month and year are read together and sent as a number, so "0524"
-			// becomes "524".
+			// The four digits for month and year are read together and sent as four digits, so "0524"
+			// stays "0524".
 			var month = int.Parse(text.Substring(10, 4));
 			PayDataSource ds = new PayDataSource(73, groups, null);
-			ds.Parameters.Add(new TalvoTorWebModelsTelepayPaymentParameter("period", month.ToString()));
+			ds.Parameters.Add(new TalvoTorWebModelsTelepayPaymentParameter("period", month.ToString("D4")));
 			await _nav.PushAsync<Pay>((vm, p) =>
 			{
 				vm.PayDataSource = ds;
