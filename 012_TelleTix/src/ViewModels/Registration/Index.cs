@@ -95,11 +95,12 @@ namespace TelleTix.ViewModels.Registration
                 // answer it and submit again; the captcha field is only added here.
                 if (res.CaptchaRequired)
                 {
-                    _captchaRequired = true;
-
                     // This branch can run again on a later submit while the flag is already set,
-                    // so AddField is called once more for the same captcha field.
-                    AddField(_captcha);
+                    // so AddField is called only the first time for the captcha field.
+                    if (!_captchaRequired)
+                        AddField(_captcha);
+
+                    _captchaRequired = true;
 
                     await _captcha.Init();
 
