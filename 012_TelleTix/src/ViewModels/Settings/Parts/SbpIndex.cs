@@ -60,6 +60,7 @@ public class SbpIndex : FormViewModelBase
 
 		_isDefault = new SwitchField { Label = SR.Settings_SbpIndex_IsDefault };
 		AddField(_isDefault);
+		AddField(_agreements);
 
 		_refreshCommand = new Command(OnRefresh, CanRefresh);
 
@@ -86,7 +87,7 @@ public class SbpIndex : FormViewModelBase
 
 	        foreach (TalvoTorWebModelsSbpAgreementModel x in _settings.MakeDefaultAgreements)
 	        {
-		        AddField(new AlertHtmlTextOnlyField { Label = x.HtmlText }, 0);
+		        _agreements.Fields.Add(new AlertHtmlTextOnlyField { Label = x.HtmlText });
 	        }
         }
 
@@ -108,6 +109,7 @@ public class SbpIndex : FormViewModelBase
 				_isDefault.ReadOnly = true;
 			}
 
+			_isEnabled.Changed -= IsEnabledOnChanged;
 			_isEnabled.Value = _settings.IsEnabled;
 
 			_isEnabled.Changed += IsEnabledOnChanged;
