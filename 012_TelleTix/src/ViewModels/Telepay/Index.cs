@@ -193,9 +193,9 @@ namespace TelleTix.ViewModels.Telepay
 
         private async Task DoSearch()
         {
-            // The trimmed, normalized text drives both the local list and the phone lookup, while
-            // AddItem compares against the raw SearchValue, so results for a stale query are
-            // dropped.
+            // The trimmed, normalized text drives both the local list and the phone lookup, and
+            // AddItem compares against the same form of the current text, so results for a stale
+            // query are dropped.
             var sv = SearchValueNormalized?.Trim();
             _results.Update(GetItems(sv));
             if (!string.IsNullOrWhiteSpace(sv))
@@ -259,7 +259,7 @@ namespace TelleTix.ViewModels.Telepay
         {
             // A phone lookup can finish after the user typed something else; the item is added
             // only if the current search still equals the value that was looked up, ignoring case.
-            if (SearchValue.Equals(sv, StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(SearchValueNormalized?.Trim(), sv, StringComparison.OrdinalIgnoreCase))
                 if (first) _results.Insert(0, item);
                 else _results.Add(item);
         }
