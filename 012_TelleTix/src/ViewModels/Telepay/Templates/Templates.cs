@@ -75,7 +75,7 @@ namespace TelleTix.ViewModels.Telepay.Templates
             // Search keys are upper-cased once here so IsMatch can use a plain ordinal Contains,
             // which requires callers to pass an upper-cased query. Union also drops duplicates, so
             // a template named after its contractor adds one key, not two.
-            _searchables = contractor.Names.Select(x => x.ToUpperInvariant()).Union(new[] { p.Name.ToUpperInvariant(), p.Account.ToUpperInvariant() }).ToArray();
+            _searchables = contractor.Names.Select(x => x.ToUpperInvariant()).Union(new[] { p.Name.ToUpperInvariant(), p.Account?.ToUpperInvariant() ?? string.Empty }).ToArray();
 
             // Immutable templates get no context actions, so they can be neither edited nor
             // deleted from this list.
