@@ -329,6 +329,7 @@ namespace TelleTix.ViewModels.TelsaNex.Create
             if (_updateAmounts)
             {
                 SetPayAmount();
+                ChangeTotalAndComissionHint();
             }
         }
 
