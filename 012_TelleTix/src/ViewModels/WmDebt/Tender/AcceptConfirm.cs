@@ -74,9 +74,8 @@ namespace TelleTix.ViewModels.WmDebt.Tender
 	        _correspondent.Source = Details.Wmid.GetCorrIcon();
 	        _toPurse.Value = Details.Purse;
 	        _amount.Value = $"{Details.Amount.FormatDecimal()} {Details.Purse.GetCurrency()}";
-	        // The repay sum is worked out from the offer's full amount and period, not from the
-	        // amount and term chosen on the form.
-	        _amountToReturn.Value = $"{Item.GetAmountToReturn(Item.Amount, Item.Period).FormatDecimal()} {Item.Currency}";
+	        // The repay sum is worked out from the amount and period returned by the initiation.
+	        _amountToReturn.Value = $"{Item.GetAmountToReturn(Details.Amount, Details.Period).FormatDecimal()} {Item.Currency}";
 			_rate.Value = $"{Details.DailyPercent.FormatDecimal()} {SR.WmDebt_CreditLine_ReturnPercent_Hint}";
             _repayment.Value = Create.GetPeriodicity(Details.Periodicity);
             var durationText = Details.Period.GetCountText(SR.WmDebt_Tender_Index_DurationDay,
