@@ -202,8 +202,14 @@ namespace TelleTix.ViewModels.WmMerchant
 
 			var priceModel = _details.Payment.Prices.First(x => x.Currency == from.Name.GetCurrency());
 
-			_fee.Value = $"{priceModel.Comiss} {priceModel.Currency}".Trim();
-            _amount.Value = $"{priceModel.Amount} {priceModel.Currency}".Trim();
+			if (_fee != null)
+			{
+				_fee.Value = $"{priceModel.Comiss} {priceModel.Currency}".Trim();
+			}
+			if (_amount != null)
+			{
+				_amount.Value = $"{priceModel.Amount} {priceModel.Currency}".Trim();
+			}
 		}
 
 		/// <summary>
@@ -225,9 +231,18 @@ namespace TelleTix.ViewModels.WmMerchant
 
 			// When the order's main currency is "WMD", ordinary wallets skip the balance check;
 			// pseudo-purses are always checked.
-			var enoughPurses = myPurses.Where(x => mainType == "WMD" || x.Amount >= invoice.Payment.Amount + invoice.Payment.Comiss).ToList();
+			var enoughPurses = myPurses.Where(x =>
+			{
+				if (mainType == "WMD") return true;
+				var price = invoice.Payment.Prices.First(p => p.Currency == x.Currency);
+				return x.Amount >= price.Amount + price.Comiss;
+			}).ToList();
 
-            pPurses = pPurses.Where(x => x.Amount >= invoice.Payment.Amount + invoice.Payment.Comiss).ToList();
+            pPurses = pPurses.Where(x =>
+            {
+                var price = invoice.Payment.Prices.First(p => p.Currency == x.Currency);
+                return x.Amount >= price.Amount + price.Comiss;
+            }).ToList();
 
 			if (enoughPurses.Count == 0 && pPurses.Count == 0)
 			{
