@@ -16,10 +16,14 @@ namespace TelleTix.Views.Messages
                                   default(ICommand));
         
         /// <summary>
-        /// This accessor does not read or write OnTapProperty, so a value set through the binding
-        /// is not visible here.
+        /// This accessor reads and writes OnTapProperty, so a value set through the binding
+        /// is visible here.
         /// </summary>
-        public ICommand OnTap { get; set; }
+        public ICommand OnTap
+        {
+            get { return (ICommand)GetValue(OnTapProperty); }
+            set { SetValue(OnTapProperty, value); }
+        }
 
         public CustomMap()
         {
