@@ -92,9 +92,9 @@ namespace TelleTix.Views
             // The stack disappears entirely when the item collection is empty.
             buttonsStack.SetBinding(IsVisibleProperty, nameof(DataViewModelBase.TopToolbarItems), converter: InstancedValueConverter<CollectionNotEmptyConverter>.Instance);
 
-            // Padding the panel by the full toolbar height keeps content below the status bar
+            // Padding the panel by the status bar height keeps content below the status bar
             // area.
-            var height = GetToolbarHeight();
+            var height = Resolver.Resolve<IStatusBar>().GetHeight();
 
             var topPanel = new Grid
             {
