@@ -84,7 +84,7 @@ namespace TalvoTor.Api.Formatters.IO.Swagger.Model
                     case 2:
                         if (global::MessagePack.Internal.AutomataKeyGen.GetKey(ref stringKey) != 25673UL) goto ENTRY_NORMAL;
                         __Id__ = reader.ReadInt32();
-                        break;
+                        continue;
                     case 4:
                         // Name and Desc share length four, so the packed key value tells them
                         // apart.
