@@ -2,6 +2,7 @@ using Api.Core;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace TalvoTor.Api.Requests.OutgoingInvoices
@@ -23,8 +24,8 @@ namespace TalvoTor.Api.Requests.OutgoingInvoices
         {
             // Both bounds are sent to whole seconds, with no offset or Kind: 14:07:09.850 becomes
             // 14:07:09. The 'T' is copied as a literal.
-            return api.OutgoingInvoicesPpListAsync(_system, _purse, From.ToString("yyyy-MM-ddTHH:mm:ss"),
-                To.ToString("yyyy-MM-ddTHH:mm:ss"));
+            return api.OutgoingInvoicesPpListAsync(_system, _purse, From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture),
+                To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
         }
     }
 
