@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using Api.Core;
 using IO.Swagger.Api;
@@ -19,7 +20,7 @@ namespace TalvoTor.Api.Requests.Telepay
         public override Task<List<TalvoTorWebModelsTelepayPayment>> Execute(ITelepayApi api)
         {
             // Both bounds go in the same text pattern without zone or milliseconds.
-            return api.TelepayGetPaymentsAsync(From.ToString("yyyy-MM-ddTHH:mm:ss"), To.ToString("yyyy-MM-ddTHH:mm:ss"));
+            return api.TelepayGetPaymentsAsync(From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
         }
     }
 }
