@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using Api.Core;
 using IO.Swagger.Api;
@@ -23,8 +24,8 @@ namespace TalvoTor.Api.Requests.Transactions
         {
             // Example: 2 March at 14:05:09 becomes "yyyy-MM-ddTHH:mm:ss" text like
             // 2000-03-02T14:05:09; DateTime.Kind is dropped.
-            return api.TransactionsPpListAsync(_system, _purse, From.ToString("yyyy-MM-ddTHH:mm:ss"),
-                To.ToString("yyyy-MM-ddTHH:mm:ss"));
+            return api.TransactionsPpListAsync(_system, _purse, From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture),
+                To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
         }
 
         private readonly int _system;
