@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using System.Globalization;
 using Api.Core;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
@@ -38,7 +39,7 @@ namespace TalvoTor.Api.Requests.Transactions
         {
             // Dates use the same invariant pattern as the other period requests, without zone;
             // sorting enums go as ints.
-            return api.TransactionsListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss"), To.ToString("yyyy-MM-ddTHH:mm:ss"), Page, PageSize, (int)_sortingDir, (int) _sorting, _filter, _filterValue);
+            return api.TransactionsListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), Page, PageSize, (int)_sortingDir, (int) _sorting, _filter, _filterValue);
         }
 
         private string _filterValue;
