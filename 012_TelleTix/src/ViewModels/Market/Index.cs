@@ -413,8 +413,7 @@ namespace TelleTix.ViewModels.Market
 
         public override bool Equals(object obj)
         {
-            // The hard cast throws for an object of another type instead of returning false.
-            var to = (MarketIndexListItem) obj;
+            var to = obj as MarketIndexListItem;
             return to != null && Equals(to);
         }
 
