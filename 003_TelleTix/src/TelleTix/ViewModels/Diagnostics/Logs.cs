@@ -82,12 +82,11 @@ namespace TelleTix.ViewModels.Diagnostics
 
 			AddToolbarItem(0, "Send email", CommonImageHelper.Toolbar.SendMessage, new Command(() =>
 			{
-				// Reads FilterValue directly, so it needs a file to be selected when the toolbar
-				// item is tapped.
-				var attach = FilterValue.Value;
+				// With no file selected (an empty logs folder) the mail goes without an attachment.
+				var attach = FilterValue?.Value;
 				// UserName is null-safe, so with no signed-in user the subject just ends after
 				// "from ".
-				var subject = "Logs '" + FilterValue.Text + "' from " + model.CurrentUser?.UserName;
+				var subject = "Logs '" + FilterValue?.Text + "' from " + model.CurrentUser?.UserName;
 
 				var body = new StringBuilder();
 				body.AppendLine("Manufacturer: " + DeviceInfo.Manufacturer);
