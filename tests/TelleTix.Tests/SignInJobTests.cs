@@ -196,6 +196,23 @@ namespace TelleTix.Tests
                 app.Tap(SR.Root_Diagnostics_Title);
                 app.Tap("Memory");
                 Assert.True(Opens("TelleTix.ViewModels.Diagnostics.Memory") && Shows("Max Memory"), app.Text);
+
+                // With no log file yet, the logs page opens with an empty list.
+                var logs = app.OnUi(() => Core.Ioc.Resolver.Resolve<global::App.Core.Logging.ILogServiceFactory>().GetLogsFolder());
+                var aside = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "telletix-logs-" + Guid.NewGuid().ToString("N"))).FullName;
+                try
+                {
+                    foreach (var f in Directory.GetFiles(logs))
+                        File.Move(f, Path.Combine(aside, Path.GetFileName(f)));
+                    app.OnUi(() => app.Host.Back());
+                    app.Tap("Logs");
+                    Assert.True(Opens("TelleTix.ViewModels.Diagnostics.Logs") && Shows(SR.List_EmptyMessage), app.Text);
+                }
+                finally
+                {
+                    foreach (var f in Directory.GetFiles(aside))
+                        File.Move(f, Path.Combine(logs, Path.GetFileName(f)), true);
+                }
             }
             finally { app.OnUi(() => Core.Ioc.Resolver.Resolve<global::App.Core.Settings.ICommonClientSettings>().DevMode = false); }
         }
