@@ -107,9 +107,12 @@ namespace TelleTix.Core.Chat
         {
             await InitPartsIfNeeded().ConfigureAwait(false);
             var result = new List<TalvoTorWebModelsInvoice>();
-            result.AddRange(
-                _part.Items.OrderByDescending(x => x.Key)
-                    .Take(maxCount).Select(x => x.Value));
+            lock (_partsLock)
+            {
+                result.AddRange(
+                    _part.Items.OrderByDescending(x => x.Key)
+                        .Take(maxCount).Select(x => x.Value));
+            }
             return result;
         }
 
@@ -122,9 +125,12 @@ namespace TelleTix.Core.Chat
             var result = new List<TalvoTorWebModelsInvoice>();
             if (oldest != null)
             {
-                result.AddRange(
-                    _part.Items.Where(x => x.Value.IssueDate < od)
-                        .OrderByDescending(x => x.Value.IssueDate).Take(Math.Min(_part.Items.Count, count)).Select(x => x.Value));
+                lock (_partsLock)
+                {
+                    result.AddRange(
+                        _part.Items.Where(x => x.Value.IssueDate < od)
+                            .OrderByDescending(x => x.Value.IssueDate).Take(Math.Min(_part.Items.Count, count)).Select(x => x.Value));
+                }
                 if (result.Any())
                 {
                     count -= result.Count;

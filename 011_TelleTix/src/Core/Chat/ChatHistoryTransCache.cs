@@ -113,7 +113,10 @@ namespace TelleTix.Core.Chat
             var res = new List<TalvoTorWebModelsTransactionsTransaction>();
             // Ordering is by dictionary key, not by UpdateDate; a maxCount of zero or less yields
             // an empty list.
-            res.AddRange(_part.Items.OrderByDescending(x => x.Key).Take(maxCount).Select(x => x.Value));
+            lock (_partsLock)
+            {
+                res.AddRange(_part.Items.OrderByDescending(x => x.Key).Take(maxCount).Select(x => x.Value));
+            }
             return res;
         }
 
