@@ -39,6 +39,27 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
+		public async Task Chats_messages_left_queued_by_a_launch_a_moment_ago_and_a_new_one_all_reach_beta()
+		{
+			app.GoHome();
+			var user = app.OnUi(() => (TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser);
+			// A launch that started this second queued three messages (ids count down from minus its
+			// start time) and stopped before sending them; the next launch reads them back.
+			var start = -(int)DateTimeOffset.Now.ToUnixTimeSeconds();
+			var db = user.GetCache<TelleTix.Core.Messages.MessageSendingQueueDbItem>();
+			for (int i = 0; i < 3; i++)
+				db.Store(new TelleTix.Core.Messages.MessageSendingQueueDbItem { Id = start - i, ItemType = TelleTix.Core.Messages.MessageItemType.Text, CorrWmid = Beta, CorrNick = "beta", Text = "queued before the restart " + i });
+			new TelleTix.Core.Messages.MessageSendingQueue(user).Add(Beta, "beta", "sent after the restart");
+
+			var beta = new MessagesApi(app.Server.Config(await SignIn("beta", "beta-pass-2")));
+			Assert.True(await RunningApp.Eventually(async () =>
+			{
+				var got = (await new GetNewChatMessagesRequest(Alpha, 0).Execute(beta)).Where(m => m.IsIncome).Select(m => m.Text).ToList();
+				return got.Contains("sent after the restart") && Enumerable.Range(0, 3).All(i => got.Contains("queued before the restart " + i));
+			}));
+		}
+
+		[Fact]
 		public void Chats_a_new_chat_is_started_with_a_correspondent_from_the_list()
 		{
 			app.GoHome();
