@@ -97,14 +97,14 @@ namespace TelleTix.ViewModels.CaldeTor
 
 		private async Task LoadMore()
 		{
+			// Guards against overlapping page loads when several last-item triggers arrive
+			// before the first finishes; the finally block always clears the flag, even when
+			// the load throws.
+			if (_isLoading)
+				return;
+
 			try
 			{
-				// Guards against overlapping page loads when several last-item triggers arrive
-				// before the first finishes; the finally block always clears the flag, even when
-				// the load throws.
-				if (_isLoading)
-					return;
-
 				_isLoading = true;
 				IsBusy = true;
 				// The model load runs off the UI thread, and the continuation returns to the

@@ -125,15 +125,15 @@ namespace TelleTix.ViewModels.Market
 
         private async Task LoadMore()
         {
+            // The flag drops overlapping calls while a page is loading; it is reset in finally
+            // so a failed load does not block later ones.
+            if (_isLoading)
+            {
+                return;
+            }
+
             try
             {
-                // The flag drops overlapping calls while a page is loading; it is reset in finally
-                // so a failed load does not block later ones.
-                if (_isLoading)
-                {
-                    return;
-                }
-
                 _isLoading = true;
                 IsBusy = true;
                 // Model.LoadMore runs on a worker thread, and the await resumes on the captured

@@ -42,12 +42,13 @@ namespace TelleTix.ViewModels.Messages
 
         private async Task LoadMore()
         {
+            // Drops calls that arrive while a page is still loading. The finally block clears
+            // both flags even if Model.LoadMore throws.
+            if (_isLoading)
+                return;
+
             try
             {
-                // Drops calls that arrive while a page is still loading. The finally block clears
-                // both flags even if Model.LoadMore throws.
-                if (_isLoading)
-                    return;
                 _isLoading = true;
                 IsBusy = true;
                 await Task.Run(Model.LoadMore).ConfigureAwait(true);

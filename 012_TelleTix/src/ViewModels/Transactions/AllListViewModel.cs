@@ -98,12 +98,12 @@ namespace TelleTix.ViewModels.Transactions
 
         private async Task LoadMore()
         {
+            // Guards against overlapping page requests when several last-row events arrive
+            // before the previous load finishes.
+            if (_isLoading) return;
+
             try
             {
-                // Guards against overlapping page requests when several last-row events arrive
-                // before the previous load finishes.
-                if (_isLoading) return;
-
                 _isLoading = true;
                 IsBusy = true;
                 // The model's paging call runs on a worker thread; ConfigureAwait(true) brings the

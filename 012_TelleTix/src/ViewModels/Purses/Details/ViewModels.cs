@@ -146,13 +146,13 @@ namespace TelleTix.ViewModels.Purses.Details
 
         private async Task LoadMore()
         {
+            // Guards against overlapping page loads when the last item is reported more than
+            // once before the previous load finishes.
+            if (_isLoading)
+                return;
+
             try
             {
-                // Guards against overlapping page loads when the last item is reported more than
-                // once before the previous load finishes.
-                if (_isLoading)
-                    return;
-
                 _isLoading = true;
                 IsBusy = true;
                 // The model's load runs on a worker thread; awaiting with ConfigureAwait(true)
