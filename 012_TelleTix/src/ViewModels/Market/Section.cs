@@ -111,9 +111,10 @@ namespace TelleTix.ViewModels.Market
                 Command = new Command(async () =>
                 {
                     var currencies = Model.Currencies.Select(x => x.Name).ToArray();
-                    // The chosen name, including a cancel result, is stored as is and the list is
-                    // then refreshed with it.
+                    // The chosen name is stored and the list is then refreshed with it; a cancel
+                    // changes nothing.
                     var result = await Dialogs.ActionSheet(SR.Market_Index_Currency_AlertTitle, SR.Alert_Confirm_Cancel, currencies);
+                    if (result == null || !currencies.Contains(result)) return;
 
                     _user.Market.SetSelectedCurrecy(result);
                     RefreshCommand?.Execute(null);
