@@ -22,6 +22,8 @@ namespace TelleTix.Tests
             Assert.Contains("Invalid login or password", app.Refusal);
             Assert.Contains("Z100000000011 | Main | 150 | WMZ", app.Home);
             Assert.Contains("R100000000012 | 5 000 | WMR", app.Home);
+            // A card whose balance is to be shown lists it.
+            Assert.Contains("**** 0001 | Demo card | 20 | USD", app.Home);
             var channels = app.OnUi(() => ((Android.App.NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService)).Channels);
             Assert.True(channels.ContainsKey(TelleTix.Push.NotificationHelper.NotificationChannelId));
             Assert.True(channels.ContainsKey(AppMainActivity.NotificationSilentChannelId));
