@@ -55,21 +55,36 @@ namespace TelleTix.Tests
         [Fact]
         public async Task A_purse_exchanges_into_another_own_purse_through_its_send_menu()
         {
+            void Open()
+            {
+                app.GoHome();
+                app.Tap("Z100000000011");
+                app.Tap(SR.Purse_Details_BtnSend);
+                app.Tap("Exchange into my other purse");
+                Shows("Exchange.Index", "Z100000000011");
+            }
+            void Confirm(string amount)
+            {
+                app.Submit();
+                Shows("Exchange.Confirm", amount);
+                app.Submit();
+                Assert.True(app.Until(() => !RunningApp.Shows("TelleTix.ViewModels.Exchange.Confirm")), app.Text);
+            }
+
             var before = await Balance("R100000000012");
-            app.GoHome();
-            app.Tap("Z100000000011");
-            app.Tap(SR.Purse_Details_BtnSend);
-            app.Tap("Exchange into my other purse");
-            Shows("Exchange.Index", "Z100000000011");
+            Open();
             app.Type(1, "2");
             // The fee previewed is the one charged, by the server's fee rules.
             Shows("Exchange.Index", "2.00 WMZ " + SR.Transaction_Create_IncComission + " 0.00");
-            app.Submit();
-            Shows("Exchange.Confirm", "180.00 WMR");
-            app.Submit();
-
-            Assert.True(app.Until(() => !RunningApp.Shows("TelleTix.ViewModels.Exchange.Confirm")), app.Text);
+            Confirm("180.00 WMR");
             Assert.Equal(before + 180, await Balance("R100000000012"));
+
+            // In buy mode the amount is the other currency's: 900 WMR, a figure above the WMZ balance, cost 10 WMZ at 90.
+            Open();
+            app.Tap(SR.Exchange_Index_Mode_Buy);
+            app.Type(1, "900");
+            Confirm("10.00 WMZ");
+            Assert.Equal(before + 1080, await Balance("R100000000012"));
         }
 
         [Fact]
