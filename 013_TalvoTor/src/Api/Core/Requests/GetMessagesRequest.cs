@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using Api.Core.Core;
 using Api.Portable.Core;
@@ -35,7 +36,7 @@ namespace Api.Core.Requests
 		{
 			// Both ends use the same format, with no fractional seconds and no zone; DateTime.Kind
 			// is not sent.
-			return api.MessagesListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss"), To.ToString("yyyy-MM-ddTHH:mm:ss"), Page,
+			return api.MessagesListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), Page,
 				PageSize, (int)_sortingDir, (int)_sorting, _filter, _filterValue);
 		}
 	}

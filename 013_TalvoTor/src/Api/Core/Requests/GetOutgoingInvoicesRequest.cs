@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using Api.Core.Core;
 using Api.Portable.Core;
@@ -38,7 +39,7 @@ namespace Api.Core.Requests
         {
             // Dates are sent with a 24-hour clock and no zone or fraction, so the Kind of From and
             // To is not conveyed.
-            return api.OutgoingInvoicesListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss"), To.ToString("yyyy-MM-ddTHH:mm:ss"), Page, PageSize, (int)_sortingDir, (int)_sorting, _filter, _filterValue);
+            return api.OutgoingInvoicesListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), Page, PageSize, (int)_sortingDir, (int)_sorting, _filter, _filterValue);
         }
     }
 }

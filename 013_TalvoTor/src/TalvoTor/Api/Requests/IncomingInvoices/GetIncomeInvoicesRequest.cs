@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using Api.Core;
@@ -39,7 +40,7 @@ namespace TalvoTor.Api.Requests.IncomingInvoices
         {
             // Both bounds keep the time of day to the second, unlike the date-only trade queries.
             // Page and PageSize come from the base request.
-            return api.IncomingInvoicesListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss"), To.ToString("yyyy-MM-ddTHH:mm:ss"), Page, PageSize, (int) _sortingDir, (int) _sorting, _filter,
+            return api.IncomingInvoicesListAsync(From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture), Page, PageSize, (int) _sortingDir, (int) _sorting, _filter,
                 _filterValue);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
 using Api.Core;
@@ -21,7 +22,7 @@ namespace TalvoTor.Api.Requests.IncomingInvoices
         {
             // Bounds are sent with time to the second; unlike GetIncomeInvoicesRequest, no page,
             // sort or filter is passed.
-            return api.IncomingInvoicesPpListAsync(_system, From.ToString("yyyy-MM-ddTHH:mm:ss"),To.ToString("yyyy-MM-ddTHH:mm:ss"));
+            return api.IncomingInvoicesPpListAsync(_system, From.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture),To.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
         }
     }
 }

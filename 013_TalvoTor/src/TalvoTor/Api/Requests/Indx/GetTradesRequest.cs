@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
@@ -20,7 +21,7 @@ namespace TalvoTor.Api.Requests.Indx
         {
             // Only the date part of From and To is sent, so any time of day is dropped and both
             // bounds become whole days.
-            return api.IndxGetTradesAsync(Id, From.ToString("yyyy-MM-dd"), To.ToString("yyyy-MM-dd"));
+            return api.IndxGetTradesAsync(Id, From.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
         }
     }
 }

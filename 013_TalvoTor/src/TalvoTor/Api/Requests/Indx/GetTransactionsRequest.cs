@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using IO.Swagger.Api;
 using IO.Swagger.Model;
@@ -20,7 +21,7 @@ namespace TalvoTor.Api.Requests.Indx
         {
             // As with trades, only yyyy-MM-dd is sent. A From of 18:00 on some day goes out as
             // just that day.
-            return api.IndxGetTransactionsAsync(Id, From.ToString("yyyy-MM-dd"), To.ToString("yyyy-MM-dd"));
+            return api.IndxGetTransactionsAsync(Id, From.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), To.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
         }
     }
 }
