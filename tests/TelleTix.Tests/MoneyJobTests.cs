@@ -386,5 +386,27 @@ namespace TelleTix.Tests
             Shows("Transactions.Details.Index");
             Assert.Equal(before + 12, await Balance("beta", "Z100000000021"));
         }
+
+        [Fact]
+        public void A_merchants_order_priced_in_two_currencies_without_a_fee_line_offers_the_purse_that_covers_its_own_price()
+        {
+            // Priced at 900000 WMR (the merchant's currency) or 1.5 WMZ, and listing no fee: alpha's WMZ purse pays the WMZ price.
+            app.Server.Store.MerchantPayments.Add(new TalvoTorWebModelsWmMerchantPaymentDetailsModel
+            {
+                Ui = new TalvoTorWebModelsWmMerchantUiModel { Title = "Seed shop" },
+                Payment = new TalvoTorWebModelsWmMerchantPaymentDataModel
+                {
+                    SessionId = "5b1d0c3e-0003", Purse = "R100000000022", Amount = 900000,
+                    Prices = new() { new() { Amount = 900000, Currency = "WMR" }, new() { Amount = 1.5m, Currency = "WMZ" } },
+                },
+                Items = new() { new() { Name = "Order", Value = "A packet of seeds" }, new() { Name = "Amount", Type = "amount" } },
+            });
+            app.GoHome();
+            app.OnUi(() => { app.Host.Open("quaritro://lmi?sid=5b1d0c3e-0003"); return 0; });
+            app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmMerchant.Index")
+                || RunningApp.Shows("TelleTix.ViewModels.PinLock.Index") && "1357".All(d => DeviceStandIn.Screen.Read().Tap(d.ToString())) && false);
+            Shows("WmMerchant.Index", "Z100000000011");
+            Assert.Contains("1.5 WMZ", app.Text);
+        }
     }
 }
