@@ -178,6 +178,25 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public void A_template_saved_without_an_account_is_listed()
+        {
+            // Saved on another device with no account set.
+            new CreateTemplateRequest(501, new TalvoTorWebModelsTelepayCreateTemplateModel { Name = "Any phone" }).Execute(new TelepayApi(Alpha())).Wait();
+            try
+            {
+                _app.Tap(SR.BottomMenu_More);
+                _app.Tap(SR.MainMenu_PayForServices);
+                _app.Tap(SR.Telepay_Templates_Title);
+                // Refreshed until the list holds it (a refresh while the cached list loads is skipped).
+                Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Telepay.Templates.Templates")
+                    && (_app.Text.Contains("Any phone") || Screen.Read().Tap(SR.List_Refresh) && false)), _app.Text);
+            }
+            finally { _app.Server.Store.Templates.RemoveAll(x => x.Template.Name == "Any phone"); }
+            // Deleted on the server, refreshed it leaves the list.
+            Assert.True(_app.Until(() => !_app.Text.Contains("Any phone") || Screen.Read().Tap(SR.List_Refresh) && false), _app.Text);
+        }
+
+        [Fact]
         public void A_scanned_bill_with_bank_details_pays_through_the_bank_transfer_provider()
         {
             var before = Balance("R100000000012");
