@@ -79,6 +79,19 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public void Taking_part_of_an_offer_shows_the_total_to_pay_for_that_part()
+        {
+            Services(SR.MainMenu_Exchanger);
+            _app.Tap("WMR ⇆ WMZ");
+            _app.Tap("1 800 WMR");
+            _app.Tap(SR.Exchanger_Queries_ExchangeBuyThisWithRate.Split('{')[0]);
+            Assert.True(Shows("TelsaNex.Create.AcceptOffer", $"{SR.Transaction_Create_Total}: 20."), _app.Text);
+            // Half the WMR asked for pays half the WMZ, and the total under it follows.
+            _app.Type(2, "900");
+            Assert.True(Shows("TelsaNex.Create.AcceptOffer", $"{SR.Transaction_Create_Total}: 10."), _app.Text);
+        }
+
+        [Fact]
         public void An_offer_s_new_rate_exchanges_it_with_the_counter_offer_it_meets()
         {
             Services(SR.MainMenu_Exchanger);
