@@ -113,7 +113,10 @@ namespace TelleTix.Core.Chat
             var res = new List<TalvoTorWebModelsTransactionsTransaction>();
             // Ordering is by dictionary key, not by UpdateDate; a maxCount of zero or less yields
             // an empty list.
-            res.AddRange(_part.Items.OrderByDescending(x => x.Key).Take(maxCount).Select(x => x.Value));
+            lock (_partsLock)
+            {
+                res.AddRange(_part.Items.OrderByDescending(x => x.Key).Take(maxCount).Select(x => x.Value));
+            }
             return res;
         }
 
@@ -135,12 +138,15 @@ namespace TelleTix.Core.Chat
 
             if (oldest != null)
             {
-                result.AddRange(
-                    _part.Items
-                        .Where(x => x.Value.UpdateDate < od)
-                        .OrderByDescending(x => x.Value.UpdateDate)
-                        .Take(Math.Min(_part.Items.Count, count))
-                        .Select(x => x.Value));
+                lock (_partsLock)
+                {
+                    result.AddRange(
+                        _part.Items
+                            .Where(x => x.Value.UpdateDate < od)
+                            .OrderByDescending(x => x.Value.UpdateDate)
+                            .Take(Math.Min(_part.Items.Count, count))
+                            .Select(x => x.Value));
+                }
 
                 if (result.Any())
                 {

@@ -82,12 +82,11 @@ namespace TelleTix.ViewModels.Diagnostics
 
 			AddToolbarItem(0, "Send email", CommonImageHelper.Toolbar.SendMessage, new Command(() =>
 			{
-				// Reads FilterValue directly, so it needs a file to be selected when the toolbar
-				// item is tapped.
-				var attach = FilterValue.Value;
+				// With no file selected (an empty logs folder) the mail goes without an attachment.
+				var attach = FilterValue?.Value;
 				// UserName is null-safe, so with no signed-in user the subject just ends after
 				// "from ".
-				var subject = "Logs '" + FilterValue.Text + "' from " + model.CurrentUser?.UserName;
+				var subject = "Logs '" + FilterValue?.Text + "' from " + model.CurrentUser?.UserName;
 
 				var body = new StringBuilder();
 				body.AppendLine("Manufacturer: " + DeviceInfo.Manufacturer);
@@ -129,8 +128,9 @@ namespace TelleTix.ViewModels.Diagnostics
 		}
 		protected override void SetupModel()
 		{
-			// Needs a non-null FilterValue, which means at least one file in the logs folder.
-			Model.FileName = FilterValue.Value;
+			// The file name is only set when a file is selected, which means at least one file in the logs folder.
+			if (FilterValue != null)
+				Model.FileName = FilterValue.Value;
 			base.SetupModel();
 		}
 	}
