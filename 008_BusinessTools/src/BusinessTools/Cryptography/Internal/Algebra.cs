@@ -23,12 +23,12 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("value");
             }
-            int num = value.Length;
-            while (num > 0 && value[num - 1] == 0)
+            int count = value.Length;
+            while (count > 0 && value[count - 1] == 0)
             {
-                num--;
+                count--;
             }
-            return num;
+            return count;
         }
 
         public static int Significance(ushort[] value)
@@ -37,12 +37,12 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("value");
             }
-            int num = value.Length;
-            while (num > 0 && value[num - 1] == 0)
+            int count = value.Length;
+            while (count > 0 && value[count - 1] == 0)
             {
-                num--;
+                count--;
             }
-            return num;
+            return count;
         }
 
         public static int Significance(byte[] value)
@@ -51,12 +51,12 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("value");
             }
-            int num = value.Length;
-            while (num > 0 && value[num - 1] == 0)
+            int count = value.Length;
+            while (count > 0 && value[count - 1] == 0)
             {
-                num--;
+                count--;
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -68,10 +68,10 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("value");
             }
-            int num = Significance(value);
-            if (value.Length != num)
+            int count = Significance(value);
+            if (value.Length != count)
             {
-                Utility.Resize(ref value, num);
+                Utility.Resize(ref value, count);
             }
         }
 
@@ -81,10 +81,10 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("value");
             }
-            int num = Significance(value);
-            if (value.Length != num)
+            int count = Significance(value);
+            if (value.Length != count)
             {
-                Utility.Resize(ref value, num);
+                Utility.Resize(ref value, count);
             }
         }
 
@@ -102,17 +102,17 @@ namespace BusinessTools.Cryptography.Internal
             {
                 return 0;
             }
-            int num = Significance(value);
-            if (num == 0)
+            int words = Significance(value);
+            if (words == 0)
             {
                 return 0;
             }
-            int num2 = 0;
-            for (uint num3 = value[num - 1]; num3 > 0u; num3 >>= 1)
+            int topBits = 0;
+            for (uint top = value[words - 1]; top > 0u; top >>= 1)
             {
-                num2++;
+                topBits++;
             }
-            return (num - 1) * 32 + num2;
+            return (words - 1) * 32 + topBits;
         }
 
         /// <summary>
@@ -128,23 +128,23 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("rhs");
             }
-            int num = Significance(lhs);
-            int num2 = Significance(rhs);
-            if (num > num2)
+            int lhsWords = Significance(lhs);
+            int rhsWords = Significance(rhs);
+            if (lhsWords > rhsWords)
             {
                 return 1;
             }
-            if (num < num2)
+            if (lhsWords < rhsWords)
             {
                 return -1;
             }
-            for (int num3 = num - 1; num3 >= 0; num3--)
+            for (int i = lhsWords - 1; i >= 0; i--)
             {
-                if (lhs[num3] > rhs[num3])
+                if (lhs[i] > rhs[i])
                 {
                     return 1;
                 }
-                if (lhs[num3] < rhs[num3])
+                if (lhs[i] < rhs[i])
                 {
                     return -1;
                 }
@@ -166,43 +166,43 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("rhs");
             }
-            int num = Significance(lhs);
-            int num2 = Significance(rhs);
-            if (num < num2)
+            int lhsWords = Significance(lhs);
+            int rhsWords = Significance(rhs);
+            if (lhsWords < rhsWords)
             {
                 throw new ArgumentOutOfRangeException("rhs");
             }
-            int num3 = 0;
-            ulong num4 = 0uL;
-            while (num3 < num2)
+            int i = 0;
+            ulong borrow = 0uL;
+            while (i < rhsWords)
             {
                 // Underflow in 64 bits sets bit 32, which serves as the borrow. Example: 0 - 1
                 // gives low word 0xFFFFFFFF and a borrow of 1.
-                ulong num5 = (ulong)lhs[num3] - (ulong)rhs[num3] - num4;
-                lhs[num3] = (uint)num5;
-                num4 = ((num5 >> 32) & 1uL);
-                num3++;
+                ulong diff = (ulong)lhs[i] - (ulong)rhs[i] - borrow;
+                lhs[i] = (uint)diff;
+                borrow = ((diff >> 32) & 1uL);
+                i++;
             }
-            if (num2 < num)
+            if (rhsWords < lhsWords)
             {
-                while (num3 < num)
+                while (i < lhsWords)
                 {
-                    ulong num5 = lhs[num3] - num4;
-                    lhs[num3] = (uint)num5;
-                    num4 = ((num5 >> 32) & 1uL);
-                    num3++;
+                    ulong diff = lhs[i] - borrow;
+                    lhs[i] = (uint)diff;
+                    borrow = ((diff >> 32) & 1uL);
+                    i++;
                 }
             }
             // A borrow left past the top word means rhs exceeded lhs.
-            if (1uL == num4)
+            if (1uL == borrow)
             {
                 throw new ArgumentOutOfRangeException("rhs");
             }
         }
 
         /// <summary>
-        /// Returns a new array: positive rhs shifts left, negative rhs shifts right. num is the bit
-        /// part of the shift and num2 the whole-word part.
+        /// Returns a new array: positive rhs shifts left, negative rhs shifts right. bitShift is the
+        /// bit part of the shift and wordShift the whole-word part.
         /// </summary>
         public static uint[] Shift(uint[] lhs, int rhs)
         {
@@ -210,65 +210,65 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("lhs");
             }
-            int num = ((rhs > 0) ? rhs : (-rhs)) % 32;
-            int num2 = ((rhs > 0) ? rhs : (-rhs)) / 32;
+            int bitShift = ((rhs > 0) ? rhs : (-rhs)) % 32;
+            int wordShift = ((rhs > 0) ? rhs : (-rhs)) / 32;
             int bitsCount = GetBitsCount(lhs);
-            // num3 words hold the value now and num5 words after the shift; the result takes the
-            // larger. Example: {1} shifted by 33 gives num5 = 2 and result {0, 2}.
-            int num3 = bitsCount / 32 + ((bitsCount % 32 > 0) ? 1 : 0);
-            int num4 = bitsCount + rhs;
-            int num5 = num4 / 32 + ((num4 % 32 > 0) ? 1 : 0);
+            // The value fills oldWords words now and newWords after the shift; the result takes the
+            // larger. Example: {1} shifted by 33 gives newWords = 2 and result {0, 2}.
+            int oldWords = bitsCount / 32 + ((bitsCount % 32 > 0) ? 1 : 0);
+            int newBits = bitsCount + rhs;
+            int newWords = newBits / 32 + ((newBits % 32 > 0) ? 1 : 0);
             // Shifting right past every bit gives a single zero word.
-            if (num5 <= 0)
+            if (newWords <= 0)
             {
                 return new uint[1];
             }
-            uint[] array = new uint[(num3 > num5) ? num3 : num5];
+            uint[] array = new uint[(oldWords > newWords) ? oldWords : newWords];
             if (rhs > 0)
             {
-                if (num == 0)
+                if (bitShift == 0)
                 {
-                    Array.Copy(lhs, 0, array, num2, num5 - num2);
+                    Array.Copy(lhs, 0, array, wordShift, newWords - wordShift);
                 }
                 else
                 {
                     int i = 0;
-                    uint num6 = 0u;
-                    while (i < num3)
+                    uint carry = 0u;
+                    while (i < oldWords)
                     {
-                        uint num7 = lhs[i];
-                        array[i + num2] = ((num7 << num) | num6);
-                        // Subtraction binds tighter than the shift, so this carries the top num
-                        // bits into the next word.
-                        num6 = num7 >> 32 - num;
+                        uint word = lhs[i];
+                        array[i + wordShift] = ((word << bitShift) | carry);
+                        // Subtraction binds tighter than the shift, so this carries the top
+                        // bitShift bits into the next word.
+                        carry = word >> 32 - bitShift;
                         i++;
                     }
-                    if (i + num2 < num5)
+                    if (i + wordShift < newWords)
                     {
-                        array[i + num2] |= num6;
+                        array[i + wordShift] |= carry;
                     }
                 }
             }
-            else if (num == 0)
+            else if (bitShift == 0)
             {
-                Array.Copy(lhs, num2, array, 0, num5);
+                Array.Copy(lhs, wordShift, array, 0, newWords);
             }
             else
             {
                 // Walks down from the top, pulling the low bits of the word above into each word's
                 // high end.
-                uint num8 = 0u;
-                int k = num5;
-                if (k + num2 < num3)
+                uint carry = 0u;
+                int k = newWords;
+                if (k + wordShift < oldWords)
                 {
-                    num8 = lhs[k + num2] << 32 - num;
+                    carry = lhs[k + wordShift] << 32 - bitShift;
                 }
                 k--;
                 while (k >= 0)
                 {
-                    uint num9 = lhs[k + num2];
-                    array[k] = (num9 >> num | num8);
-                    num8 = num9 << 32 - num;
+                    uint word = lhs[k + wordShift];
+                    array[k] = (word >> bitShift | carry);
+                    carry = word << 32 - bitShift;
                     k--;
                 }
             }
@@ -285,14 +285,14 @@ namespace BusinessTools.Cryptography.Internal
             {
                 throw new ArgumentNullException("value");
             }
-            int num = Significance(value);
-            uint num2 = 0u;
-            for (int num3 = num - 1; num3 >= 0; num3--)
+            int words = Significance(value);
+            uint carry = 0u;
+            for (int i = words - 1; i >= 0; i--)
             {
-                uint num4 = value[num3];
-                uint num5 = (num4 & 1u) << 31;
-                value[num3] = (num4 >> 1 | num2);
-                num2 = num5;
+                uint word = value[i];
+                uint nextCarry = (word & 1u) << 31;
+                value[i] = (word >> 1 | carry);
+                carry = nextCarry;
             }
         }
 
@@ -325,8 +325,8 @@ namespace BusinessTools.Cryptography.Internal
                 // Aligns the top bit of rhs with the top bit of lhs, and halves once if that
                 // overshoots. Example: 9 mod 3 shifts 3 to 12, halves it to 6, subtracts to get 3,
                 // and the next pass reaches 0.
-                int num = lhsBitsCount - bitsCount;
-                uint[] array = Shift(rhs, num);
+                int shift = lhsBitsCount - bitsCount;
+                uint[] array = Shift(rhs, shift);
                 if (Compare(lhs, array) < 0)
                 {
                     ShiftRight(ref array);
