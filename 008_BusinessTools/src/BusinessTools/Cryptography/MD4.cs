@@ -170,33 +170,33 @@ namespace BusinessTools.Cryptography
         private Byte[] HashFinal()
         {
             // Padding is 0x80, then zeros, then the 8-byte bit length, ending on a 64-byte
-            // boundary. Example: 3 bytes give index 3 and num2 = 61, and 3 + 61 = 64. At index 60
-            // there is no room for the length, so num2 = 68 and the total reaches 128.
+            // boundary. Example: 3 bytes give index 3 and padLength = 61, and 3 + 61 = 64. At index
+            // 60 there is no room for the length, so padLength = 68 and the total reaches 128.
             int index = (int)(_count % 64);
-            int num2;
+            int padLength;
 
             if (index >= 56)
             {
-                num2 = 0x80 - index;
+                padLength = 0x80 - index;
             }
             else
             {
-                num2 = 0x40 - index;
+                padLength = 0x40 - index;
             }
 
-            Byte[] buffer = new Byte[num2];
-            buffer[0] = 0x80;
+            Byte[] padding = new Byte[padLength];
+            padding[0] = 0x80;
 
             // The bit length is taken before hashCore below adds the padding to _count.
-            Byte[] buffer2 = BitConverter.GetBytes(this._count * 8);
-            Buffer.BlockCopy(buffer2, 0x0, buffer, num2 - 8, 8);
+            Byte[] bitLength = BitConverter.GetBytes(this._count * 8);
+            Buffer.BlockCopy(bitLength, 0x0, padding, padLength - 8, 8);
 
-            this.hashCore(buffer, 0, num2);
+            this.hashCore(padding, 0, padLength);
 
-            Byte[] buffer3 = new Byte[this.HashSize / 8];
-            Buffer.BlockCopy(this._state, 0, buffer3, 0, this.HashSize / 8);
+            Byte[] hash = new Byte[this.HashSize / 8];
+            Buffer.BlockCopy(this._state, 0, hash, 0, this.HashSize / 8);
 
-            return buffer3;
+            return hash;
         }
 
         /// <summary>
