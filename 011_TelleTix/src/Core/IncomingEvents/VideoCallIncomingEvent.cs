@@ -15,12 +15,12 @@ namespace TelleTix.Core.IncomingEvents
 			// MaxValue marks "no call date" when the payload has none or it is not an integer.
 			VideoCallUtcDate = DateTime.MaxValue;
 			var obj = JObject.Parse(json);
-			if (obj.TryGetValue("jsonData", out var json2))
+			if (obj.TryGetValue("jsonData", out var jsonData))
 			{
 				User = (string) obj.GetValue("user");
-				var obj2 = JObject.Parse(json2.ToString());
-				PushType = (int) obj2.GetValue("type");
-				if (obj2.TryGetValue("data", out var data))
+				var payload = JObject.Parse(jsonData.ToString());
+				PushType = (int) payload.GetValue("type");
+				if (payload.TryGetValue("data", out var data))
 				{
 					switch (PushType)
 					{
