@@ -186,40 +186,40 @@ namespace WebRtcUtils
         //--------------------------------------------------------------
         private class EmitterListener : Java.Lang.Object
         {
-            private readonly MessageHandler _h;
-            public EmitterListener(MessageHandler h) => _h = h;
+            private readonly MessageHandler _handler;
+            public EmitterListener(MessageHandler h) => _handler = h;
 
             public void Call(params Java.Lang.Object[] args)
             {
                 // Events with no arguments are dropped.
-                if (args.Length != 0) _h?.onMessage(args[0].ToString());
+                if (args.Length != 0) _handler?.onMessage(args[0].ToString());
             }
         }
 
         private class ActionEmitterListener : Java.Lang.Object
         {
-            private readonly Action<Java.Lang.Object[]> _h;
-            public ActionEmitterListener(Action<Java.Lang.Object[]> a) => _h = a;
+            private readonly Action<Java.Lang.Object[]> _action;
+            public ActionEmitterListener(Action<Java.Lang.Object[]> a) => _action = a;
 
-            public void Call(params Java.Lang.Object[] args) => _h?.Invoke(args);
+            public void Call(params Java.Lang.Object[] args) => _action?.Invoke(args);
         }
         
         private class Ack : Java.Lang.Object
         {
-            private readonly MessageHandler _h;
-            public Ack(MessageHandler h) => _h = h;
+            private readonly MessageHandler _handler;
+            public Ack(MessageHandler h) => _handler = h;
 
             public void Call(params Java.Lang.Object[] args)
             {
-                if (args.Length != 0) _h?.onMessage(args[0].ToString());
+                if (args.Length != 0) _handler?.onMessage(args[0].ToString());
             }
         }
 
         private class ActionAck : Java.Lang.Object
         {
-            private readonly Action<Java.Lang.Object[]> _a;
-            public ActionAck(Action<Java.Lang.Object[]> a) => _a = a;
-            public void Call(params Java.Lang.Object[] args) => _a?.Invoke(args);
+            private readonly Action<Java.Lang.Object[]> _action;
+            public ActionAck(Action<Java.Lang.Object[]> a) => _action = a;
+            public void Call(params Java.Lang.Object[] args) => _action?.Invoke(args);
         }
     }
 }

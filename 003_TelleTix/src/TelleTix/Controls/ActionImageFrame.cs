@@ -15,7 +15,7 @@ namespace TelleTix.Controls
     /// </summary>
     public class ActionImageFrame : ChatFrame
     {
-        private readonly string _b;
+        private readonly string _bindingPath;
 
         private static readonly ConcurrentDictionary<double, UrlImageEqualSizeConverter> SizeConverterCache = new ConcurrentDictionary<double, UrlImageEqualSizeConverter>();
 
@@ -27,7 +27,7 @@ namespace TelleTix.Controls
         /// </summary>
         public ActionImageFrame(double size, View inner, string b = nameof(Models.DetailsFields.ImageField.ImagePath))
         {
-            _b = b;
+            _bindingPath = b;
             IsClippedToBounds = true;
             Padding = 0;
             CornerRadius = (float) (size / 2);
@@ -90,7 +90,7 @@ namespace TelleTix.Controls
             }
             else
             {
-                this.SetBinding(BackgroundProperty, _b, converter: BackgroundColorConverter.Instance);
+                this.SetBinding(BackgroundProperty, _bindingPath, converter: BackgroundColorConverter.Instance);
             }
         }
 

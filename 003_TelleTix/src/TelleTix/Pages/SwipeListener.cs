@@ -11,7 +11,7 @@ public class SwipeListener
 {
     private readonly ISwipeCallBack _callback;
     private readonly View _view;
-    private readonly int _t;
+    private readonly int _threshold;
     private readonly bool _right;
     private bool _executed;
 
@@ -19,7 +19,7 @@ public class SwipeListener
         ISwipeCallBack iSwipeCallBack, int threshold, bool right = true)
     {
         _view = view;
-        _t = threshold;
+        _threshold = threshold;
         _right = right;
 
         _callback = iSwipeCallBack;
@@ -46,7 +46,7 @@ public class SwipeListener
             {
                 _view.TranslateTo(x, 0, 20);
 
-                if (x > _t)
+                if (x > _threshold)
                 {
                     _callback.OnRightSwipe();
                     // Set after the callback; later Running updates in the same gesture are then
@@ -60,7 +60,7 @@ public class SwipeListener
         {
             _view.TranslateTo(x, 0, 20);
 
-            if (Math.Abs(x) > _t)
+            if (Math.Abs(x) > _threshold)
             {
                 _callback.OnLeftSwipe();
                 _executed = true;

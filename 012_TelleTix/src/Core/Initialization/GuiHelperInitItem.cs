@@ -19,14 +19,14 @@ namespace TelleTix.Core.Initialization
 		{
 		}
 
-		private static Action< TelleTixThemes > _a;
+		private static Action< TelleTixThemes > _callback;
 		/// <summary>
 		/// Holds one callback; a new call replaces the previous one. It runs on every theme change
 		/// with the resolved theme, never with Auto.
 		/// </summary>
 		public static void SetCallback(Action< TelleTixThemes > a)
 		{
-			_a = a;
+			_callback = a;
 		}
 
 		protected override Task Execute( InitContext ctx )
@@ -48,7 +48,7 @@ namespace TelleTix.Core.Initialization
 			var colors = GetTheme(theme);
 			// Android 5.1 and older get NoWrap labels; newer versions get tail truncation.
 			GuiHelper.Init( new QuaritroStyling( Build.VERSION.SdkInt <= BuildVersionCodes.LollipopMr1 ? Xamarin.Forms.LineBreakMode.NoWrap : Xamarin.Forms.LineBreakMode.TailTruncation ), colors );
-			_a?.Invoke(theme);
+			_callback?.Invoke(theme);
 			CommonImageHelper.SetThemeFolderName( colors.ThemeFolderName );
 			// Light is the fallback image theme, used where the current theme folder has no image.
 			CommonImageHelper.SetDefaultTheme( "light" );

@@ -134,13 +134,13 @@ namespace TelleTix.ViewModels.Diagnostics
 		private readonly LabelField _result;
 
         private readonly QuaritroUserModel _user;
-        private readonly SqliteDbFactory _s;
+        private readonly SqliteDbFactory _dbFactory;
         private readonly IByteSerializer _serializer;
 
         public Tests(QuaritroUserModel user, SqliteDbFactory s, IPlatformCache platform, IByteSerializer serializer)
         {
             _user = user;
-            _s = s;
+            _dbFactory = s;
             _serializer = serializer;
 			Title = "Tests";
 			_btn0 = new SubmitButton()

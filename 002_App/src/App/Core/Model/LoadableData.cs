@@ -50,13 +50,13 @@ namespace App.Core.Model
 
         public TVal Data
         {
-            get { return _d; }
+            get { return _data; }
             // SetProperty raises change notification, so bound views update whenever a load
             // succeeds.
-            private set { SetProperty(ref _d, value); }
+            private set { SetProperty(ref _data, value); }
         }
 
-        private TVal _d;
+        private TVal _data;
 
         // ReSharper disable once MemberCanBePrivate.Global
         protected UserModel User { get; }

@@ -10,7 +10,7 @@ namespace TelleTix.Core.Initialization
 	/// </summary>
 	public class ActionInitItem : InitializationItem
 	{
-		private readonly Action<InitContext> _a;
+		private readonly Action<InitContext> _step;
 
 		/// <summary>
 		/// mainThread is passed to the base to choose the thread that runs the step.
@@ -18,12 +18,12 @@ namespace TelleTix.Core.Initialization
 		public ActionInitItem(Action<InitContext> a, bool mainThread = false)
 			: base(mainThread)
 		{
-			_a = a;
+			_step = a;
 		}
 
 		protected override Task Execute(InitContext ctx)
 		{
-			_a(ctx);
+			_step(ctx);
 			return Task.CompletedTask;
 		}
 	}
@@ -41,17 +41,17 @@ namespace TelleTix.Core.Initialization
 	/// </summary>
 	public class TaskInitItem : InitializationItem
 	{
-		private readonly Func<InitContext, Task> _a;
+		private readonly Func<InitContext, Task> _step;
 
 		public TaskInitItem(Func<InitContext, Task> a, bool mainThread = false)
 			: base(mainThread)
 		{
-			_a = a;
+			_step = a;
 		}
 
 		protected override Task Execute(InitContext ctx)
 		{
-			return _a(ctx);
+			return _step(ctx);
 		}
 	}
 
