@@ -501,7 +501,7 @@ namespace WebRtcUtils
                 if (easyrtcId != null)
                 {
                     JToken cs = obj["camerastate"];
-                    bool camerastate = (bool)(cs == null ? false : ((bool)cs));
+                    bool camerastate = cs == null ? false : ((bool)cs);
 
                     this.events.onVideoStateChange(easyrtcId, camerastate);
                 }      
@@ -548,7 +548,7 @@ namespace WebRtcUtils
 
         private void onUserClearedMayCall(JObject jsonObj)
         {
-            WriteLog("IORTCClient " + MethodBase.GetCurrentMethod().Name +" " + ((object)jsonObj).ToString());
+            WriteLog("IORTCClient " + MethodBase.GetCurrentMethod().Name +" " + jsonObj.ToString());
 
             string otherEasyrtcId = (string)jsonObj["senderEasyrtcid"];
             string ourEasyrtcId = (string)jsonObj["targetEasyrtcid"] ?? easyrtcID;

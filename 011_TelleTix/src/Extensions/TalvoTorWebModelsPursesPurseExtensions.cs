@@ -76,7 +76,7 @@ namespace TelleTix.Extensions
             return new[] {
                 (int) PurseTypesEx.BtcPurse,        // ВТС
                 (int) PurseTypesEx.EthPurse,        // ETH
-            }.Contains((int) x.SystemId);
+            }.Contains(x.SystemId);
         }
 
         public static bool CanTopup(this TalvoTorWebModelsPursesPurse x)

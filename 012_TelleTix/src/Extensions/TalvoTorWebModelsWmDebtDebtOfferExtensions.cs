@@ -11,7 +11,7 @@ namespace TelleTix.Extensions
             // 1.5 for 3 gives 45.00, so 1045.00 is returned.
             decimal returnAmount = amount * (item.Percent * duration / 100);
             // Ceiling to two decimals means the borrower's share is never rounded down.
-            returnAmount = Math.Ceiling(returnAmount * (decimal)100) / (decimal)100;
+            returnAmount = Math.Ceiling(returnAmount * 100) / 100;
             return amount + returnAmount;
         }
 
@@ -19,7 +19,7 @@ namespace TelleTix.Extensions
         {
             // Same rule as the tender overload, using ReturnPercent.
             decimal returnAmount = amount * (item.ReturnPercent * duration / 100);
-            returnAmount = Math.Ceiling(returnAmount * (decimal)100) / (decimal)100;
+            returnAmount = Math.Ceiling(returnAmount * 100) / 100;
             return amount + returnAmount;
         }
     }

@@ -41,10 +41,10 @@ namespace TelleTix.Renderers
                     // Clears the uniform radius so the per-corner radii take effect.
                     bg.SetCornerRadius(0);
 
-                    float tl = Context.ToPixels((double)list[0]);
-                    float tr = Context.ToPixels((double)list[1]);
-                    float br = Context.ToPixels((double)list[2]);
-                    float bl = Context.ToPixels((double)list[3]);
+                    float tl = Context.ToPixels(list[0]);
+                    float tr = Context.ToPixels(list[1]);
+                    float br = Context.ToPixels(list[2]);
+                    float bl = Context.ToPixels(list[3]);
 
                     bg.SetCornerRadii(new float[8] { tl, tl, tr, tr, br, br, bl, bl });
                 }

@@ -52,7 +52,7 @@ namespace TelleTix.ViewModels.CardCredit
             {
                 Label = Resx.SR.Transaction_Create_Amount
             };
-            ((LabelField)_amount).TextColor = GuiHelper.Colors.NegativeAmountColor;
+            _amount.TextColor = GuiHelper.Colors.NegativeAmountColor;
             AddField(_amount);
 
             _comment = new OneRowTextDisplayField

@@ -47,7 +47,7 @@ namespace TelleTix.ViewModels.QrCode
 				? 71
 				: 4887;
 
-			var ds = new PayDataSource((int) serviceId, phone, sum);
+			var ds = new PayDataSource(serviceId, phone, sum);
 			ds.Parameters.Add(new TalvoTorWebModelsTelepayPaymentParameter("apartment", apartment.ToString()));
 			await _nav.PushAsync<Pay>((vm, p) => { vm.PayDataSource = ds; }).ConfigureAwait(false);
 			return true;

@@ -35,7 +35,7 @@ namespace TelleTix.ViewModels.Telepay
                 // When no contractor matches the payment, null is passed, and the details line
                 // reads contractor.Name without a null check.
                 return new HistoryListItem(p, Model.Contractors.FirstOrDefault(x => x.Id == p.Contractor));
-            }, false).Sort(SortExpressionComparer<HistoryListItem>.Descending(x => (IComparable)x.Item.Stamp), SortOptions.None,
+            }, false).Sort(SortExpressionComparer<HistoryListItem>.Descending(x => x.Item.Stamp), SortOptions.None,
                 null, null, 50);
             SetSourceItems(d);
 

@@ -173,7 +173,7 @@ namespace TelleTix.ViewModels.TelsaNex
 						await this.Navigation.RemoveAsync(this, false).ConfigureAwait(false);
 					}
 				});
-				this.AddFabMenuItem(Resx.SR.TelsaNex_MyOffers_Delete, ImageHelper.Actions.Delete, (Command)command);
+				this.AddFabMenuItem(Resx.SR.TelsaNex_MyOffers_Delete, ImageHelper.Actions.Delete, command);
 			}
 
 			return Task.CompletedTask;

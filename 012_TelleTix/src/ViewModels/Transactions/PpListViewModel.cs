@@ -61,7 +61,7 @@ namespace TelleTix.ViewModels.Transactions
         {
             SetSourceItems(Model.Items.Connect()
                 .MyTransform(p => new ListItem(_user, p))
-                .Sort(SortExpressionComparer<ListItem>.Descending(x => (long)x.Id)));
+                .Sort(SortExpressionComparer<ListItem>.Descending(x => x.Id)));
 
             this.WhenValueChanged(x => x.PurseName).Where(x => x != null)
                 .Select(x => $"{x} - {SR.Transaction_List_Title}")

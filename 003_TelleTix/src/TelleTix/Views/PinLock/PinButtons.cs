@@ -14,7 +14,7 @@ namespace TelleTix.Views.PinLock {
         private readonly List<View> _buttons = new List<View>();
 
         public PinButtons(PinControl pinControl, PinControlStyle style, string fingerprintBinding) {
-            var buttonSpace = (int) 14;
+            var buttonSpace = 14;
             RowSpacing = buttonSpace;
             ColumnSpacing = buttonSpace;
             RowDefinitions.Add(new RowDefinition {Height = new GridLength(1, GridUnitType.Star)});

@@ -215,7 +215,7 @@ namespace TelleTix.ViewModels.Correspondents.Details
 
             // The correspondent list is always reloaded with Refresh, whatever mode was
             // passed in. This keeps the nick lookup below from using a stale list.
-            var loadCorrs = ((LoadableData)this._user.Correspondents).Load(ApiRequestMode.Refresh);
+            var loadCorrs = this._user.Correspondents.Load(ApiRequestMode.Refresh);
 
             await Task.WhenAll(corrauthQuery, loadCorrs, getUser.Load(mode)).ConfigureAwait(true);
 

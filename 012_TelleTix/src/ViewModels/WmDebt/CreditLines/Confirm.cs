@@ -79,7 +79,7 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
             _toPurse.Value= Details.Purse;
             _amount.Value = $"{Details.Amount.FormatDecimal()} {Details.Purse.GetCurrency()}";
             _rate.Value = $"{Details.DailyPercent.FormatDecimal()} {SR.WmDebt_CreditLine_ReturnPercent_Hint}";
-            _repayment.Value = Create.GetPeriodicity((int?) Details.Periodicity);
+            _repayment.Value = Create.GetPeriodicity(Details.Periodicity);
 
             var durationText = Details.Period.GetCountText(SR.WmDebt_Tender_Index_DurationDay,
                     SR.WmDebt_Tender_Index_Duration2Day, SR.WmDebt_Tender_Index_DurationManyDay);

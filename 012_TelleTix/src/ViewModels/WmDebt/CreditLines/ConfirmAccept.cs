@@ -80,7 +80,7 @@ namespace TelleTix.ViewModels.WmDebt.CreditLines
             _rate.Value = $"{Details.DailyPercent.FormatDecimal()} {SR.WmDebt_CreditLine_ReturnPercent_Hint}";
             // Periodicity is cast to a nullable int because that is the type Create.GetPeriodicity
             // takes.
-            _repayment.Value = Create.GetPeriodicity((int?) Details.Periodicity);
+            _repayment.Value = Create.GetPeriodicity(Details.Periodicity);
 
             var durationText = Details.Period.GetCountText(SR.WmDebt_Tender_Index_DurationDay,
                     SR.WmDebt_Tender_Index_Duration2Day, SR.WmDebt_Tender_Index_DurationManyDay);
