@@ -187,15 +187,15 @@ namespace TelleTix
 
 		public double TitleViewImageSize => this.ListItemImageSize;
 
-		public double GroupHeaderFontSize => 15;
+		public double GroupHeaderFontSize => MidFontSize;
 
-		public double TitleViewDetailsFontSize => 13;
+		public double TitleViewDetailsFontSize => SmallFontSize;
 
-		public double ListItemDateFontSize => ApplyDpi(15);
+		public double ListItemDateFontSize => ApplyDpi(MidFontSize);
 
-		public double FormInputTextSize => 17;
+		public double FormInputTextSize => BigFontSize;
 
-		public double FormButtonFontSize => 17;
+		public double FormButtonFontSize => BigFontSize;
 
 		/// <summary>
 		/// Maps each credit level to a fixed colour.
