@@ -38,22 +38,20 @@ namespace TalvoTor.Api.Requests.Recent
 
 		public override Task ExecuteImpl (IRecentApi api)
 		{
-			var wmid = Wmid;
-			var list1 = Msgs;
 			List<long?> msgs;
 
 			// A null Msgs is passed on as null, not as an empty list. Otherwise each id is widened
 			// to long? to fit the model.
-			if (list1 == null)
+			if (Msgs == null)
 			{
 				msgs = null;
 			}
 			else
 			{
-				msgs = (from x in list1  select (long?)x).ToList ();
+				msgs = (from x in Msgs  select (long?)x).ToList ();
 			}
 
-			var model = new TalvoTorWebModelsRecentMarkReadModel (wmid, msgs, Items);
+			var model = new TalvoTorWebModelsRecentMarkReadModel (Wmid, msgs, Items);
 			return api.RecentMarkReadAsync (model);
 		}
 		#endregion
