@@ -10,7 +10,7 @@ namespace TelleTix.Tests
         /// The launcher runs the init queue and, with no user stored, shows the login start; its
         /// sign-in button opens the password form; a wrong password is refused with the server's
         /// message in the app's alert; the right one, after a new PIN, reaches the purses home
-        /// with the seed balances. The start has made the channel pushes are shown on.
+        /// with the seed balances. The start has made the channel pushes are shown on, and it vibrates.
         /// </summary>
         [StartFact]
         public void A_seed_user_signs_in_through_the_login_form_to_the_purses_home_and_a_wrong_password_is_refused()
@@ -27,6 +27,9 @@ namespace TelleTix.Tests
             var channels = app.OnUi(() => ((Android.App.NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService)).Channels);
             Assert.True(channels.ContainsKey(TelleTix.Push.NotificationHelper.NotificationChannelId));
             Assert.True(channels.ContainsKey(AppMainActivity.NotificationSilentChannelId));
+            // Android's pattern is delay, on, off, on …: the sounding channel has an on segment.
+            var pattern = channels[TelleTix.Push.NotificationHelper.NotificationChannelId].VibrationPattern;
+            Assert.True(pattern.Length > 1 && pattern[1] > 0);
         }
     }
 

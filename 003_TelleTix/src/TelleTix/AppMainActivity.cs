@@ -470,10 +470,9 @@ namespace TelleTix
                         if (vibrate)
                         {
                             channel.EnableVibration(true);
-                            // A one-element pattern means a 1000 ms delay before vibrating with no
-                            // vibration segment, so the channel effectively vibrates with the
-                            // system default.
-                            channel.SetVibrationPattern(new long[] { 1000 });
+                            // The pattern is delay, on, off, on … in ms: no delay, then one
+                            // 1000 ms vibration.
+                            channel.SetVibrationPattern(new long[] { 0, 1000 });
                         }
                         channel.SetSound(uri, null);
                     }
@@ -509,7 +508,7 @@ namespace TelleTix
                     channel.LockscreenVisibility = NotificationVisibility.Public;
 
                     channel.EnableVibration(true);
-                    channel.SetVibrationPattern(new long[] { 1000 });
+                    channel.SetVibrationPattern(new long[] { 0, 1000 });
 
                     channel.SetSound(uri, new AudioAttributes.Builder().SetContentType(AudioContentType.Sonification).SetLegacyStreamType(Android.Media.Stream.Ring).SetUsage(AudioUsageKind.NotificationRingtone).Build());
 
