@@ -60,6 +60,18 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
+		public void Chats_a_read_message_edited_after_the_read_mark_shows_sent_until_the_edit_is_read()
+		{
+			var user = app.OnUi(() => (TelleTix.Core.Model.QuaritroUserModel)global::App.Core.Model.AppModel.Instance.CurrentUser);
+			var state = new TelleTix.Core.Model.MessageDeliveryState(118, user, 120);
+			Assert.Equal(global::App.ViewModels.MessageStates.Read, state.State);
+			state.SetEditId(125);
+			Assert.Equal(global::App.ViewModels.MessageStates.Sent, state.State);
+			state.UpdateState(125);
+			Assert.Equal(global::App.ViewModels.MessageStates.Read, state.State);
+		}
+
+		[Fact]
 		public void Chats_a_new_chat_is_started_with_a_correspondent_from_the_list()
 		{
 			app.GoHome();

@@ -52,8 +52,9 @@ namespace TelleTix.Core.Model
                     _maxReadId = maxReadId;
                 }
 
-                // Example: with read id 120, message 125 is Sent and message 118 is Delivered.
-                State = _maxReadId < Id ? MessageStates.Sent : MessageStates.Read;
+                // Example: with read id 120, message 125 is Sent and message 118 is Read; message 118
+                // edited as 125 is Sent.
+                State = _maxReadId < ReadStateId ? MessageStates.Sent : MessageStates.Read;
             }
         }
 
