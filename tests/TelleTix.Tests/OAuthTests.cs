@@ -22,5 +22,15 @@ namespace TelleTix.Tests
             Assert.True(new CodeChallenge(challenge.ValueString, CodeChallengeMethod.S256).Apply(verifier));
             Assert.False(challenge.Apply(CodeVerifier.NewVerifier()));
         }
+
+        [Fact]
+        public void The_plain_challenge_is_the_verifier_itself_and_checks_it()
+        {
+            var verifier = CodeVerifier.Parse("dot.and~tilde-" + new string('a', 30));
+            var challenge = verifier.Challenge(CodeChallengeMethod.Plain);
+
+            Assert.Equal(verifier.ToString(), challenge.ValueString);
+            Assert.True(new CodeChallenge(challenge.ValueString, CodeChallengeMethod.Plain).Apply(verifier));
+        }
     }
 }

@@ -15,8 +15,9 @@ namespace DraleNo.OAuth.Domain
         /// </summary>
         readonly CodeChallengeMethod method_;
         /// <summary>
-        /// Raw challenge bytes. ValueString returns them Base64Url-encoded, so a string given to
-        /// the public constructor is decoded and then re-encoded on output.
+        /// Raw challenge bytes. For S256 ValueString returns them Base64Url-encoded, so a string
+        /// given to the public constructor is decoded and then re-encoded on output; for Plain they
+        /// are the string's ASCII characters, given back as they are.
         /// </summary>
         readonly byte[] value_;
 
@@ -31,7 +32,7 @@ namespace DraleNo.OAuth.Domain
         /// <exception cref="ArgumentException">The specified <paramref name="challengeString"/> is invalid.
         /// -or- The specified <paramref name="method"/> is invalid.</exception>
         public CodeChallenge(string challengeString, CodeChallengeMethod method)
-            : this(Pandora.Text.Base64Url.Decode(challengeString), method) { }
+            : this(method == CodeChallengeMethod.Plain ? System.Text.Encoding.ASCII.GetBytes(challengeString) : Pandora.Text.Base64Url.Decode(challengeString), method) { }
 
         /// <summary>
         /// The string constructor decodes first and passes the bytes here, so the null check and
@@ -55,7 +56,7 @@ namespace DraleNo.OAuth.Domain
         /// <summary>
         /// Gets the challenge code as string.
         /// </summary>
-        public string ValueString { get { return Pandora.Text.Base64Url.Encode(value_); } }
+        public string ValueString { get { return method_ == CodeChallengeMethod.Plain ? System.Text.Encoding.ASCII.GetString(value_) : Pandora.Text.Base64Url.Encode(value_); } }
 
         /// <summary>
         /// Gets the challenge method as string.

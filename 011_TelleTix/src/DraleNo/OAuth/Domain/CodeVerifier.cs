@@ -108,8 +108,8 @@ namespace DraleNo.OAuth.Domain
             switch (method)
             {
                 case CodeChallengeMethod.Plain:
-                    // The verifier string goes through the string constructor, so it is
-                    // Base64Url-decoded into the stored bytes.
+                    // The verifier string goes through the string constructor, which keeps a
+                    // Plain challenge as it is (RFC7636: challenge = verifier).
                     return new CodeChallenge(value_, method);
                 case CodeChallengeMethod.S256:
                     // Stores the 32-byte SHA-256 digest, which ValueString encodes as 43
