@@ -121,5 +121,19 @@ namespace TelleTix.Tests
             await Assert.ThrowsAsync<NetworkErrorException>(() => new RetryCallHandler(down).Apply(new Retriable { DisableRetry = true }));
             Assert.Equal(1, down.Calls);
         }
+
+        [Fact]
+        public void A_queued_file_is_uploading_until_it_has_a_file_id_and_then_sending()
+        {
+            var file = new TelleTix.Core.Messages.MessageSendingQueueItem(new TelleTix.Core.Messages.MessageSendingQueueDbItem { ItemType = TelleTix.Core.Messages.MessageItemType.File, StoredFileName = "f.txt" });
+            file.PrepareForSending();
+            Assert.Equal(TelleTix.Core.Messages.SendingStates.UploadingFile, file.SendingState);
+
+            file.FileId = "uploaded";
+            file.SendingState = TelleTix.Core.Messages.SendingStates.Waiting;
+            file.PrepareForSending();
+            Assert.Equal(TelleTix.Core.Messages.SendingStates.Sending, file.SendingState);
+            Assert.False(file.CanTryCancel());
+        }
     }
 }

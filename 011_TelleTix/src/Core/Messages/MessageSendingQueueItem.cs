@@ -182,9 +182,9 @@ namespace TelleTix.Core.Messages
 
         public void PrepareForSending()
         {
-            // The upload state is only set from None, so a file that already has a FileId after
-            // its upload goes straight to Sending.
-            if (!string.IsNullOrEmpty(StoredFileName) && SendingState == SendingStates.Waiting)
+            // The upload state is only set while the file has no FileId, so a file that already
+            // has one after its upload goes straight to Sending.
+            if (!string.IsNullOrEmpty(StoredFileName) && string.IsNullOrEmpty(FileId))
             {
                 SetState(SendingStates.UploadingFile);
             }
