@@ -245,9 +245,9 @@ namespace TelleTix.Core.Messages
                     return SetFailed(false, SR.Files_Download_FailedToOpen, false);
                 }
 
-                // An exception during upload skips Close, so the stream stays open until it is
-                // collected.
-                var fs = System.IO.File.OpenRead(srcFilePath);
+                // Closed after the upload, before the file is deleted; an exception or a cancel
+                // during upload closes it on leaving the block.
+                using var fs = System.IO.File.OpenRead(srcFilePath);
                 var res = await fur.Upload(uri, FileName, FileDescription, x =>
                 {
                     UploadProgressPercent = x;
