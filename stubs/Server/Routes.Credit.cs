@@ -17,7 +17,9 @@ namespace TelleTix.ServerStandIn
 				Currencies = new List<string> { "WMZ", "WMR" }, Periodicities = new List<int?> { 0, 1, 30 }, MinRate = 0.01m, MaxRate = 1m,
 			});
 			Handler agreement = c => new TalvoTorWebModelsWmDebtAgreementModel { AgreementHtml = "<p>The borrower returns the loan with its interest by the end of the term.</p>" };
-			Post("/wmDebtTender/tenderAgreement/{type}", agreement);
+			// A loan prolonged (type 15) has an agreement of its own
+			Post("/wmDebtTender/tenderAgreement/{type}", c => c.Int("type") == 15
+				? new TalvoTorWebModelsWmDebtAgreementModel { AgreementHtml = "<p>The lender prolongs the term of the loan.</p>" } : agreement(c));
 			Post("/wmDebtAutomate/automateTenderAgreement", agreement);
 
 			// A credit line the user opens to a correspondent from one of the user's purses (it replaces the one before)

@@ -314,6 +314,8 @@ namespace TelleTix.Tests
             _app.Type(3, "0.05");
             _app.Tap(SR.WmDebt_Tender_Index_EndOfPeriod);
             _app.Submit();
+            // The agreement asked for is the one of a new request, not of a prolongation.
+            Assert.True(_app.Until(() => _app.Text.Contains("The borrower returns the loan")), _app.Text);
             _app.Tap(SR.Alert_Confirm_Ok);
             Assert.True(_app.Until(() => RunningApp.Shows("TelleTix.ViewModels.WmDebt.Tender.Confirm") && Screen.Read().Type(1, SmsCode())), _app.Text);
             _app.Submit();

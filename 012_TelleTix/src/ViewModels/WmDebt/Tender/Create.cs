@@ -225,7 +225,7 @@ namespace TelleTix.ViewModels.WmDebt.Tender
 
 			// The agreement is fetched for the same model that is later sent, so the text the user
 			// confirms matches the request.
-			var agr = await _user.WmDebt.GetTenderAgreement(0, TalvoTor.Api.Core.WmDebt.CreditOperationTypes.Prolongation, model).ConfigureAwait(true);
+			var agr = await _user.WmDebt.GetTenderAgreement(0, TalvoTor.Api.Core.WmDebt.CreditOperationTypes.TenderCreate, model).ConfigureAwait(true);
 			if (!string.IsNullOrEmpty(agr.AgreementHtml))
 			{
 				var res = await _pd.Confirm(new ConfirmConfig { HtmlTitle = agr.AgreementHtml, YesLabel = Resx.SR.Alert_Confirm_Ok, NoLabel = Resx.SR.Alert_Confirm_Cancel }).ConfigureAwait(true);
