@@ -163,6 +163,18 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public void An_alert_answered_with_a_button_of_its_own_completes()
+        {
+            app.GoHome();
+            var alert = app.OnUi(() => Core.Ioc.Resolver.Resolve<global::App.Core.Popup.IPopupDialogs>().Alert(new global::App.Core.Popup.AlertViewModel
+            {
+                Text = "Your code", Buttons = new[] { new global::App.Core.Popup.AlertButton { Text = "Copy code" } }
+            }));
+            app.Tap("Copy code");
+            Assert.True(app.Until(() => alert.IsCompleted, 10), app.Text);
+        }
+
+        [Fact]
         public void The_transaction_confirmation_shows_the_methods_the_account_has_on()
         {
             OpenSettings(SR.Settings_Index_TransactionConfirmation);

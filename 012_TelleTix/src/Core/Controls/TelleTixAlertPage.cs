@@ -30,7 +30,7 @@ namespace TelleTix.Core.Controls
             {
                 foreach (var btn in m.Buttons)
                     _layout.Children.Add(CreateBtn(Color.Transparent, btn.Text,
-                        () => btn.Command?.Execute(null)));
+                        () => { btn.Command?.Execute(null); Tcs.TrySetResult(new ConfirmResult()); }));
             }
 
             _layout.Children.Add(CreateBtn(Color.Transparent));
