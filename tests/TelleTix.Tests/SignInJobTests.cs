@@ -163,6 +163,30 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public void Credit_settings_are_saved_by_an_account_with_no_purse_to_pay_out_to()
+        {
+            var z = app.Server.Store.FindUser("100000000001").Purses.Single(p => p.PurseName == "Z100000000011");
+            var purses = Core.Ioc.Resolver.Resolve<Core.Model.QuaritroUserModel>().Purses.WmPurses;
+            z.Type = IO.Swagger.Model.TalvoTorWebModelsPursesPurse.TypeEnum.NUMBER_1;
+            app.OnUi(() => purses.Load(Api.Core.ApiRequestMode.Refresh)).Wait();
+            try
+            {
+                OpenSettings(SR.Settings_Index_Credit);
+                app.Until(() => RunningApp.Visible().BindingContext is ViewModels.FormViewModelBase { Enabled: true });
+                var hide = !app.Text.Contains(SR.Settings_Credit_HideStatus + " [on]");
+                app.Until(() => Screen.Read().Flip(SR.Settings_Credit_HideStatus));
+                app.Submit();
+                Assert.True(Shows(SR.Settings_Permissions_Saved), app.Text);
+                Assert.True(app.Until(() => app.Server.Store.FindUser("100000000001").CreditSettings.HideCreditStatus == hide), app.Text);
+            }
+            finally
+            {
+                z.Type = IO.Swagger.Model.TalvoTorWebModelsPursesPurse.TypeEnum.NUMBER_0;
+                app.OnUi(() => purses.Load(Api.Core.ApiRequestMode.Refresh)).Wait();
+            }
+        }
+
+        [Fact]
         public void An_alert_answered_with_a_button_of_its_own_completes()
         {
             app.GoHome();

@@ -137,18 +137,16 @@ namespace TelleTix.ViewModels.Settings.Parts
             {
                 var settings = new TalvoTorWebModelsSettingsCreditSettingsModel();
                 settings.AllowedPassport = (TalvoTorWebModelsSettingsCreditSettingsModel.AllowedPassportEnum) int.Parse(_passport.Value);
-                // When no purse is selected, or no NUMBER_0 purse exists, nothing is saved, yet the
-                // baseline is still reset below.
+                // When no purse is selected, or no NUMBER_0 purse exists, the settings are saved
+                // without a purse.
                 var purse = _purses.FirstOrDefault(x => x.PurseName == _purse.Value);
                 if (purse != null)
-                {
                     settings.PurseId = purse.Id;
-                    settings.HideCreditStatus = _hideStatus.Value;
-                    // With the switch off, NUMBER_0 is sent whatever the status picker shows.
-                    if (!_allowIssueCreditInvoices.Value) settings.AllowedStatus = TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum.NUMBER_0;
-                    else settings.AllowedStatus = (TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum) int.Parse(_corrState.Value);
-                    await _user.Execute<ISettingsApi>(new SaveCreditSettingsRequest(settings)).ConfigureAwait(true);
-                }
+                settings.HideCreditStatus = _hideStatus.Value;
+                // With the switch off, NUMBER_0 is sent whatever the status picker shows.
+                if (!_allowIssueCreditInvoices.Value) settings.AllowedStatus = TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum.NUMBER_0;
+                else settings.AllowedStatus = (TalvoTorWebModelsSettingsCreditSettingsModel.AllowedStatusEnum) int.Parse(_corrState.Value);
+                await _user.Execute<ISettingsApi>(new SaveCreditSettingsRequest(settings)).ConfigureAwait(true);
                 // Resets the baseline so the saved values are no longer counted as changes.
                 SetOldValues();
             }
