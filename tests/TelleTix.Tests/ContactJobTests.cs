@@ -79,6 +79,22 @@ namespace TelleTix.Tests
 		}
 
 		[Fact]
+		public async Task The_links_of_a_chat_go_on_with_the_older_ones_as_the_list_ends()
+		{
+			var alpha = await Messages("alpha", "alpha-pass-1");
+			for (var i = 1; i <= 25; i++)
+				await new TalvoTor.Api.Requests.Message.CreateMessageRequest(new TalvoTorWebModelsMessagesCreateModel("100000000009", $"Note https://notes.example/n{i:00}")).Execute(alpha);
+			Card("100000000009");
+			app.Tap(SR.Correspondent_Details_History_Links);
+			Assert.True(app.Until(() => RunningApp.Shows("TelleTix.ViewModels.Messages.LinksViewModel") && Screen().Contains("notes.example/n25")), app.Text);
+
+			// The list's last row shows, as a scroll to its end does.
+			app.OnUi(() => { var links = (ViewModels.Messages.LinksViewModel)RunningApp.Visible().BindingContext; links.LoadMoreCommand.Execute(links.Items.Last()); return 0; });
+			Assert.True(app.Until(() => Screen().Contains("notes.example/n01")), app.Text);
+			Assert.Single(Screen().Split('\n'), l => l.Contains("notes.example/n06"));
+		}
+
+		[Fact]
 		public void The_contact_card_offers_the_contacts_both_have()
 		{
 			Card("gamma");

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Api.Core;
 using App.Core;
@@ -41,6 +42,8 @@ namespace TelleTix.Models.Messages
 
         public async Task LoadMore()
         {
+            // The next page comes before the oldest link listed (the pages come newest first).
+            ToDate = Items.Items.Last().MessageDate;
             var tResult = await _user.Execute(new GetCorrLinksRequest(Wmid, ToDate)).ConfigureAwait(true);
             // The null-conditional check skips a null or empty page, and CanLoadMore still takes
             // the server's flag.
