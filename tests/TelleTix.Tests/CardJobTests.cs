@@ -153,6 +153,24 @@ namespace TelleTix.Tests
         }
 
         [Fact]
+        public void The_payment_history_lists_a_payment_to_a_provider_no_longer_offered()
+        {
+            var gone = ("100000000001", new TalvoTorWebModelsTelepayPayment
+            {
+                Id = _app.Server.Store.NextId(), Contractor = 9999, Amount = 7.77m, Currency = "WMZ", Source = "Z100000000011", Stamp = System.DateTime.UtcNow, Completed = System.DateTime.UtcNow,
+            });
+            _app.Server.Store.TelepayPayments.Add(gone);
+            try
+            {
+                _app.Tap(SR.BottomMenu_More);
+                _app.Tap(SR.MainMenu_PayForServices);
+                _app.Tap(SR.Root_Messages_History);
+                Shows("Telepay.History", "7.77 WMZ");
+            }
+            finally { _app.Server.Store.TelepayPayments.Remove(gone); }
+        }
+
+        [Fact]
         public void A_template_made_from_a_payment_is_listed_and_opens_its_payment()
         {
             Paid("79005550202", "4");

@@ -33,7 +33,7 @@ namespace TelleTix.ViewModels.Telepay
             var d = Model.Payments.Connect().MyTransform(p =>
             {
                 // When no contractor matches the payment, null is passed, and the details line
-                // reads contractor.Name without a null check.
+                // shows no contractor name.
                 return new HistoryListItem(p, Model.Contractors.FirstOrDefault(x => x.Id == p.Contractor));
             }, false).Sort(SortExpressionComparer<HistoryListItem>.Descending(x => x.Item.Stamp), SortOptions.None,
                 null, null, 50);
@@ -90,7 +90,7 @@ namespace TelleTix.ViewModels.Telepay
             {
                 var span = new Span
                 {
-                    Text = contractor.Name
+                    Text = contractor?.Name
                 };
                 span.FontSize = QuaritroStyling.SmallFontSize;
                 span.TextColor = GuiHelper.Colors.ListItemSubdetailsTextColor;
