@@ -161,7 +161,7 @@ namespace TelleTix.Controls
 				IsClippedToBounds = true
 			};
 
-			this.Add(_text, 0, j);
+			this.Add(_text, 0, 1);
 
 			if (!string.IsNullOrEmpty(textInputVisibleBinding))
 			{
